@@ -1,0 +1,9 @@
+namespace ELSAREL.LorsaTix.BLL.Lock
+{
+    /// <summary>
+    /// Empty class with no members.
+    /// </summary>
+    class 哈哈
+    {
+    }
+}

@@ -1,0 +1,652 @@
+using System.Windows.Forms;
+namespace ELSAREL.LorsaTix.Common
+{
+    public static partial class MultiLanguage
+    {
+        /// <summary>
+        /// EditIPDeviceForm窗体语言包
+        /// </summary>
+        public partial struct LangEditIPDeviceFormStruct
+        {
+            /// <summary>
+            /// Every text in this struct is read with the same section argument and its own key,
+            /// once per struct value, and the result is kept in a private field. Because this is a
+            /// struct, the stored text belongs to the value being read. Reading through a copy
+            /// fills only the copy's field, and the original reads the language file again on its
+            /// next access.
+            /// </summary>
+            public string DataBitSelErr
+            {
+                get
+                {
+                    // Null means "not read yet". Any non-null result is kept for the life of this
+                    // value. If the reader returns null, the next access reads the file again
+                    // instead of storing the miss.
+                    if (uxmqglftwgR == null)
+                    {
+                        // There is no lock around the check and the store, so two threads hitting
+                        // the same value at once may both call ReadLangStrValue; whichever
+                        // assignment runs last is the one kept.
+                        uxmqglftwgR = uuqqjJsRtTC.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(86432), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(87234));
+                    }
+                    return uxmqglftwgR;
+                }
+            }
+
+            public string BaudrateSelErr
+            {
+                get
+                {
+                    if (lCyqgPJ2qc5 == null)
+                    {
+                        lCyqgPJ2qc5 = uuqqjJsRtTC.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(86432), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(87264));
+                    }
+                    return lCyqgPJ2qc5;
+                }
+            }
+
+            public string PswLen
+            {
+                get
+                {
+                    if (oH6qgUH32ZP == null)
+                    {
+                        oH6qgUH32ZP = uuqqjJsRtTC.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(86432), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(87296));
+                    }
+                    return oH6qgUH32ZP;
+                }
+
+            }
+            public string UserNameLen
+            {
+                get
+                {
+                    if (AlIqg1hayUA == null)
+                    {
+                        AlIqg1hayUA = uuqqjJsRtTC.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(86432), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(87312));
+                    }
+                    return AlIqg1hayUA;
+                }
+            }
+            public string Server2PortInputErr
+            {
+                get
+                {
+                    if (JssqgewUSqa == null)
+                    {
+                        JssqgewUSqa = uuqqjJsRtTC.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(86432), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(87338));
+                    }
+                    return JssqgewUSqa;
+                }
+            }
+            public string Server1PortInputErr
+            {
+                get
+                {
+                    if (tHjqgJBXZBP == null)
+                    {
+                        tHjqgJBXZBP = uuqqjJsRtTC.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(86432), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(87380));
+                    }
+                    return tHjqgJBXZBP;
+                }
+            }
+            public string PortInputErr
+            {
+                get
+                {
+                    if (slFqgIZZfD0 == null)
+                    {
+                        slFqgIZZfD0 = uuqqjJsRtTC.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(86432), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(87422));
+                    }
+                    return slFqgIZZfD0;
+                }
+            }
+            public string DNSInputErr
+            {
+                get
+                {
+                    if (j9Vqgnh5Av3 == null)
+                    {
+                        j9Vqgnh5Av3 = uuqqjJsRtTC.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(86432), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(87450));
+                    }
+                    return j9Vqgnh5Av3;
+                }
+            }
+            public string GateWayInputErr
+            {
+                get
+                {
+                    if (negqgv1InWN == null)
+                    {
+                        negqgv1InWN = uuqqjJsRtTC.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(86432), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(87476));
+                    }
+                    return negqgv1InWN;
+                }
+            }
+            public string MaskInputErr
+            {
+                get
+                {
+                    if (dpeqgFltQc6 == null)
+                    {
+                        dpeqgFltQc6 = uuqqjJsRtTC.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(86432), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(87510));
+                    }
+                    return dpeqgFltQc6;
+                }
+            }
+            public string Server2IPInputErr
+            {
+                get
+                {
+                    if (nYkqgTdH9t2 == null)
+                    {
+                        nYkqgTdH9t2 = uuqqjJsRtTC.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(86432), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(87538));
+                    }
+                    return nYkqgTdH9t2;
+                }
+            }
+            public string Server1IPInputErr
+            {
+                get
+                {
+                    if (wRwqgi2Pxo9 == null)
+                    {
+                        wRwqgi2Pxo9 = uuqqjJsRtTC.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(86432), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(87576));
+                    }
+                    return wRwqgi2Pxo9;
+                }
+            }
+            public string IPInputErr
+            {
+                get
+                {
+                    if (T7hqg8UvUe7 == null)
+                    {
+                        T7hqg8UvUe7 = uuqqjJsRtTC.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(86432), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(87614));
+                    }
+                    return T7hqg8UvUe7;
+                }
+            }
+
+            public string ReadDevInfoSuccess
+            {
+                get
+                {
+                    if (rHcqgQV0HaY == null)
+                    {
+                        rHcqgQV0HaY = uuqqjJsRtTC.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(86432), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(87638));
+                    }
+                    return rHcqgQV0HaY;
+                }
+            }
+            public string UseThisAddrRead
+            {
+                get
+                {
+                    if (zSUqgD7jlmx == null)
+                    {
+                        zSUqgD7jlmx = uuqqjJsRtTC.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(86432), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(87678));
+                    }
+                    return zSUqgD7jlmx;
+                }
+            }
+
+            public string CantReadInfoFromDefaultAddr
+            {
+                get
+                {
+                    if (hepqgmQMGqb == null)
+                    {
+                        hepqgmQMGqb = uuqqjJsRtTC.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(86432), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(87712));
+                    }
+                    return hepqgmQMGqb;
+                }
+            }
+
+            public string FromAddr
+            {
+                get
+                {
+                    if (ItrqgtSh3f7 == null)
+                    {
+                        ItrqgtSh3f7 = uuqqjJsRtTC.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(86432), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(87770));
+                    }
+                    return ItrqgtSh3f7;
+                }
+            }
+
+            public string StationNum
+            {
+                get
+                {
+                    if (KSRqgV55qor == null)
+                    {
+                        KSRqgV55qor = uuqqjJsRtTC.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(86432), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(87790));
+                    }
+                    return KSRqgV55qor;
+                }
+            }
+
+            public string OtherProtocal
+            {
+                get
+                {
+                    if (HIkqgcGgcYc == null)
+                    {
+                        HIkqgcGgcYc = uuqqjJsRtTC.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(86432), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(87814));
+                    }
+                    return HIkqgcGgcYc;
+                }
+            }
+            public string ModbusProtocal
+            {
+                get
+                {
+                    if (PLTqgrNx345 == null)
+                    {
+                        PLTqgrNx345 = uuqqjJsRtTC.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(86432), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(87844));
+                    }
+                    return PLTqgrNx345;
+                }
+            }
+
+
+            /// <summary>
+            /// Even, Odd, None and Bit are looked up under this dialog's section like the error
+            /// texts above. The active language file must hold these keys under that section, even
+            /// if the same words exist under another section.
+            /// </summary>
+            public string Even
+            {
+                get
+                {
+                    if (aKhqg7aWj2S == null)
+                    {
+                        aKhqg7aWj2S = uuqqjJsRtTC.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(86432), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(81314));
+                    }
+                    return aKhqg7aWj2S;
+                }
+            }
+            public string Odd
+            {
+                get
+                {
+                    if (J4Rqg95dFqS == null)
+                    {
+                        J4Rqg95dFqS = uuqqjJsRtTC.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(86432), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(81326));
+                    }
+                    return J4Rqg95dFqS;
+                }
+            }
+
+            public string None
+            {
+                get
+                {
+                    if (SZaqgoPm4VB == null)
+                    {
+                        SZaqgoPm4VB = uuqqjJsRtTC.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(86432), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(81336));
+                    }
+                    return SZaqgoPm4VB;
+                }
+            }
+
+            public string Bit
+            {
+                get
+                {
+                    if (W3Vqgwm6v3a == null)
+                    {
+                        W3Vqgwm6v3a = uuqqjJsRtTC.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(86432), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(81010));
+                    }
+                    return W3Vqgwm6v3a;
+                }
+            }
+
+
+        }
+
+        /// <summary>
+        /// EditOperandValForm窗体语言包
+        /// </summary>
+        public struct LangEditOperandValFormStruct
+        {
+            /// <summary>
+            /// Each text here has its backing field declared right beside its property. A default
+            /// value of this struct starts with every field null, so creating it reads nothing;
+            /// each property reads its text the first time it is used.
+            /// </summary>
+            private string _cheCkInputRange;
+            public string CheckInputRange
+            {
+                get
+                {
+                    // The first argument picks this form's section and the second picks the key.
+                    // Every property in this struct passes the same first argument, so moving one
+                    // text to another section means changing only that call.
+                    if (_cheCkInputRange == null)
+                    {
+                        _cheCkInputRange = uuqqjJsRtTC.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(53634), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(87876));
+                    }
+                    return _cheCkInputRange;
+                }
+
+            }
+            private string _to;
+            public string To
+            {
+                get
+                {
+                    if (_to == null)
+                    {
+                        _to = uuqqjJsRtTC.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(53634), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(87910));
+                    }
+                    return _to;
+                }
+            }
+            private string _editDWordReg;
+            public string EditDWordReg
+            {
+                get
+                {
+                    if (_editDWordReg == null)
+                    {
+                        _editDWordReg = uuqqjJsRtTC.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(53634), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(87918));
+                    }
+                    return _editDWordReg;
+                }
+
+            }
+            private string _editSWordReg;
+            public string EditSWordReg
+            {
+                get
+                {
+                    if (_editSWordReg == null)
+                    {
+                        _editSWordReg = uuqqjJsRtTC.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(53634), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(87946));
+                    }
+                    return _editSWordReg;
+                }
+            }
+            private string _editDWordRegOfBit;
+            public string EditDWordRegOfBit
+            {
+                get
+                {
+                    if (_editDWordRegOfBit == null)
+                    {
+                        _editDWordRegOfBit = uuqqjJsRtTC.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(53634), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(87974));
+                    }
+                    return _editDWordRegOfBit;
+                }
+            }
+            private string _editSWordRegOfBit;
+            public string EditSWordRegOfBit
+            {
+                get
+                {
+                    if (_editSWordRegOfBit == null)
+                    {
+                        _editSWordRegOfBit = uuqqjJsRtTC.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(53634), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(88012));
+                    }
+                    return _editSWordRegOfBit;
+                }
+            }
+        }
+
+        /// <summary>
+        /// ForceStopPLCForm窗体语言包
+        /// </summary>
+        public struct LangForceStopPLCFormStruct
+        {
+            /// <summary>
+            /// The getters only ever fill these fields, never clear them. A text read before the
+            /// active language changes keeps its old wording until this struct value is replaced.
+            /// </summary>
+            private string _info;
+            public string Info
+            {
+                get
+                {
+                    // Same rule as the other forms: null triggers one read, and a stored string is
+                    // returned from then on without touching the language file.
+                    if (_info == null)
+                    {
+                        _info = uuqqjJsRtTC.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(45290), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(44844));
+                    }
+                    return _info;
+                }
+            }
+            private string _successStop;
+            public string SuccessStop
+            {
+                get
+                {
+                    if (_successStop == null)
+                    {
+                        _successStop = uuqqjJsRtTC.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(45290), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(88050));
+                    }
+                    return _successStop;
+                }
+            }
+        
+        }
+        /// <summary>
+        /// MainForm窗体语言包
+        /// </summary>
+        public partial struct LangMainFormStruct
+        {
+            private string H6gq4ylHPfm;
+            private string dmLq4ODYUKR;
+            private string YKdq4Wstgoj;
+            private string gu9q4fAa70F;
+            private string ovJq4xUimgw;
+            private string fXgq4KvCoOy;
+            private string wQiq4h2oOTt;
+            private string VPaq4gE4fI6;
+            private string E28q442j6Fh;
+            private string D8hq4SX8Gu2;
+            private string Pxhq4sTyQDj;
+            private string rYqq4BBWQxV;
+            private string nUtq43w1QUT;
+            private string m9Eq4Nv37bX;
+            private string VoYq4RUBrW1;
+            private string c7Gq4MXOxEk;
+            private string s6Rq4aMjZTN;
+            private string fw7q4lkCsJh;
+            private string RCCq4PnB781;
+            private string UCAq4UX73Dk;
+            private string a2Bq41tHc1P;
+            private string gTRq4eIbAjy;
+            private string ko3q4JFCAKs;
+            private string DNTq4IWyt69;
+            private string fNkq4nYR3NY;
+            private string hQvq4v4HaCZ;
+            private string z3Mq4F30OoM;
+            private string S5Wq4TawJk7;
+            private string CJdq4ipay7q;
+            private string Pfsq48raGys;
+            private string NIDq4QTa6Vm;
+            private string tcGq4DOP1hx;
+            private string Xcwq4mhoZiR;
+            private string UO7q4tbGVb3;
+            private string Cnsq4VpKd6f;
+            private string FGdq4cgx9rV;
+            private string te6q4rfX5D3;
+            private string iLjq47ZcxM0;
+            private string xWmq49glMO4;
+            private string vwXq4op0fZN;
+            private string LtBq4wVGMtp;
+            private string GPuq45q9qgg;
+            private string cR2q4HF9jNP;
+            private string ar2q4pJtIit;
+            private string jcqq40UJ0yf;
+
+            /// <summary>
+            /// Every status text below is read under the main window's section, each with its own
+            /// key. The fields start null in a default value, so each text costs one file read on
+            /// first use and none afterwards for the same struct value.
+            /// </summary>
+            private string _cantWhenOffline;
+            public string CantWhenOffline
+            {
+                get
+                {
+                    // Because the cache lives in the struct, reading this property on a copy of
+                    // the main window's language struct repeats the file read on every such copy.
+                    if (_cantWhenOffline == null)
+                    {
+                        _cantWhenOffline = uuqqjJsRtTC.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(19992), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(88076));
+                    }
+                    return _cantWhenOffline;
+                }
+            }
+            private string _offlineNow;
+            public string OfflineNow
+            {
+                get
+                {
+                    if (_offlineNow == null)
+                    {
+                        _offlineNow = uuqqjJsRtTC.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(19992), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(88110));
+                    }
+                    return _offlineNow;
+                }
+            }
+            private string _stop;
+            public string Stop
+            {
+                get
+                {
+                    if (_stop == null)
+                    {
+                        _stop = uuqqjJsRtTC.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(19992), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(88134));
+                    }
+                    return _stop;
+                }
+            }
+            private string _run;
+            public string Run
+            {
+                get
+                {
+                    if (_run == null)
+                    {
+                        _run = uuqqjJsRtTC.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(19992), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(88146));
+                    }
+                    return _run;
+                }
+            }
+            private string _offline;
+            public string Offline
+            {
+                get
+                {
+                    if (_offline == null)
+                    {
+                        _offline = uuqqjJsRtTC.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(19992), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(85386));
+                    }
+                    return _offline;
+                }
+            }
+            private string _scanCyc;
+            public string ScanCyc
+            {
+                get
+                {
+                    if (_scanCyc == null)
+                    {
+                        _scanCyc = uuqqjJsRtTC.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(19992), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(88156));
+                    }
+                    return _scanCyc;
+                }
+            }
+            private string _station;
+            public string Station
+            {
+                get
+                {
+                    if (_station == null)
+                    {
+                        _station = uuqqjJsRtTC.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(19992), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(84308));
+                    }
+                    return _station;
+                }
+            }
+            private string _commMode;
+            public string CommMode
+            {
+                get
+                {
+                    if (_commMode == null)
+                    {
+                        _commMode = uuqqjJsRtTC.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(19992), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(81348));
+                    }
+                    return _commMode;
+                }
+            }
+            private string _noSelPLC;
+            public string NoSelPLC
+            {
+                get
+                {
+                    if (_noSelPLC == null)
+                    {
+                        _noSelPLC = uuqqjJsRtTC.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(19992), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(88174));
+                    }
+                    return _noSelPLC;
+                }
+            }
+            private string _pLCInit;
+            public string PLCInit
+            {
+                get
+                {
+                    if (_pLCInit == null)
+                    {
+                        _pLCInit = uuqqjJsRtTC.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(19992), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(88194));
+                    }
+                    return _pLCInit;
+                }
+            }
+            private string _pLCInitFailure;
+            public string PLCInitFailure
+            {
+                get
+                {
+                    if (_pLCInitFailure == null)
+                    {
+                        _pLCInitFailure = uuqqjJsRtTC.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(19992), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(88212));
+                    }
+                    return _pLCInitFailure;
+                }
+            }
+            private string _pLCInitSuccess;
+            public string PLCInitSuccess
+            {
+                get
+                {
+                    if (_pLCInitSuccess == null)
+                    {
+                        _pLCInitSuccess = uuqqjJsRtTC.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(19992), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(88244));
+                    }
+                    return _pLCInitSuccess;
+                }
+            }
+            private string _moduleConfig;
+            public string ModuleConfig
+            {
+                get
+                {
+                    if (_moduleConfig == null)
+                    {
+                        _moduleConfig = uuqqjJsRtTC.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(19992), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(88276));
+                    }
+                    return _moduleConfig;
+                }
+            }
+        
+        }
+    }
+}

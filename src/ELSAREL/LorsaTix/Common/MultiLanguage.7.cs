@@ -1,0 +1,246 @@
+using System;
+
+namespace ELSAREL.LorsaTix.Common
+{
+    public static partial class MultiLanguage
+    {
+        /// <summary>
+        /// ini文本
+        /// </summary>
+        public struct LangStaticClassStruct
+        {
+            /// <summary>
+            /// Backing caches for the "Text" section. They stay null until the matching property is
+            /// first read.
+            /// </summary>
+            private string multiLanguageString;
+            private string askString;
+            private string errString;
+            private string inputErrString;
+            private string rowString;
+            private string colString;
+
+            /// <summary>
+            /// Each getter reads its key once and caches it in the backing field. A null field
+            /// means "not read yet", so a key that reads back as null is looked up again on every
+            /// access. Because this is a struct, the cache lives only in the copy that was read.
+            /// Reading through a copy, such as a property or a readonly field, repeats the file
+            /// lookup each time.
+            /// </summary>
+            public string hint { get { return multiLanguageString ?? (multiLanguageString = uuqqjJsRtTC.ReadLangStrValue("Text", "hint")); } }
+            public string Ask { get { return askString ?? (askString = uuqqjJsRtTC.ReadLangStrValue("Text", "ask")); } }
+            public string Err { get { return errString ?? (errString = uuqqjJsRtTC.ReadLangStrValue("Text", "error")); } }
+            public string InputErr { get { return inputErrString ?? (inputErrString = uuqqjJsRtTC.ReadLangStrValue("Text", "inputError")); } }
+            public string Row { get { return rowString ?? (rowString = uuqqjJsRtTC.ReadLangStrValue("Text", "rowsName")); } }
+            public string Col { get { return colString ?? (colString = uuqqjJsRtTC.ReadLangStrValue("Text", "colsName")); } }
+        }
+        /// <summary>
+        /// ini文本
+        /// </summary>
+        public struct LangModbusStruct
+        {
+            //TBOXModbus协议
+            private string transmitString;
+            private string directString;
+            private string p2PSuccessString;
+            private string noTBOXInfoString;
+            private string p2PThroughNowString;
+            private string askTBOXInfoString;
+            private string loginSuccessString;
+            private string loginNowString;
+
+            /// <summary>
+            /// Same lazy pattern against the "ModbusTBOX" section. The key names must match the
+            /// language file exactly.
+            /// </summary>
+            public string Transmit { get { return transmitString ?? (transmitString = uuqqjJsRtTC.ReadLangStrValue("ModbusTBOX", "transmit")); } }
+            public string Direct { get { return directString ?? (directString = uuqqjJsRtTC.ReadLangStrValue("ModbusTBOX", "direct")); } }
+            public string P2PSuccess { get { return p2PSuccessString ?? (p2PSuccessString = uuqqjJsRtTC.ReadLangStrValue("ModbusTBOX", "p2PSuccess")); } }
+            public string NoTBOXInfo  { get { return noTBOXInfoString ?? (noTBOXInfoString = uuqqjJsRtTC.ReadLangStrValue("ModbusTBOX", "noTBOXInfo")); } }
+            public string P2PThroughNow { get { return p2PThroughNowString ?? (p2PThroughNowString = uuqqjJsRtTC.ReadLangStrValue("ModbusTBOX", "p2PThroughNow")); } }
+            public string AskTBOXInfo { get { return askTBOXInfoString ?? (askTBOXInfoString = uuqqjJsRtTC.ReadLangStrValue("ModbusTBOX", "askTBOXInfo")); } }
+            public string LoginSuccess { get { return loginSuccessString ?? (loginSuccessString = uuqqjJsRtTC.ReadLangStrValue("ModbusTBOX", "loginSuccess")); } }
+            public string LoginNow { get { return loginNowString ?? (loginNowString = uuqqjJsRtTC.ReadLangStrValue("ModbusTBOX", "loginNow")); } }
+
+        }
+        /// <summary>
+        /// ini文本
+        /// </summary>
+        public partial struct LangPLCCommsStruct
+        {
+            private string downloadDataNowString;
+            private string uploadDataNowString;
+            private string downloadNowString;
+            private string uploadNowString;
+            private string uploadSuccessString;
+            private string convertToInstListString;
+            private string convertToLadderString;
+            private string readModelInfoString;
+            private string prepareUploadString;
+            private string downloadSuccessString;
+            private string downloadCodeString;
+            private string askIsNeedSecretDownloadString;
+            private string prepareDownloadString;
+            private string compileNowString;
+            private string askIsContinueWhenLockString;
+            private string askIsContinueWhenRunString;
+            private string checkModel_Serial_VersionString;
+            private string autoSelectPLCVerString;
+            private string generateCfunString;
+            private string generateExeString;
+            private string notDownloadString;
+            private string nkhqOnLGBXa;
+            private string k9KqOvb9494;
+            private string HUiqOF4Igg1;
+            private string JPMqOTZawQJ;
+            private string RUlqOiXPSBr;
+            private string JsAqO8FiYvc;
+            private string jHXqOQym0LH;
+            private string eIIqODvAMEB;
+            private string gb2qOmOtV6E;
+            private string X19qOt4POcK;
+            private string EiOqOVTYtrk;
+            private string uQFqOc0bmGj;
+
+            /// <summary>
+            /// Same lazy pattern against the "PLCComms" section. Values cached here are not
+            /// refreshed if the reader is later replaced by InitIniClass.
+            /// </summary>
+            public string DownloadDataNow { get { return downloadDataNowString ?? (downloadDataNowString = uuqqjJsRtTC.ReadLangStrValue("PLCComms", "downloadDataNow")); } }
+            public string UploadDataNow { get { return uploadDataNowString ?? (uploadDataNowString = uuqqjJsRtTC.ReadLangStrValue("PLCComms", "uploadDataNow")); } }
+            public string DownloadNow { get { return downloadNowString ?? (downloadNowString = uuqqjJsRtTC.ReadLangStrValue("PLCComms", "downloadNow")); } }
+            public string UploadNow { get { return uploadNowString ?? (uploadNowString = uuqqjJsRtTC.ReadLangStrValue("PLCComms", "uploadNow")); } }
+            public string UploadSuccess { get { return uploadSuccessString ?? (uploadSuccessString = uuqqjJsRtTC.ReadLangStrValue("PLCComms", "uploadSuccess")); } }
+
+            public string ConvertToInstList { get { return convertToInstListString ?? (convertToInstListString = uuqqjJsRtTC.ReadLangStrValue("PLCComms", "convertToInstList")); } }
+            public string ConvertToLadder { get { return convertToLadderString ?? (convertToLadderString = uuqqjJsRtTC.ReadLangStrValue("PLCComms", "convertToLadder")); } }
+            public string ReadModelInfo { get { return readModelInfoString ?? (readModelInfoString = uuqqjJsRtTC.ReadLangStrValue("PLCComms", "readModelInfo")); } }
+            public string PrepareUpload { get { return prepareUploadString ?? (prepareUploadString = uuqqjJsRtTC.ReadLangStrValue("PLCComms", "prepareUpload")); } }
+            public string DownloadSuccess { get { return downloadSuccessString ?? (downloadSuccessString = uuqqjJsRtTC.ReadLangStrValue("PLCComms", "downloadSuccess")); } }
+            public string DownloadCode { get { return downloadCodeString ?? (downloadCodeString = uuqqjJsRtTC.ReadLangStrValue("PLCComms", "downloadCode")); } }
+            public string AskIsNeedSecretDownload { get { return askIsNeedSecretDownloadString ?? (askIsNeedSecretDownloadString = uuqqjJsRtTC.ReadLangStrValue("PLCComms", "askIsNeedSecretDownload")); } }
+            public string PrepareDownload { get { return prepareDownloadString ?? (prepareDownloadString = uuqqjJsRtTC.ReadLangStrValue("PLCComms", "prepareDownload")); } }
+            public string CompileNow { get { return compileNowString ?? (compileNowString = uuqqjJsRtTC.ReadLangStrValue("PLCComms", "compileNow")); } }
+            public string AskIsContinueWhenLock { get { return askIsContinueWhenLockString ?? (askIsContinueWhenLockString = uuqqjJsRtTC.ReadLangStrValue("PLCComms", "askIsContinueWhenLock")); } }
+            public string AskIsContinueWhenRun { get { return askIsContinueWhenRunString ?? (askIsContinueWhenRunString = uuqqjJsRtTC.ReadLangStrValue("PLCComms", "askIsContinueWhenRun")); } }
+            public string CheckModel_Serial_Version { get { return checkModel_Serial_VersionString ?? (checkModel_Serial_VersionString = uuqqjJsRtTC.ReadLangStrValue("PLCComms", "checkModel_Serial_Version")); } }
+            public string AutoSelectPLCVer { get { return autoSelectPLCVerString ?? (autoSelectPLCVerString = uuqqjJsRtTC.ReadLangStrValue("PLCComms", "autoSelectPLCVer")); } }
+            public string GenerateCfun { get { return generateCfunString ?? (generateCfunString = uuqqjJsRtTC.ReadLangStrValue("PLCComms", "generateCfun")); } }
+            public string GenerateExe { get { return generateExeString ?? (generateExeString = uuqqjJsRtTC.ReadLangStrValue("PLCComms", "generateExe")); } }
+            public string NotDownload { get { return notDownloadString ?? (notDownloadString = uuqqjJsRtTC.ReadLangStrValue("PLCComms", "notDownload")); } }
+        }
+
+        /// <summary>
+        /// 错误代码
+        /// </summary>
+        /// <param name="ErrCode"></param>
+        /// <returns></returns>
+        static public String ErrGcodeString(ErrGCodeEnum ErrCode)
+        {
+            // This returns the error code's name, not localized text.
+            switch (ErrCode)
+            {
+                // OK maps to an empty string, so callers can test for no error by checking for
+                // empty.
+                case ErrGCodeEnum.OK:
+                    return "";    //OK
+                case ErrGCodeEnum.gERR_unrecognizedChar:
+                    return "gERR_unrecognizedChar";    //无法识别的字符
+                case ErrGCodeEnum.gERR_unrecognizedKeyG:
+                    return "gERR_unrecognizedKeyG";    //无法识别的关键字
+                case ErrGCodeEnum.gERR_TextNULL:
+                    return "gERR_TextNULL";    //逻辑语句为空
+                case ErrGCodeEnum.gERR_TextShouldBeStatemen:
+                    return "gERR_TextShouldBeStatemen";    //逻辑语句不正确
+                case ErrGCodeEnum.gERR_TextStatemenMismatch:
+                    return "gERR_TextStatemenMismatch";    //大于号,小于号数量不匹配
+                case ErrGCodeEnum.gERR_unrecognizedKey:
+                    return "gERR_unrecognizedKey";    //无法识别的关键字
+                case ErrGCodeEnum.gERR_vauleNULL:
+                    return "gERR_vauleNULL";    //变量或值为空
+                case ErrGCodeEnum.gERR_IF_GotoThenAll:
+                    return "gERR_IF_GotoThenAll";    //if安装顺序错误
+                case ErrGCodeEnum.gERR_IF_GotoThenNo:
+                    return "gERR_IF_GotoThenNo";    //if里包含不配对的goto或THEN
+                case ErrGCodeEnum.gERR_GotoThen_IFNo:
+                    return "gERR_GotoThen_IFNo";    //没有匹配的if
+                case ErrGCodeEnum.gERR_WhileOrDoNo:
+                    return "gERR_WhileOrDoNo";    //While与DO没有匹对
+                case ErrGCodeEnum.gERR_intWriteFoalt:
+                    return "gERR_intWriteFoalt";    //整数赋值错误
+                case ErrGCodeEnum.gERR_KeyRepeat:
+                    return "gERR_KeyRepeat";    //重复的字母
+                case ErrGCodeEnum.gERR_N_repeat:
+                    return "gERR_N_repeat";    //N值重复
+                case ErrGCodeEnum.gERR_WhileMore10:
+                    return "gERR_WhileMore10";    //嵌套超过10层
+                case ErrGCodeEnum.gERR_DO_ENDNo:
+                    return "gERR_DO_ENDNo";    //DO END 不匹配
+                case ErrGCodeEnum.gERR_END_DONo:
+                    return "gERR_END_DONo";    //END DO 不匹配
+            }
+            // Any code without a case, including values added to ErrGCodeEnum later, falls back to
+            // "gErr".
+            return "gErr";
+        }
+
+
+        /// <summary>
+        /// Reads the saved language and sets the UI culture of the calling thread only. Other
+        /// threads keep their own culture.
+        /// </summary>
+        public static void SetNationFromRegedit()
+        {
+            //读配置文件里的语言版本
+            string str = "";
+
+            // This is built outside the try, so a failure here propagates to the caller.
+            IniClass fileIni = new IniClass(Config.AppFilesDirectory + "\\LorsaTix.ini", IniClass.Coding);
+            try
+            {
+                str = fileIni.ReadValue("COMMAND", "Lange", "");
+                // An empty or missing value leaves the current UI culture unchanged.
+                if (str != "")
+                {
+                    // Only the first two characters are compared, case-insensitively. For example
+                    // "CN_x" gives zh-cn and "en" gives en-us. A one-character value makes
+                    // Substring throw. That exception is swallowed and the culture is left
+                    // unchanged.
+                    if (str.Substring(0, 2).ToLower() == "cn")
+                        System.Threading.Thread.CurrentThread.CurrentUICulture = new System.Globalization.CultureInfo("zh-cn");
+                    else
+                        System.Threading.Thread.CurrentThread.CurrentUICulture = new System.Globalization.CultureInfo("en-us");
+                }
+            }
+            catch (Exception ) { }
+            // This runs even when reading failed, so Nation always reflects the thread's actual UI
+            // culture name, e.g. "zh-CN".
+            Nation = System.Threading.Thread.CurrentThread.CurrentUICulture.ToString();
+        }
+        /// <summary>
+        /// Saves the raw choice only. The culture does not change until SetNationFromRegedit runs
+        /// again. Write errors are swallowed, so the caller gets no sign of failure.
+        /// </summary>
+        public static void SetLanguage(string str)
+        {
+            IniClass fileIni = new IniClass(Config.AppFilesDirectory + "\\LorsaTix.ini", IniClass.Coding);
+            try
+            {
+                // The section and key must stay identical to the ones read in
+                // SetNationFromRegedit.
+                fileIni.WriteValue("COMMAND", "Lange", str);
+            }
+            catch (Exception ) { }
+        }
+
+        /// <summary>
+        /// Always returns true.
+        /// </summary>
+        private static bool InitIniClass()
+        {
+            // All lazy language getters read through this instance.
+            uuqqjJsRtTC = new IniClass(IniFilePath, IniClass.Coding);
+            return true;
+        }
+    }
+}

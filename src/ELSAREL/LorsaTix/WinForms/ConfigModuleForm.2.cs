@@ -1,0 +1,361 @@
+using System;
+using ELSAREL.LorsaTix.Common;
+using System.Collections.Generic;
+
+using System.Windows.Forms;
+using ELSAREL.LorsaTix.PLCforms;
+using ELSAREL.LorsaTix.Common.MultiLanguage;
+using ELSAREL.LorsaTix.PLCforms.PLCModule;
+using ELSAREL.LorsaTix.WinForms.Common;
+
+namespace ELSAREL.LorsaTix.WinForms {
+	public partial class ConfigModuleForm : Form {
+
+		/// <summary>
+		/// Each slot's stored bytes are set only through this handler: byte 0 is the one-based slot
+		/// number and byte 1 is the one-based list index. For example, slot node 2 with list item 4
+		/// stores 3 and 5.
+		/// </summary>
+		private void combSelModule_SelectedIndexChanged(object sender, System.EventArgs e) {
+			// The counter is raised on entry and lowered on every exit path, the early return
+			// included. Any new return must lower it too, or it stays raised.
+			this.tQH3v9LL3X++;
+			// The list index is cast straight to the enum, so the order of items added in
+			// Init_combSelModule must match the enum order.
+			switch ((SOh8uvH3ZC7Uf8thqK)this.DXP39lA5YR.SelectedIndex) {
+			case SOh8uvH3ZC7Uf8thqK.Do8:
+			case SOh8uvH3ZC7Uf8thqK.Do16:
+			case SOh8uvH3ZC7Uf8thqK.Do16Relay:
+			case SOh8uvH3ZC7Uf8thqK.Do32R:
+			case SOh8uvH3ZC7Uf8thqK.Di32NPN:
+			case SOh8uvH3ZC7Uf8thqK.Di32PNP:
+			case SOh8uvH3ZC7Uf8thqK.Do8Relay:
+			case SOh8uvH3ZC7Uf8thqK.EDoAndDi:
+			case SOh8uvH3ZC7Uf8thqK.EDoAndDi16K:
+			case SOh8uvH3ZC7Uf8thqK.ModbusMEnd:
+			case SOh8uvH3ZC7Uf8thqK.ModbusS:
+			case SOh8uvH3ZC7Uf8thqK.Ai8:
+			// Each group of cases writes its caption to a different panel; only the caption text
+			// differs between the branches.
+			gdg3Eh6hya.Text = "No:" + (mxt3oITjgo.SelectedNode.Index + 1) + Lang.Module + DXP39lA5YR.SelectedItem.ToString();
+			lE531dXXFv[mxt3oITjgo.SelectedNode.Index]
+			.ConfModMessB[0] = (byte)(mxt3oITjgo.SelectedNode.Index + 1);
+			lE531dXXFv[mxt3oITjgo.SelectedNode.Index]
+			.ConfModMessB[1] = (byte)(DXP39lA5YR.SelectedIndex + 1);
+			break;
+			case SOh8uvH3ZC7Uf8thqK.Do32:
+			case SOh8uvH3ZC7Uf8thqK.EDi16:
+			VIsNALo80g.Text = "No:" + (mxt3oITjgo.SelectedNode.Index + 1) + Lang.Module + DXP39lA5YR.SelectedItem.ToString();
+			lE531dXXFv[mxt3oITjgo.SelectedNode.Index]
+			.ConfModMessB[0] = (byte)(mxt3oITjgo.SelectedNode.Index + 1);
+			lE531dXXFv[mxt3oITjgo.SelectedNode.Index]
+			.ConfModMessB[1] = (byte)(DXP39lA5YR.SelectedIndex + 1);
+			break;
+			case SOh8uvH3ZC7Uf8thqK.EDo8:
+			pDwNsj2hMg.Text = "No:" + (mxt3oITjgo.SelectedNode.Index + 1) + Lang.Module + DXP39lA5YR.SelectedItem.ToString();
+			lE531dXXFv[mxt3oITjgo.SelectedNode.Index]
+			.ConfModMessB[0] = (byte)(mxt3oITjgo.SelectedNode.Index + 1);
+			lE531dXXFv[mxt3oITjgo.SelectedNode.Index]
+			.ConfModMessB[1] = (byte)(DXP39lA5YR.SelectedIndex + 1);
+			break;
+			case SOh8uvH3ZC7Uf8thqK.Rn4:
+			case SOh8uvH3ZC7Uf8thqK.RnGS3217:
+			plONlY0Kbv.Text = "No:" + (mxt3oITjgo.SelectedNode.Index + 1) + Lang.Module + DXP39lA5YR.SelectedItem.ToString();
+			lE531dXXFv[mxt3oITjgo.SelectedNode.Index]
+			.ConfModMessB[0] = (byte)(mxt3oITjgo.SelectedNode.Index + 1);
+			lE531dXXFv[mxt3oITjgo.SelectedNode.Index]
+			.ConfModMessB[1] = (byte)(DXP39lA5YR.SelectedIndex + 1);
+			break;
+			case SOh8uvH3ZC7Uf8thqK.Un:
+				ndpR1odmCC.Text = "No:" + (mxt3oITjgo.SelectedNode.Index + 1) + Lang.Module + DXP39lA5YR.SelectedItem.ToString();
+				lE531dXXFv[mxt3oITjgo.SelectedNode.Index]
+				.ConfModMessB[0] = (byte)(mxt3oITjgo.SelectedNode.Index + 1);
+				lE531dXXFv[mxt3oITjgo.SelectedNode.Index]
+				.ConfModMessB[1] = (byte)(DXP39lA5YR.SelectedIndex + 1);
+				break;
+			// This covers a cleared selection (index -1) and any index outside the listed cases.
+			// The slot is reset to empty and the handler returns before the panel display and info
+			// string are updated.
+			default:
+			InitALLgb();
+			lE531dXXFv[mxt3oITjgo.SelectedNode.Index].InitStruct();
+			mxt3oITjgo.Nodes[mxt3oITjgo.SelectedNode.Index].Text = "No:" + (mxt3oITjgo.SelectedNode.Index + 1) + Lang.Module + Lang.NoModule;
+			this.tQH3v9LL3X--;
+			return;
+			}
+			// The panel is shown before SetInfoStr runs, so Display_JichuModle sees the slot bytes
+			// just written but the old info string.
+			Display_JichuModle(mxt3oITjgo.SelectedNode.Index, lE531dXXFv);
+			lE531dXXFv[mxt3oITjgo.SelectedNode.Index]
+			.SetInfoStr(DXP39lA5YR.SelectedItem.ToString());
+			mxt3oITjgo.Nodes[mxt3oITjgo.SelectedNode.Index].Text = "No:" + (mxt3oITjgo.SelectedNode.Index + 1) + Lang.Module + DXP39lA5YR.SelectedItem.ToString();
+			this.tQH3v9LL3X--;
+
+		}
+		private void treeViewModule_NodeMouseClick(object sender, TreeNodeMouseClickEventArgs e) {
+			this.tQH3v9LL3X++;
+			// The node is selected explicitly, because the handlers below read SelectedNode rather
+			// than the clicked node.
+			this.mxt3oITjgo.SelectedNode = e.Node;
+			Display_Module(e.Node.Index, lE531dXXFv);
+			this.d5n38LDWPp = e.Node.Index;
+			this.tQH3v9LL3X--;
+
+		}
+		private void btnOK_Click(object sender, System.EventArgs e) {
+		}
+		/// <summary>
+		/// The weighing list is read from file only while it is still null. Slot setup runs only on
+		/// the first load, while the copy from the controller data and the tree rebuild run on
+		/// every load.
+		/// </summary>
+		private void ConfigModuleForm_Load(object sender, System.EventArgs e) {
+
+			Controls.Add(plONlY0Kbv);
+			Controls.Add(VIsNALo80g);
+			Controls.Add(gdg3Eh6hya);
+			Controls.Add(pDwNsj2hMg);
+			Controls.Add(ndpR1odmCC);
+			lieRKZPPhE.Visible = false;
+			if (_WeihtModulClass == null) {
+				_WeihtModulClass = new List<WeihtModulClass>();
+				object obj = _WeihtModulClass;
+				CommonMethod.ReadObjectFromFile(ref obj, Application.StartupPath + "\\WeihtModulClass.cfg", false);
+				_WeihtModulClass = (List<WeihtModulClass>)obj;
+				Set_weightMoudle();
+			}
+			if (isinit == false) {
+				InitALLgb();
+				InitModuleControls();
+				// These structures are reset, but the controller data is copied into the other
+				// array.
+				for (int i = 0; i < lt93J34sYP.Length; i++) lt93J34sYP[i].InitStruct();
+				Copy_Moudlestru(L7i3nvLgs2.Data.PLCExpMod, lE531dXXFv);
+				EP83eV4Jbc = lE531dXXFv;
+				Init_combSelModule();
+				Init_ModuleTree(lE531dXXFv);
+				isinit = true;
+			}
+			if (PCt3FZWdUk) {
+				
+				PCt3FZWdUk = false;
+				Qjn3bgdfKo.Checked = true;
+				Qtf37wIZln.Visible = true;
+				DXP39lA5YR.Visible = true;
+				jS13wkSxN5.Visible = true;
+				Set_ComunLevel(false);
+			}
+			// Each load recopies the controller's current modules into the same array object, so
+			// unsaved edits from an earlier opening are overwritten.
+			Copy_Moudlestru(L7i3nvLgs2.Data.PLCExpMod, EP83eV4Jbc);
+			lE531dXXFv = EP83eV4Jbc;
+			Init_ModuleTree(lE531dXXFv);
+		}
+		/// <summary>
+		/// Both arrays are indexed by the source length, so desti must be at least as long as ssrc
+		/// or the copy throws.
+		/// </summary>
+		private void Copy_Moudlestru(PLCExpModStruct[] ssrc, PLCExpModStruct[] desti) {
+			for (int i = 0; i < ssrc.Length; i++) {
+				desti[i] = ssrc[i].Copy();
+			}
+		}
+		/// <summary>
+		/// The add order fixes the list index, which is cast to the module enum and stored plus one
+		/// as the type byte. Do not reorder or insert items.
+		/// </summary>
+		public void Init_combSelModule() {
+			ItemStruct item;
+			// The byte counter indexes the name table in step with the list; the last item is
+			// written without incrementing it.
+			byte i = 0;
+			string ss = CommonLang.Module_InTree;
+			if (LorsaTixCommon.LorsaTix.Type == PLCVersionEnum.CZWorks) {
+				ss = CommonLang.Module_ZnWorks;
+			} else if (LorsaTixCommon.LorsaTix.Type == PLCVersionEnum.ZNPLC) {
+				ss = CommonLang.Module_ZnPLC;
+			} else if (LorsaTixCommon.LorsaTix.Type == PLCVersionEnum.JLPLC) {
+				ss = CommonLang.Module_JlPLC;
+			}
+			DXP39lA5YR.Items.Clear();
+
+			item.Value = ss + Lang.DO8;
+			// Name is the key matched against a slot's info string when a saved slot is
+			// redisplayed, so it must stay equal to what is stored.
+			item.Name = ss + "do8";
+			this.DXP39lA5YR.Items.Add(item);
+			QSp3TNOhox[i] = item.Value.ToString();
+			++i;
+
+			item.Value = ss + Lang.DO16;
+			item.Name = ss + "do16";
+			this.DXP39lA5YR.Items.Add(item);
+			QSp3TNOhox[i] = item.Value.ToString();
+			++i;
+
+			item.Value = ss + Lang.DO162ROUT;
+			item.Name = ss + "do16relay";
+			this.DXP39lA5YR.Items.Add(item);
+			QSp3TNOhox[i] = item.Value.ToString();
+			++i;
+
+			item.Value = ss + Lang.DO32;
+			item.Name = ss + "do32";
+			this.DXP39lA5YR.Items.Add(item);
+			QSp3TNOhox[i] = item.Value.ToString();
+			++i;
+
+			item.Value = ss + Lang.DO322ROUT;
+			item.Name = ss + "do32r";
+			this.DXP39lA5YR.Items.Add(item);
+			QSp3TNOhox[i] = item.Value.ToString();
+			++i;
+
+			item.Value = ss + Lang.DI32PLUS;
+			item.Name = ss + "di32NPN";
+			this.DXP39lA5YR.Items.Add(item);
+			QSp3TNOhox[i] = item.Value.ToString();
+			++i;
+
+			item.Value = ss + Lang.DI32MINUS;
+			item.Name = ss + "di32PNP";
+			this.DXP39lA5YR.Items.Add(item);
+			QSp3TNOhox[i] = item.Value.ToString();
+			++i;
+
+			item.Value = ss + Lang.DO82RELAY;
+			item.Name = ss + "do8relay";
+			this.DXP39lA5YR.Items.Add(item);
+			QSp3TNOhox[i] = item.Value.ToString();
+			++i;
+
+			item.Value = ss + Lang.DO82RELAYE;
+			item.Name = ss + "do8E";
+			this.DXP39lA5YR.Items.Add(item);
+			QSp3TNOhox[i] = item.Value.ToString();
+			++i;
+
+			item.Value = ss + Lang.EDO16PLUS;
+			item.Name = ss + "do16E";
+			this.DXP39lA5YR.Items.Add(item);
+			QSp3TNOhox[i] = item.Value.ToString();
+			++i;
+
+			item.Value = ss + Lang.EDI16MINUS;
+			item.Name = ss + "di16E";
+			this.DXP39lA5YR.Items.Add(item);
+			QSp3TNOhox[i] = item.Value.ToString();
+			++i;
+
+			item.Value = ss + Lang.EDI8DO8PLUS;
+			item.Name = ss + "DOAndDi";
+			this.DXP39lA5YR.Items.Add(item);
+			QSp3TNOhox[i] = item.Value.ToString();
+			++i;
+
+			item.Value = ss + Lang.EDI8DO8MINUS;
+			item.Name = ss + "DOAndDi16K";
+			this.DXP39lA5YR.Items.Add(item);
+			QSp3TNOhox[i] = item.Value.ToString();
+			++i;
+
+			item.Value = ss + Lang.modbusMEnd;
+			item.Name = ss + "modbusM";
+			this.DXP39lA5YR.Items.Add(item);
+			QSp3TNOhox[i] = item.Value.ToString();
+			++i;
+
+			item.Value = ss + Lang.modbusS;
+			item.Name = ss + "modbusS";
+			this.DXP39lA5YR.Items.Add(item);
+			QSp3TNOhox[i] = item.Value.ToString();
+			++i;
+
+			item.Value = ss + Lang.AI8;
+			item.Name = ss + "AI8";
+			this.DXP39lA5YR.Items.Add(item);
+			QSp3TNOhox[i] = item.Value.ToString();
+			++i;
+
+			item.Value = ss + Lang.RN4;
+			item.Name = ss + "RN4";
+			this.DXP39lA5YR.Items.Add(item);
+			QSp3TNOhox[i] = item.Value.ToString();
+			++i;
+
+			item.Value = ss + Lang.RN4PLUS;
+			item.Name = ss + "RNGS3217";
+			this.DXP39lA5YR.Items.Add(item);
+			QSp3TNOhox[i] = item.Value.ToString();
+			++i;
+
+			item.Value = ss + Lang.UN;
+			item.Name = ss + "UN";
+			this.DXP39lA5YR.Items.Add(item);
+			QSp3TNOhox[i] = item.Value.ToString();
+		}
+		private void Init_ModuleTree(PLCExpModStruct[] stru) {
+			if (stru == null)
+				return;
+
+			mxt3oITjgo.Nodes.Clear();
+			for (int i = 0; i < stru.Length; i++) {
+				string s;
+				s = stru[i].GetInfoStr();
+				// An empty info string marks an unconfigured slot.
+				if (s != "") {
+					mxt3oITjgo.Nodes.Add("No" + i, Lang.NoModule);
+					mxt3oITjgo.Nodes[i].Text = "No:" + (i + 1) + Lang.Module + s;
+
+				} else {
+					// When the flag is set, the tree stops at the first empty slot. If that slot
+					// is the first one, a single empty node is kept so there is something to
+					// select.
+					if (!PCt3FZWdUk) {
+						mxt3oITjgo.Nodes.Add("No" + i, Lang.NoModule);
+						mxt3oITjgo.Nodes[i].Text = "No:" + (i + 1) + Lang.Module + Lang.NoModule;
+					} else {
+						if (i == 0) {
+							mxt3oITjgo.Nodes.Add("No" + i, Lang.NoModule);
+							mxt3oITjgo.Nodes[i].Text = "No:" + (i + 1) + Lang.Module + Lang.NoModule;
+						}
+						// This return skips selecting a node and displaying it.
+						return;
+					}
+				}
+			}
+			if (mxt3oITjgo.Nodes.Count > 0) {
+				mxt3oITjgo.SelectedNode = mxt3oITjgo.Nodes[0];
+			} else {
+				return;
+			}            
+			Display_Module(mxt3oITjgo.SelectedNode.Index, stru);
+		}
+		private void Display_Module(int index, PLCExpModStruct[] sou) {
+			InitALLgb();
+			// An index past the array leaves all panels cleared by InitALLgb.
+			if (sou != null && index < sou.Length) {
+				string s = sou[index].GetInfoStr();
+				if (s != "") {
+					if (DXP39lA5YR.SelectedItem != null) {
+						// Changing the selection raises combSelModule_SelectedIndexChanged, which
+						// shows the panel. When the item is already selected, no event fires, so
+						// the panel is shown directly.
+						if (((ItemStruct)DXP39lA5YR.SelectedItem).Name != s) {
+							CommonMethod.SelMenuItemIndex(DXP39lA5YR, s);
+						} else {
+							Display_JichuModle(index, sou);
+						}
+					} else {
+						CommonMethod.SelMenuItemIndex(DXP39lA5YR, s);
+					}
+				} else {
+					// Setting the index to -1 raises the change handler's default branch, which
+					// resets this slot to empty.
+					DXP39lA5YR.SelectedIndex = -1;
+				}
+			}
+
+		}
+	}
+}

@@ -1,0 +1,52 @@
+using System.Drawing;
+using System.Drawing.Drawing2D;
+using System.IO.Ports;
+using System.Runtime.Remoting.Messaging;
+using System.Security.Cryptography;
+using System.Windows.Forms;
+using ELSAREL.LorsaTix.Common.MapInfo;
+using ELSAREL.LorsaTix.Common.MapInfo.Common;
+using ELSAREL.LorsaTix.Common.MapInfo.Node;
+using ELSAREL.LorsaTix.Common.MultiLanguage;
+using ELSAREL.LorsaTix.CommonPlugin.SelectData;
+using ELSAREL.LorsaTix.CommonPlugin.SelectDlg;
+using ELSAREL.LorsaTix.CommonPlugin.TaskMapForm;
+using System.Runtime.CompilerServices;
+using ELSAREL.LorsaTix.WinForms.Plugin.IAP;
+using ELSAREL.LorsaTix.WinForms.Plugin.PseudoScreen;
+
+namespace ELSAREL.LorsaTix.WinForms
+{
+    public partial class MainForm : Form
+    {
+        /// <summary>
+        /// Runs once before the first MainForm instance or static member is used, so the shared
+        /// state below starts out logged out with no controller attached.
+        /// </summary>
+        static MainForm()
+        {
+            Lang = ELSAREL.LorsaTix.Common.MultiLanguage.LangMainForm;
+            LoginStatus = false;
+            ConnectPLC = null;
+            KxWYul0L3C = null;
+            mBoYj8JcO0 = 0;
+            TcwYGUqrSy = false;
+            cWHYC52mrL = false;
+        }
+
+        /// <summary>
+        /// Callback shape for marshalling a coloured text update onto the UI thread through Invoke.
+        /// </summary>
+        private delegate void SetTextColorCallback(string str, Color c);
+
+        /// <summary>
+        /// Callback shape for passing a boolean state change to the UI thread.
+        /// </summary>
+        private delegate void SetStateCallback(bool t);
+
+        /// <summary>
+        /// Callback shape for passing an integer code to the UI thread.
+        /// </summary>
+        private delegate void SetCodeCallback(int code);
+    }
+}

@@ -1,0 +1,712 @@
+using ELSAREL.LorsaTix.Common;
+using ELSAREL.LorsaTix.Common.Json;
+using ELSAREL.LorsaTix.Common.PLCDevice;
+using ELSAREL.LorsaTix.Communication;
+using ELSAREL.LorsaTix.Communication.TCP;
+using ELSAREL.LorsaTix.NewFolder1.ethercat;
+using ELSAREL.LorsaTix.NewFolder2.Test;
+using ELSAREL.LorsaTix.PLCforms;
+using ELSAREL.LorsaTix.Properties;
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Drawing;
+using System.IO;
+using System.Text;
+using System.Windows.Forms;
+using WeifenLuo.WinFormsUI.Docking;
+
+namespace ELSAREL.LorsaTix.WinForms
+{
+    public partial class MainForm : Form
+    {
+        public static MultiLanguage.LangMainFormStruct Lang;
+
+        public static bool LoginStatus = false;
+        public static string ConnectPLC; //用于RemoteAssistance类
+
+        DeserializeDockContent deserializeDockContent;
+        MyThread TimerPLCToPC;
+
+        int searchRefreshFlag = 0;
+
+        private static int timerCount;
+        private static bool timerFlag;
+        private static bool refreshFlag;
+
+        private int initFlag = 0;
+
+        private IDockContent FindEditor;
+        private TDownForm DownForm;
+
+        private System.ComponentModel.IContainer components;
+        private System.Windows.Forms.ImageList imageList1;
+        private System.Windows.Forms.StatusStrip statusStrip1;
+        private System.Windows.Forms.ToolStripStatusLabel statusLabel1;
+        private System.Windows.Forms.ToolStripStatusLabel statusLabel2;
+        private System.Windows.Forms.ToolStripStatusLabel statusLabel3;
+        private System.Windows.Forms.ToolStripStatusLabel statusLabel4;
+        private System.Windows.Forms.OpenFileDialog openFileDialog;
+        private System.Windows.Forms.SaveFileDialog saveFileDialog;
+        private System.Windows.Forms.ToolStripProgressBar toolStripProgressBar1;
+        private System.Windows.Forms.ToolStripStatusLabel statusLabel5;
+        private System.Windows.Forms.ToolStripStatusLabel statusLabel6;
+        private System.Windows.Forms.OpenFileDialog openFileDialog1;
+        private System.Windows.Forms.SaveFileDialog saveFileDialog1;
+        private System.Windows.Forms.ToolStripStatusLabel statusLabel7;
+        private System.Windows.Forms.ToolStripStatusLabel StatusChineseString;
+        private System.Windows.Forms.Timer timerFindFile;
+        private System.Windows.Forms.Ribbon HHMenuIconRibbon;
+        private System.Windows.Forms.RibbonTab RibbonTab;
+        private System.Windows.Forms.RibbonPanel ribbonPanel1;
+        private System.Windows.Forms.RibbonOrbMenuItem orbMenuItem1;
+        private System.Windows.Forms.RibbonOrbMenuItem orbMenuItem2;
+        private System.Windows.Forms.RibbonOrbMenuItem orbMenuItem3;
+        private System.Windows.Forms.RibbonOrbMenuItem orbMenuItem4;
+        private System.Windows.Forms.RibbonOrbMenuItem orbMenuItem5;
+        private System.Windows.Forms.RibbonOrbMenuItem orbMenuItem6;
+        private System.Windows.Forms.RibbonOrbMenuItem orbMenuItem7;
+        private System.Windows.Forms.RibbonSeparator ribbonSeparator1;
+        private System.Windows.Forms.RibbonOrbMenuItem orbMenuItem8;
+        private System.Windows.Forms.RibbonOrbMenuItem orbMenuItem9;
+        private System.Windows.Forms.RibbonSeparator ribbonSeparator2;
+        private System.Windows.Forms.RibbonOrbMenuItem orbMenuItem10;
+        private System.Windows.Forms.RibbonTab ToolsTab;
+        private System.Windows.Forms.RibbonButton ribbonButton1;
+        private System.Windows.Forms.RibbonButton ribbonButton2;
+        private System.Windows.Forms.RibbonButton ribbonButton3;
+        private System.Windows.Forms.RibbonButton ribbonButton4;
+        private System.Windows.Forms.RibbonButton ribbonButton5;
+        private System.Windows.Forms.RibbonPanel RibbonTabDebug;
+        private System.Windows.Forms.RibbonPanel RibbonTabW2R;
+        private System.Windows.Forms.RibbonButton ribbonButton6;
+        private System.Windows.Forms.RibbonButton ribbonButton7;
+        private System.Windows.Forms.RibbonButton ribbonButton8;
+        private System.Windows.Forms.RibbonButton ribbonButton9;
+        private System.Windows.Forms.RibbonButton ribbonButton10;
+        private System.Windows.Forms.RibbonButton ribbonButton11;
+        private System.Windows.Forms.RibbonPanel PLCTab;
+        private System.Windows.Forms.RibbonPanel ribbonPanel2;
+        private System.Windows.Forms.RibbonPanel PLCToolPanel;
+        private System.Windows.Forms.RibbonButton ribbonButton12;
+        private System.Windows.Forms.RibbonButton ribbonButton13;
+        private System.Windows.Forms.RibbonButton ribbonButton14;
+        private System.Windows.Forms.RibbonButton ribbonButton15;
+        private System.Windows.Forms.RibbonButton ribbonButton16;
+        private System.Windows.Forms.RibbonButton ribbonButton17;
+        private System.Windows.Forms.RibbonButton ribbonButton18;
+        private System.Windows.Forms.RibbonButton ribbonButton19;
+        private System.Windows.Forms.RibbonButton ribbonButton20;
+        private System.Windows.Forms.RibbonButton ribbonButton21;
+        private System.Windows.Forms.RibbonButton ribbonButton22;
+        private System.Windows.Forms.RibbonButton switchButton2;
+        private System.Windows.Forms.RibbonButton ribbonButton23;
+        private System.Windows.Forms.RibbonButton ribbonButton24;
+        private System.Windows.Forms.RibbonButton ribbonButton25;
+        private System.Windows.Forms.RibbonButton ribbonButton26;
+        private System.Windows.Forms.RibbonButton ribbonButton27;
+        private System.Windows.Forms.RibbonButton ribbonButton28;
+        private System.Windows.Forms.RibbonButton ribbonButton29;
+        private System.Windows.Forms.RibbonButton ribbonButton30;
+        private System.Windows.Forms.RibbonTab ViewTab;
+        private System.Windows.Forms.RibbonPanel RibbonTabView;
+        private System.Windows.Forms.RibbonButton ribbonButton31;
+        private System.Windows.Forms.RibbonButton ribbonButton32;
+        private System.Windows.Forms.RibbonButton ribbonButton33;
+        private System.Windows.Forms.RibbonPanel viewPanel;
+        private System.Windows.Forms.RibbonButton ribbonButton34;
+        private System.Windows.Forms.RibbonButton nbiButton3;
+        private System.Windows.Forms.RibbonPanel ribbonPanel3;
+        private System.Windows.Forms.RibbonButton ribbonButton35;
+        private System.Windows.Forms.RibbonButton ribbonButton36;
+        private System.Windows.Forms.RibbonButton ribbonButton37;
+        private System.Windows.Forms.RibbonButton ribbonButton38;
+        private System.Windows.Forms.RibbonButton ribbonButton39;
+        private System.Windows.Forms.RibbonButton ribbonButton40;
+        private System.Windows.Forms.RibbonButton ribbonButton41;
+        private System.Windows.Forms.RibbonButton ribbonButton42;
+        private System.Windows.Forms.RibbonPanel ribbonPanel4;
+        private System.Windows.Forms.RibbonButton ribbonButton43;
+        private System.Windows.Forms.RibbonButton viewOptionButton;
+        private System.Windows.Forms.RibbonButton ribbonButton44;
+        private System.Windows.Forms.RibbonPanel ribbonPanel5;
+        private System.Windows.Forms.RibbonButton ribbonButton45;
+        private System.Windows.Forms.RibbonButton ribbonButton46;
+        private System.Windows.Forms.RibbonButton ribbonButton47;
+        private System.Windows.Forms.RibbonButton ribbonButton48;
+        private System.Windows.Forms.RibbonButton ribbonButton49;
+        private System.Windows.Forms.RibbonPanel ribbonPanel6;
+        public WeifenLuo.WinFormsUI.Docking.DockPanel dockPanel1;
+        private System.Windows.Forms.RibbonButton ribbonButton50;
+        private System.Windows.Forms.RibbonButton PLCEditItem;
+        private System.Windows.Forms.RibbonButton EthercatConfigItem;
+        private System.Windows.Forms.RibbonButton switchButton1;
+        private System.Windows.Forms.ToolStripStatusLabel statusLabel8;
+        private System.Windows.Forms.RibbonPanel ribbonPanel7;
+        private System.Windows.Forms.RibbonButton ribbonButton51;
+        private System.Windows.Forms.RibbonPanel remoteAssistancePanel;
+        private System.Windows.Forms.RibbonButton ribbonButton52;
+        private System.Windows.Forms.RibbonButton ribbonButton53;
+        private System.Windows.Forms.RibbonButton ribbonButton54;
+        private System.Windows.Forms.RibbonButton m2PanelButton;
+        private System.Windows.Forms.RibbonButton ribbonButton55;
+        private System.Windows.Forms.PictureBox pictureBox1;
+        private System.Windows.Forms.RibbonOrbMenuItem orbMenuItem11;
+        private System.Windows.Forms.RibbonSeparator ribbonSeparator3;
+        private System.Windows.Forms.RibbonOrbMenuItem orbMenuItem12;
+        private System.Windows.Forms.RibbonOrbMenuItem orbMenuItem13;
+        private System.Windows.Forms.RibbonSeparator ribbonSeparator4;
+        private System.Windows.Forms.RibbonButton m2Button;
+        private System.Windows.Forms.RibbonButton ribbonButton56;
+        private System.Windows.Forms.RibbonButton ribbonButton57;
+        private System.Windows.Forms.RibbonPanel monitorPanel;
+        private System.Windows.Forms.RibbonButton ribbonButton58;
+        private System.Windows.Forms.RibbonButton ribbonButton59;
+        private System.Windows.Forms.RibbonOrbMenuItem orbMenuItem14;
+        private System.Windows.Forms.RibbonOrbMenuItem orbMenuItem15;
+        private System.Windows.Forms.RibbonSeparator ribbonSeparator5;
+        private System.Windows.Forms.RibbonButton ribbonButton60;
+        private System.Windows.Forms.RibbonButton ribbonButton61;
+        private System.Windows.Forms.RibbonButton ribbonButton62;
+        private System.Windows.Forms.Label label1;
+        private System.Windows.Forms.RibbonButton ribbonButton63;
+        private System.Windows.Forms.RibbonButton ribbonButton64;
+        private System.Windows.Forms.RibbonButton ribbonButton65;
+        private System.Windows.Forms.RibbonButton ribbonButton66;
+        private System.Windows.Forms.RibbonPanel ribbonPanel8;
+        private System.Windows.Forms.RibbonButton lnUsbHid;
+        private System.Windows.Forms.RibbonButton lntcp;
+        private System.Windows.Forms.RibbonPanel fastWebUsbPanel;
+        private System.Windows.Forms.RibbonButton ribbonButton67;
+        private System.Windows.Forms.RibbonButton ribbonButton68;
+
+        #region 构造函数 
+
+        // 构造函数，创建MainForm类的唯一实例(静态方法)
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        private MainForm()
+        { 
+            this.TimerPLCToPC = null;
+            this.components = null;
+            this.deserializeDockContent = new DeserializeDockContent(GetContentFromPersistString);
+
+            InitializeComponent();
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        public static MainForm GetInstance()
+        {
+            // A disposed form cannot be shown again, so a new instance replaces it. This is not
+            // thread-safe and is meant for the UI thread only.
+            if ((staticForm == null) || staticForm.IsDisposed)
+            {
+                staticForm = new MainForm();
+            }
+            return staticForm;
+        }
+
+        #endregion
+
+        #region 系统初始化
+        static MainForm staticForm = null;
+
+        public static bool IsInitOK = false;
+        public static bool IsStartFile = false;
+
+
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        public void InitBeforeLoad()
+        {
+            IsInitOK = false;
+
+            // The 500 is passed to MyThread as its period. The thread is created but not started
+            // here and is aborted in FormClosing before the project is closed.
+            TimerPLCToPC = new MyThread(new MyThread.ThreadEventHandler(timerPLCToPC_Tick), 500);
+            //TimerPLCToPC初始化时并未启动，要启动的话只需调用TimerPLCToPC.Start()
+                        
+            // PLCProject初始化
+            PLCProject.InitPLCProject(); 
+
+            // 初始化最近打开文件
+            InitRecRecentPrjPath();
+
+            bool IsRestore1 = false;
+            // The backup is read even in a debug path, but restore and the clean-shutdown flag are
+            // only acted on outside it, so debugging sessions never restore a project or rewrite
+            // the backup file.
+            ErrCodeEnum err = PLCProject.BackupInfo.ReadFromFile(false);
+            if (!Sys.PathIsDebug(Application.ExecutablePath))
+            {
+                if (err == ErrCodeEnum.OK)
+                {
+                    IsRestore1 = PLCProject.Restore();
+                }
+                // The flag is cleared and written back at startup so that if this session crashes,
+                // the next start sees the previous close as unclean. FormClosing sets it to true
+                // again only when the close really proceeds.
+                if (PLCProject.BackupInfo.IsSuccessClose)
+                {
+                    PLCProject.BackupInfo.IsSuccessClose = false;
+                    PLCProject.BackupInfo.WriteToFile(false);
+                }
+            }
+
+            bool IsNewPLC = false;
+
+            // When a backup was restored, neither the start-up file nor a new default project is
+            // loaded, so the restored project always wins.
+            if (!IsRestore1)
+            {
+                if (Sys.StartUpOpenPLCProject != "")
+                {
+                    if (File.Exists(Sys.StartUpOpenPLCProject))
+                    {
+                        // IsStartFile is true only for the duration of this Open call, which lets
+                        // other code tell a start-up open from a user open.
+                        IsStartFile = true;
+
+                        //打开工程
+                        if (!PLCProject.Open(Sys.StartUpOpenPLCProject, false, false)) MainForm.GetInstance().ShowProcessBar(100);
+                        IsStartFile = false;
+                    }
+                }                
+                else
+                {
+                    //新建工程
+                    bool IsNewForm = false;
+
+                    // IsNewForm is always false here, so this branch always runs and a default PLC
+                    // is always added when nothing else was opened.
+                    if (!IsNewForm)
+                    {
+                        IsNewPLC = true;
+                        SetUSBHIDForm.GetInstance().SetUSBHID();
+                        PLCProject.AddDefaultPLC();
+                    }
+                  
+                    // An empty save path marks the project as never saved, so the first save goes
+                    // through the save dialog in SavePLCProject.
+                    PLCProject.PrjSavePath = "";
+                }
+            }
+
+            // SetUSBHID runs exactly once on every path: inside the new-project branch before
+            // AddDefaultPLC, or here for restored and opened projects.
+            if (!IsNewPLC)
+            {
+                SetUSBHIDForm.GetInstance().SetUSBHID();
+            }
+
+            // IsInitOK stays false if any step above throws, and MainForm_Load then skips
+            // restoring the window size.
+            IsInitOK = true;
+        }
+
+        #endregion
+
+        #region 窗口界面设置
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        private void MainForm_Load(object sender, EventArgs e)
+        {
+            // The two switch buttons swap panels: switchButton2 goes to position 5 in RibbonTabW2R
+            // and switchButton1 to position 1 in PLCTab. The insert indexes assume the panels
+            // already hold at least that many items after removal.
+            this.RibbonTabW2R.Items.Remove(switchButton1);
+            this.PLCTab.Items.Remove(switchButton2);
+            this.RibbonTabW2R.Items.Insert(5, switchButton2);
+            this.PLCTab.Items.Insert(1, switchButton1);
+
+            // viewOptionButton is removed unconditionally here. The later removals of the same
+            // button for specific nations and versions then find nothing to remove.
+            this.RibbonTabView.Items.Remove(viewOptionButton);
+            this.RibbonTabDebug.Items.Remove(m2Button);
+
+            if (Sys.NoRemote)
+            {
+                this.RibbonTab.Panels.Remove(this.remoteAssistancePanel);
+                this.PLCToolPanel.Items.Remove(this.PLCEditItem);
+                this.PLCToolPanel.Items.Remove(this.EthercatConfigItem);
+            }
+
+            // The Tag values mark which link button stands for USB HID (true) and which for TCP
+            // (false). They are set before Checked so handlers can read them.
+            lnUsbHid.Tag = true;
+            lntcp.Tag = false;
+            if (MultiLanguage.Nation == MultiLanguage.StrTable.GetString(StrID.StrID_WEBSITE_BELVAREL))
+            {
+                this.RibbonTabView.Items.Remove(viewOptionButton);
+                lnUsbHid.Checked = false;
+                lntcp.Checked = true;
+            }
+            else
+            {
+                lnUsbHid.Checked = true;
+                lntcp.Checked = false;
+            }
+
+            //设置图标
+            if (File.Exists(Sys.CUR_PATH + "\\" + MultiLanguage.StrTable.GetString(StrID.Project_ICO)))
+            {
+                 
+                Icon Icon1 = new Icon(Sys.CUR_PATH + "\\" + MultiLanguage.StrTable.GetString(StrID.Project_ICO));
+                this.Icon = Icon1;
+            }
+            else this.Icon = null;
+
+            if (File.Exists(Sys.CUR_PATH + "\\" + MultiLanguage.StrTable.GetString(StrID.Project_MengBan)))
+            {
+                HHMenuIconRibbon.OrbImage = Image.FromFile(Sys.CUR_PATH + "\\" + MultiLanguage.StrTable.GetString(StrID.Project_MengBan));
+            }
+            else HHMenuIconRibbon.OrbImage = null;
+
+            // Both the CDPLC and VAPE editions switch the dialogs to SGP project files. The save
+            // dialog also offers a GYSQ type, but the open dialog does not.
+            if (Sys.GetPLCVersion() == PLCVersionEnum.CDPLC || Sys.GetPLCVersion() == PLCVersionEnum.VAPE)
+            {
+                openFileDialog.DefaultExt = "SGP";
+                openFileDialog.Filter = "SGP项目文件(*.SGP)|*.SGP";
+                saveFileDialog.DefaultExt = "SGP";
+                saveFileDialog.Filter = "SGP项目文件(*.SGP)|*.SGP|高压水枪项目文件(*.GYSQ)|*.GYSQ";
+            }
+            if (Sys.GetPLCVersion() == PLCVersionEnum.ZNPLC)
+            {
+                this.RibbonTabView.Items.Remove(viewOptionButton);
+            }
+
+            // The JLPLC edition removes the same remote-assistance panel and tool items as the
+            // NoRemote setting, and additionally removes the m2 panel button.
+            if (Sys.GetPLCVersion() == PLCVersionEnum.JLPLC)
+            {
+                this.RibbonTabView.Items.Remove(viewOptionButton);
+                this.RibbonTabView.Items.Remove(m2PanelButton);
+                this.RibbonTab.Panels.Remove(this.remoteAssistancePanel);
+                this.PLCToolPanel.Items.Remove(this.PLCEditItem);
+                this.PLCToolPanel.Items.Remove(this.EthercatConfigItem);
+            }
+
+            this.viewPanel.Items.Remove(nbiButton3);
+
+            if(Sys.PrecisionVersion())
+            {
+
+            }
+            else
+            {
+                this.ToolsTab.Panels.Remove(this.monitorPanel);
+            }
+
+            if (!Sys.WemosVersion())
+                 this.ToolsTab.Panels.Remove(this.fastWebUsbPanel);
+            
+
+            this.Text = Sys.ProductName;
+
+            // Project initialization runs after the ribbon is trimmed but before the window size
+            // is restored, and the start-up splash is closed only once it returns.
+            InitBeforeLoad();
+
+            StartupForm.GetInstance().Close();
+
+
+            if (IsInitOK)
+            {
+                if (Settings.Default.WindowStateMax == true)
+                {
+                    WindowState = FormWindowState.Maximized;
+                }
+                else
+                {
+                }
+
+                this.Width = Properties.Settings.Default.AppWidth;
+                this.Height = Properties.Settings.Default.AppHeight;
+
+                // Stored sizes below 180 by 50, including the zero of an unset setting, are
+                // replaced by 1400 by 760 so the window never opens collapsed.
+                if (this.Width < 180) this.Width = 1400;
+                if (this.Height < 50) this.Height = 760;
+            }
+
+            timerFindFile.Enabled = true;
+            StatusChineseString.Text = Lang.OVR;
+        }
+
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        public void ChangeText()
+        {
+            // The title is the product name alone for a null or empty path. Otherwise it becomes,
+            // for example, "Name--C:\p.SGP".
+            string FilePath = PLCProject.PrjSavePath;
+            if (FilePath != null)
+                if (FilePath != "") FilePath = "--" + FilePath;
+            this.Text = Sys.ProductName + FilePath;
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        private void MainForm_FormClosing(object sender, FormClosingEventArgs e)
+        {
+            EthercatProClass.CloseConfigEthercatForm();
+            CurveForm.Destroy();
+            // Size is saved only when the window is not maximized, so the maximized size never
+            // overwrites the normal size restored at the next start.
+            if (!(WindowState == FormWindowState.Maximized))
+            {
+                Settings.Default.AppWidth = this.Width;
+                Settings.Default.AppHeight = this.Height;
+                Settings.Default.WindowStateMax = false;
+
+            }
+            else
+            {
+                Settings.Default.WindowStateMax = true;
+            }
+
+            // Settings are saved before the project is closed, so the window size is kept even
+            // when the user cancels the close below.
+            Settings.Default.Save();
+
+            //中断网络连接
+            RemoteAssistance.GetInstance().DisconnectRemote();
+
+            // 修改通讯类型
+            Modbus.CommMode = CommModeEnum.Com;
+
+            #region 关闭PLC相关操作
+
+            TerminalForm.StopPLCRun();
+
+            if (PLCProject.ActivePLC != null)
+            {
+                // If the save prompt is declined or fails, the close is cancelled. The backup then
+                // stays marked as unclean, and the layout is not saved.
+                if (PLCProject.CheckNeedSaveAndSave())
+                {
+
+                    //把Backup设为关闭成功
+                    if (!Sys.PathIsDebug(Application.ExecutablePath))
+                    {
+                        PLCProject.BackupInfo.IsSuccessClose = true;
+                        PLCProject.BackupInfo.WriteToFile(false);
+                    }
+
+                    // The polling thread is aborted before ClosePLCProject so it cannot read a
+                    // project that is being torn down. The layout is saved last, while the panes
+                    // still exist.
+                    TimerPLCToPC.Abort(); // 先结束
+                    PLCProject.ClosePLCProject();
+                    SaveDockPanelStyle();
+                }
+                else e.Cancel = true;
+            }
+            else
+            {
+                //把Backup设为关闭成功
+                if (!Sys.PathIsDebug(Application.ExecutablePath))
+                {
+                    PLCProject.BackupInfo.IsSuccessClose = true;
+                    PLCProject.BackupInfo.WriteToFile(false);
+                }
+            }
+            #endregion
+
+            // 关闭TCP客户端
+            TCPForm.ClientSocket.SocketClose();
+
+            if (DownForm != null && !DownForm.IsDisposed)
+            {
+                DownForm.Close();
+            }
+        }
+
+        #endregion
+
+        #region 屏幕布局文件
+
+        //加载布局文件
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        public bool LoadDockPanelStyle()
+        {
+            // A layout file that fails to load is deleted, so the next start falls back to the
+            // default layout instead of failing again.
+            if (System.IO.File.Exists(Sys.FilenameDockSet))
+            {
+                try
+                {
+                    dockPanel1.LoadFromXml(Sys.FilenameDockSet, deserializeDockContent);
+                    return true;
+                }
+                catch (System.Exception)
+                {
+                    System.IO.File.Delete(Sys.FilenameDockSet);
+                    return false;
+                }
+            }
+            else return false;
+        }
+
+        //保存布局文件
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        public void SaveDockPanelStyle()
+        {
+            dockPanel1.SaveAsXml(Sys.FilenameDockSet);
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        private IDockContent GetContentFromPersistString(string persistString)
+        {
+            // This is the DockPanel callback that maps a saved persist string, which is a pane's
+            // type name, back to a live pane. It assumes ActivePLC and its forms are not null.
+            // Returning null tells DockPanel to skip that entry.
+            if (persistString == PLCProject.ActivePLC.thisLadFrm.GetType().ToString())
+                return PLCProject.ActivePLC.thisLadFrm;
+            else if (persistString == PLCProject.ActivePLC.InitRegValFrm.GetType().ToString()) // 初始化寄存器
+                return PLCProject.ActivePLC.InitRegValFrm;
+            else if (persistString == PLCProject.ActivePLC.FreeMoniFrm.GetType().ToString())
+                return PLCProject.ActivePLC.FreeMoniFrm;
+            else if (persistString == PLCProject.ActivePLC.MoniFrm.GetType().ToString())
+                return PLCProject.ActivePLC.MoniFrm;
+            else if (persistString == PLCProject.ActivePLC.SetPLCCommentFrm.GetType().ToString())
+                return PLCProject.ActivePLC.SetPLCCommentFrm;
+            else if (persistString == PLCProject.ActivePLC.RegShowCommentFrm.GetType().ToString())
+                return PLCProject.ActivePLC.RegShowCommentFrm;
+            else if (persistString == OutPutForm.GetInstance().GetType().ToString())
+                return OutPutForm.GetInstance();
+            else if (persistString == PrjTreeForm.GetInstance(false).GetType().ToString())
+                return PrjTreeForm.GetInstance(false);
+            else if (persistString == InstClassForm.GetInstance().GetType().ToString())
+                return InstClassForm.GetInstance();
+            else
+            {
+                return null;
+            }
+        }
+
+        #endregion
+
+        #region 主界面布局操作
+                
+        // 显示当前活动窗口
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        public void ShowNewActivePLC()
+        {
+            // Panes are only arranged when at least one PLC exists and one is active. Otherwise
+            // nothing is shown.
+            if (PLCProject.MultiPLC.Count > 0 && PLCProject.ActivePLC != null)
+            {
+                OutPutFormShow();
+
+                //避免自动关闭方式导致的显示问题
+                OutPutForm.GetInstance().Hide();
+
+                PrjTreeFormShow(true);
+
+                PLCProject.ActivePLC.OpenOneForm(TreeNodeEnum.LadEdit);
+            }
+        }
+
+        #endregion
+
+        #region PLC工程操作
+
+        #region 新建的PLC窗口
+       
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        private void NewProjectItem_Click(object sender, EventArgs e)
+        {
+            PLCProject.CreateNewPLCProject();
+        }
+
+        #endregion
+
+        #region 打开的PLC窗口        
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        private void OpenProjectItem_Click(object sender, EventArgs e)
+        {
+            if (openFileDialog.ShowDialog() == DialogResult.OK)
+            {
+                if (!PLCProject.Open(openFileDialog.FileName, false, false)) MainForm.GetInstance().ShowProcessBar(100);
+            }
+            // The file name is cleared after every dialog so the next save dialog starts empty but
+            // keeps its last folder.
+            saveFileDialog.FileName = ""; //为了记忆上次的记录
+        }
+
+        #endregion
+
+        #region 保存的PLC窗口
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        private void SavePLCItem_Click(object sender, EventArgs e)
+        {
+            SavePLCProject(SaveModeEnum.Editable);
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        public bool SavePLCProject(SaveModeEnum SaveMode)
+        {
+            bool isSave = false;
+            // This returns true only when a save was started. A cancelled dialog or no active PLC
+            // gives false.
+            if (PLCProject.ActivePLC == null) return false;
+
+            // An empty path means the project was never saved, so the user picks a file, starting
+            // from the PLC name.
+            if (PLCProject.PrjSavePath == "")
+            {
+                saveFileDialog.FileName = PLCProject.ActivePLC.Info.Name;
+                if (saveFileDialog.ShowDialog() == DialogResult.OK)
+                {
+                    PLCProject.Save(saveFileDialog.FileName, SaveMode, false, false);
+                    isSave = true;
+                }
+                saveFileDialog.FileName = ""; //为了记忆上次的记录               
+            }
+            else
+            {
+                PLCProject.Save(PLCProject.PrjSavePath, SaveMode, false, false);
+                isSave = true;
+            }
+            return isSave;
+        }
+        #endregion
+
+        #region 另存为
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        private void SaveAsPLCItem_Click(object sender, EventArgs e)
+        {
+            if (PLCProject.ActivePLC == null) return;
+            if (PLCProject.PrjSavePath == "")
+                saveFileDialog.FileName = PLCProject.ActivePLC.Info.Name;
+            else
+                saveFileDialog.FileName = Path.GetFileNameWithoutExtension(PLCProject.PrjSavePath);
+            if (saveFileDialog.ShowDialog() == DialogResult.OK)
+            {
+                PLCProject.Save(saveFileDialog.FileName, SaveModeEnum.Editable, false, false);
+            }
+            saveFileDialog.FileName = ""; //为了记忆上次的记录
+
+        }
+        #endregion
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        public static void AddOnePLC()
+        {
+            // With no PLCs a whole new project is created. Otherwise one PLC is added to the open
+            // project.
+            if (PLCProject.MultiPLC.Count == 0)
+                PLCProject.CreateNewPLCProject();
+            else PLCProject.AddPLC();
+        }
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        private void AddPLCItem_Click(object sender, EventArgs e)
+        {
+            AddOnePLC();
+        }
+
+        #endregion
+
+    }
+}

@@ -1,0 +1,4 @@
+namespace MagicLib {
+    internal class TypeControllerHelper {
+    }
+}

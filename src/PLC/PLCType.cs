@@ -1,0 +1,13 @@
+namespace PLC
+{
+    /// <summary>
+    /// Controller family being communicated with.
+    /// </summary>
+    public enum PLCType
+    {
+        Ormon=0,
+        Mitsubishi,
+        Keyence,
+        Siemens
+    }
+}
