@@ -127,6 +127,10 @@ namespace TextEditorControl_dome
 
     public class FuncVarInfo_sub
     {
+        /// <summary>
+        /// Shown in the initial-value cell of an array or structure row, whose values are in its child rows.
+        /// </summary>
+        public static string initialValue_xq = "...";
         public int ind;
         public BaseDataTypeEnum baseDataType;
         public string comment;

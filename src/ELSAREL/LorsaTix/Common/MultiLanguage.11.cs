@@ -375,6 +375,8 @@ namespace ELSAREL.LorsaTix.Common
             private string hFile_;
 	        #endregion  end PRIVATE
             
+            private string _compileOkText;
+            public string compileOk { get { return _compileOkText ?? (_compileOkText = MultiLanguage.langIniFile.ReadLangStrValue("FuncBlockForm", "compileOk")); } }
         }
         #endregion
         #region 寄存器改写 (InitRegVal)

@@ -417,6 +417,8 @@ namespace ELSAREL.LorsaTix.Common
                     return record;
                 }
             }
+            private string _commentText;
+            public string Comment { get { return _commentText ?? (_commentText = MultiLanguage.uuqqjJsRtTC.ReadLangStrValue("strLangSetPLCCommentForm", "strLang_Comment")); } }
         }
 
         /// <summary>

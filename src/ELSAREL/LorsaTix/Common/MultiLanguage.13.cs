@@ -647,6 +647,20 @@ namespace ELSAREL.LorsaTix.Common
                 }
             }
         
+            private string _convErrorText;
+            public string ConvError { get { return _convErrorText ?? (_convErrorText = MultiLanguage.uuqqjJsRtTC.ReadLangStrValue("LangMainForm", "ConvError")); } }
+            private string _minimumText;
+            public string minimum { get { return _minimumText ?? (_minimumText = MultiLanguage.uuqqjJsRtTC.ReadLangStrValue("LangMainForm", "minimum")); } }
+            private string _c_RegText;
+            public string C_Reg { get { return _c_RegText ?? (_c_RegText = MultiLanguage.uuqqjJsRtTC.ReadLangStrValue("LangMainForm", "C_Reg")); } }
+            private string _d_RegText;
+            public string D_Reg { get { return _d_RegText ?? (_d_RegText = MultiLanguage.uuqqjJsRtTC.ReadLangStrValue("LangMainForm", "D_Reg")); } }
+            private string _m_RegText;
+            public string M_Reg { get { return _m_RegText ?? (_m_RegText = MultiLanguage.uuqqjJsRtTC.ReadLangStrValue("LangMainForm", "M_Reg")); } }
+            private string _s_RegText;
+            public string S_Reg { get { return _s_RegText ?? (_s_RegText = MultiLanguage.uuqqjJsRtTC.ReadLangStrValue("LangMainForm", "S_Reg")); } }
+            private string _t_RegText;
+            public string T_Reg { get { return _t_RegText ?? (_t_RegText = MultiLanguage.uuqqjJsRtTC.ReadLangStrValue("LangMainForm", "T_Reg")); } }
         }
     }
 }

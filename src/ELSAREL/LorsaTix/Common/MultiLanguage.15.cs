@@ -1,4 +1,3 @@
-using ELSAREL.LorsaTix.TextDataManage;
 using Newtonsoft.Json;
 using System.Windows.Forms;
 

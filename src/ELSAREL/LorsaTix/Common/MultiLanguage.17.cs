@@ -404,6 +404,16 @@ namespace ELSAREL.LorsaTix.Common
                     return this.notDownloadText;
                 }
             }
+            private string _checkPLCText;
+            public string CheckPLC { get { return _checkPLCText ?? (_checkPLCText = MultiLanguage.uuqqjJsRtTC.ReadLangStrValue("PLCSelfUpdataForm", "CheckPLC")); } }
+            private string _checkPLCendText;
+            public string CheckPLCend { get { return _checkPLCendText ?? (_checkPLCendText = MultiLanguage.uuqqjJsRtTC.ReadLangStrValue("PLCSelfUpdataForm", "CheckPLCend")); } }
+            private string _loadingText;
+            public string Loading { get { return _loadingText ?? (_loadingText = MultiLanguage.uuqqjJsRtTC.ReadLangStrValue("PLCSelfUpdataForm", "Loading")); } }
+            private string _onlLoadText;
+            public string OnlLoad { get { return _onlLoadText ?? (_onlLoadText = MultiLanguage.uuqqjJsRtTC.ReadLangStrValue("PLCSelfUpdataForm", "OnlLoad")); } }
+            private string _reDownloadProjectText;
+            public string ReDownloadProject { get { return _reDownloadProjectText ?? (_reDownloadProjectText = MultiLanguage.uuqqjJsRtTC.ReadLangStrValue("PLCSelfUpdataForm", "ReDownloadProject")); } }
         }
 
         /// <summary>
@@ -475,6 +485,8 @@ namespace ELSAREL.LorsaTix.Common
                     return this.openFailText;
                 }
             }
+            private string _openSuccText;
+            public string OpenSucc { get { return _openSuccText ?? (_openSuccText = MultiLanguage.uuqqjJsRtTC.ReadLangStrValue("SetUSBHIDForm", "OpenSucc")); } }
         }
 
         /// <summary>

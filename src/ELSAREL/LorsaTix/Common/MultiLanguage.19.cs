@@ -135,6 +135,8 @@ namespace ELSAREL.LorsaTix.Common
                     return cKqq3CtrSx7;
                 }
             }
+            private string _textText;
+            public string Text { get { return _textText ?? (_textText = MultiLanguage.Instence.ReadLangStrValue("AxisConfigForm", "Text")); } }
         }
         /// <summary>
         /// Works the same way as the axis struct, but reads from the "EnterPasswordForm" section.

@@ -8,6 +8,25 @@ namespace ELSAREL.LorsaTix.Common
     public static partial class MultiLanguage
     {
         /// <summary>
+        /// Backing fields of the texts below: null until first read.
+        /// </summary>
+        static string errStrOpNumErr, errStrBitOpErr, errStrOpBanConstant, errStrOpBan32Constant,
+            errStrOpBanLabel, errStrEleNotExist, errStrOffNumTypeErr, errStrBitRangeErr,
+            errStrFirstLetterErr, errStrBeforeLBracketHasLBracket, errStrBeforeLBracketHasRBracket,
+            errStrBeforeLBracketHasDot, errStrBeforeLBracketWantRBracket,
+            errStrBeforeRBracketHasRBracket, errStrBeforeRBracketHasDot,
+            errStrAfterRBracketHasOther, errStrWordbyBitHasDot, errStrAfterRBracketDotOrNone,
+            errStrOpTypeBanLabel, errStrOpTypeBanILabel, errStrOpTypeBanPLabel, errStrPLabelNumErr,
+            errStrPLabelRangeOver, errStrILabelLenErr, errStrILabelNumErr,
+            errStrILabelSecondRangeOver, errStrILabelFirstRangeOver, errStrNoRangeNotMatchOpType,
+            errStrEleOpSignErr, errStrNotSupportBitEleType, errStrNotSupportWordEleType,
+            errStrNotSupportOffBitEleType, errStrNotSupportOffWordEleType,
+            errStrNotSupportBitOfWord, errStrNotSupportWordCombyBit, errStrNotSupportBitOfOffWord,
+            errStrNotSupportWordCombyOffBit, errStrBitNumErr, errStrDotMoreThanOne,
+            errStrBracketNotMatch, errStrNotSupportOpType, errStrConstantRangeOver,
+            errStrOffAfterRBracketHasOther, errStrOffAfterRBracketNotDot, errStrEleTypeNotMatch,
+            errStrEleSpecErr, errStrOffOverSpecRange, errStrEleNoNumber, errStrOffNoNumber;
+        /// <summary>
         /// 错误：数据操作数格式错误,数据格式:D2000
         /// </summary>
         public static string ErrStrOpNumErr

@@ -4,6 +4,18 @@ namespace ELSAREL.LorsaTix.Common
 {
     public static partial class MultiLanguage
     {
+        /// <summary>
+        /// Backing fields of the texts below: null until first read.
+        /// </summary>
+        static string R7GqGraXf7b, AnsqG7Bfmr4, LYLqG9fwE0M, muBqGoLCDGQ, dCSqGwnWuGi, KDXqG58YRsi,
+            yRDqGH9N6sw, MQ9qGpmkbVV, FgeqG0imAiA, gdcqGbiudLT, PLrqGdD3K4j, auiqGEdW15S,
+            bbSqG2KmB28, kCjqGLEoJw1, h4yqGZkGexM, V6jqGzWYMK7, j2yqCkIw13T, DedqCq1QRSp,
+            xwdqC6lqEsr, yHiqCAs3UZ5, qe5qCYacYMC, Bg0qCX73p6o, RJ4qCuKeFfY, kUNqCjj6oGY,
+            BZ9qCGcC8XG, DiyqCCYLpNC, un7qCy00cmj, qOMqCOaiqHL, glMqCW1q1ZV, eFqqCfG0Wma,
+            rc8qCxheeCL, FBFqCKeZDiu, qCqqChm3jZ6, ExcqCgLmnWA, HSAqC4FUfCM, Pi7qCSwEtIl,
+            Jh0qCshEAvk, vbCqCB05lEU, LhLqC3SxWvo, LboqCNafy0J, VpJqCRcyHpY, WW0qCMDYf9b,
+            QuFqCay3e6F, ThnqClm7wIt, ObfqCPJ3qcS, jdVqCUEZwnJ, YITqC1uCrKN, GIgqCeL1Uey,
+            nHJqCJGXYBK;
         #region 属性
 
         /// <summary>

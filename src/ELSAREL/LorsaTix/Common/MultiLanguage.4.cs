@@ -4,6 +4,21 @@ namespace ELSAREL.LorsaTix.Common
     // 此处的字股全部使用多语言进行具体操作
     public static partial class MultiLanguage
     {
+        /// <summary>
+        /// Backing fields of the texts below: null until first read.
+        /// </summary>
+        static string errCommFast, errModBus_CRC, errModBus_DeviceAddr, errModBus_FuncCode,
+            errModBus_RegAddr_RegQuantity, errModBus_RegQuantity, errModBus_FlashWrite,
+            errModBus_ReadReg, errModBus_WriteReg, errModBus_ReadFile, errModBus_WirteFile,
+            errModBus_Undefined, errModBus_FileNum, errModBus_RecordNum, errRegInit, errPLCRun,
+            errPLCStop, errModel_Serial, errFWSysVersion, errSoftSysVersion, errFWSerialVersion,
+            errSoftSerialVersion, errWriteFlashValidate, errAllLadNodesCheck, errAllInstListCheck,
+            errLadToInternal, errLockPsw, errUnLockPsw, errGramCheck, errInternalCodeNull,
+            errSaveInternalCode, errTGCountMax, errInternalToFlowCode, errCreateProjectHead,
+            errCreateExeCode, errUserSpace, errCancel, errRegMoni, errSavePLCInfo, errSaveLadNodes,
+            errSaveConfigData, errSaveRegComment, errSaveFreeMoniList, errSaveLadDataExtend,
+            errSaveOnlyDownload, errOpenPLCInfo, errOpenLadNodes, errOpenConfigData,
+            errOpenRegComment, errOpenFreeMoniList;
         //multilanguage
         public static string  ErrCommFast
         {

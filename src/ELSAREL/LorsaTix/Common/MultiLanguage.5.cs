@@ -1,5 +1,15 @@
 namespace ELSAREL.LorsaTix.Common {
     public static partial class MultiLanguage {
+        /// <summary>
+        /// Backing fields of the texts below: null until first read.
+        /// </summary>
+        static string E2cqyB1FnPE, qfeqy3jdEZ0, ANoqyNjluHv, KWdqyRxS40x, boEqyM1GS04, tWmqyaMk7ND,
+            PgVqylDT3K3, H2VqyPfXMvA, jloqyU2PSM0, OXiqy1n40I1, lDlqyeTXMmj, EIVqyJQu1AM,
+            RxNqyIKeglF, bmdqynHpRfL, fQZqyv0TP2E, RbNqyFvokSA, SAkqyTyX8vr, VN7qyiDYYGO,
+            iUIqy8nyfNZ, qViqyQC2bk5, HBpqyDgfsQe, y5BqymrKc7d, sZlqytC3usp, DybqyVOUhPl,
+            WS0qycjH1PI, DviqyrMpCo3, HLwqy7fcL15, OfTqy94cg00, Jj8qyoTUaES, LByqywBcF87,
+            DsRqy5SqBvy, t1NqyH0Za6s, LsKqypoqMhX, QGTqy03QvbD, Aolqyb2Xk1t, MuCqydWEmGA,
+            rbWqyEjEoAG, vnsqy2PXdww, NdYqyLOgwym, K2wqyZuxOpX;
 
         /// <summary>
         /// Message for a failed open of extended ladder data. Like every property in this class, it
@@ -52,6 +62,14 @@ namespace ELSAREL.LorsaTix.Common {
                 return ANoqyNjluHv;
             }
         }
+
+        /// <summary>
+        /// Second part of the FileFormatNew message, put before the supported format version.
+        /// </summary>
+        public static string ErrFileFormatNew1 {
+            get { return errFileFormatNew1 ?? (errFileFormatNew1 = uuqqjJsRtTC.ReadLangStrValue("MSgLang", "ErrFileFormatNew1")); }
+        }
+        static string errFileFormatNew1;
 
         /// <summary>
         /// Message for a configuration file in an older format. It is kept apart from

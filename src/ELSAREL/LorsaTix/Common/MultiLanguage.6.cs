@@ -1,4 +1,5 @@
 using System.Windows.Forms;
+using ELSAREL.LorsaTix.PLCforms;
 
 namespace ELSAREL.LorsaTix.Common
 {

@@ -33,6 +33,12 @@ namespace ELSAREL.LorsaTix.Common
             public string InputErr { get { return inputErrString ?? (inputErrString = uuqqjJsRtTC.ReadLangStrValue("Text", "inputError")); } }
             public string Row { get { return rowString ?? (rowString = uuqqjJsRtTC.ReadLangStrValue("Text", "rowsName")); } }
             public string Col { get { return colString ?? (colString = uuqqjJsRtTC.ReadLangStrValue("Text", "colsName")); } }
+            private string _selectFMText;
+            public string SelectFM { get { return _selectFMText ?? (_selectFMText = uuqqjJsRtTC.ReadLangStrValue("Text", "SelectFM")); } }
+            /// <summary>
+            /// The free-monitor texts, reached through this struct by FreeMonitorForm.
+            /// </summary>
+            public LangFreeMonitorFormStruct LangFreeMonitorForm { get { return MultiLanguage.LangFreeMonitorForm; } }
         }
         /// <summary>
         /// ini文本
@@ -206,7 +212,7 @@ namespace ELSAREL.LorsaTix.Common
                     // "CN_x" gives zh-cn and "en" gives en-us. A one-character value makes
                     // Substring throw. That exception is swallowed and the culture is left
                     // unchanged.
-                    if (str.Substring(0, 2).ToLower() == "cn")
+                    if (str.Substring(0, 2).ToLower() == "cn" || str.StartsWith("中文"))
                         System.Threading.Thread.CurrentThread.CurrentUICulture = new System.Globalization.CultureInfo("zh-cn");
                     else
                         System.Threading.Thread.CurrentThread.CurrentUICulture = new System.Globalization.CultureInfo("en-us");

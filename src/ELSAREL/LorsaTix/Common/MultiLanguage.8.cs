@@ -618,6 +618,122 @@ namespace ELSAREL.LorsaTix.Common
                     return _writeSuccess;
                 }
             }
+            private string _aI8Text;
+            public string AI8 { get { return _aI8Text ?? (_aI8Text = uuqqjJsRtTC.ReadLangStrValue("LangConfigPLCModuleForm", "AI8")); } }
+            private string _bCDErrText;
+            public string BCDErr { get { return _bCDErrText ?? (_bCDErrText = uuqqjJsRtTC.ReadLangStrValue("LangConfigPLCModuleForm", "BCDErr")); } }
+            private string _busErrText;
+            public string BusErr { get { return _busErrText ?? (_busErrText = uuqqjJsRtTC.ReadLangStrValue("LangConfigPLCModuleForm", "BusErr")); } }
+            private string _cANCfgCheckErrText;
+            public string CANCfgCheckErr { get { return _cANCfgCheckErrText ?? (_cANCfgCheckErrText = uuqqjJsRtTC.ReadLangStrValue("LangConfigPLCModuleForm", "CANCfgCheckErr")); } }
+            private string _cANCheckSelfErrText;
+            public string CANCheckSelfErr { get { return _cANCheckSelfErrText ?? (_cANCheckSelfErrText = uuqqjJsRtTC.ReadLangStrValue("LangConfigPLCModuleForm", "CANCheckSelfErr")); } }
+            private string _calcErrText;
+            public string CalcErr { get { return _calcErrText ?? (_calcErrText = uuqqjJsRtTC.ReadLangStrValue("LangConfigPLCModuleForm", "CalcErr")); } }
+            private string _cfgItemNumErrText;
+            public string CfgItemNumErr { get { return _cfgItemNumErrText ?? (_cfgItemNumErrText = uuqqjJsRtTC.ReadLangStrValue("LangConfigPLCModuleForm", "CfgItemNumErr")); } }
+            private string _dI32MINUSText;
+            public string DI32MINUS { get { return _dI32MINUSText ?? (_dI32MINUSText = uuqqjJsRtTC.ReadLangStrValue("LangConfigPLCModuleForm", "DI32MINUS")); } }
+            private string _dI32PLUSText;
+            public string DI32PLUS { get { return _dI32PLUSText ?? (_dI32PLUSText = uuqqjJsRtTC.ReadLangStrValue("LangConfigPLCModuleForm", "DI32PLUS")); } }
+            private string _dO16Text;
+            public string DO16 { get { return _dO16Text ?? (_dO16Text = uuqqjJsRtTC.ReadLangStrValue("LangConfigPLCModuleForm", "DO16")); } }
+            private string _dO162ROUTText;
+            public string DO162ROUT { get { return _dO162ROUTText ?? (_dO162ROUTText = uuqqjJsRtTC.ReadLangStrValue("LangConfigPLCModuleForm", "DO162ROUT")); } }
+            private string _dO32Text;
+            public string DO32 { get { return _dO32Text ?? (_dO32Text = uuqqjJsRtTC.ReadLangStrValue("LangConfigPLCModuleForm", "DO32")); } }
+            private string _dO322ROUTText;
+            public string DO322ROUT { get { return _dO322ROUTText ?? (_dO322ROUTText = uuqqjJsRtTC.ReadLangStrValue("LangConfigPLCModuleForm", "DO322ROUT")); } }
+            private string _dO8Text;
+            public string DO8 { get { return _dO8Text ?? (_dO8Text = uuqqjJsRtTC.ReadLangStrValue("LangConfigPLCModuleForm", "DO8")); } }
+            private string _dO82RELAYText;
+            public string DO82RELAY { get { return _dO82RELAYText ?? (_dO82RELAYText = uuqqjJsRtTC.ReadLangStrValue("LangConfigPLCModuleForm", "DO82RELAY")); } }
+            private string _dO82RELAYEText;
+            public string DO82RELAYE { get { return _dO82RELAYEText ?? (_dO82RELAYEText = uuqqjJsRtTC.ReadLangStrValue("LangConfigPLCModuleForm", "DO82RELAYE")); } }
+            private string _dataOverflowText;
+            public string DataOverflow { get { return _dataOverflowText ?? (_dataOverflowText = uuqqjJsRtTC.ReadLangStrValue("LangConfigPLCModuleForm", "DataOverflow")); } }
+            private string _disconnectionText;
+            public string Disconnection { get { return _disconnectionText ?? (_disconnectionText = uuqqjJsRtTC.ReadLangStrValue("LangConfigPLCModuleForm", "Disconnection")); } }
+            private string _div0ErrText;
+            public string Div0Err { get { return _div0ErrText ?? (_div0ErrText = uuqqjJsRtTC.ReadLangStrValue("LangConfigPLCModuleForm", "Div0Err")); } }
+            private string _eDI16MINUSText;
+            public string EDI16MINUS { get { return _eDI16MINUSText ?? (_eDI16MINUSText = uuqqjJsRtTC.ReadLangStrValue("LangConfigPLCModuleForm", "EDI16MINUS")); } }
+            private string _eDI8DO8MINUSText;
+            public string EDI8DO8MINUS { get { return _eDI8DO8MINUSText ?? (_eDI8DO8MINUSText = uuqqjJsRtTC.ReadLangStrValue("LangConfigPLCModuleForm", "EDI8DO8MINUS")); } }
+            private string _eDI8DO8PLUSText;
+            public string EDI8DO8PLUS { get { return _eDI8DO8PLUSText ?? (_eDI8DO8PLUSText = uuqqjJsRtTC.ReadLangStrValue("LangConfigPLCModuleForm", "EDI8DO8PLUS")); } }
+            private string _eDO16PLUSText;
+            public string EDO16PLUS { get { return _eDO16PLUSText ?? (_eDO16PLUSText = uuqqjJsRtTC.ReadLangStrValue("LangConfigPLCModuleForm", "EDO16PLUS")); } }
+            private string _eN_DENumOverText;
+            public string EN_DENumOver { get { return _eN_DENumOverText ?? (_eN_DENumOverText = uuqqjJsRtTC.ReadLangStrValue("LangConfigPLCModuleForm", "EN_DENumOver")); } }
+            private string _errAlarmText;
+            public string ErrAlarm { get { return _errAlarmText ?? (_errAlarmText = uuqqjJsRtTC.ReadLangStrValue("LangConfigPLCModuleForm", "ErrAlarm")); } }
+            private string _exception1Text;
+            public string Exception1 { get { return _exception1Text ?? (_exception1Text = uuqqjJsRtTC.ReadLangStrValue("LangConfigPLCModuleForm", "Exception1")); } }
+            private string _execCode_CfgTblCheckErrText;
+            public string ExecCode_CfgTblCheckErr { get { return _execCode_CfgTblCheckErrText ?? (_execCode_CfgTblCheckErrText = uuqqjJsRtTC.ReadLangStrValue("LangConfigPLCModuleForm", "ExecCode_CfgTblCheckErr")); } }
+            private string _for_NextOverflowText;
+            public string For_NextOverflow { get { return _for_NextOverflowText ?? (_for_NextOverflowText = uuqqjJsRtTC.ReadLangStrValue("LangConfigPLCModuleForm", "For_NextOverflow")); } }
+            private string _hWDogText;
+            public string HWDog { get { return _hWDogText ?? (_hWDogText = uuqqjJsRtTC.ReadLangStrValue("LangConfigPLCModuleForm", "HWDog")); } }
+            private string _initErrText;
+            public string InitErr { get { return _initErrText ?? (_initErrText = uuqqjJsRtTC.ReadLangStrValue("LangConfigPLCModuleForm", "InitErr")); } }
+            private string _interCodeCheckErrText;
+            public string InterCodeCheckErr { get { return _interCodeCheckErrText ?? (_interCodeCheckErrText = uuqqjJsRtTC.ReadLangStrValue("LangConfigPLCModuleForm", "InterCodeCheckErr")); } }
+            private string _mRST_MSETErrText;
+            public string MRST_MSETErr { get { return _mRST_MSETErrText ?? (_mRST_MSETErrText = uuqqjJsRtTC.ReadLangStrValue("LangConfigPLCModuleForm", "MRST_MSETErr")); } }
+            private string _moduleCommsErrText;
+            public string ModuleCommsErr { get { return _moduleCommsErrText ?? (_moduleCommsErrText = uuqqjJsRtTC.ReadLangStrValue("LangConfigPLCModuleForm", "ModuleCommsErr")); } }
+            private string _moduleNumText;
+            public string ModuleNum { get { return _moduleNumText ?? (_moduleNumText = uuqqjJsRtTC.ReadLangStrValue("LangConfigPLCModuleForm", "ModuleNum")); } }
+            private string _noErrText;
+            public string NoErr { get { return _noErrText ?? (_noErrText = uuqqjJsRtTC.ReadLangStrValue("LangConfigPLCModuleForm", "NoErr")); } }
+            private string _noUserCodeText;
+            public string NoUserCode { get { return _noUserCodeText ?? (_noUserCodeText = uuqqjJsRtTC.ReadLangStrValue("LangConfigPLCModuleForm", "NoUserCode")); } }
+            private string _notSelectedText;
+            public string NotSelected { get { return _notSelectedText ?? (_notSelectedText = uuqqjJsRtTC.ReadLangStrValue("LangConfigPLCModuleForm", "NotSelected")); } }
+            private string _offsetOverflowText;
+            public string OffsetOverflow { get { return _offsetOverflowText ?? (_offsetOverflowText = uuqqjJsRtTC.ReadLangStrValue("LangConfigPLCModuleForm", "OffsetOverflow")); } }
+            private string _offsetOverflowBitText;
+            public string OffsetOverflowBit { get { return _offsetOverflowBitText ?? (_offsetOverflowBitText = uuqqjJsRtTC.ReadLangStrValue("LangConfigPLCModuleForm", "OffsetOverflowBit")); } }
+            private string _positiveElectricText;
+            public string PositiveElectric { get { return _positiveElectricText ?? (_positiveElectricText = uuqqjJsRtTC.ReadLangStrValue("LangConfigPLCModuleForm", "PositiveElectric")); } }
+            private string _positiveElectricOnlyText;
+            public string PositiveElectricOnly { get { return _positiveElectricOnlyText ?? (_positiveElectricOnlyText = uuqqjJsRtTC.ReadLangStrValue("LangConfigPLCModuleForm", "PositiveElectricOnly")); } }
+            private string _positiveOnlyText;
+            public string PositiveOnly { get { return _positiveOnlyText ?? (_positiveOnlyText = uuqqjJsRtTC.ReadLangStrValue("LangConfigPLCModuleForm", "PositiveOnly")); } }
+            private string _positiveVoltageText;
+            public string PositiveVoltage { get { return _positiveVoltageText ?? (_positiveVoltageText = uuqqjJsRtTC.ReadLangStrValue("LangConfigPLCModuleForm", "PositiveVoltage")); } }
+            private string _positiveVoltageOnlyText;
+            public string PositiveVoltageOnly { get { return _positiveVoltageOnlyText ?? (_positiveVoltageOnlyText = uuqqjJsRtTC.ReadLangStrValue("LangConfigPLCModuleForm", "PositiveVoltageOnly")); } }
+            private string _rN4Text;
+            public string RN4 { get { return _rN4Text ?? (_rN4Text = uuqqjJsRtTC.ReadLangStrValue("LangConfigPLCModuleForm", "RN4")); } }
+            private string _rN4PLUSText;
+            public string RN4PLUS { get { return _rN4PLUSText ?? (_rN4PLUSText = uuqqjJsRtTC.ReadLangStrValue("LangConfigPLCModuleForm", "RN4PLUS")); } }
+            private string _ramErrText;
+            public string RamErr { get { return _ramErrText ?? (_ramErrText = uuqqjJsRtTC.ReadLangStrValue("LangConfigPLCModuleForm", "RamErr")); } }
+            private string _regOffsetOverRangeText;
+            public string RegOffsetOverRange { get { return _regOffsetOverRangeText ?? (_regOffsetOverRangeText = uuqqjJsRtTC.ReadLangStrValue("LangConfigPLCModuleForm", "RegOffsetOverRange")); } }
+            private string _regOffsetOverflowText;
+            public string RegOffsetOverflow { get { return _regOffsetOverflowText ?? (_regOffsetOverflowText = uuqqjJsRtTC.ReadLangStrValue("LangConfigPLCModuleForm", "RegOffsetOverflow")); } }
+            private string _sSFDCheckErrText;
+            public string SSFDCheckErr { get { return _sSFDCheckErrText ?? (_sSFDCheckErrText = uuqqjJsRtTC.ReadLangStrValue("LangConfigPLCModuleForm", "SSFDCheckErr")); } }
+            private string _scanOverTimeText;
+            public string ScanOverTime { get { return _scanOverTimeText ?? (_scanOverTimeText = uuqqjJsRtTC.ReadLangStrValue("LangConfigPLCModuleForm", "ScanOverTime")); } }
+            private string _sqrtErrText;
+            public string SqrtErr { get { return _sqrtErrText ?? (_sqrtErrText = uuqqjJsRtTC.ReadLangStrValue("LangConfigPLCModuleForm", "SqrtErr")); } }
+            private string _textGrpsText;
+            public string TextGrps { get { return _textGrpsText ?? (_textGrpsText = uuqqjJsRtTC.ReadLangStrValue("LangConfigPLCModuleForm", "TextGrps")); } }
+            private string _uNText;
+            public string UN { get { return _uNText ?? (_uNText = uuqqjJsRtTC.ReadLangStrValue("LangConfigPLCModuleForm", "UN")); } }
+            private string _userCodeErrText;
+            public string UserCodeErr { get { return _userCodeErrText ?? (_userCodeErrText = uuqqjJsRtTC.ReadLangStrValue("LangConfigPLCModuleForm", "UserCodeErr")); } }
+            private string _write_ReadFlashErrText;
+            public string Write_ReadFlashErr { get { return _write_ReadFlashErrText ?? (_write_ReadFlashErrText = uuqqjJsRtTC.ReadLangStrValue("LangConfigPLCModuleForm", "Write_ReadFlashErr")); } }
+            private string _modbusMEndText;
+            public string modbusMEnd { get { return _modbusMEndText ?? (_modbusMEndText = uuqqjJsRtTC.ReadLangStrValue("LangConfigPLCModuleForm", "modbusMEnd")); } }
+            private string _modbusSText;
+            public string modbusS { get { return _modbusSText ?? (_modbusSText = uuqqjJsRtTC.ReadLangStrValue("LangConfigPLCModuleForm", "modbusS")); } }
         }
     }
 }

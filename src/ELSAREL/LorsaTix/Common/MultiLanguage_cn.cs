@@ -5,6 +5,12 @@ namespace ELSAREL.LorsaTix.Common
         public partial struct LangLadFormStruct
         {
             /// <summary>
+            /// Backing fields of the texts below: null until first read.
+            /// </summary>
+            private string PypqKxTT7xI, EHCqKKDTkCY, Rc9qKhXgMKs, tc1qKgRj1x8, BbyqK4QVMnt,
+                exMqKS2flLU, HLhqKslIA2u, TZoqKBDFWJr, WLpqK3lCHcj, atUqKNtYSpS, xkxqKRWj5og,
+                nn9qKM3B3WV, OxlqKaiwU9a, SOVqKlk6M2p, JgCqKP87ITU, MhJqKUH6J13;
+            /// <summary>
             /// Each property of this struct reads one text from the "LangLadForm" section under a
             /// key equal to its own name and stores it in a private field. Renaming a property does
             /// not rename its key: the quoted key must keep matching the language file exactly.
@@ -145,6 +151,8 @@ namespace ELSAREL.LorsaTix.Common
                     return MhJqKUH6J13;
                 }
             }
+            private string _funLockedLadderText;
+            public string FunLockedLadder { get { return _funLockedLadderText ?? (_funLockedLadderText = MultiLanguage.LangReader.ReadLangStrValue("LangLadForm", "FunLockedLadder")); } }
         }
 
         public partial struct LangPrjTreeFormStruct
@@ -473,6 +481,24 @@ namespace ELSAREL.LorsaTix.Common
                     return disconnectToGBOX;
                 }
             }
+            private string _axisText;
+            public string Axis { get { return _axisText ?? (_axisText = MultiLanguage.LangReader.ReadLangStrValue("LangPrjTreeForm", "Axis")); } }
+            private string _axisConfigText;
+            public string AxisConfig { get { return _axisConfigText ?? (_axisConfigText = MultiLanguage.LangReader.ReadLangStrValue("LangPrjTreeForm", "AxisConfig")); } }
+            private string _axisGroupText;
+            public string AxisGroup { get { return _axisGroupText ?? (_axisGroupText = MultiLanguage.LangReader.ReadLangStrValue("LangPrjTreeForm", "AxisGroup")); } }
+            private string _axisGroupConfigText;
+            public string AxisGroupConfig { get { return _axisGroupConfigText ?? (_axisGroupConfigText = MultiLanguage.LangReader.ReadLangStrValue("LangPrjTreeForm", "AxisGroupConfig")); } }
+            private string _etherCatText;
+            public string EtherCat { get { return _etherCatText ?? (_etherCatText = MultiLanguage.LangReader.ReadLangStrValue("LangPrjTreeForm", "EtherCat")); } }
+            private string _globalFuncVarText;
+            public string GlobalFuncVar { get { return _globalFuncVarText ?? (_globalFuncVarText = MultiLanguage.LangReader.ReadLangStrValue("LangPrjTreeForm", "GlobalFuncVar")); } }
+            private string _globalFuncVar_EleVarText;
+            public string GlobalFuncVar_EleVar { get { return _globalFuncVar_EleVarText ?? (_globalFuncVar_EleVarText = MultiLanguage.LangReader.ReadLangStrValue("LangPrjTreeForm", "GlobalFuncVar_EleVar")); } }
+            private string _globalFuncVar_StruText;
+            public string GlobalFuncVar_Stru { get { return _globalFuncVar_StruText ?? (_globalFuncVar_StruText = MultiLanguage.LangReader.ReadLangStrValue("LangPrjTreeForm", "GlobalFuncVar_Stru")); } }
+            private string _newLineText;
+            public string NewLine { get { return _newLineText ?? (_newLineText = MultiLanguage.LangReader.ReadLangStrValue("LangPrjTreeForm", "NewLine")); } }
         }
 
     }

@@ -2,8 +2,7 @@ using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using ELSAREL.LorsaTix.Common.MultiLanguage;
-using ELSAREL.LorsaTix.Common.Utility;
+using static ELSAREL.LorsaTix.Common.MultiLanguage;
 
 namespace ELSAREL.LorsaTix.NewFolder2
 {

@@ -3,7 +3,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using ICSharpCode.TextEditor;
 using ELSAREL.LorsaTix.NewFolder1;
-using ELSAREL.LorsaTix.Common.MultiLanguage;
+using static ELSAREL.LorsaTix.Common.MultiLanguage;
 
 namespace ELSAREL.LorsaTix.NewFolder2
 {

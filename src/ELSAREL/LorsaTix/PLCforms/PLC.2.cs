@@ -2,7 +2,7 @@ using System.Windows.Forms;
 using System.Xml.Serialization;
 using ELSAREL.LorsaTix.PLCforms.FuncB;
 using ELSAREL.LorsaTix.Common;
-using ELSAREL.LorsaTix.Common.MultiLanguage;
+using static ELSAREL.LorsaTix.Common.MultiLanguage;
 namespace ELSAREL.LorsaTix.PLCforms
 {
     /// <summary>

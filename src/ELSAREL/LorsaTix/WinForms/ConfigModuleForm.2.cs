@@ -4,9 +4,7 @@ using System.Collections.Generic;
 
 using System.Windows.Forms;
 using ELSAREL.LorsaTix.PLCforms;
-using ELSAREL.LorsaTix.Common.MultiLanguage;
-using ELSAREL.LorsaTix.PLCforms.PLCModule;
-using ELSAREL.LorsaTix.WinForms.Common;
+using static ELSAREL.LorsaTix.Common.MultiLanguage;
 
 namespace ELSAREL.LorsaTix.WinForms {
 	public partial class ConfigModuleForm : Form {

@@ -4,7 +4,6 @@ using System.Drawing;
 using System.Windows.Forms;
 
 using WeifenLuo.WinFormsUI.Docking;
-using ELSAREL.LorsaTix.DData;
 using ELSAREL.LorsaTix.PLCforms;
 using ELSAREL.LorsaTix.Common;
 

@@ -232,25 +232,25 @@ namespace ELSAREL.LorsaTix.WinForms
             // 
             resources.ApplyResources(this.splitNumeric1, "qscNxRd4Cu");
             this.splitNumeric1.Name = "qscNxRd4Cu";
-            this.splitNumeric1.ValueChanged += new System.EventHandler(this.SplitNumeric_ValueChanged);
+            this.splitNumeric1.ValueChanged += new System.EventHandler(this.numericUpDown_ValueChanged);
             // 
             // splitNumeric2
             // 
             resources.ApplyResources(this.splitNumeric2, "LChNKxKerw");
             this.splitNumeric2.Name = "LChNKxKerw";
-            this.splitNumeric2.ValueChanged += new System.EventHandler(this.SplitNumeric_ValueChanged);
+            this.splitNumeric2.ValueChanged += new System.EventHandler(this.numericUpDown_ValueChanged);
             // 
             // splitNumeric3
             // 
             resources.ApplyResources(this.splitNumeric3, "zRbNhYvPK9");
             this.splitNumeric3.Name = "zRbNhYvPK9";
-            this.splitNumeric3.ValueChanged += new System.EventHandler(this.SplitNumeric_ValueChanged);
+            this.splitNumeric3.ValueChanged += new System.EventHandler(this.numericUpDown_ValueChanged);
             // 
             // splitNumeric4
             // 
             resources.ApplyResources(this.splitNumeric4, "nV3Ngk9SQr");
             this.splitNumeric4.Name = "nV3Ngk9SQr";
-            this.splitNumeric4.ValueChanged += new System.EventHandler(this.SplitNumeric_ValueChanged);
+            this.splitNumeric4.ValueChanged += new System.EventHandler(this.numericUpDown_ValueChanged);
             // 
             // splitLabel1
             // 
@@ -304,42 +304,42 @@ namespace ELSAREL.LorsaTix.WinForms
             this.moduleComboBox.FormattingEnabled = true;
             resources.ApplyResources(this.moduleComboBox, "DXP39lA5YR");
             this.moduleComboBox.Name = "DXP39lA5YR";
-            this.moduleComboBox.SelectedIndexChanged += new System.EventHandler(this.ModuleComboBox_SelectedIndexChanged);
-            this.moduleComboBox.SelectionChangeCommitted += new System.EventHandler(this.ModuleComboBox_SelectionChangeCommitted);
+            this.moduleComboBox.SelectedIndexChanged += new System.EventHandler(this.combSelModule_SelectedIndexChanged);
+            this.moduleComboBox.SelectionChangeCommitted += new System.EventHandler(this.ModuleCombox_SelectedIndexChanged);
             // 
             // moduleTreeView
             // 
             resources.ApplyResources(this.moduleTreeView, "mxt3oITjgo");
             this.moduleTreeView.Name = "mxt3oITjgo";
-            this.moduleTreeView.NodeMouseClick += new System.Windows.Forms.TreeNodeMouseClickEventHandler(this.ModuleTreeView_NodeMouseClick);
+            this.moduleTreeView.NodeMouseClick += new System.Windows.Forms.TreeNodeMouseClickEventHandler(this.treeViewModule_NodeMouseClick);
             // 
             // treeButton1
             // 
             resources.ApplyResources(this.treeButton1, "jS13wkSxN5");
             this.treeButton1.Name = "jS13wkSxN5";
             this.treeButton1.UseVisualStyleBackColor = true;
-            this.treeButton1.Click += new System.EventHandler(this.TreeButton1_Click);
+            this.treeButton1.Click += new System.EventHandler(this.ReplaceModulist);
             // 
             // treeButton2
             // 
             resources.ApplyResources(this.treeButton2, "ByF35kgMMX");
             this.treeButton2.Name = "ByF35kgMMX";
             this.treeButton2.UseVisualStyleBackColor = true;
-            this.treeButton2.Click += new System.EventHandler(this.TreeButton2_Click);
+            this.treeButton2.Click += new System.EventHandler(this.ReadModel_Click);
             // 
             // treeButton3
             // 
             resources.ApplyResources(this.treeButton3, "Bn33Hrp8SU");
             this.treeButton3.Name = "Bn33Hrp8SU";
             this.treeButton3.UseVisualStyleBackColor = true;
-            this.treeButton3.Click += new System.EventHandler(this.TreeButton3_Click);
+            this.treeButton3.Click += new System.EventHandler(this.WriteModelRan);
             // 
             // treeButton4
             // 
             resources.ApplyResources(this.treeButton4, "MI53pXt88l");
             this.treeButton4.Name = "MI53pXt88l";
             this.treeButton4.UseVisualStyleBackColor = true;
-            this.treeButton4.Click += new System.EventHandler(this.TreeButton4_Click);
+            this.treeButton4.Click += new System.EventHandler(this.btnOK_Click);
             // 
             // modeGroupBox
             // 
@@ -356,14 +356,14 @@ namespace ELSAREL.LorsaTix.WinForms
             this.firstModeRadioButton.Name = "Qjn3bgdfKo";
             this.firstModeRadioButton.TabStop = true;
             this.firstModeRadioButton.UseVisualStyleBackColor = true;
-            this.firstModeRadioButton.Click += new System.EventHandler(this.FirstModeRadioButton_Click);
+            this.firstModeRadioButton.Click += new System.EventHandler(this.events_CheckedChanged);
             // 
             // secondModeRadioButton
             // 
             resources.ApplyResources(this.secondModeRadioButton, "UW73dDHqkv");
             this.secondModeRadioButton.Name = "UW73dDHqkv";
             this.secondModeRadioButton.UseVisualStyleBackColor = true;
-            this.secondModeRadioButton.Click += new System.EventHandler(this.SecondModeRadioButton_Click);
+            this.secondModeRadioButton.Click += new System.EventHandler(this.events1_CheckedChanged);
             // 
             // singleValueGroupBox
             // 
@@ -382,7 +382,7 @@ namespace ELSAREL.LorsaTix.WinForms
             // 
             resources.ApplyResources(this.singleValueNumeric, "Ik8Nf2ob9D");
             this.singleValueNumeric.Name = "Ik8Nf2ob9D";
-            this.singleValueNumeric.ValueChanged += new System.EventHandler(this.SingleValueNumeric_ValueChanged);
+            this.singleValueNumeric.ValueChanged += new System.EventHandler(this.txt_SENum_ValueChanged);
             // 
             // singleValueLabel1
             // 
@@ -419,7 +419,7 @@ namespace ELSAREL.LorsaTix.WinForms
             resources.ApplyResources(this.actionButton1, "HsgNqQqWGV");
             this.actionButton1.Name = "HsgNqQqWGV";
             this.actionButton1.UseVisualStyleBackColor = true;
-            this.actionButton1.Click += new System.EventHandler(this.ActionButton1_Click);
+            this.actionButton1.Click += new System.EventHandler(this.bnt_ok_Click);
             // 
             // splitGroupBox
             // 
@@ -433,14 +433,14 @@ namespace ELSAREL.LorsaTix.WinForms
             resources.ApplyResources(this.actionButton2, "pJcN43Ducx");
             this.actionButton2.Name = "pJcN43Ducx";
             this.actionButton2.UseVisualStyleBackColor = true;
-            this.actionButton2.Click += new System.EventHandler(this.ActionButton2_Click);
+            this.actionButton2.Click += new System.EventHandler(this.btncanl_Click);
             // 
             // actionButton3
             // 
             resources.ApplyResources(this.actionButton3, "bJ6NSpXmIA");
             this.actionButton3.Name = "bJ6NSpXmIA";
             this.actionButton3.UseVisualStyleBackColor = true;
-            this.actionButton3.Click += new System.EventHandler(this.ActionButton3_Click);
+            this.actionButton3.Click += new System.EventHandler(this.WriteModelRang);
             // 
             // gridGroupBox
             // 
@@ -470,10 +470,10 @@ namespace ELSAREL.LorsaTix.WinForms
             resources.ApplyResources(this.parameterGridView, "dM0NBi3a5n");
             this.parameterGridView.Name = "dM0NBi3a5n";
             this.parameterGridView.RowTemplate.Height = 23;
-            this.parameterGridView.CellBeginEdit += new System.Windows.Forms.DataGridViewCellCancelEventHandler(this.ParameterGridView_CellBeginEdit);
-            this.parameterGridView.CellClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.ParameterGridView_CellClick);
-            this.parameterGridView.CellDoubleClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.ParameterGridView_CellDoubleClick);
-            this.parameterGridView.CellEndEdit += new System.Windows.Forms.DataGridViewCellEventHandler(this.ParameterGridView_CellEndEdit);
+            this.parameterGridView.CellBeginEdit += new System.Windows.Forms.DataGridViewCellCancelEventHandler(this.dataGridView2_CellBeginEdit);
+            this.parameterGridView.CellClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dataGridView2_CellClick);
+            this.parameterGridView.CellDoubleClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dataGridView2_CellContentClick);
+            this.parameterGridView.CellEndEdit += new System.Windows.Forms.DataGridViewCellEventHandler(this.dataGridView2_CellEndEdit);
             // 
             // gridColumn1
             // 
@@ -512,8 +512,8 @@ namespace ELSAREL.LorsaTix.WinForms
             resources.GetString("LNLN37B7Pu.Items1")});
             resources.ApplyResources(this.optionComboBox, "LNLN37B7Pu");
             this.optionComboBox.Name = "LNLN37B7Pu";
-            this.optionComboBox.SelectedIndexChanged += new System.EventHandler(this.OptionComboBox_SelectedIndexChanged);
-            this.optionComboBox.DropDownClosed += new System.EventHandler(this.OptionComboBox_DropDownClosed);
+            this.optionComboBox.SelectedIndexChanged += new System.EventHandler(this.comboBox3_SelectedIndexChanged);
+            this.optionComboBox.DropDownClosed += new System.EventHandler(this.combobox3_Leave);
             // 
             // detailGroupBox
             // 
@@ -635,7 +635,7 @@ namespace ELSAREL.LorsaTix.WinForms
             resources.GetString("M7rROglEtN.Items3")});
             resources.ApplyResources(this.detailComboBox1, "M7rROglEtN");
             this.detailComboBox1.Name = "M7rROglEtN";
-            this.detailComboBox1.SelectionChangeCommitted += new System.EventHandler(this.DetailComboBox_SelectionChangeCommitted);
+            this.detailComboBox1.SelectionChangeCommitted += new System.EventHandler(this.comboBox4_SelectedIndexChanged);
             // 
             // detailComboBox2
             // 
@@ -648,7 +648,7 @@ namespace ELSAREL.LorsaTix.WinForms
             resources.GetString("FpLRWFkhtI.Items3")});
             resources.ApplyResources(this.detailComboBox2, "FpLRWFkhtI");
             this.detailComboBox2.Name = "FpLRWFkhtI";
-            this.detailComboBox2.SelectionChangeCommitted += new System.EventHandler(this.DetailComboBox_SelectionChangeCommitted);
+            this.detailComboBox2.SelectionChangeCommitted += new System.EventHandler(this.comboBox4_SelectedIndexChanged);
             // 
             // detailComboBox3
             // 
@@ -661,7 +661,7 @@ namespace ELSAREL.LorsaTix.WinForms
             resources.GetString("P17Rf8iupk.Items3")});
             resources.ApplyResources(this.detailComboBox3, "P17Rf8iupk");
             this.detailComboBox3.Name = "P17Rf8iupk";
-            this.detailComboBox3.SelectionChangeCommitted += new System.EventHandler(this.DetailComboBox_SelectionChangeCommitted);
+            this.detailComboBox3.SelectionChangeCommitted += new System.EventHandler(this.comboBox4_SelectedIndexChanged);
             // 
             // detailComboBox4
             // 
@@ -674,7 +674,7 @@ namespace ELSAREL.LorsaTix.WinForms
             resources.GetString("KlkRxGa2qS.Items3")});
             resources.ApplyResources(this.detailComboBox4, "KlkRxGa2qS");
             this.detailComboBox4.Name = "KlkRxGa2qS";
-            this.detailComboBox4.SelectionChangeCommitted += new System.EventHandler(this.DetailComboBox_SelectionChangeCommitted);
+            this.detailComboBox4.SelectionChangeCommitted += new System.EventHandler(this.comboBox4_SelectedIndexChanged);
             // 
             // detailTextBox1
             // 
@@ -820,7 +820,7 @@ namespace ELSAREL.LorsaTix.WinForms
             // 
             resources.ApplyResources(this.detailNumeric1, "GP9Nn1ctLJ");
             this.detailNumeric1.Name = "GP9Nn1ctLJ";
-            this.detailNumeric1.ValueChanged += new System.EventHandler(this.DetailNumeric_ValueChanged);
+            this.detailNumeric1.ValueChanged += new System.EventHandler(this.updanpaneltextbox_ValueChanged);
             // 
             // detailLabel26
             // 
@@ -831,7 +831,7 @@ namespace ELSAREL.LorsaTix.WinForms
             // 
             resources.ApplyResources(this.detailNumeric2, "ExoNF8eXty");
             this.detailNumeric2.Name = "ExoNF8eXty";
-            this.detailNumeric2.ValueChanged += new System.EventHandler(this.DetailNumeric_ValueChanged);
+            this.detailNumeric2.ValueChanged += new System.EventHandler(this.updanpaneltextbox_ValueChanged);
             // 
             // detailLabel27
             // 
@@ -842,7 +842,7 @@ namespace ELSAREL.LorsaTix.WinForms
             // 
             resources.ApplyResources(this.detailNumeric3, "zZNNi1xcSf");
             this.detailNumeric3.Name = "zZNNi1xcSf";
-            this.detailNumeric3.ValueChanged += new System.EventHandler(this.DetailNumeric_ValueChanged);
+            this.detailNumeric3.ValueChanged += new System.EventHandler(this.updanpaneltextbox_ValueChanged);
             // 
             // detailLabel28
             // 
@@ -853,7 +853,7 @@ namespace ELSAREL.LorsaTix.WinForms
             // 
             resources.ApplyResources(this.detailNumeric4, "H1fNQF4iyV");
             this.detailNumeric4.Name = "H1fNQF4iyV";
-            this.detailNumeric4.ValueChanged += new System.EventHandler(this.DetailNumeric_ValueChanged);
+            this.detailNumeric4.ValueChanged += new System.EventHandler(this.updanpaneltextbox_ValueChanged);
             // 
             // detailLabel29
             // 
@@ -864,7 +864,7 @@ namespace ELSAREL.LorsaTix.WinForms
             // 
             resources.ApplyResources(this.detailNumeric5, "qqwNmkbPC1");
             this.detailNumeric5.Name = "qqwNmkbPC1";
-            this.detailNumeric5.ValueChanged += new System.EventHandler(this.DetailNumeric_ValueChanged);
+            this.detailNumeric5.ValueChanged += new System.EventHandler(this.updanpaneltextbox_ValueChanged);
             // 
             // detailLabel30
             // 
@@ -875,7 +875,7 @@ namespace ELSAREL.LorsaTix.WinForms
             // 
             resources.ApplyResources(this.detailNumeric6, "n0KNVskw7R");
             this.detailNumeric6.Name = "n0KNVskw7R";
-            this.detailNumeric6.ValueChanged += new System.EventHandler(this.DetailNumeric_ValueChanged);
+            this.detailNumeric6.ValueChanged += new System.EventHandler(this.updanpaneltextbox_ValueChanged);
             // 
             // detailLabel31
             // 
@@ -886,7 +886,7 @@ namespace ELSAREL.LorsaTix.WinForms
             // 
             resources.ApplyResources(this.detailNumeric7, "f94Nrq1C5S");
             this.detailNumeric7.Name = "f94Nrq1C5S";
-            this.detailNumeric7.ValueChanged += new System.EventHandler(this.DetailNumeric_ValueChanged);
+            this.detailNumeric7.ValueChanged += new System.EventHandler(this.updanpaneltextbox_ValueChanged);
             // 
             // detailLabel32
             // 
@@ -897,7 +897,7 @@ namespace ELSAREL.LorsaTix.WinForms
             // 
             resources.ApplyResources(this.detailNumeric8, "m8gNPVXLB5");
             this.detailNumeric8.Name = "m8gNPVXLB5";
-            this.detailNumeric8.ValueChanged += new System.EventHandler(this.DetailNumeric_ValueChanged);
+            this.detailNumeric8.ValueChanged += new System.EventHandler(this.updanpaneltextbox_ValueChanged);
             // 
             // detailLabel33
             // 
@@ -909,7 +909,7 @@ namespace ELSAREL.LorsaTix.WinForms
             resources.ApplyResources(this.actionButton4, "cU1RyZjN2d");
             this.actionButton4.Name = "cU1RyZjN2d";
             this.actionButton4.UseVisualStyleBackColor = true;
-            this.actionButton4.Click += new System.EventHandler(this.ActionButton4_Click);
+            this.actionButton4.Click += new System.EventHandler(this.btn_read_Click);
             // 
             // tabControl
             // 
@@ -1017,7 +1017,7 @@ namespace ELSAREL.LorsaTix.WinForms
             0,
             0});
             this.advancedNumeric1.Name = "KCuREXdLos";
-            this.advancedNumeric1.ValueChanged += new System.EventHandler(this.AdvancedNumeric_ValueChanged);
+            this.advancedNumeric1.ValueChanged += new System.EventHandler(this.upanelalltextbox_ValueChanged);
             // 
             // advancedLabel2
             // 
@@ -1033,7 +1033,7 @@ namespace ELSAREL.LorsaTix.WinForms
             0,
             0});
             this.advancedNumeric2.Name = "GVGRLaBiMP";
-            this.advancedNumeric2.ValueChanged += new System.EventHandler(this.AdvancedNumeric_ValueChanged);
+            this.advancedNumeric2.ValueChanged += new System.EventHandler(this.upanelalltextbox_ValueChanged);
             // 
             // advancedLabel3
             // 
@@ -1049,7 +1049,7 @@ namespace ELSAREL.LorsaTix.WinForms
             0,
             0});
             this.advancedNumeric3.Name = "OJYRziKGWd";
-            this.advancedNumeric3.ValueChanged += new System.EventHandler(this.AdvancedNumeric_ValueChanged);
+            this.advancedNumeric3.ValueChanged += new System.EventHandler(this.upanelalltextbox_ValueChanged);
             // 
             // advancedLabel4
             // 
@@ -1065,7 +1065,7 @@ namespace ELSAREL.LorsaTix.WinForms
             0,
             0});
             this.advancedNumeric4.Name = "Q3VMqCqcTX";
-            this.advancedNumeric4.ValueChanged += new System.EventHandler(this.AdvancedNumeric_ValueChanged);
+            this.advancedNumeric4.ValueChanged += new System.EventHandler(this.upanelalltextbox_ValueChanged);
             // 
             // advancedLabel5
             // 
@@ -1081,7 +1081,7 @@ namespace ELSAREL.LorsaTix.WinForms
             0,
             0});
             this.advancedNumeric5.Name = "rgXMAiUyKo";
-            this.advancedNumeric5.ValueChanged += new System.EventHandler(this.AdvancedNumeric_ValueChanged);
+            this.advancedNumeric5.ValueChanged += new System.EventHandler(this.upanelalltextbox_ValueChanged);
             // 
             // advancedLabel6
             // 
@@ -1097,7 +1097,7 @@ namespace ELSAREL.LorsaTix.WinForms
             0,
             0});
             this.advancedNumeric6.Name = "NrgMXh4hjo";
-            this.advancedNumeric6.ValueChanged += new System.EventHandler(this.AdvancedNumeric_ValueChanged);
+            this.advancedNumeric6.ValueChanged += new System.EventHandler(this.upanelalltextbox_ValueChanged);
             // 
             // advancedLabel7
             // 
@@ -1113,7 +1113,7 @@ namespace ELSAREL.LorsaTix.WinForms
             resources.GetString("bM8RbsmOaX.Items1")});
             resources.ApplyResources(this.advancedComboBox, "bM8RbsmOaX");
             this.advancedComboBox.Name = "bM8RbsmOaX";
-            this.advancedComboBox.SelectionChangeCommitted += new System.EventHandler(this.AdvancedComboBox_SelectionChangeCommitted);
+            this.advancedComboBox.SelectionChangeCommitted += new System.EventHandler(this.update2panelselect_SelectedIndexChanged);
             // 
             // advancedLabel8
             // 
@@ -1189,7 +1189,7 @@ namespace ELSAREL.LorsaTix.WinForms
             0,
             0});
             this.advancedNumeric7.Name = "zn8RI9DyMG";
-            this.advancedNumeric7.ValueChanged += new System.EventHandler(this.AdvancedNumeric_ValueChanged);
+            this.advancedNumeric7.ValueChanged += new System.EventHandler(this.upanelalltextbox_ValueChanged);
             // 
             // advancedLabel15
             // 
@@ -1205,7 +1205,7 @@ namespace ELSAREL.LorsaTix.WinForms
             0,
             0});
             this.advancedNumeric8.Name = "TqRRvaXbPl";
-            this.advancedNumeric8.ValueChanged += new System.EventHandler(this.AdvancedNumeric_ValueChanged);
+            this.advancedNumeric8.ValueChanged += new System.EventHandler(this.upanelalltextbox_ValueChanged);
             // 
             // advancedLabel16
             // 
@@ -1221,7 +1221,7 @@ namespace ELSAREL.LorsaTix.WinForms
             0,
             0});
             this.advancedNumeric9.Name = "djPRTlpTSC";
-            this.advancedNumeric9.ValueChanged += new System.EventHandler(this.AdvancedNumeric_ValueChanged);
+            this.advancedNumeric9.ValueChanged += new System.EventHandler(this.upanelalltextbox_ValueChanged);
             // 
             // advancedLabel17
             // 
@@ -1237,7 +1237,7 @@ namespace ELSAREL.LorsaTix.WinForms
             0,
             0});
             this.advancedNumeric10.Name = "aZqR87JedB";
-            this.advancedNumeric10.ValueChanged += new System.EventHandler(this.AdvancedNumeric_ValueChanged);
+            this.advancedNumeric10.ValueChanged += new System.EventHandler(this.upanelalltextbox_ValueChanged);
             // 
             // advancedLabel18
             // 
@@ -1253,7 +1253,7 @@ namespace ELSAREL.LorsaTix.WinForms
             0,
             0});
             this.advancedNumeric11.Name = "bibRDludub";
-            this.advancedNumeric11.ValueChanged += new System.EventHandler(this.AdvancedNumeric_ValueChanged);
+            this.advancedNumeric11.ValueChanged += new System.EventHandler(this.upanelalltextbox_ValueChanged);
             // 
             // advancedLabel19
             // 
@@ -1269,7 +1269,7 @@ namespace ELSAREL.LorsaTix.WinForms
             0,
             0});
             this.advancedNumeric12.Name = "OyiReI86NW";
-            this.advancedNumeric12.ValueChanged += new System.EventHandler(this.AdvancedNumeric_ValueChanged);
+            this.advancedNumeric12.ValueChanged += new System.EventHandler(this.upanelalltextbox_ValueChanged);
             // 
             // advancedLabel20
             // 
@@ -1301,7 +1301,7 @@ namespace ELSAREL.LorsaTix.WinForms
             this.ShowInTaskbar = false;
             this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.ConfigModuleForm_FormClosing);
             this.Load += new System.EventHandler(this.ConfigModuleForm_Load);
-            this.Leave += new System.EventHandler(this.ConfigModuleForm_Leave);
+            this.Leave += new System.EventHandler(this.combobox3_Leave);
             this.splitContainer.Panel1.ResumeLayout(false);
             this.splitContainer.Panel1.PerformLayout();
             this.splitContainer.Panel2.ResumeLayout(false);

@@ -3,12 +3,9 @@ using System.Collections.Generic;
 using System.Threading;
 using System.Windows.Forms;
 using ELSAREL.LorsaTix.Common;
-using ELSAREL.LorsaTix.Motion;
 using System.Runtime.CompilerServices;
 using ELSAREL.LorsaTix.PLCforms;
-using ELSAREL.LorsaTix.Common.MultiLanguage;
-using ELSAREL.LorsaTix.Common.CryptographyUtilities;
-using ELSAREL.LorsaTix.LogicAndPLC;
+using static ELSAREL.LorsaTix.Common.MultiLanguage;
 
 namespace ELSAREL.LorsaTix.WinForms
 {
@@ -38,157 +35,301 @@ namespace ELSAREL.LorsaTix.WinForms
         bool _dataChanged = false;
         byte[] _modMsgBuf = new byte[82];
         string _curModuleName = "";
+        int _InUpdateForm = 0;
+        bool[] nWi3UDpkyY = new bool[10];
+        PLCExpModStruct[] EP83eV4Jbc;
+        string cg93cSMlsQ = "";
+        bool PCt3FZWdUk, InciltModLis, NoPowerOff;
+        static ConfigModuleForm OM43I5Dc6Q { get => instance; set => instance = value; }
+        static PLC L7i3nvLgs2 { get => PLC; set => PLC = value; }
+        PLC MainPLC => PLC;
+        PLCExpModStruct[] lE531dXXFv { get => _setModules; set => _setModules = value; }
+        PLCExpModStruct[] PLCExpMod { get => _setModules; set => _setModules = value; }
+        PLCExpModStruct[] EditExpMod { get => EP83eV4Jbc; set => EP83eV4Jbc = value; }
+        PLCExpModStruct[] lt93J34sYP => _offlineModules;
+        PLCExpModStruct[] ReadExpModPLC => _offlineModules;
+        short[] PLCExportModInfo => _plcmodule;
+        int tQH3v9LL3X { get => _InUpdateForm; set => _InUpdateForm = value; }
+        byte[] wdm3VKG1Uj => _modMsgBuf;
+        byte[] MonitorBuffer => _modMsgBuf;
+        string[] QSp3TNOhox => _allProductNames;
+        int XMU3QbPZ49 { get => _errModCnt; set => _errModCnt = value; }
+        MyThread cSs3iqAL4C => _monitorThread;
+        int d5n38LDWPp { get => _monitorModeIdx; set => _monitorModeIdx = value; }
+        bool[] RefreshNodModel => nWi3UDpkyY;
         #endregion
 
         #region 控件
         private System.ComponentModel.IContainer components = null;
-        private Label lb_ModuleName;
-        private ComboBox comboBox1;
-        private TreeView treeView1;
-        private Button button1;
-        private Button button2;
-        private Button button3;
-        private Button button4;
-        private GroupBox groupBox1;
-        private RadioButton radioButton1;
-        private RadioButton radioButton2;
-        private GroupBox groupBox2;
-        private Label label1;
-        private Label label2;
-        private Label label3;
-        private Label label4;
-        private Label label5;
-        private Button button5;
-        private Label label6;
-        private GroupBox groupBox3;
-        private SplitContainer splitContainer1;
-        private Label label7;
-        private Label label8;
-        private Label label9;
-        private Label label10;
-        private Label label11;
-        private Label label12;
-        private Label label13;
-        private Label label14;
-        private NumericUpDown numericUpDown1;
-        private NumericUpDown numericUpDown2;
-        private NumericUpDown numericUpDown3;
-        private NumericUpDown numericUpDown4;
-        private NumericUpDown numericUpDown5;
-        private Button button6;
-        private Button button7;
-        private GroupBox groupBox4;
-        private DataGridView dataGridView1;
-        private ComboBox comboBox2;
-        private DataGridViewTextBoxColumn Column1;
-        private DataGridViewTextBoxColumn Column2;
-        private DataGridViewTextBoxColumn Column3;
-        private DataGridViewTextBoxColumn Column4;
-        private GroupBox groupBox5;
-        private NumericUpDown numericUpDown6;
-        private Label label15;
-        private Label label16;
-        private Label label17;
-        private Label label18;
-        private Label label19;
-        private NumericUpDown numericUpDown7;
-        private Label label20;
-        private NumericUpDown numericUpDown8;
-        private Label label21;
-        private NumericUpDown numericUpDown9;
-        private Label label22;
-        private NumericUpDown numericUpDown10;
-        private Label label23;
-        private NumericUpDown numericUpDown11;
-        private Label label24;
-        private NumericUpDown numericUpDown12;
-        private Label label25;
-        private NumericUpDown numericUpDown13;
-        private Label label26;
-        private TextBox textBox1;
-        private Label label27;
-        private TextBox textBox2;
-        private Label label28;
-        private TextBox textBox3;
-        private Label label29;
-        private TextBox textBox4;
-        private Label label30;
-        private TextBox textBox5;
-        private Label label31;
-        private TextBox textBox6;
-        private Label label32;
-        private TextBox textBox7;
-        private Label label33;
-        private TextBox textBox8;
-        private Label label34;
-        private TextBox textBox9;
-        private Label label35;
-        private TextBox textBox10;
-        private Label label36;
-        private TextBox textBox11;
-        private Label label37;
-        private TextBox textBox12;
-        private Label label38;
-        private Button button8;
-        private ComboBox comboBox3;
-        private ComboBox comboBox4;
-        private ComboBox comboBox5;
-        private ComboBox comboBox6;
-        private TabControl tabControl1;
-        private TabPage tabPage1;
-        private TabPage tabPage2;
-        private TabPage tabPage3;
-        private TabPage tabPage4;
-        private Label label39;
-        private Label label40;
-        private Label label41;
-        private Label label42;
-        private Label label43;
-        private Label label44;
-        private Label label45;
-        private Label label46;
-        private Label label47;
-        private TabPage tabPage5;
-        private GroupBox groupBox6;
-        private NumericUpDown numericUpDown14;
-        private Label label48;
-        private NumericUpDown numericUpDown15;
-        private Label label49;
-        private NumericUpDown numericUpDown16;
-        private Label label50;
-        private NumericUpDown numericUpDown17;
-        private Label label51;
-        private NumericUpDown numericUpDown18;
-        private Label label52;
-        private NumericUpDown numericUpDown19;
-        private Label label53;
-        private TextBox textBox13;
-        private Label label54;
-        private TextBox textBox14;
-        private Label label55;
-        private TextBox textBox15;
-        private Label label56;
-        private TextBox textBox16;
-        private Label label57;
-        private TextBox textBox17;
-        private Label label58;
-        private TextBox textBox18;
-        private Label label59;
-        private ComboBox comboBox7;
-        private Label label60;
-        private NumericUpDown numericUpDown20;
-        private Label label61;
-        private NumericUpDown numericUpDown21;
-        private Label label62;
-        private NumericUpDown numericUpDown22;
-        private Label label63;
-        private NumericUpDown numericUpDown23;
-        private Label label64;
-        private NumericUpDown numericUpDown24;
-        private Label label65;
-        private NumericUpDown numericUpDown25;
-        private Label label66;
-        private Label label67;
+        private Label moduleLabel;
+        private ComboBox moduleComboBox;
+        private TreeView moduleTreeView;
+        private Button treeButton1;
+        private Button treeButton2;
+        private Button treeButton3;
+        private Button treeButton4;
+        private GroupBox modeGroupBox;
+        private RadioButton firstModeRadioButton;
+        private RadioButton secondModeRadioButton;
+        private GroupBox singleValueGroupBox;
+        private Label singleValueLabel1;
+        private Label singleValueLabel2;
+        private Label singleValueLabel3;
+        private Label singleValueLabel4;
+        private Label singleValueLabel5;
+        private Button actionButton1;
+        private Label singleValueLabel6;
+        private GroupBox splitGroupBox;
+        private SplitContainer splitContainer;
+        private Label splitLabel1;
+        private Label splitLabel2;
+        private Label splitLabel3;
+        private Label splitLabel4;
+        private Label splitLabel5;
+        private Label splitLabel6;
+        private Label splitLabel7;
+        private Label splitLabel8;
+        private NumericUpDown singleValueNumeric;
+        private NumericUpDown splitNumeric1;
+        private NumericUpDown splitNumeric2;
+        private NumericUpDown splitNumeric3;
+        private NumericUpDown splitNumeric4;
+        private Button actionButton2;
+        private Button actionButton3;
+        private GroupBox gridGroupBox;
+        private DataGridView parameterGridView;
+        private ComboBox optionComboBox;
+        private DataGridViewTextBoxColumn gridColumn1;
+        private DataGridViewTextBoxColumn gridColumn2;
+        private DataGridViewTextBoxColumn gridColumn3;
+        private DataGridViewTextBoxColumn gridColumn4;
+        private GroupBox detailGroupBox;
+        private NumericUpDown detailNumeric1;
+        private Label detailLabel1;
+        private Label detailLabel2;
+        private Label detailLabel3;
+        private Label detailLabel4;
+        private Label detailLabel5;
+        private NumericUpDown detailNumeric2;
+        private Label detailLabel6;
+        private NumericUpDown detailNumeric3;
+        private Label detailLabel7;
+        private NumericUpDown detailNumeric4;
+        private Label detailLabel8;
+        private NumericUpDown detailNumeric5;
+        private Label detailLabel9;
+        private NumericUpDown detailNumeric6;
+        private Label detailLabel10;
+        private NumericUpDown detailNumeric7;
+        private Label detailLabel11;
+        private NumericUpDown detailNumeric8;
+        private Label detailLabel12;
+        private TextBox detailTextBox1;
+        private Label detailLabel13;
+        private TextBox detailTextBox2;
+        private Label detailLabel14;
+        private TextBox detailTextBox3;
+        private Label detailLabel15;
+        private TextBox detailTextBox4;
+        private Label detailLabel16;
+        private TextBox detailTextBox5;
+        private Label detailLabel17;
+        private TextBox detailTextBox6;
+        private Label detailLabel18;
+        private TextBox detailTextBox7;
+        private Label detailLabel19;
+        private TextBox detailTextBox8;
+        private Label detailLabel20;
+        private TextBox detailTextBox9;
+        private Label detailLabel21;
+        private TextBox detailTextBox10;
+        private Label detailLabel22;
+        private TextBox detailTextBox11;
+        private Label detailLabel23;
+        private TextBox detailTextBox12;
+        private Label detailLabel24;
+        private Button actionButton4;
+        private ComboBox detailComboBox1;
+        private ComboBox detailComboBox2;
+        private ComboBox detailComboBox3;
+        private ComboBox detailComboBox4;
+        private TabControl tabControl;
+        private TabPage gridTabPage;
+        private TabPage splitTabPage;
+        private TabPage singleValueTabPage;
+        private TabPage detailTabPage;
+        private Label detailLabel25;
+        private Label detailLabel26;
+        private Label detailLabel27;
+        private Label detailLabel28;
+        private Label detailLabel29;
+        private Label detailLabel30;
+        private Label detailLabel31;
+        private Label detailLabel32;
+        private Label detailLabel33;
+        private TabPage advancedTabPage;
+        private GroupBox advancedGroupBox;
+        private NumericUpDown advancedNumeric1;
+        private Label advancedLabel1;
+        private NumericUpDown advancedNumeric2;
+        private Label advancedLabel2;
+        private NumericUpDown advancedNumeric3;
+        private Label advancedLabel3;
+        private NumericUpDown advancedNumeric4;
+        private Label advancedLabel4;
+        private NumericUpDown advancedNumeric5;
+        private Label advancedLabel5;
+        private NumericUpDown advancedNumeric6;
+        private Label advancedLabel6;
+        private TextBox advancedTextBox1;
+        private Label advancedLabel7;
+        private TextBox advancedTextBox2;
+        private Label advancedLabel8;
+        private TextBox advancedTextBox3;
+        private Label advancedLabel9;
+        private TextBox advancedTextBox4;
+        private Label advancedLabel10;
+        private TextBox advancedTextBox5;
+        private Label advancedLabel11;
+        private TextBox advancedTextBox6;
+        private Label advancedLabel12;
+        private ComboBox advancedComboBox;
+        private Label advancedLabel13;
+        private NumericUpDown advancedNumeric7;
+        private Label advancedLabel14;
+        private NumericUpDown advancedNumeric8;
+        private Label advancedLabel15;
+        private NumericUpDown advancedNumeric9;
+        private Label advancedLabel16;
+        private NumericUpDown advancedNumeric10;
+        private Label advancedLabel17;
+        private NumericUpDown advancedNumeric11;
+        private Label advancedLabel18;
+        private NumericUpDown advancedNumeric12;
+        private Label advancedLabel19;
+        private Label advancedLabel20;
+        private System.ComponentModel.IContainer QKa3rMKkui => components;
+        private Label lb_ModuleName => moduleLabel;
+        private ComboBox DXP39lA5YR => moduleComboBox;
+        private ComboBox CMBnmod => moduleComboBox;
+        private TreeView mxt3oITjgo => moduleTreeView;
+        private TreeView ModuleTree => moduleTreeView;
+        private Label Qtf37wIZln => moduleLabel;
+        private Label toolStripCombo => moduleLabel;
+        private Button jS13wkSxN5 => treeButton1;
+        private Button GroupeditList => treeButton1;
+        private Button bJ6NSpXmIA => actionButton3;
+        private Button cU1RyZjN2d => actionButton4;
+        private RadioButton Qjn3bgdfKo => firstModeRadioButton;
+        private RadioButton events2 => firstModeRadioButton;
+        private RadioButton events1 => secondModeRadioButton;
+        private TabControl lieRKZPPhE => tabControl;
+        private GroupBox gdg3Eh6hya => singleValueGroupBox;
+        private GroupBox VIsNALo80g => splitGroupBox;
+        private GroupBox pDwNsj2hMg => gridGroupBox;
+        private GroupBox plONlY0Kbv => detailGroupBox;
+        private GroupBox ndpR1odmCC => advancedGroupBox;
+        private NumericUpDown Ik8Nf2ob9D => singleValueNumeric;
+        private NumericUpDown txt_SENum => singleValueNumeric;
+        private Label AJeN6cV4oO => singleValueLabel1;
+        private Label U4N32r9RbT => singleValueLabel2;
+        private Label hmS3LUtWUX => singleValueLabel3;
+        private Label r723ZbjAmH => singleValueLabel4;
+        private Label z1n3z6IHpq => singleValueLabel5;
+        private Label t3JNkvNNAA => singleValueLabel6;
+        private DataGridView dM0NBi3a5n => parameterGridView;
+        private DataGridView WdmkValue => parameterGridView;
+        private ComboBox LNLN37B7Pu => optionComboBox;
+        private NumericUpDown qscNxRd4Cu => splitNumeric1;
+        private NumericUpDown LChNKxKerw => splitNumeric2;
+        private NumericUpDown zRbNhYvPK9 => splitNumeric3;
+        private NumericUpDown nV3Ngk9SQr => splitNumeric4;
+        private NumericUpDown QuacDeviceCode1 => splitNumeric4;
+        private NumericUpDown QuacDeviceCode2 => splitNumeric3;
+        private NumericUpDown QuacDeviceCode3 => splitNumeric2;
+        private NumericUpDown QuacDeviceCode4 => splitNumeric1;
+        private Label CMBch1Value => splitLabel1;
+        private Label CMBch2Value => splitLabel2;
+        private Label CMBch3Value => splitLabel3;
+        private Label CMBch4Value => splitLabel4;
+        private Label CMBch5Value => splitLabel5;
+        private Label CMBch6Value => splitLabel6;
+        private NumericUpDown GP9Nn1ctLJ => detailNumeric1;
+        private NumericUpDown ExoNF8eXty => detailNumeric2;
+        private NumericUpDown zZNNi1xcSf => detailNumeric3;
+        private NumericUpDown H1fNQF4iyV => detailNumeric4;
+        private NumericUpDown qqwNmkbPC1 => detailNumeric5;
+        private NumericUpDown n0KNVskw7R => detailNumeric6;
+        private NumericUpDown f94Nrq1C5S => detailNumeric7;
+        private NumericUpDown m8gNPVXLB5 => detailNumeric8;
+        private NumericUpDown DeviceCode1 => detailNumeric8;
+        private NumericUpDown DeviceCode2 => detailNumeric7;
+        private NumericUpDown DeviceCode3 => detailNumeric6;
+        private NumericUpDown DeviceCode4 => detailNumeric5;
+        private NumericUpDown DeviceCode5 => detailNumeric4;
+        private NumericUpDown DeviceCode6 => detailNumeric3;
+        private NumericUpDown DeviceCode7 => detailNumeric2;
+        private NumericUpDown DeviceCode8 => detailNumeric1;
+        private ComboBox M7rROglEtN => detailComboBox1;
+        private ComboBox FpLRWFkhtI => detailComboBox2;
+        private ComboBox P17Rf8iupk => detailComboBox3;
+        private ComboBox KlkRxGa2qS => detailComboBox4;
+        private ComboBox RangeChanged1 => detailComboBox4;
+        private ComboBox RangeChanged2 => detailComboBox3;
+        private ComboBox RangeChanged3 => detailComboBox2;
+        private ComboBox RangeChanged4 => detailComboBox1;
+        private TextBox txtParam1 => detailTextBox1;
+        private TextBox txtParam2 => detailTextBox2;
+        private TextBox txtParam3 => detailTextBox3;
+        private TextBox txtParam4 => detailTextBox4;
+        private TextBox txtParam5 => detailTextBox5;
+        private TextBox txtParam6 => detailTextBox6;
+        private TextBox txtParam7 => detailTextBox7;
+        private TextBox txtParam8 => detailTextBox8;
+        private TextBox txtParam9 => detailTextBox9;
+        private TextBox txtParam10 => detailTextBox10;
+        private TextBox txtParam11 => detailTextBox11;
+        private TextBox txtParam12 => detailTextBox12;
+        private Label lblChannel1 => detailLabel10;
+        private Label lblChannel2 => detailLabel11;
+        private Label lblChannel3 => detailLabel12;
+        private Label lblChannel4 => detailLabel13;
+        private Label lblChannel5 => detailLabel14;
+        private Label lblChannel6 => detailLabel15;
+        private NumericUpDown KCuREXdLos => advancedNumeric1;
+        private NumericUpDown GVGRLaBiMP => advancedNumeric2;
+        private NumericUpDown OJYRziKGWd => advancedNumeric3;
+        private NumericUpDown Q3VMqCqcTX => advancedNumeric4;
+        private NumericUpDown rgXMAiUyKo => advancedNumeric5;
+        private NumericUpDown NrgMXh4hjo => advancedNumeric6;
+        private NumericUpDown zn8RI9DyMG => advancedNumeric7;
+        private NumericUpDown TqRRvaXbPl => advancedNumeric8;
+        private NumericUpDown djPRTlpTSC => advancedNumeric9;
+        private NumericUpDown aZqR87JedB => advancedNumeric10;
+        private NumericUpDown bibRDludub => advancedNumeric11;
+        private NumericUpDown OyiReI86NW => advancedNumeric12;
+        private NumericUpDown cpuLine1 => advancedNumeric6;
+        private NumericUpDown cpuLine2 => advancedNumeric5;
+        private NumericUpDown cpuLine3 => advancedNumeric4;
+        private NumericUpDown cpuLine4 => advancedNumeric3;
+        private NumericUpDown cpuLine5 => advancedNumeric2;
+        private NumericUpDown cpuLine6 => advancedNumeric1;
+        private NumericUpDown cpuCode1 => advancedNumeric12;
+        private NumericUpDown cpuCode2 => advancedNumeric11;
+        private NumericUpDown cpuCode3 => advancedNumeric10;
+        private NumericUpDown cpuCode4 => advancedNumeric9;
+        private NumericUpDown cpuCode5 => advancedNumeric8;
+        private NumericUpDown cpuCode6 => advancedNumeric7;
+        private TextBox txtCpu1 => advancedTextBox1;
+        private TextBox txtCpu2 => advancedTextBox2;
+        private TextBox txtCpu3 => advancedTextBox3;
+        private TextBox txtCpu4 => advancedTextBox4;
+        private TextBox txtCpu5 => advancedTextBox5;
+        private TextBox txtCpu6 => advancedTextBox6;
+        private ComboBox bM8RbsmOaX => advancedComboBox;
+        private ComboBox cmbCpuMode => advancedComboBox;
+        /// <summary>Controls of the other layout that this designer has no place for; never shown.</summary>
+        private readonly Control Grpshowlist = new Control(), StaticshowList = new Control(), staticList = new Control(), Wdmk_value = new Control(), StaticshowPanel = new Control(), cmd_scan = new Control(), cmd_frame = new Control();
         #endregion
 
         #region 构造函数和初始化
@@ -226,7 +367,7 @@ namespace ELSAREL.LorsaTix.WinForms
                     GroupBox gb = (GroupBox)crl;
                     // The group box named gb_about keeps its own position; every other group box
                     // is stacked under the module name label.
-                    if (gb.Name == "gb_about") continue;
+                    if (gb == modeGroupBox) continue;
                     gb.Left = lb_ModuleName.Left;
                     gb.Top = lb_ModuleName.Bottom + 10;
                 }
@@ -248,7 +389,7 @@ namespace ELSAREL.LorsaTix.WinForms
             {
                 // Hides every settings group except gb_about, so that showGB can then reveal one
                 // at a time.
-                if (crl.Name == "gb_about") continue;
+                if (crl == modeGroupBox) continue;
                 else if (crl is GroupBox) crl.Visible = false;
             }
         }
@@ -550,6 +691,64 @@ namespace ELSAREL.LorsaTix.WinForms
             err = PLC.Comms.WriteModule((byte)(modNo + 1), data.Length, data);
 
             return err;
+        }
+        ErrCodeEnum WriteModelConfDT(byte modNo) => wrtConfigModule(modNo);
+        ErrCodeEnum SendMonitorConfig(byte modNo, byte[] comMsg) => wrtModule(modNo, comMsg);
+        ErrCodeEnum nr0BVu1826(byte modNo, byte[] comMsg) => wrtModule(modNo, comMsg);
+        #endregion
+
+        #region 界面
+        void updModMonitorData(int slot, PLCExpModStruct[] modules) => refreshData(slot, modules);
+        void Display_JichuModle(int slot, PLCExpModStruct[] modules) => ShowCfgModData(slot, modules);
+        void ShowServiceMod(int slot, PLCExpModStruct[] modules) => StaticConfigFormShow(slot, modules);
+        void ShowPIDMod(int slot, PLCExpModStruct[] modules) => StaticConfigFormShowWeigth(slot, modules);
+        void ShowSmartMod(int slot, PLCExpModStruct[] modules) => StaticConfigFormShowCPU(slot, modules);
+        void show_ModelList(PLCExpModStruct[] modules) => Init_ModuleTree(modules);
+        void CopyListToEditList(PLCExpModStruct[] src, PLCExpModStruct[] dst) => Copy_Moudlestru(src, dst);
+        void InitALLgb() => hideGB();
+        void InitModuleControls() => setTreeviewLocal();
+        void GroupBoxEnable(GroupBox gb) => showGB(gb);
+        void Set_weightMoudle() => Updatepanel();
+        void Set_ComunLevel(bool fg) => SetStaticView(fg);
+        byte i9UBLHrxGe(int ind) => AD4_Code(ind);
+        void ShowDeviceCode(NumericUpDown ctrl, byte code) => UpdateUpDown(ctrl, code);
+        void SetLine(NumericUpDown ctrl, short value) => UpdateUpDown(ctrl, (int)value);
+
+        /// <summary>
+        /// Shows the monitor state on the monitor button.
+        /// </summary>
+        void ModuleStateChecked()
+        {
+            cU1RyZjN2d.BackColor = IsMonitor ? System.Drawing.Color.Green : System.Drawing.Color.White;
+        }
+
+        /// <summary>
+        /// Returns the combo item key (ItemStruct.Name) of a 1-based module type, or "" for none.
+        /// </summary>
+        string ModuleKey(byte code)
+        {
+            return (code > 0 && code <= DXP39lA5YR.Items.Count) ? ((ItemStruct)DXP39lA5YR.Items[code - 1]).Name : "";
+        }
+
+        /// <summary>
+        /// Keys the modules just read by their combo item, as Display_Module matches them.
+        /// </summary>
+        void InitStaticList()
+        {
+            for (int i = 0; i < PLCExpMod.Length; i++)
+            {
+                if (PLCExpMod[i].ConfModMessB != null) PLCExpMod[i].SetInfoStr(ModuleKey(PLCExpMod[i].ConfModMessB[1]));
+            }
+        }
+
+        /// <summary>
+        /// Replaces one slot of the list with the module just read from the PLC and shows it.
+        /// </summary>
+        void CopyEditListToPLCList(byte slot, PLCExpModStruct[] dst)
+        {
+            dst[slot] = _offlineModules[slot].Copy();
+            dst[slot].SetInfoStr(ModuleKey(dst[slot].ConfModMessB[1]));
+            Display_Module(slot, dst);
         }
         #endregion
     }

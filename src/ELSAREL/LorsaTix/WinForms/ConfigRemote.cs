@@ -2,7 +2,7 @@ using System;
 using System.Windows.Forms;
 using ELSAREL.LorsaTix.Common;
 using ELSAREL.LorsaTix.PLCforms;
-using ELSAREL.LorsaTix.Common.MultiLanguage;
+using static ELSAREL.LorsaTix.Common.MultiLanguage;
 
 namespace ELSAREL.LorsaTix.WinForms
 {
@@ -12,7 +12,7 @@ namespace ELSAREL.LorsaTix.WinForms
     public partial class ConfigRemote : Form
     {
         /// <summary>多言語用メッセージ定義</summary>
-        private static ConfigRemoteFormStruct msg = MultiLanguageMsg.ConfigRemote;
+        private static ConfigRemoteFormStruct msg = MultiLanguage.ConfigRemote;
 
         /// <summary>ConfigRemote クラスのインスタンス</summary>
         private static ConfigRemote instance = null;

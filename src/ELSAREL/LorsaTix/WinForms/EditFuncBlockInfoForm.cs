@@ -8,7 +8,7 @@ using System.Xml.Serialization;
 using System.IO;
 using ELSAREL.LorsaTix.PLCforms;
 using ELSAREL.LorsaTix.PLCforms.FuncB;
-using ELSAREL.LorsaTix.Common.MultiLanguage;
+using static ELSAREL.LorsaTix.Common.MultiLanguage;
 using ELSAREL.LorsaTix.Common;
 
 namespace ELSAREL.LorsaTix.WinForms

@@ -1,5 +1,5 @@
 using ELSAREL.LorsaTix.Common;
-using ELSAREL.LorsaTix.Common.MultiLanguage;
+using static ELSAREL.LorsaTix.Common.MultiLanguage;
 using ELSAREL.LorsaTix.NewFolder1.ICSharpCode;
 using ELSAREL.LorsaTix.NewFolder2.CFun;
 using ELSAREL.LorsaTix.PLCforms.FuncB;

@@ -4,8 +4,6 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using ELSAREL.LorsaTix.Common;
-using ICSharpCode.TextEditor;
-using ELSAREL.Utility;
 
 
 namespace ELSAREL.LorsaTix.WinForms

@@ -7,7 +7,7 @@ namespace ELSAREL.LorsaTix.WinForms
     using System.Reflection;
 
     using ELSAREL.LorsaTix.PLCforms;
-    using ELSAREL.LorsaTix.PLCforms.PLC;
+    using static ELSAREL.LorsaTix.PLCforms.PLC;
     using ELSAREL.LorsaTix.Common;
     using ELSAREL.LorsaTix.Common.Common;
     using ELSAREL.LorsaTix.Common.Socket;

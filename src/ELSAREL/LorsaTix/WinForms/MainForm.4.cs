@@ -5,7 +5,7 @@ using System.Diagnostics;
 using System.IO;
 
 using ELSAREL.LorsaTix.Common;
-using ELSAREL.LorsaTix.Common.MultiLanguage;
+using static ELSAREL.LorsaTix.Common.MultiLanguage;
 using ELSAREL.LorsaTix.PLCforms;
 using WeifenLuo.WinFormsUI.Docking;
 using ELSAREL.LorsaTix.Communication;
@@ -246,14 +246,14 @@ namespace ELSAREL.LorsaTix.WinForms
             Debug.Write(COMService.GetInstance().thrRunning());
         }
 
-        void SBar_CommType_MouseEnter(object a, EventArgs b)
+        void statusLabel9_MouseEnter(object a, EventArgs b)
         {
             // The hand cursor is shown only when the status field has text.
             if (kitYS0b8QW.Text != "")
                 this.Cursor = Cursors.Hand;
         }
 
-        void SBar_CommType_MouseLeave(object a, EventArgs b)
+        void statusLabel9_MouseLeave(object a, EventArgs b)
         {
             this.Cursor = Cursors.Default;
         }
@@ -262,7 +262,7 @@ namespace ELSAREL.LorsaTix.WinForms
         /// Runs the periodic backup. FvCYUBet78 is disabled for the whole body and re-enabled only
         /// on the last line, so an exception in between leaves it disabled.
         /// </summary>
-        void SaveTimer_Tick(object a, EventArgs b)
+        void timer1_Tick(object a, EventArgs b)
         {
             FvCYUBet78.Enabled = false;
 
@@ -615,7 +615,7 @@ namespace ELSAREL.LorsaTix.WinForms
             RemoteAssistance.GetInstance().ShowDialog();
         }
 
-        void FileDockPanel_LayoutChanged(object sender, LayoutEventArgs e)
+        void dockPanel1_Layout(object sender, LayoutEventArgs e)
         {
             // Reactivates the document that was active when a dock child was last removed.
             if (p18YO65v9O == null) return;
@@ -625,7 +625,7 @@ namespace ELSAREL.LorsaTix.WinForms
             }
         }
 
-        private void dockPanel1_DockChildRemoving(object sender, EventArgs e)
+        private void dockPanel1_ActiveDocumentChanged(object sender, EventArgs e)
         {
             p18YO65v9O = dockPanel1.ActiveDocument;
         }

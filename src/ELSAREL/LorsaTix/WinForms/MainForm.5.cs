@@ -4,7 +4,6 @@ using System.Drawing;
 using System.Drawing.Design;
 using System.Threading;
 using System.Windows.Forms;
-using System.Windows.Forms.Ribbon;
 using ELSAREL.LorsaTix.Common;
 using ELSAREL.LorsaTix.Communication;
 using ELSAREL.LorsaTix.NewFolder2;
@@ -25,7 +24,7 @@ namespace ELSAREL.LorsaTix.WinForms
         /// passed on after the command runs. The branches are independent ifs, not else-ifs, but a
         /// single key event can match only one of them.
         /// </summary>
-        private void onKey(object sender, KeyEventArgs e)
+        private void MainForm_KeyDown(object sender, KeyEventArgs e)
         {
             if (e.Control && e.KeyCode == Keys.N)
             {
@@ -214,7 +213,7 @@ namespace ELSAREL.LorsaTix.WinForms
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void ribbonSpeedUp_MouseMove(object sender, MouseEventArgs e)
+        private void elementButton_MouseMove(object sender, MouseEventArgs e)
         {
             this.irEugr07Zd.Text = ((RibbonButton)sender).ToolTip;
 
@@ -233,11 +232,11 @@ namespace ELSAREL.LorsaTix.WinForms
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void ribbonSpeedUp_MouseLeave(object sender, MouseEventArgs e)
+        private void elementButton_MouseLeave(object sender, MouseEventArgs e)
         {
             this.irEugr07Zd.Visible = false;
         }
-        private void ribbonButton6_MouseLeave(object sender, MouseEventArgs e)
+        private void elementButton_MouseUp(object sender, MouseEventArgs e)
         {
             this.irEugr07Zd.Visible = false;
         }
@@ -339,7 +338,7 @@ namespace ELSAREL.LorsaTix.WinForms
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void DockPanel1_ActiveContentChanged(object sender, EventArgs e)
+        private void dockPanel1_ActiveContentChanged(object sender, EventArgs e)
         {
             var ic = this.dockPanel1.ActiveContent;
             if (ic != null)

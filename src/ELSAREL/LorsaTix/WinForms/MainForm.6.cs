@@ -4,16 +4,8 @@ using System.IO.Ports;
 using System.Runtime.Remoting.Messaging;
 using System.Security.Cryptography;
 using System.Windows.Forms;
-using ELSAREL.LorsaTix.Common.MapInfo;
-using ELSAREL.LorsaTix.Common.MapInfo.Common;
-using ELSAREL.LorsaTix.Common.MapInfo.Node;
-using ELSAREL.LorsaTix.Common.MultiLanguage;
-using ELSAREL.LorsaTix.CommonPlugin.SelectData;
-using ELSAREL.LorsaTix.CommonPlugin.SelectDlg;
-using ELSAREL.LorsaTix.CommonPlugin.TaskMapForm;
+using static ELSAREL.LorsaTix.Common.MultiLanguage;
 using System.Runtime.CompilerServices;
-using ELSAREL.LorsaTix.WinForms.Plugin.IAP;
-using ELSAREL.LorsaTix.WinForms.Plugin.PseudoScreen;
 
 namespace ELSAREL.LorsaTix.WinForms
 {
@@ -37,16 +29,16 @@ namespace ELSAREL.LorsaTix.WinForms
         /// <summary>
         /// Callback shape for marshalling a coloured text update onto the UI thread through Invoke.
         /// </summary>
-        private delegate void SetTextColorCallback(string str, Color c);
+        private delegate void ShowSBarP2PInfoCallback(string str, Color c);
 
         /// <summary>
         /// Callback shape for passing a boolean state change to the UI thread.
         /// </summary>
-        private delegate void SetStateCallback(bool t);
+        private delegate void IsPauseMonitorCallback(bool t);
 
         /// <summary>
         /// Callback shape for passing an integer code to the UI thread.
         /// </summary>
-        private delegate void SetCodeCallback(int code);
+        private delegate void SetMisoNetButton(int code);
     }
 }

@@ -144,7 +144,7 @@ namespace ELSAREL.LorsaTix.WinForms
 		private RibbonPanel ribbonPanel17;
 		private PictureBox pictureBox1;
 		private RibbonOrbMenuItem ribbonOrbMenuItem14;
-		private DockPanel dockPanel1;
+		public DockPanel dockPanel1;
 		private Label label1;
 		#region
 
@@ -2169,7 +2169,6 @@ namespace ELSAREL.LorsaTix.WinForms
 			dockPaneStripToolWindowGradient1.InactiveTabGradient = tabGradient7;
 			dockPaneStripSkin1.ToolWindowGradient = dockPaneStripToolWindowGradient1;
 			dockPanelSkin1.DockPaneStripSkin = dockPaneStripSkin1;
-			this.dockPanel1.Skin = dockPanelSkin1;
 			this.dockPanel1.ActiveDocumentChanged += new System.EventHandler(this.dockPanel1_ActiveDocumentChanged);
 			this.dockPanel1.ActiveContentChanged += new System.EventHandler(this.dockPanel1_ActiveContentChanged);
 			this.dockPanel1.Layout += new System.Windows.Forms.LayoutEventHandler(this.dockPanel1_Layout);

@@ -1,14 +1,11 @@
 using ELSAREL.LorsaTix.Common;
 using ELSAREL.LorsaTix.PLCforms;
-using ELSAREL.LorsaTix.PLCinterface;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Windows.Forms;
 using System.Drawing;
-using ELSAREL.LorsaTix.WinForms.PLCDebug;
 using System.Runtime.CompilerServices;
-using ELSAREL.LorsaTix.Plugin;
 
 namespace ELSAREL.LorsaTix.WinForms
 {

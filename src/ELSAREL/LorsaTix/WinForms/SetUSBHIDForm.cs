@@ -6,7 +6,7 @@ using System.Windows.Forms;
 using ELSAREL.LorsaTix.PLCforms;
 using ELSAREL.LorsaTix.Common;		//多语言类
 using ELSAREL.LorsaTix.Communication;
-using ELSAREL.LorsaTix.Communication.USB.USBHID;
+using static ELSAREL.LorsaTix.Communication.USB.USBHID;
 namespace ELSAREL.LorsaTix.WinForms
 {
 	/// <summary>

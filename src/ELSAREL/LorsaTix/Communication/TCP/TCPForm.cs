@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using ELSAREL.LorsaTix.PLCforms;
 using ELSAREL.LorsaTix.Communication;
 using ELSAREL.LorsaTix.Common;
-using ELSAREL.LorsaTix.UserVer;
 using ELSAREL.LorsaTix.WinForms;
 using ELSAREL.LorsaTix.Properties;
 

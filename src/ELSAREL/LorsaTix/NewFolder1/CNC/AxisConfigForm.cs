@@ -6,8 +6,7 @@ using System.ComponentModel;
 using ELSAREL.LorsaTix.PLCforms;
 using ELSAREL.LorsaTix.WinForms;
 using ELSAREL.LorsaTix.Common;
-using ELSAREL.LorsaTix.Devices;
-using ELSAREL.LorsaTix.Common.MultiLanguage;
+using static ELSAREL.LorsaTix.Common.MultiLanguage;
 
 namespace ELSAREL.LorsaTix.NewFolder1.CNC
 {

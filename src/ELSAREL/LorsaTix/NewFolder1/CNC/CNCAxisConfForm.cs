@@ -4,7 +4,6 @@ using System.IO;
 using System.Windows.Forms;
 using System.Drawing;
 using OctreeMotionCard;
-using ObjectListViewDemo;
 using System.Text;
 using System.Collections.Generic;
 

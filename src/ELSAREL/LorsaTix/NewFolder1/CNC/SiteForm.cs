@@ -1,8 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using ELSAREL.LorsaTix.Classes.mdiForms;
-using ELSAREL.LorsaTix.WinForms.Dialogs;
 using ELSAREL.LorsaTix.WinForms;
 using ELSAREL.LorsaTix.PLCforms;
 namespace ELSAREL.LorsaTix.NewFolder1.CNC

@@ -4,14 +4,8 @@ using System.Windows.Forms;
 using System.Collections.Generic;
 using System.Runtime.InteropServices;
 using WeifenLuo.WinFormsUI.Docking;
-using SubjectDataClass;
-using EthercatDataProject;
-using EthercatDataMasterClass;
-using EthercatDataSlavesClass;
-using IODataClass;
-using ELSAREL.LorsaTix.NewFolder1.Hashtable;
+using static ELSAREL.LorsaTix.NewFolder1.ethercat.EthercatDataSlavesClass;
 using ELSAREL.LorsaTix.Common;
-using ELSAREL.LorsaTix.PLCDatas;
 using ELSAREL.LorsaTix.PLCforms;
 using ELSAREL.LorsaTix.NewFolder1.CNC;
 using ELSAREL.LorsaTix.WinForms;
@@ -20,6 +14,8 @@ namespace ELSAREL.LorsaTix.NewFolder1.ethercat
 {
     public partial class ConfigEthercatForm : DockContent
     {
+        public static MultiLanguage.LangConfigEthercatFormStruct Lang;
+
         /// <summary>
         /// Shared by every instance of this form; initDevice and button3_Click overwrite it, so
         /// whichever slave was loaded last is the one all handlers and the PDO dialog work on.

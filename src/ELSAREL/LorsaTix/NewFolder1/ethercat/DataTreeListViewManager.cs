@@ -313,7 +313,7 @@ namespace ELSAREL.LorsaTix.NewFolder1.ethercat
             int nPos = 0;
 
             //获得滚动条的位置
-            nPos = DataTreeListViewManager.GetScrollPos(dataTreeListView1.Handle.ToInt32(), 0);
+            nPos = Environment.OSVersion.Platform == PlatformID.Win32NT ? DataTreeListViewManager.GetScrollPos(dataTreeListView1.Handle.ToInt32(), 0) : 0;
             //通过比对被双击的位置计算那个单元格被按下了
             foreach (ColumnHeader ch in this.dataTreeListView1.Columns)
             {

@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using System.IO;
 using WeifenLuo.WinFormsUI.Docking;
 using ELSAREL.LorsaTix.WinForms;
-using ELSAREL.LorsaTix.WinForms.GraphEditor;
 using ELSAREL.LorsaTix.NewFolder1.ethercat;
 using ELSAREL.LorsaTix.Communication;
 

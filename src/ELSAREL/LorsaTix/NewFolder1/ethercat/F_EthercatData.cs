@@ -1,4 +1,5 @@
 using ELSAREL.LorsaTix.PLCforms;
+using ELSAREL.LorsaTix.Common;
 using System;
 using System.Collections.Generic;
 using System.IO;

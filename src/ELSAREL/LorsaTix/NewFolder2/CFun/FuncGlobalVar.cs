@@ -1,6 +1,5 @@
 using ELSAREL.LorsaTix.Common;
 using ELSAREL.LorsaTix.PLCforms;
-using ELSAREL.LorsaTix.Resources;
 using ELSAREL.LorsaTix.Storage;
 using System;
 using System.Collections.Generic;

@@ -1,5 +1,4 @@
-using ELSAREL.LorsaTix.Common.MultiLanguage;
-using ELSAREL.LorsaTix.Model;
+using static ELSAREL.LorsaTix.Common.MultiLanguage;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
@@ -16,7 +15,7 @@ namespace ELSAREL.LorsaTix.WinForms.停靠窗体
         /// Read once when the type is first used, so later language changes are not reflected in
         /// these strings.
         /// </summary>
-        private static LangPrjTreeFormStruct _PrjTreeForm = HMIDriverUnification.MultiLanguagemy.LanguageUnification.LangPrjTreeForm;
+        private static LangPrjTreeFormStruct _PrjTreeForm = ELSAREL.LorsaTix.Common.MultiLanguage.LangPrjTreeForm;
 
         private static string _FuncBlock = _PrjTreeForm.FuncBlock;
 

@@ -1,0 +1,16 @@
+// Stands in for the in-house ELSAREL.Lib_CRC16_Calc library: its CRC16 is the Modbus CRC16.
+using ELSAREL.LorsaTix.Communication;
+
+namespace ELSAREL.Lib_CRC16_Calc
+{
+    public static class CRC16
+    {
+        /// <summary>Modbus CRC16 of data[0..len) as (hi &lt;&lt; 8) | lo.</summary>
+        public static void CRC16Module(byte[] data, int len, out int crc)
+        {
+            byte hi, lo;
+            Modbus.CRC16(data, len, out hi, out lo);
+            crc = (hi << 8) | lo;
+        }
+    }
+}

@@ -1,0 +1,61 @@
+namespace ELSAREL.LorsaTix.PLCforms
+{
+    /// <summary>
+    /// Ladder cell node type. The order is used: line/empty types up to ND_LINE_DN, then
+    /// ND_COMMENT before the operand nodes, and each compare range (EQ_Left..LE_Left) contiguous.
+    /// </summary>
+    public enum NodeTypeEnum : byte
+    {
+        ND_NONE,
+        ND_NULL = ND_NONE,
+        ND_LIN,
+        ND_LINE = ND_LIN,
+        ND_LINE_DN,
+        ND_COMMENT,
+        ND_LABEL,
+        ND_INML,
+        ND_INOT,
+        ND_DI,
+        ND_NDI,
+        ND_UpPulse,
+        ND_DownPulse,
+        ND_Inv,
+        ND_OUT_Inst,
+        ND_OUTD_Inst,
+        ND_SET_Inst,
+        ND_RST_Inst,
+        ND_TMR,
+        ND_CN_Top2,
+        ND_CN_Top3,
+        ND_CN_Mid,
+        ND_CN_Frame,
+        ND_CN_Bottom,
+        ND_BOX,
+        ND_EQ_Left,
+        ND_EQ_Right,
+        ND_GE_Left,
+        ND_GE_Right,
+        ND_NEQ_Left,
+        ND_NEQ_Right,
+        ND_NGE_Left,
+        ND_NGE_Right,
+        ND_G_Left,
+        ND_G_Right,
+        ND_LE_Left,
+        ND_LE_Right,
+        ND_DW_EQ_Left,
+        ND_DW_EQ_Right,
+        ND_DW_GE_Left,
+        ND_DW_GE_Right,
+        ND_DW_NEQ_Left,
+        ND_DW_NEQ_Right,
+        ND_DW_NGE_Left,
+        ND_DW_NGE_Right,
+        ND_DW_G_Left,
+        ND_DW_G_Right,
+        ND_DW_LE_Left,
+        ND_DW_LE_Right,
+        ND_F_EQ_Left,
+        ND_F_LE_Left
+    }
+}

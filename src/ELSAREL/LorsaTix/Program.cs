@@ -1,0 +1,27 @@
+using System;
+using System.Windows.Forms;
+using ELSAREL.LorsaTix.Common;
+using ELSAREL.LorsaTix.PLCforms;
+using ELSAREL.LorsaTix.WinForms;
+
+namespace ELSAREL.LorsaTix
+{
+    /// <summary>
+    /// The start of the IDE: an optional project file as the first argument, the language of the
+    /// last choice, the splash screen, then the main window.
+    /// </summary>
+    static class Program
+    {
+        [STAThread]
+        static void Main(string[] args)
+        {
+            Sys.StartUpOpenPLCProject = args.Length > 0 ? args[0] : "";
+            MultiLanguage.SetNationFromRegedit();
+            Application.EnableVisualStyles();
+            Application.SetCompatibleTextRenderingDefault(false);
+            StartupForm.GetInstance().Show();
+            Application.DoEvents();
+            Application.Run(MainForm.GetInstance());
+        }
+    }
+}

@@ -1,0 +1,26 @@
+using System.Windows.Forms;
+using ELSAREL.LorsaTix.PLCforms;
+
+namespace ELSAREL.LorsaTix.WinForms
+{
+    /// <summary>
+    /// CNC monitor window (single instance); it monitors nothing until the G-code work of issue 10.
+    /// </summary>
+    public class CNCMoniForm : Form
+    {
+        private static CNCMoniForm instance;
+
+        public bool IsMonitor;
+
+        /// <summary>
+        /// Registers the monitor reads.
+        /// </summary>
+        public MonitorCommStruct MonitorCommList;
+
+        public static CNCMoniForm GetInstance()
+        {
+            if (instance == null || instance.IsDisposed) instance = new CNCMoniForm();
+            return instance;
+        }
+    }
+}

@@ -1,0 +1,122 @@
+using System.Drawing;
+using System.Drawing.Drawing2D;
+using System.Windows.Forms;
+using WeifenLuo.WinFormsUI.Docking;
+
+namespace ELSAREL.LorsaTix.WinForms
+{
+    /// <summary>
+    /// The dock panel theme of the main window: the library's plain parts, with document tabs and
+    /// tool-window captions drawn here so that open documents can be switched.
+    /// </summary>
+    public class LorsaTixTheme : ThemeBase
+    {
+        public LorsaTixTheme(ThemeBase plain)
+        {
+            DockPanelExtender e = plain.Extender;
+            Extender.AutoHideStripFactory = e.AutoHideStripFactory;
+            Extender.AutoHideWindowFactory = e.AutoHideWindowFactory;
+            Extender.WindowSplitterControlFactory = e.WindowSplitterControlFactory;
+            Extender.DockWindowFactory = e.DockWindowFactory;
+            Extender.DockPaneSplitterControlFactory = e.DockPaneSplitterControlFactory;
+            Extender.DockIndicatorFactory = e.DockIndicatorFactory;
+            Extender.DockOutlineFactory = e.DockOutlineFactory;
+            Extender.PaneIndicatorFactory = e.PaneIndicatorFactory;
+            Extender.PanelIndicatorFactory = e.PanelIndicatorFactory;
+            Extender.DockPaneStripFactory = new StripFactory();
+            Extender.DockPaneCaptionFactory = new CaptionFactory();
+        }
+
+        private class StripFactory : DockPanelExtender.IDockPaneStripFactory
+        {
+            public DockPaneStripBase CreateDockPaneStrip(DockPane pane) { return new Strip(pane); }
+        }
+
+        private class CaptionFactory : DockPanelExtender.IDockPaneCaptionFactory
+        {
+            public DockPaneCaptionBase CreateDockPaneCaption(DockPane pane) { return new Caption(pane); }
+        }
+
+        /// <summary>
+        /// Tabs of a pane, left to right, the active one highlighted.
+        /// </summary>
+        private class Strip : DockPaneStripBase
+        {
+            public Strip(DockPane pane) : base(pane)
+            {
+                SetStyle(ControlStyles.ResizeRedraw | ControlStyles.OptimizedDoubleBuffer | ControlStyles.AllPaintingInWmPaint | ControlStyles.UserPaint, true);
+            }
+
+            protected override int MeasureHeight() { return Font.Height + 8; }
+
+            protected override void EnsureTabVisible(IDockContent content) { }
+
+            protected override int HitTest(Point point)
+            {
+                for (int i = 0; i < Tabs.Count; i++)
+                    if (GetTabBounds(Tabs[i]).Contains(point)) return i;
+                return -1;
+            }
+
+            public override GraphicsPath GetOutline(int index)
+            {
+                GraphicsPath path = new GraphicsPath();
+                path.AddRectangle(RectangleToScreen(GetTabBounds(Tabs[index])));
+                return path;
+            }
+
+            protected override Rectangle GetTabBounds(Tab tab)
+            {
+                int x = 0;
+                using (Graphics g = CreateGraphics())
+                {
+                    foreach (Tab t in Tabs)
+                    {
+                        int w = (int)g.MeasureString(t.Content.DockHandler.TabText, Font).Width + 16;
+                        if (t == tab) return new Rectangle(x, 0, w, Height);
+                        x += w;
+                    }
+                }
+                return Rectangle.Empty;
+            }
+
+            protected override void OnRefreshChanges() { Invalidate(); }
+
+            protected override void OnPaint(PaintEventArgs e)
+            {
+                e.Graphics.Clear(SystemColors.Control);
+                foreach (Tab t in Tabs)
+                {
+                    Rectangle r = GetTabBounds(t);
+                    bool active = t.Content == DockPane.ActiveContent;
+                    e.Graphics.FillRectangle(active ? SystemBrushes.Window : SystemBrushes.ControlLight, r);
+                    e.Graphics.DrawRectangle(SystemPens.ControlDark, r.X, r.Y, r.Width - 1, r.Height - 1);
+                    TextRenderer.DrawText(e.Graphics, t.Content.DockHandler.TabText, Font, r, SystemColors.ControlText,
+                        TextFormatFlags.HorizontalCenter | TextFormatFlags.VerticalCenter);
+                }
+            }
+        }
+
+        /// <summary>
+        /// The caption bar of a tool window, with its text.
+        /// </summary>
+        private class Caption : DockPaneCaptionBase
+        {
+            public Caption(DockPane pane) : base(pane)
+            {
+                SetStyle(ControlStyles.ResizeRedraw | ControlStyles.OptimizedDoubleBuffer | ControlStyles.AllPaintingInWmPaint | ControlStyles.UserPaint, true);
+            }
+
+            protected override int MeasureHeight() { return Font.Height + 6; }
+
+            protected override void OnRefreshChanges() { Invalidate(); }
+
+            protected override void OnPaint(PaintEventArgs e)
+            {
+                e.Graphics.FillRectangle(DockPane.IsActivated ? SystemBrushes.ActiveCaption : SystemBrushes.InactiveCaption, ClientRectangle);
+                TextRenderer.DrawText(e.Graphics, DockPane.CaptionText, Font, ClientRectangle, SystemColors.ActiveCaptionText,
+                    TextFormatFlags.Left | TextFormatFlags.VerticalCenter);
+            }
+        }
+    }
+}

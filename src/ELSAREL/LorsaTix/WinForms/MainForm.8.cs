@@ -1,0 +1,96 @@
+using System;
+using System.Diagnostics;
+using System.Windows.Forms;
+using ELSAREL.LorsaTix.Common;
+using ELSAREL.LorsaTix.PLCforms;
+using ELSAREL.LorsaTix.Storage;
+
+namespace ELSAREL.LorsaTix.WinForms
+{
+    /// <summary>
+    /// MainForm members the rest of the program calls: the project-file serializer, error
+    /// reporting, and the small helpers of the find, monitor and status code.
+    /// </summary>
+    public partial class MainForm
+    {
+        /// <summary>
+        /// Times the steps of opening a project.
+        /// </summary>
+        public static Stopwatch stopwatch = new Stopwatch();
+
+        /// <summary>
+        /// Writes a project part; binary when isBinXML, otherwise XML.
+        /// </summary>
+        public bool HXSerialize(object obj, string path, bool isBinXML)
+        {
+            return FileStore.SaveToFile(obj, path, isBinXML);
+        }
+
+        /// <summary>
+        /// Reads a project part into obj, which gives its type.
+        /// </summary>
+        public bool HXDeSerialize(ref object obj, string path, bool isBinXML)
+        {
+            return FileStore.LoadFromFile(ref obj, path, isBinXML);
+        }
+
+        /// <summary>
+        /// Reports a failed step in the output pane; OK reports nothing.
+        /// </summary>
+        public void CheckErr(ErrCodeEnum err)
+        {
+            if (err != ErrCodeEnum.OK)
+                OutPutForm.GetInstance().AddMsg(MultiLanguage.ErrString(err));
+        }
+
+        /// <summary>
+        /// A configuration block that holds nothing yet.
+        /// </summary>
+        public static bool ByteNull(short[] buf)
+        {
+            return buf == null || Array.TrueForAll(buf, v => v == 0);
+        }
+
+        public static bool BytesNull(byte[] buf)
+        {
+            return buf == null || Array.TrueForAll(buf, v => v == 0);
+        }
+
+        private void Find_Click(object sender, EventArgs e)
+        {
+            ribbonButtonConvert_Click(sender, e);
+        }
+
+        private void GoTo_Click(object sender, EventArgs e)
+        {
+            ribbonButtonSearchChar_Click(sender, e);
+        }
+
+        /// <summary>
+        /// Whether the monitor button that was clicked shows monitoring on.
+        /// </summary>
+        private bool CheckBtnState(object sender)
+        {
+            RibbonButton btn = sender as RibbonButton;
+            return btn != null && btn.Checked;
+        }
+
+        /// <summary>
+        /// Checks that the active PLC answers and keeps its run state polled.
+        /// </summary>
+        private bool Start_PLC_Monitor()
+        {
+            return CheckPLCRunStatus();
+        }
+
+        private void Toolbar_ShowChkMark()
+        {
+            CheckPLCRunStatus();
+        }
+
+        private void timerPLCToPC_Tick()
+        {
+            throw new NotImplementedException("issue 7");
+        }
+    }
+}
