@@ -12,6 +12,16 @@ namespace ELSAREL.LorsaTix
     /// </summary>
     static class Program
     {
+        /// <summary>
+        /// The PLC series and models the program offers (SerialSelForm).
+        /// </summary>
+        public static string LorsaTixDllIniPath = Application.StartupPath + "\\LorsaTixDll.ini";
+
+        /// <summary>
+        /// Folder of the per-model module information files, one subfolder per series.
+        /// </summary>
+        public static string ModuleInfoFolder = Application.StartupPath + "\\ModuleInfo\\";
+
         [STAThread]
         static void Main(string[] args)
         {
@@ -22,6 +32,14 @@ namespace ELSAREL.LorsaTix
             StartupForm.GetInstance().Show();
             Application.DoEvents();
             Application.Run(MainForm.GetInstance());
+        }
+
+        /// <summary>
+        /// The program's edition; see Sys.GetPLCVersion.
+        /// </summary>
+        public static PLCVersionEnum GetLorsaTixEnum_HXSoftTypes()
+        {
+            return Sys.GetPLCVersion();
         }
     }
 }

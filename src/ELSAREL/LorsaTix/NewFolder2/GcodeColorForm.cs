@@ -2,7 +2,6 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using ICSharpCode.TextEditor;
-using ELSAREL.LorsaTix.NewFolder1;
 using static ELSAREL.LorsaTix.Common.MultiLanguage;
 
 namespace ELSAREL.LorsaTix.NewFolder2

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Xml.Serialization;
 using System.IO.Compression;
-using ELSAREL.Utility;
 using Newtonsoft.Json;
 using ELSAREL.LorsaTix.Common;
 using System.Windows.Forms;

@@ -337,6 +337,8 @@ namespace ELSAREL.LorsaTix.WinForms
         Lanbevex = 7,
         LCPLC = 8,
         LORROLOR = 9,
+        ZENVIRIX = 10,
+        CZWorks = 11,
     }
 
     /// <summary>

@@ -2,6 +2,7 @@ using ELSAREL.LorsaTix.Common;
 using static ELSAREL.LorsaTix.Common.MultiLanguage;
 using ELSAREL.LorsaTix.NewFolder1.ICSharpCode;
 using ELSAREL.LorsaTix.NewFolder2.CFun;
+using ELSAREL.LorsaTix.PLCforms;
 using ELSAREL.LorsaTix.PLCforms.FuncB;
 using ICSharpCode.TextEditor;
 using ICSharpCode.TextEditor.Document;

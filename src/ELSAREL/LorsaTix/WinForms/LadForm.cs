@@ -1859,7 +1859,7 @@ namespace ELSAREL.LorsaTix.WinForms
                     conMenu.Items.Add(new ToolStripSeparator());
 
                 if (
-                    ladNode.NodeInfo == NodeInfoEnum.NORMAL &&
+                    ladNode.NodeInfo == ErrCodeEnum.OK &&
                     ladNode.GetCommentOperandList().Count > 0
                     )
                 {

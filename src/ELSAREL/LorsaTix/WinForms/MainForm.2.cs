@@ -9,15 +9,9 @@ namespace ELSAREL.LorsaTix.WinForms
     using ELSAREL.LorsaTix.PLCforms;
     using static ELSAREL.LorsaTix.PLCforms.PLC;
     using ELSAREL.LorsaTix.Common;
-    using ELSAREL.LorsaTix.Common.Common;
-    using ELSAREL.LorsaTix.Common.Socket;
-    using ELSAREL.LorsaTix.Plugin;
 
     using ICSharpCode.TextEditor.Util;
-    using ELSAREL.LorsaTix.NewFolder;
-    using ELSAREL.LorsaTix.Common.SqlServer;
     using ELSAREL.LorsaTix.NewFolder2;
-    using ELSAREL.LorsaTix.PLCforms.CNC;
     using WeifenLuo.WinFormsUI.Docking;
 
     public partial class MainForm : Form

@@ -7,12 +7,8 @@ using System.Windows.Forms;
 using ELSAREL.LorsaTix.Common;
 using ELSAREL.LorsaTix.Communication;
 using ELSAREL.LorsaTix.NewFolder2;
-using ELSAREL.LorsaTix.NewFolder2.Test;
 using DataDrawing;
-using Initialization;
 using WeifenLuo.WinFormsUI.Docking;
-using WeinbergProtocol;
-using Monitor;
 using CanOpen;
 
 namespace ELSAREL.LorsaTix.WinForms

@@ -1,10 +1,7 @@
 using ELSAREL.LorsaTix.Common;
-using ELSAREL.LorsaTix.Common.Json;
-using ELSAREL.LorsaTix.Common.PLCDevice;
 using ELSAREL.LorsaTix.Communication;
 using ELSAREL.LorsaTix.Communication.TCP;
 using ELSAREL.LorsaTix.NewFolder1.ethercat;
-using ELSAREL.LorsaTix.NewFolder2.Test;
 using ELSAREL.LorsaTix.PLCforms;
 using ELSAREL.LorsaTix.Properties;
 using System;

@@ -6,7 +6,7 @@ using System.Text;
 using System.Windows.Forms;
 using ELSAREL.LorsaTix.PLCforms;
 using ELSAREL.LorsaTix.Common;
-using ELSAREL.LorsaTix.Common.MultiLanguage;
+using static ELSAREL.LorsaTix.Common.MultiLanguage;
 
 namespace ELSAREL.LorsaTix.WinForms
 {
@@ -356,7 +356,7 @@ namespace ELSAREL.LorsaTix.WinForms
 		/// </summary>
 		protected override string GetInstStr()
 		{
-			return Com.InstName[(int)List.無駄時間付きPID指示] + " " + txtOperand1.Text + " " + txtOperand2.Text +
+			return Com.InstName[(int)Com.List.無駄時間付きPID指示] + " " + txtOperand1.Text + " " + txtOperand2.Text +
 				" " + txtOperand3.Text + " " + txtOperand4.Text + " " + txtOperand5.Text;
 		}
 		#endregion
@@ -379,8 +379,8 @@ namespace ELSAREL.LorsaTix.WinForms
 			string HighInstStr = InstStr.ToUpper();
 			// Any instruction that does not begin with the PID mnemonic is replaced by a default
 			// operand set. Substring(0, 3) throws if InstStr has fewer than three characters.
-			if (HighInstStr.Substring(0, 3) != Com.InstName[(int)List.無駄時間付きPID指示])
-				InstStr = Com.InstName[(int)List.無駄時間付きPID指示] + " RW0 RW9 D2 RW170 RW160";
+			if (HighInstStr.Substring(0, 3) != Com.InstName[(int)Com.List.無駄時間付きPID指示])
+				InstStr = Com.InstName[(int)Com.List.無駄時間付きPID指示] + " RW0 RW9 D2 RW170 RW160";
 			_Form.InitForm(InstStr, "指示パラメータ変更", mLad, mRowIndex, mColIndex, true);
 			return _Form;
 		}

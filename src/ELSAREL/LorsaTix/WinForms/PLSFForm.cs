@@ -2,7 +2,7 @@ using System;
 using System.ComponentModel;
 using System.Windows.Forms;
 using ELSAREL.LorsaTix.PLCforms;
-using ELSAREL.LorsaTix.Common.MultiLanguage;
+using static ELSAREL.LorsaTix.Common.MultiLanguage;
 
 namespace ELSAREL.LorsaTix.WinForms
 {

@@ -11,6 +11,7 @@ using ELSAREL.LorsaTix.PLCforms;
 using ELSAREL.LorsaTix.PLCforms.FuncB;
 using ELSAREL.LorsaTix.NewFolder1.CNC;
 using ELSAREL.LorsaTix.Communication;
+using ELSAREL.LorsaTix.Common;
 
 namespace ELSAREL.LorsaTix.WinForms
 {
@@ -2193,7 +2194,7 @@ namespace ELSAREL.LorsaTix.WinForms
                     ni.thisPLC.Info.Name = str2;
                     // For serial-connected slave devices the label keeps the station suffix. The
                     // edit is cancelled so the tree does not overwrite the text that was just set.
-                    if ((ni.thisPLC.CommMode.Mode != CommModeEnum.Net) && (ni.thisPLC.CommMode.Device.DeviceType == IPDeviceBase.DeviceTypeEnum.TBox_Slave))
+                    if ((ni.thisPLC.CommMode.Mode != CommModeEnum.Net) && ni.thisPLC.CommMode.Device != null && (ni.thisPLC.CommMode.Device.DeviceType == IPDeviceBase.DeviceTypeEnum.TBox_Slave))
                     {
                         e.Node.Text = str2 + str1;
                         e.CancelEdit = true;

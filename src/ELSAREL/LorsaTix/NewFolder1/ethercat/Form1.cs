@@ -158,7 +158,7 @@ namespace ELSAREL.LorsaTix.NewFolder1.ethercat
 
         private void button_生成控制器代码_Click(object sender, EventArgs e)
         {
-            EthercatProClass.BuildEthercatCode(PLCforms.PLCProject.ActivePLC);
+            EthercatProClass.BuildEthercatCode(PLCProject.ActivePLC);
 
         }
 

@@ -4,11 +4,12 @@ using System.Collections.Generic;
 using System.IO;
 using System.Windows.Forms;
 using ELSAREL.LorsaTix.Common;
+using ELSAREL.LorsaTix.PLCforms;
 using ELSAREL.LorsaTix.PLCforms.FuncB;
 using ELSAREL.LorsaTix.Storage;
 using ELSAREL.LorsaTix.WinForms;
 
-namespace ELSAREL.LorsaTix.PLCforms
+namespace ELSAREL.LorsaTix
 {
     /// <summary>
     /// The open project: its PLCs, the active PLC, the project file, recent files and backup.

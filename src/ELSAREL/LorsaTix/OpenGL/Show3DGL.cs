@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
 
-namespace ELSAREL.LorsaTix.NewFolder1.OpenGL
+namespace ELSAREL.LorsaTix.OpenGL
 {
     /// <summary>
     /// Tool-path preview drawn with System.Drawing: a 3D (isometric) view or a top, left or front view,

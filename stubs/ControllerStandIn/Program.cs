@@ -1,0 +1,206 @@
+// Stands in for the controller: a Modbus-TCP server on 127.0.0.1 with 64k holding registers and
+// 64k coils, answering the functions the IDE's Modbus/PLCComms send (01, 03, 04, 05, 06, 15, 16).
+// Special registers follow PLCComms: SD n = register 0x4000 + n; SD12 run state, SD13..SD19 clock
+// (sec, min, hour, day, month, year, weekday 0-6, taken from this machine's clock on every read),
+// SD27 scan time, SD40 command (1 = initialize), SD41 erase area, SD80..SD99 version block.
+// Usage: mono ControllerStandIn.exe PORT
+using System;
+using System.Net;
+using System.Net.Sockets;
+using System.Text;
+using System.Threading;
+
+namespace ControllerStandIn
+{
+    public static class Program
+    {
+        private const int SD = 0x4000;
+        private static readonly short[] regs = new short[65536];
+        private static readonly bool[] coils = new bool[65536];
+        private static readonly object sync = new object();
+
+        public static int Main(string[] args)
+        {
+            int port;
+            if (args.Length < 1 || !int.TryParse(args[0], out port))
+            {
+                Console.Error.WriteLine("usage: ControllerStandIn PORT");
+                return 2;
+            }
+            Preload(port);
+            TcpListener listener = new TcpListener(IPAddress.Loopback, port);
+            listener.Start();
+            Console.WriteLine("ControllerStandIn listening on 127.0.0.1:" + port);
+            while (true)
+            {
+                TcpClient client = listener.AcceptTcpClient();
+                Thread t = new Thread(Serve);
+                t.IsBackground = true;
+                t.Start(client);
+            }
+        }
+
+        private static void Preload(int port)
+        {
+            regs[SD + 12] = 0;                          // stopped
+            regs[SD + 27] = 10;                         // scan time, tenths of ms
+            Text(SD + 80, 8, "STANDIN-FW");
+            Text(SD + 88, 8, "STANDIN");
+            regs[SD + 96] = 0x0101;                     // serial no
+            regs[SD + 97] = 0x0101;                     // model no
+            regs[SD + 98] = 105;                        // system firmware version
+            regs[SD + 99] = 100;                        // serial firmware version
+            // Network config (0x410E): IP 127.0.0.1, port, mode, server IP, mask, gateway; octets low byte first.
+            short[] net = { 0x007F, 0x0100, (short)port, 1, 0x007F, 0x0100, unchecked((short)0xFFFF), 0x00FF, 0x007F, 0x0100 };
+            Array.Copy(net, 0, regs, 0x410E, net.Length);
+            // Retentive start numbers (26826: D, M, T, C, S).
+            short[] hold = { 200, 500, 0, 100, 500 };
+            Array.Copy(hold, 0, regs, 26826, hold.Length);
+        }
+
+        private static void Text(int addr, int n, string s)
+        {
+            byte[] b = new byte[n * 2];
+            Encoding.ASCII.GetBytes(s, 0, Math.Min(s.Length, b.Length), b, 0);
+            for (int i = 0; i < n; i++) regs[addr + i] = (short)((b[i * 2] << 8) | b[i * 2 + 1]);
+        }
+
+        private static void Serve(object state)
+        {
+            TcpClient client = (TcpClient)state;
+            try
+            {
+                NetworkStream ns = client.GetStream();
+                byte[] head = new byte[7];
+                while (ReadFull(ns, head, 7))
+                {
+                    int len = (head[4] << 8) | head[5];
+                    if (len < 2 || len > 260) break;
+                    byte[] pdu = new byte[len - 1];
+                    if (!ReadFull(ns, pdu, pdu.Length)) break;
+                    byte[] answer;
+                    lock (sync) answer = Answer(pdu);
+                    byte[] frame = new byte[7 + answer.Length];
+                    Array.Copy(head, frame, 4);
+                    frame[4] = (byte)((answer.Length + 1) >> 8);
+                    frame[5] = (byte)(answer.Length + 1);
+                    frame[6] = head[6];
+                    Array.Copy(answer, 0, frame, 7, answer.Length);
+                    Thread.Sleep(5);
+                    ns.Write(frame, 0, frame.Length);
+                }
+            }
+            catch (Exception)
+            {
+            }
+            client.Close();
+        }
+
+        private static bool ReadFull(NetworkStream ns, byte[] buf, int n)
+        {
+            int got = 0;
+            while (got < n)
+            {
+                int r = ns.Read(buf, got, n - got);
+                if (r <= 0) return false;
+                got += r;
+            }
+            return true;
+        }
+
+        private static byte[] Error(byte fc, byte code)
+        {
+            return new byte[] { (byte)(fc | 0x80), code };
+        }
+
+        private static byte[] Answer(byte[] pdu)
+        {
+            byte fc = pdu[0];
+            if (pdu.Length < 5) return Error(fc, 3);
+            int addr = (pdu[1] << 8) | pdu[2];
+            int n = (pdu[3] << 8) | pdu[4];
+            switch (fc)
+            {
+                case 0x01:
+                    {
+                        if (n < 1 || n > 2000) return Error(fc, 3);
+                        if (addr + n > 65536) return Error(fc, 2);
+                        byte[] r = new byte[2 + (n + 7) / 8];
+                        r[0] = fc;
+                        r[1] = (byte)((n + 7) / 8);
+                        for (int i = 0; i < n; i++)
+                            if (coils[addr + i]) r[2 + i / 8] |= (byte)(1 << (i % 8));
+                        return r;
+                    }
+                case 0x03:
+                case 0x04:
+                    {
+                        if (n < 1 || n > 125) return Error(fc, 3);
+                        if (addr + n > 65536) return Error(fc, 2);
+                        UpdateClock();
+                        byte[] r = new byte[2 + n * 2];
+                        r[0] = fc;
+                        r[1] = (byte)(n * 2);
+                        for (int i = 0; i < n; i++)
+                        {
+                            r[2 + i * 2] = (byte)(regs[addr + i] >> 8);
+                            r[3 + i * 2] = (byte)regs[addr + i];
+                        }
+                        return r;
+                    }
+                case 0x05:
+                    coils[addr] = pdu[3] == 0xFF;
+                    return Echo(pdu);
+                case 0x06:
+                    WriteReg(addr, (short)n);
+                    return Echo(pdu);
+                case 0x0F:
+                    {
+                        if (pdu.Length < 6 + (n + 7) / 8 || addr + n > 65536) return Error(fc, 2);
+                        for (int i = 0; i < n; i++) coils[addr + i] = (pdu[6 + i / 8] & (1 << (i % 8))) != 0;
+                        return Echo(pdu);
+                    }
+                case 0x10:
+                    {
+                        if (pdu.Length < 6 + n * 2 || addr + n > 65536) return Error(fc, 2);
+                        for (int i = 0; i < n; i++) WriteReg(addr + i, (short)((pdu[6 + i * 2] << 8) | pdu[7 + i * 2]));
+                        return Echo(pdu);
+                    }
+                default:
+                    return Error(fc, 1);
+            }
+        }
+
+        private static byte[] Echo(byte[] pdu)
+        {
+            byte[] r = new byte[5];
+            Array.Copy(pdu, r, 5);
+            return r;
+        }
+
+        private static void WriteReg(int addr, short val)
+        {
+            regs[addr] = val;
+            if (addr == SD + 40 && val == 1)
+            {
+                // Initialize: clear user registers and coils below the special area, stop.
+                Array.Clear(regs, 0, SD);
+                Array.Clear(coils, 0, SD);
+                regs[SD + 12] = 0;
+                regs[addr] = 0;
+            }
+        }
+
+        private static void UpdateClock()
+        {
+            DateTime now = DateTime.Now;
+            regs[SD + 13] = (short)now.Second;
+            regs[SD + 14] = (short)now.Minute;
+            regs[SD + 15] = (short)now.Hour;
+            regs[SD + 16] = (short)now.Day;
+            regs[SD + 17] = (short)now.Month;
+            regs[SD + 18] = (short)now.Year;
+            regs[SD + 19] = (short)now.DayOfWeek;
+        }
+    }
+}

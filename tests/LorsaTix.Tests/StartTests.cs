@@ -1,0 +1,26 @@
+using ELSAREL.LorsaTix.PLCforms;
+using ELSAREL.LorsaTix.WinForms;
+using Xunit;
+
+namespace LorsaTix.Tests
+{
+    public class StartTests
+    {
+        /// <summary>
+        /// M1: the start as Program.Main does it opens the main window with a default project of one
+        /// PLC and its ladder editor.
+        /// </summary>
+        [Fact]
+        public void StartOpensDefaultProjectWithLadderEditor()
+        {
+            Ui.Run(() =>
+            {
+                MainForm form = Ui.Start();
+                Assert.Single(PLCProject.MultiPLC);
+                Assert.Same(PLCProject.MultiPLC[0], PLCProject.ActivePLC);
+                Assert.NotNull(PLCProject.ActivePLC.thisLadFrm);
+                Assert.Contains(PLCProject.ActivePLC.thisLadFrm, form.dockPanel1.Documents);
+            });
+        }
+    }
+}

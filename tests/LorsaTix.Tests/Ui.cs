@@ -1,0 +1,52 @@
+using System;
+using System.Collections.Concurrent;
+using System.Threading;
+using System.Windows.Forms;
+using ELSAREL.LorsaTix.Common;
+using ELSAREL.LorsaTix.WinForms;
+
+namespace LorsaTix.Tests
+{
+    /// <summary>
+    /// Runs test code on the one STA thread that owns every window of the test run, and starts the
+    /// main window the way Program.Main does.
+    /// </summary>
+    public static class Ui
+    {
+        static readonly BlockingCollection<Action> work = new BlockingCollection<Action>();
+
+        static Ui()
+        {
+            Thread t = new Thread(() => { foreach (Action a in work.GetConsumingEnumerable()) a(); });
+            t.SetApartmentState(ApartmentState.STA);
+            t.IsBackground = true;
+            t.Start();
+        }
+
+        public static void Run(Action body)
+        {
+            Exception err = null;
+            using (ManualResetEventSlim done = new ManualResetEventSlim())
+            {
+                work.Add(() =>
+                {
+                    try { body(); }
+                    catch (Exception e) { err = e; }
+                    done.Set();
+                });
+                done.Wait();
+            }
+            if (err != null) throw new Exception("UI thread failed", err);
+        }
+
+        public static MainForm Start()
+        {
+            Sys.StartUpOpenPLCProject = "";
+            MultiLanguage.SetNationFromRegedit();
+            MainForm form = MainForm.GetInstance();
+            if (!form.Visible) form.Show();
+            Application.DoEvents();
+            return form;
+        }
+    }
+}
