@@ -1,4 +1,4 @@
-using ELSAREL.LorsaTix.PLCforms;
+using ELSAREL.LorsaTix;
 using ELSAREL.LorsaTix.WinForms;
 using Xunit;
 

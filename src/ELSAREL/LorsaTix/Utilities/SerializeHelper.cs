@@ -1,11 +1,10 @@
 using System.Diagnostics;
-using System.IO;
-using System.Xml.Serialization;
+using ELSAREL.LorsaTix.PLCforms;
 
 namespace ELSAREL.LorsaTix.Utilities
 {
     /// <summary>
-    /// XML save and debug print.
+    /// XML save (the project's save helper) and debug print.
     /// </summary>
     public static class SerializeHelper
     {
@@ -16,18 +15,7 @@ namespace ELSAREL.LorsaTix.Utilities
 
         public static bool SaveToXml(object o, string path)
         {
-            try
-            {
-                string dir = Path.GetDirectoryName(path);
-                if (!string.IsNullOrEmpty(dir)) Directory.CreateDirectory(dir);
-                using (FileStream fs = new FileStream(path, FileMode.Create))
-                    new XmlSerializer(o.GetType()).Serialize(fs, o);
-                return true;
-            }
-            catch
-            {
-                return false;
-            }
+            return ProjectFile.SaveToFile(o, path, false);
         }
     }
 }

@@ -1,5 +1,7 @@
+using System;
 using System.Drawing;
 using System.Drawing.Drawing2D;
+using System.Linq;
 using System.Windows.Forms;
 using WeifenLuo.WinFormsUI.Docking;
 
@@ -11,10 +13,10 @@ namespace ELSAREL.LorsaTix.WinForms
     /// </summary>
     public class LorsaTixTheme : ThemeBase
     {
-        public LorsaTixTheme(ThemeBase plain)
+        public LorsaTixTheme(DockPanel dockPanel)
         {
-            DockPanelExtender e = plain.Extender;
-            Extender.AutoHideStripFactory = e.AutoHideStripFactory;
+            DockPanelExtender e = dockPanel.Theme.Extender;
+            Extender.AutoHideStripFactory = new AutoHideStripFactory();
             Extender.AutoHideWindowFactory = e.AutoHideWindowFactory;
             Extender.WindowSplitterControlFactory = e.WindowSplitterControlFactory;
             Extender.DockWindowFactory = e.DockWindowFactory;
@@ -25,6 +27,69 @@ namespace ELSAREL.LorsaTix.WinForms
             Extender.PanelIndicatorFactory = e.PanelIndicatorFactory;
             Extender.DockPaneStripFactory = new StripFactory();
             Extender.DockPaneCaptionFactory = new CaptionFactory();
+            if (Type.GetType("Mono.Runtime") != null)
+            {
+                dockPanel.Layout += delegate { PlaceMdiClient(dockPanel); };
+                dockPanel.ActiveDocumentChanged += delegate { PlaceMdiClient(dockPanel); };
+            }
+        }
+
+        /// <summary>
+        /// In DockingMdi the documents are MDI children shown through a hole the dock panel cuts
+        /// in its window region. Mono clips only painting with a region, so there the MDI client
+        /// is placed over the document area instead, with its children filling it.
+        /// </summary>
+        private static void PlaceMdiClient(DockPanel dockPanel)
+        {
+            Form main = dockPanel.FindForm();
+            MdiClient mdi = main == null ? null : main.Controls.OfType<MdiClient>().FirstOrDefault();
+            if (mdi == null || dockPanel.DocumentStyle != DocumentStyle.DockingMdi) return;
+            DockPane pane = dockPanel.ActiveDocumentPane;
+            Rectangle area = Rectangle.Empty;
+            if (pane != null && pane.Visible)
+            {
+                int top = pane.Controls.OfType<DockPaneStripBase>().Select(s => s.Bottom).FirstOrDefault();
+                area = main.RectangleToClient(pane.RectangleToScreen(new Rectangle(0, top, pane.Width, pane.Height - top)));
+            }
+            if (mdi.Tag == null)
+            {
+                mdi.Tag = dockPanel;
+                mdi.DockChanged += delegate { if (mdi.Dock != DockStyle.None) PlaceMdiClient(dockPanel); };
+                main.Layout += delegate { PlaceMdiClient(dockPanel); };
+            }
+            mdi.Dock = DockStyle.None;
+            mdi.Bounds = area;
+            mdi.BringToFront();
+            foreach (Form child in main.MdiChildren)
+            {
+                child.FormBorderStyle = FormBorderStyle.None;
+                child.Bounds = mdi.ClientRectangle;
+            }
+        }
+
+        private class AutoHideStripFactory : DockPanelExtender.IAutoHideStripFactory
+        {
+            public AutoHideStripBase CreateAutoHideStrip(DockPanel panel) { return new AutoHideStrip(panel); }
+        }
+
+        /// <summary>
+        /// The strip of auto-hidden windows. Nothing here pins a window to auto-hide, so it takes
+        /// no room and never covers the docked windows beneath it.
+        /// </summary>
+        private class AutoHideStrip : AutoHideStripBase
+        {
+            public AutoHideStrip(DockPanel panel) : base(panel) { }
+
+            protected override int MeasureHeight() { return 0; }
+
+            protected override IDockContent HitTest(Point point) { return null; }
+
+            protected override Rectangle GetTabBounds(Tab tab) { return Rectangle.Empty; }
+
+            protected override void SetBoundsCore(int x, int y, int width, int height, BoundsSpecified specified)
+            {
+                base.SetBoundsCore(x, y, 0, 0, specified);
+            }
         }
 
         private class StripFactory : DockPanelExtender.IDockPaneStripFactory

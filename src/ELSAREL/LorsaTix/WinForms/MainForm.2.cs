@@ -647,7 +647,7 @@ namespace ELSAREL.LorsaTix.WinForms
 
                 if (err != ELSAREL.LorsaTix.Common.ErrCodeEnum.OK)
                 {
-                    MessageBox.Show(Common.MultiLanguage.ErrString(err), Lang.ConvError, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    MessageBox.Show(MultiLanguage.ErrString(err), Lang.ConvError, MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
                 else
                 {
@@ -663,12 +663,12 @@ namespace ELSAREL.LorsaTix.WinForms
                         // get the message text.
                         if (ErrNum != 0)
                         {
-                            MessageBox.Show(Common.MultiLanguage.ErrString((ErrCodeEnum)(UInt16)ErrNum), Lang.ConvError, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                            MessageBox.Show(MultiLanguage.ErrString((ErrCodeEnum)(UInt16)ErrNum), Lang.ConvError, MessageBoxButtons.OK, MessageBoxIcon.Error);
                         }
                     }
                     else
                     {
-                        MessageBox.Show(Common.MultiLanguage.ErrString(ErrCodeEnum.GramCheck), Lang.ConvError, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        MessageBox.Show(MultiLanguage.ErrString(ErrCodeEnum.GramCheck), Lang.ConvError, MessageBoxButtons.OK, MessageBoxIcon.Error);
                     }
                 }
             }

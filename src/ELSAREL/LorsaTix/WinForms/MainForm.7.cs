@@ -1,4 +1,6 @@
+using System;
 using System.Windows.Forms;
+using ELSAREL.LorsaTix.PLCforms;
 using ELSAREL.LorsaTix.Common;
 using WeifenLuo.WinFormsUI.Docking;
 
@@ -53,6 +55,7 @@ namespace ELSAREL.LorsaTix.WinForms
         private RibbonPanel PLCTab { get { return ribbonPanel8; } }
         private RibbonButton m_LAD_AddLine { get { return ribbonButton15; } }
         private RibbonButton m_LAD_DelNode { get { return ribbonButton16; } }
+        private RibbonOrbMenuItem p2bYiBgUJk { get { return ribbonOrbMenuItem8; } }
 
         private RibbonPanel RibbonTabDebug = new RibbonPanel(), PLCToolPanel = new RibbonPanel(), RibbonTabView = new RibbonPanel(),
             viewPanel = new RibbonPanel(), remoteAssistancePanel = new RibbonPanel(), monitorPanel = new RibbonPanel(),
@@ -60,15 +63,33 @@ namespace ELSAREL.LorsaTix.WinForms
         private RibbonButton switchButton1 = new RibbonButton(), switchButton2 = new RibbonButton(), nbiButton3 = new RibbonButton(),
             viewOptionButton = new RibbonButton(), PLCEditItem = new RibbonButton(), EthercatConfigItem = new RibbonButton(),
             m2PanelButton = new RibbonButton(), m2Button = new RibbonButton(), lnUsbHid = new RibbonButton(), lntcp = new RibbonButton();
-        private RibbonButton BnqX1dqVrZ = new RibbonButton(), CKqXwVoYmf = new RibbonButton(), CmJX485NqL = new RibbonButton(),
-            EM9XShQkeV = new RibbonButton(), EVgYwGunfR = new RibbonButton(), O2yYo2I5If = new RibbonButton(),
-            GGcYHwslR1 = new RibbonButton(), HxEXgUvBjN = new RibbonButton(), PCyXd7RgMP = new RibbonButton(),
-            RM3XO9oQOV = new RibbonButton(), Tp8Y5Ziat6 = new RibbonButton(), b15XoA8ITm = new RibbonButton(),
-            gOrusCsKj9 = new RibbonButton(), h7MXyhhM5r = new RibbonButton(), p4EXUtL4FP = new RibbonButton(),
-            uCgXEmcLOW = new RibbonButton(), w0OuBjRIcX = new RibbonButton();
-        private RibbonButton m_New = new RibbonButton(), m_Open = new RibbonButton(), m_Save = new RibbonButton(),
-            m_SaveAs = new RibbonButton(), m_Download = new RibbonButton(), m_Upload = new RibbonButton(),
-            m_Compile = new RibbonButton(), m_Simulator = new RibbonButton(), m_find = new RibbonButton(),
+        private RibbonButton O2yYo2I5If { get { return ribbonButton4; } }
+        private RibbonButton EVgYwGunfR { get { return ribbonButton5; } }
+        private RibbonButton BnqX1dqVrZ { get { return ribbonButton29; } }
+        private RibbonButton p4EXUtL4FP { get { return ribbonButton30; } }
+        private RibbonButton h7MXyhhM5r { get { return ribbonButton41; } }
+        private RibbonButton RM3XO9oQOV { get { return ribbonButton42; } }
+        private RibbonButton Tp8Y5Ziat6 { get { return ribbonButton43; } }
+        private RibbonButton GGcYHwslR1 { get { return ribbonButton44; } }
+        private RibbonButton w0OuBjRIcX { get { return ribbonButton55; } }
+        private RibbonButton gOrusCsKj9 { get { return ribbonButton56; } }
+        private RibbonButton EM9XShQkeV { get { return ribbonButton57; } }
+        private RibbonButton b15XoA8ITm { get { return ribbonButton58; } }
+        private RibbonButton PCyXd7RgMP { get { return ribbonButton59; } }
+        private RibbonButton uCgXEmcLOW { get { return ribbonButton60; } }
+        private RibbonButton CKqXwVoYmf { get { return ribbonButton61; } }
+        private RibbonButton HxEXgUvBjN { get { return ribbonButton63; } }
+        private RibbonButton CmJX485NqL { get { return ribbonButton64; } }
+        private RibbonButton JHpuNZOhbc { get { return ribbonButton77; } }
+        private RibbonButton oAcuRrIxTs { get { return ribbonButton78; } }
+        private RibbonButton m_New { get { return ribbonButton32; } }
+        private RibbonButton m_Open { get { return ribbonButton33; } }
+        private RibbonButton m_Save { get { return ribbonButton35; } }
+        private RibbonButton m_SaveAs { get { return ribbonButton36; } }
+        private RibbonButton m_Download { get { return ribbonButton51; } }
+        private RibbonButton m_Upload { get { return ribbonButton53; } }
+        private RibbonButton m_Compile { get { return ribbonButton31; } }
+        private RibbonButton m_Simulator = new RibbonButton(), m_find = new RibbonButton(),
             m_language = new RibbonButton(), m_VersionDesc = new RibbonButton(), m_offLineDebugSimulate = new RibbonButton(),
             m_CrossReferenceList = new RibbonButton(), m_Custom_Configures = new RibbonButton(), m_Groups = new RibbonButton(),
             m_Device = new RibbonButton(), m_Sales = new RibbonButton(), m_ExternalInputOutputWizard = new RibbonButton(),
@@ -78,5 +99,14 @@ namespace ELSAREL.LorsaTix.WinForms
         private Timer m_ObservationOperationState = new Timer();
         private int jtLYy4wVAq;
         private int ObservationOperationStateCnt;
+
+        /// <summary>
+        /// Opens the instruction input on the current ladder cell for a box (function) instruction.
+        /// </summary>
+        private void m_LAD_AddBOX_Click(object sender, EventArgs e)
+        {
+            if (PLCProject.ActivePLC == null || PLCProject.ActivePLC.thisLadFrm.DG.CurrentCell == null) return;
+            PLCProject.ActivePLC.thisLadFrm.ShowListInst("");
+        }
     }
 }

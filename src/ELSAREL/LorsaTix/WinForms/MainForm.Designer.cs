@@ -350,7 +350,7 @@ namespace ELSAREL.LorsaTix.WinForms
 			resources.ApplyResources(this.statusLabel2, EncodedStrings.Get(6128));
 			this.statusLabel2.DoubleClickEnabled = true;
 			this.statusLabel2.Name = EncodedStrings.Get(6128);
-			this.statusLabel2.DoubleClick += new System.EventHandler(this.statusLabel2_DoubleClick);
+			this.statusLabel2.DoubleClick += new System.EventHandler(this.VerifiedDevice_EditSerial_Click);
 			// 
 			// statusLabel3
 			// 
@@ -358,14 +358,14 @@ namespace ELSAREL.LorsaTix.WinForms
 			this.statusLabel3.Name = EncodedStrings.Get(6160);
 			resources.ApplyResources(this.statusLabel3, EncodedStrings.Get(6160));
 			this.statusLabel3.Spring = true;
-			this.statusLabel3.DoubleClick += new System.EventHandler(this.statusLabel3_DoubleClick);
+			this.statusLabel3.DoubleClick += new System.EventHandler(this.SavePLCItem_Click);
 			// 
 			// statusLabel4
 			// 
 			this.statusLabel4.DoubleClickEnabled = true;
 			this.statusLabel4.Name = EncodedStrings.Get(6188);
 			resources.ApplyResources(this.statusLabel4, EncodedStrings.Get(6188));
-			this.statusLabel4.DoubleClick += new System.EventHandler(this.statusLabel4_DoubleClick);
+			this.statusLabel4.DoubleClick += new System.EventHandler(this.m_SBarInsert_Click);
 			// 
 			// statusLabel5
 			// 
@@ -389,14 +389,14 @@ namespace ELSAREL.LorsaTix.WinForms
 			resources.ApplyResources(this.statusLabel8, EncodedStrings.Get(6290));
 			this.statusLabel8.DoubleClickEnabled = true;
 			this.statusLabel8.Name = EncodedStrings.Get(6290);
-			this.statusLabel8.DoubleClick += new System.EventHandler(this.statusLabel8_DoubleClick);
+			this.statusLabel8.DoubleClick += new System.EventHandler(this.USBDiagnosisInfor);
 			// 
 			// statusLabel9
 			// 
 			resources.ApplyResources(this.statusLabel9, EncodedStrings.Get(6312));
 			this.statusLabel9.DoubleClickEnabled = true;
 			this.statusLabel9.Name = EncodedStrings.Get(6312);
-			this.statusLabel9.DoubleClick += new System.EventHandler(this.statusLabel9_DoubleClick);
+			this.statusLabel9.DoubleClick += new System.EventHandler(this.toolStripMenuItem7_Click);
 			this.statusLabel9.MouseEnter += new System.EventHandler(this.statusLabel9_MouseEnter);
 			this.statusLabel9.MouseLeave += new System.EventHandler(this.statusLabel9_MouseLeave);
 			// 
@@ -521,7 +521,7 @@ namespace ELSAREL.LorsaTix.WinForms
 			resources.ApplyResources(this.ribbonOrbMenuItem3, EncodedStrings.Get(7378));
 			this.ribbonOrbMenuItem3.ToolTipImage = null;
 			this.ribbonOrbMenuItem3.ToolTipTitle = null;
-			this.ribbonOrbMenuItem3.Click += new System.EventHandler(this.ribbonOrbMenuItem3_Click);
+			this.ribbonOrbMenuItem3.Click += new System.EventHandler(this.VerifiedDevice_CloseFile_Click);
 			// 
 			// ribbonOrbMenuItem4
 			// 
@@ -549,7 +549,7 @@ namespace ELSAREL.LorsaTix.WinForms
 			resources.ApplyResources(this.ribbonOrbMenuItem5, EncodedStrings.Get(7686));
 			this.ribbonOrbMenuItem5.ToolTipImage = null;
 			this.ribbonOrbMenuItem5.ToolTipTitle = null;
-			this.ribbonOrbMenuItem5.Click += new System.EventHandler(this.ribbonOrbMenuItem5_Click);
+			this.ribbonOrbMenuItem5.Click += new System.EventHandler(this.VerifiedDevice_FileSaveAs_Click);
 			// 
 			// ribbonSeparator1
 			// 
@@ -572,7 +572,7 @@ namespace ELSAREL.LorsaTix.WinForms
 			resources.ApplyResources(this.ribbonOrbMenuItem6, EncodedStrings.Get(7880));
 			this.ribbonOrbMenuItem6.ToolTipImage = null;
 			this.ribbonOrbMenuItem6.ToolTipTitle = null;
-			this.ribbonOrbMenuItem6.Click += new System.EventHandler(this.ribbonOrbMenuItem6_Click);
+			this.ribbonOrbMenuItem6.Click += new System.EventHandler(this.VerifiedDevice_PrintView_Click);
 			// 
 			// ribbonOrbMenuItem7
 			// 
@@ -586,7 +586,7 @@ namespace ELSAREL.LorsaTix.WinForms
 			resources.ApplyResources(this.ribbonOrbMenuItem7, EncodedStrings.Get(8040));
 			this.ribbonOrbMenuItem7.ToolTipImage = null;
 			this.ribbonOrbMenuItem7.ToolTipTitle = null;
-			this.ribbonOrbMenuItem7.Click += new System.EventHandler(this.ribbonOrbMenuItem7_Click);
+			this.ribbonOrbMenuItem7.Click += new System.EventHandler(this.VerifiedDevice_PrintSetting_Click);
 			// 
 			// ribbonSeparator2
 			// 
@@ -610,7 +610,6 @@ namespace ELSAREL.LorsaTix.WinForms
 			resources.ApplyResources(this.ribbonOrbMenuItem8, EncodedStrings.Get(8232));
 			this.ribbonOrbMenuItem8.ToolTipImage = null;
 			this.ribbonOrbMenuItem8.ToolTipTitle = null;
-			this.ribbonOrbMenuItem8.Click += new System.EventHandler(this.ribbonOrbMenuItem8_Click);
 			// 
 			// ribbonSeparator3
 			// 
@@ -633,7 +632,7 @@ namespace ELSAREL.LorsaTix.WinForms
 			resources.ApplyResources(this.ribbonOrbMenuItem9, EncodedStrings.Get(8422));
 			this.ribbonOrbMenuItem9.ToolTipImage = null;
 			this.ribbonOrbMenuItem9.ToolTipTitle = null;
-			this.ribbonOrbMenuItem9.Click += new System.EventHandler(this.ribbonOrbMenuItem9_Click);
+			this.ribbonOrbMenuItem9.Click += new System.EventHandler(this.VerifiedDevice_AddPLC_Click);
 			// 
 			// ribbonOrbMenuItem10
 			// 
@@ -647,7 +646,7 @@ namespace ELSAREL.LorsaTix.WinForms
 			resources.ApplyResources(this.ribbonOrbMenuItem10, EncodedStrings.Get(8580));
 			this.ribbonOrbMenuItem10.ToolTipImage = null;
 			this.ribbonOrbMenuItem10.ToolTipTitle = null;
-			this.ribbonOrbMenuItem10.Click += new System.EventHandler(this.ribbonOrbMenuItem10_Click);
+			this.ribbonOrbMenuItem10.Click += new System.EventHandler(this.VerifiedDevice_DelPLC_Click);
 			// 
 			// ribbonSeparator4
 			// 
@@ -670,7 +669,7 @@ namespace ELSAREL.LorsaTix.WinForms
 			resources.ApplyResources(this.ribbonOrbMenuItem11, EncodedStrings.Get(8776));
 			this.ribbonOrbMenuItem11.ToolTipImage = null;
 			this.ribbonOrbMenuItem11.ToolTipTitle = null;
-			this.ribbonOrbMenuItem11.Click += new System.EventHandler(this.ribbonOrbMenuItem11_Click);
+			this.ribbonOrbMenuItem11.Click += new System.EventHandler(this.ribbonButtonPLCSerial_Click);
 			// 
 			// ribbonOrbMenuItem12
 			// 
@@ -684,7 +683,7 @@ namespace ELSAREL.LorsaTix.WinForms
 			resources.ApplyResources(this.ribbonOrbMenuItem12, EncodedStrings.Get(8936));
 			this.ribbonOrbMenuItem12.ToolTipImage = null;
 			this.ribbonOrbMenuItem12.ToolTipTitle = null;
-			this.ribbonOrbMenuItem12.Click += new System.EventHandler(this.ribbonOrbMenuItem12_Click);
+			this.ribbonOrbMenuItem12.Click += new System.EventHandler(this.LadColorScheme_Click);
 			// 
 			// ribbonSeparator5
 			// 
@@ -707,7 +706,7 @@ namespace ELSAREL.LorsaTix.WinForms
 			resources.ApplyResources(this.ribbonOrbMenuItem13, EncodedStrings.Get(9132));
 			this.ribbonOrbMenuItem13.ToolTipImage = null;
 			this.ribbonOrbMenuItem13.ToolTipTitle = null;
-			this.ribbonOrbMenuItem13.Click += new System.EventHandler(this.ribbonOrbMenuItem13_Click);
+			this.ribbonOrbMenuItem13.Click += new System.EventHandler(this.VerifiedDevice_Exit_Click);
 			// 
 			// ribbonTab1
 			// 
@@ -744,7 +743,7 @@ namespace ELSAREL.LorsaTix.WinForms
 			resources.ApplyResources(this.ribbonButton1, EncodedStrings.Get(9320));
 			this.ribbonButton1.ToolTipImage = null;
 			this.ribbonButton1.ToolTipTitle = null;
-			this.ribbonButton1.Click += new System.EventHandler(this.ribbonButton1_Click);
+			this.ribbonButton1.Click += new System.EventHandler(this.RungEdit_Cut);
 			// 
 			// ribbonButton2
 			// 
@@ -759,7 +758,7 @@ namespace ELSAREL.LorsaTix.WinForms
 			resources.ApplyResources(this.ribbonButton2, EncodedStrings.Get(9444));
 			this.ribbonButton2.ToolTipImage = null;
 			this.ribbonButton2.ToolTipTitle = null;
-			this.ribbonButton2.Click += new System.EventHandler(this.ribbonButton2_Click);
+			this.ribbonButton2.Click += new System.EventHandler(this.RungEdit_Copy);
 			// 
 			// ribbonButton3
 			// 
@@ -774,7 +773,7 @@ namespace ELSAREL.LorsaTix.WinForms
 			resources.ApplyResources(this.ribbonButton3, EncodedStrings.Get(9568));
 			this.ribbonButton3.ToolTipImage = null;
 			this.ribbonButton3.ToolTipTitle = null;
-			this.ribbonButton3.Click += new System.EventHandler(this.ribbonButton3_Click);
+			this.ribbonButton3.Click += new System.EventHandler(this.RungEdit_Paste);
 			// 
 			// ribbonButton4
 			// 
@@ -790,7 +789,7 @@ namespace ELSAREL.LorsaTix.WinForms
 			resources.ApplyResources(this.ribbonButton4, EncodedStrings.Get(9692));
 			this.ribbonButton4.ToolTipImage = null;
 			this.ribbonButton4.ToolTipTitle = null;
-			this.ribbonButton4.Click += new System.EventHandler(this.ribbonButton4_Click);
+			this.ribbonButton4.Click += new System.EventHandler(this.RungEdit_Undo);
 			// 
 			// ribbonButton5
 			// 
@@ -806,7 +805,7 @@ namespace ELSAREL.LorsaTix.WinForms
 			resources.ApplyResources(this.ribbonButton5, EncodedStrings.Get(9816));
 			this.ribbonButton5.ToolTipImage = null;
 			this.ribbonButton5.ToolTipTitle = null;
-			this.ribbonButton5.Click += new System.EventHandler(this.ribbonButton5_Click);
+			this.ribbonButton5.Click += new System.EventHandler(this.RungEdit_Redo);
 			// 
 			// ribbonButton6
 			// 
@@ -821,7 +820,7 @@ namespace ELSAREL.LorsaTix.WinForms
 			resources.ApplyResources(this.ribbonButton6, EncodedStrings.Get(9944));
 			this.ribbonButton6.ToolTipImage = null;
 			this.ribbonButton6.ToolTipTitle = null;
-			this.ribbonButton6.Click += new System.EventHandler(this.ribbonButton6_Click);
+			this.ribbonButton6.Click += new System.EventHandler(this.ribbonButtonDel_Click);
 			// 
 			// ribbonPanel2
 			// 
@@ -863,7 +862,7 @@ namespace ELSAREL.LorsaTix.WinForms
 			resources.ApplyResources(this.ribbonButton7, EncodedStrings.Get(10102));
 			this.ribbonButton7.ToolTipImage = null;
 			this.ribbonButton7.ToolTipTitle = EncodedStrings.Get(10134);
-			this.ribbonButton7.Click += new System.EventHandler(this.ribbonButton7_Click);
+			this.ribbonButton7.Click += new System.EventHandler(this.m_LAD_AddNO_Click);
 			this.ribbonButton7.MouseMove += new System.Windows.Forms.MouseEventHandler(this.elementButton_MouseMove);
 			this.ribbonButton7.MouseLeave += new System.Windows.Forms.MouseEventHandler(this.elementButton_MouseLeave);
 			// 
@@ -880,7 +879,7 @@ namespace ELSAREL.LorsaTix.WinForms
 			resources.ApplyResources(this.ribbonButton8, EncodedStrings.Get(10238));
 			this.ribbonButton8.ToolTipImage = null;
 			this.ribbonButton8.ToolTipTitle = null;
-			this.ribbonButton8.Click += new System.EventHandler(this.ribbonButton8_Click);
+			this.ribbonButton8.Click += new System.EventHandler(this.m_LAD_AddNONEG_Click);
 			this.ribbonButton8.MouseMove += new System.Windows.Forms.MouseEventHandler(this.elementButton_MouseMove);
 			this.ribbonButton8.MouseLeave += new System.Windows.Forms.MouseEventHandler(this.elementButton_MouseLeave);
 			// 
@@ -897,7 +896,7 @@ namespace ELSAREL.LorsaTix.WinForms
 			resources.ApplyResources(this.ribbonButton9, EncodedStrings.Get(10368));
 			this.ribbonButton9.ToolTipImage = null;
 			this.ribbonButton9.ToolTipTitle = null;
-			this.ribbonButton9.Click += new System.EventHandler(this.ribbonButton9_Click);
+			this.ribbonButton9.Click += new System.EventHandler(this.m_LAD_AddNC_Click);
 			this.ribbonButton9.MouseMove += new System.Windows.Forms.MouseEventHandler(this.elementButton_MouseMove);
 			this.ribbonButton9.MouseLeave += new System.Windows.Forms.MouseEventHandler(this.elementButton_MouseLeave);
 			// 
@@ -914,7 +913,7 @@ namespace ELSAREL.LorsaTix.WinForms
 			resources.ApplyResources(this.ribbonButton10, EncodedStrings.Get(10498));
 			this.ribbonButton10.ToolTipImage = null;
 			this.ribbonButton10.ToolTipTitle = null;
-			this.ribbonButton10.Click += new System.EventHandler(this.ribbonButton10_Click);
+			this.ribbonButton10.Click += new System.EventHandler(this.m_LAD_AddOutC_Click);
 			this.ribbonButton10.MouseMove += new System.Windows.Forms.MouseEventHandler(this.elementButton_MouseMove);
 			this.ribbonButton10.MouseLeave += new System.Windows.Forms.MouseEventHandler(this.elementButton_MouseLeave);
 			// 
@@ -931,7 +930,7 @@ namespace ELSAREL.LorsaTix.WinForms
 			resources.ApplyResources(this.ribbonButton11, EncodedStrings.Get(10628));
 			this.ribbonButton11.ToolTipImage = null;
 			this.ribbonButton11.ToolTipTitle = null;
-			this.ribbonButton11.Click += new System.EventHandler(this.ribbonButton11_Click);
+			this.ribbonButton11.Click += new System.EventHandler(this.m_LAD_AddOutN_Click);
 			this.ribbonButton11.MouseMove += new System.Windows.Forms.MouseEventHandler(this.elementButton_MouseMove);
 			this.ribbonButton11.MouseLeave += new System.Windows.Forms.MouseEventHandler(this.elementButton_MouseLeave);
 			// 
@@ -948,7 +947,7 @@ namespace ELSAREL.LorsaTix.WinForms
 			resources.ApplyResources(this.ribbonButton12, EncodedStrings.Get(10758));
 			this.ribbonButton12.ToolTipImage = null;
 			this.ribbonButton12.ToolTipTitle = null;
-			this.ribbonButton12.Click += new System.EventHandler(this.ribbonButton12_Click);
+			this.ribbonButton12.Click += new System.EventHandler(this.m_LAD_AddOutP_Click);
 			this.ribbonButton12.MouseMove += new System.Windows.Forms.MouseEventHandler(this.elementButton_MouseMove);
 			this.ribbonButton12.MouseLeave += new System.Windows.Forms.MouseEventHandler(this.elementButton_MouseLeave);
 			// 
@@ -965,7 +964,7 @@ namespace ELSAREL.LorsaTix.WinForms
 			resources.ApplyResources(this.ribbonButton13, EncodedStrings.Get(10884));
 			this.ribbonButton13.ToolTipImage = null;
 			this.ribbonButton13.ToolTipTitle = null;
-			this.ribbonButton13.Click += new System.EventHandler(this.ribbonButton13_Click);
+			this.ribbonButton13.Click += new System.EventHandler(this.m_LAD_AddOutN_1_Click);
 			this.ribbonButton13.MouseMove += new System.Windows.Forms.MouseEventHandler(this.elementButton_MouseMove);
 			this.ribbonButton13.MouseLeave += new System.Windows.Forms.MouseEventHandler(this.elementButton_MouseLeave);
 			// 
@@ -1033,7 +1032,7 @@ namespace ELSAREL.LorsaTix.WinForms
 			resources.ApplyResources(this.ribbonButton17, EncodedStrings.Get(11402));
 			this.ribbonButton17.ToolTipImage = null;
 			this.ribbonButton17.ToolTipTitle = null;
-			this.ribbonButton17.Click += new System.EventHandler(this.ribbonButton17_Click);
+			this.ribbonButton17.Click += new System.EventHandler(this.m_LAD_InsertOne_Click);
 			this.ribbonButton17.MouseMove += new System.Windows.Forms.MouseEventHandler(this.elementButton_MouseMove);
 			this.ribbonButton17.MouseLeave += new System.Windows.Forms.MouseEventHandler(this.elementButton_MouseLeave);
 			// 
@@ -1050,7 +1049,7 @@ namespace ELSAREL.LorsaTix.WinForms
 			resources.ApplyResources(this.ribbonButton18, EncodedStrings.Get(11532));
 			this.ribbonButton18.ToolTipImage = null;
 			this.ribbonButton18.ToolTipTitle = null;
-			this.ribbonButton18.Click += new System.EventHandler(this.ribbonButton18_Click);
+			this.ribbonButton18.Click += new System.EventHandler(this.m_LAD_InsertOneLine_Click);
 			this.ribbonButton18.MouseMove += new System.Windows.Forms.MouseEventHandler(this.elementButton_MouseMove);
 			this.ribbonButton18.MouseLeave += new System.Windows.Forms.MouseEventHandler(this.elementButton_MouseLeave);
 			// 
@@ -1067,7 +1066,7 @@ namespace ELSAREL.LorsaTix.WinForms
 			resources.ApplyResources(this.ribbonButton19, EncodedStrings.Get(11662));
 			this.ribbonButton19.ToolTipImage = null;
 			this.ribbonButton19.ToolTipTitle = null;
-			this.ribbonButton19.Click += new System.EventHandler(this.ribbonButton19_Click);
+			this.ribbonButton19.Click += new System.EventHandler(this.m_LAD_DelLine_Click);
 			this.ribbonButton19.MouseMove += new System.Windows.Forms.MouseEventHandler(this.elementButton_MouseMove);
 			this.ribbonButton19.MouseLeave += new System.Windows.Forms.MouseEventHandler(this.elementButton_MouseLeave);
 			// 
@@ -1084,7 +1083,7 @@ namespace ELSAREL.LorsaTix.WinForms
 			resources.ApplyResources(this.ribbonButton20, EncodedStrings.Get(11792));
 			this.ribbonButton20.ToolTipImage = null;
 			this.ribbonButton20.ToolTipTitle = null;
-			this.ribbonButton20.Click += new System.EventHandler(this.ribbonButton20_Click);
+			this.ribbonButton20.Click += new System.EventHandler(this.常开ToolStripMenuItem_Click);
 			this.ribbonButton20.MouseMove += new System.Windows.Forms.MouseEventHandler(this.elementButton_MouseMove);
 			this.ribbonButton20.MouseLeave += new System.Windows.Forms.MouseEventHandler(this.elementButton_MouseLeave);
 			// 
@@ -1101,7 +1100,7 @@ namespace ELSAREL.LorsaTix.WinForms
 			resources.ApplyResources(this.ribbonButton21, EncodedStrings.Get(11922));
 			this.ribbonButton21.ToolTipImage = null;
 			this.ribbonButton21.ToolTipTitle = null;
-			this.ribbonButton21.Click += new System.EventHandler(this.ribbonButton21_Click);
+			this.ribbonButton21.Click += new System.EventHandler(this.上升沿ToolStripMenuItem_Click);
 			this.ribbonButton21.MouseMove += new System.Windows.Forms.MouseEventHandler(this.elementButton_MouseMove);
 			this.ribbonButton21.MouseLeave += new System.Windows.Forms.MouseEventHandler(this.elementButton_MouseLeave);
 			// 
@@ -1118,7 +1117,7 @@ namespace ELSAREL.LorsaTix.WinForms
 			resources.ApplyResources(this.ribbonButton22, EncodedStrings.Get(12052));
 			this.ribbonButton22.ToolTipImage = null;
 			this.ribbonButton22.ToolTipTitle = null;
-			this.ribbonButton22.Click += new System.EventHandler(this.ribbonButton22_Click);
+			this.ribbonButton22.Click += new System.EventHandler(this.下升沿ToolStripMenuItem_Click);
 			this.ribbonButton22.MouseMove += new System.Windows.Forms.MouseEventHandler(this.elementButton_MouseMove);
 			this.ribbonButton22.MouseLeave += new System.Windows.Forms.MouseEventHandler(this.elementButton_MouseLeave);
 			// 
@@ -1135,7 +1134,7 @@ namespace ELSAREL.LorsaTix.WinForms
 			resources.ApplyResources(this.ribbonButton23, EncodedStrings.Get(12182));
 			this.ribbonButton23.ToolTipImage = null;
 			this.ribbonButton23.ToolTipTitle = null;
-			this.ribbonButton23.Click += new System.EventHandler(this.ribbonButton23_Click);
+			this.ribbonButton23.Click += new System.EventHandler(this.计数器ToolStripMenuItem_Click);
 			this.ribbonButton23.MouseMove += new System.Windows.Forms.MouseEventHandler(this.elementButton_MouseMove);
 			this.ribbonButton23.MouseLeave += new System.Windows.Forms.MouseEventHandler(this.elementButton_MouseLeave);
 			// 
@@ -1152,7 +1151,7 @@ namespace ELSAREL.LorsaTix.WinForms
 			resources.ApplyResources(this.ribbonButton24, EncodedStrings.Get(12312));
 			this.ribbonButton24.ToolTipImage = null;
 			this.ribbonButton24.ToolTipTitle = null;
-			this.ribbonButton24.Click += new System.EventHandler(this.ribbonButton24_Click);
+			this.ribbonButton24.Click += new System.EventHandler(this.定时器ToolStripMenuItem_Click);
 			this.ribbonButton24.MouseMove += new System.Windows.Forms.MouseEventHandler(this.elementButton_MouseMove);
 			this.ribbonButton24.MouseLeave += new System.Windows.Forms.MouseEventHandler(this.elementButton_MouseLeave);
 			// 
@@ -1169,7 +1168,7 @@ namespace ELSAREL.LorsaTix.WinForms
 			resources.ApplyResources(this.ribbonButton25, EncodedStrings.Get(12442));
 			this.ribbonButton25.ToolTipImage = null;
 			this.ribbonButton25.ToolTipTitle = null;
-			this.ribbonButton25.Click += new System.EventHandler(this.ribbonButton25_Click);
+			this.ribbonButton25.Click += new System.EventHandler(this.m_LAD_AlignLine_Click);
 			this.ribbonButton25.MouseUp += new System.Windows.Forms.MouseEventHandler(this.elementButton_MouseUp);
 			this.ribbonButton25.MouseMove += new System.Windows.Forms.MouseEventHandler(this.elementButton_MouseMove);
 			this.ribbonButton25.MouseLeave += new System.Windows.Forms.MouseEventHandler(this.elementButton_MouseLeave);
@@ -1187,7 +1186,7 @@ namespace ELSAREL.LorsaTix.WinForms
 			resources.ApplyResources(this.ribbonButton26, EncodedStrings.Get(12584));
 			this.ribbonButton26.ToolTipImage = null;
 			this.ribbonButton26.ToolTipTitle = null;
-			this.ribbonButton26.Click += new System.EventHandler(this.ribbonButton26_Click);
+			this.ribbonButton26.Click += new System.EventHandler(this.EditMultiLinesUnCon_Click);
 			this.ribbonButton26.MouseUp += new System.Windows.Forms.MouseEventHandler(this.elementButton_MouseUp);
 			this.ribbonButton26.MouseMove += new System.Windows.Forms.MouseEventHandler(this.elementButton_MouseMove);
 			this.ribbonButton26.MouseLeave += new System.Windows.Forms.MouseEventHandler(this.elementButton_MouseLeave);
@@ -1205,7 +1204,7 @@ namespace ELSAREL.LorsaTix.WinForms
 			resources.ApplyResources(this.ribbonButton27, EncodedStrings.Get(12716));
 			this.ribbonButton27.ToolTipImage = null;
 			this.ribbonButton27.ToolTipTitle = null;
-			this.ribbonButton27.Click += new System.EventHandler(this.ribbonButton27_Click);
+			this.ribbonButton27.Click += new System.EventHandler(this.EditMultiLinesUpDown_Click);
 			this.ribbonButton27.MouseUp += new System.Windows.Forms.MouseEventHandler(this.elementButton_MouseUp);
 			this.ribbonButton27.MouseMove += new System.Windows.Forms.MouseEventHandler(this.elementButton_MouseMove);
 			this.ribbonButton27.MouseLeave += new System.Windows.Forms.MouseEventHandler(this.elementButton_MouseLeave);
@@ -1223,7 +1222,7 @@ namespace ELSAREL.LorsaTix.WinForms
 			resources.ApplyResources(this.ribbonButton28, EncodedStrings.Get(12840));
 			this.ribbonButton28.ToolTipImage = null;
 			this.ribbonButton28.ToolTipTitle = null;
-			this.ribbonButton28.Click += new System.EventHandler(this.ribbonButton28_Click);
+			this.ribbonButton28.Click += new System.EventHandler(this.EditMultiLines_Click);
 			this.ribbonButton28.MouseUp += new System.Windows.Forms.MouseEventHandler(this.elementButton_MouseUp);
 			this.ribbonButton28.MouseMove += new System.Windows.Forms.MouseEventHandler(this.elementButton_MouseMove);
 			this.ribbonButton28.MouseLeave += new System.Windows.Forms.MouseEventHandler(this.elementButton_MouseLeave);
@@ -1250,7 +1249,7 @@ namespace ELSAREL.LorsaTix.WinForms
 			resources.ApplyResources(this.ribbonButton29, EncodedStrings.Get(12996));
 			this.ribbonButton29.ToolTipImage = null;
 			this.ribbonButton29.ToolTipTitle = null;
-			this.ribbonButton29.Click += new System.EventHandler(this.ribbonButton29_Click);
+			this.ribbonButton29.Click += new System.EventHandler(this.ribbonButton11_Click);
 			// 
 			// ribbonButton30
 			// 
@@ -1265,7 +1264,7 @@ namespace ELSAREL.LorsaTix.WinForms
 			resources.ApplyResources(this.ribbonButton30, EncodedStrings.Get(13126));
 			this.ribbonButton30.ToolTipImage = null;
 			this.ribbonButton30.ToolTipTitle = null;
-			this.ribbonButton30.Click += new System.EventHandler(this.ribbonButton30_Click);
+			this.ribbonButton30.Click += new System.EventHandler(this.ribbonButtonShowNote_Click);
 			// 
 			// ribbonButton31
 			// 
@@ -1280,7 +1279,7 @@ namespace ELSAREL.LorsaTix.WinForms
 			resources.ApplyResources(this.ribbonButton31, EncodedStrings.Get(13256));
 			this.ribbonButton31.ToolTipImage = null;
 			this.ribbonButton31.ToolTipTitle = null;
-			this.ribbonButton31.Click += new System.EventHandler(this.ribbonButton31_Click);
+			this.ribbonButton31.Click += new System.EventHandler(this.KE_Btn_Click);
 			// 
 			// ribbonPanel4
 			// 
@@ -1309,7 +1308,7 @@ namespace ELSAREL.LorsaTix.WinForms
 			resources.ApplyResources(this.ribbonButton32, EncodedStrings.Get(13414));
 			this.ribbonButton32.ToolTipImage = null;
 			this.ribbonButton32.ToolTipTitle = null;
-			this.ribbonButton32.Click += new System.EventHandler(this.ribbonButton32_Click);
+			this.ribbonButton32.Click += new System.EventHandler(this.NewProjectItem_Click);
 			// 
 			// ribbonButton33
 			// 
@@ -1324,7 +1323,7 @@ namespace ELSAREL.LorsaTix.WinForms
 			resources.ApplyResources(this.ribbonButton33, EncodedStrings.Get(13544));
 			this.ribbonButton33.ToolTipImage = null;
 			this.ribbonButton33.ToolTipTitle = null;
-			this.ribbonButton33.Click += new System.EventHandler(this.ribbonButton33_Click);
+			this.ribbonButton33.Click += new System.EventHandler(this.OpenPLC_Click);
 			// 
 			// ribbonButton34
 			// 
@@ -1339,7 +1338,7 @@ namespace ELSAREL.LorsaTix.WinForms
 			resources.ApplyResources(this.ribbonButton34, EncodedStrings.Get(13674));
 			this.ribbonButton34.ToolTipImage = null;
 			this.ribbonButton34.ToolTipTitle = null;
-			this.ribbonButton34.Click += new System.EventHandler(this.ribbonButton34_Click);
+			this.ribbonButton34.Click += new System.EventHandler(this.EditPLCSerial_Click);
 			// 
 			// ribbonButton35
 			// 
@@ -1369,7 +1368,7 @@ namespace ELSAREL.LorsaTix.WinForms
 			resources.ApplyResources(this.ribbonButton36, EncodedStrings.Get(13934));
 			this.ribbonButton36.ToolTipImage = null;
 			this.ribbonButton36.ToolTipTitle = null;
-			this.ribbonButton36.Click += new System.EventHandler(this.ribbonButton36_Click);
+			this.ribbonButton36.Click += new System.EventHandler(this.SaveAsPLCItem_Click);
 			// 
 			// ribbonButton37
 			// 
@@ -1384,7 +1383,7 @@ namespace ELSAREL.LorsaTix.WinForms
 			resources.ApplyResources(this.ribbonButton37, EncodedStrings.Get(14064));
 			this.ribbonButton37.ToolTipImage = null;
 			this.ribbonButton37.ToolTipTitle = null;
-			this.ribbonButton37.Click += new System.EventHandler(this.ribbonButton37_Click);
+			this.ribbonButton37.Click += new System.EventHandler(this.AddPLCItem_Click);
 			// 
 			// ribbonButton38
 			// 
@@ -1399,7 +1398,7 @@ namespace ELSAREL.LorsaTix.WinForms
 			resources.ApplyResources(this.ribbonButton38, EncodedStrings.Get(14194));
 			this.ribbonButton38.ToolTipImage = null;
 			this.ribbonButton38.ToolTipTitle = null;
-			this.ribbonButton38.Click += new System.EventHandler(this.ribbonButton38_Click);
+			this.ribbonButton38.Click += new System.EventHandler(this.DelOnePLC_Click);
 			// 
 			// ribbonButton39
 			// 
@@ -1414,7 +1413,7 @@ namespace ELSAREL.LorsaTix.WinForms
 			resources.ApplyResources(this.ribbonButton39, EncodedStrings.Get(14324));
 			this.ribbonButton39.ToolTipImage = null;
 			this.ribbonButton39.ToolTipTitle = null;
-			this.ribbonButton39.Click += new System.EventHandler(this.ribbonButton39_Click);
+			this.ribbonButton39.Click += new System.EventHandler(this.ribbonButtonShowProject2_Click);
 			// 
 			// ribbonButton40
 			// 
@@ -1429,7 +1428,7 @@ namespace ELSAREL.LorsaTix.WinForms
 			resources.ApplyResources(this.ribbonButton40, EncodedStrings.Get(14450));
 			this.ribbonButton40.ToolTipImage = null;
 			this.ribbonButton40.ToolTipTitle = null;
-			this.ribbonButton40.Click += new System.EventHandler(this.ribbonButton40_Click);
+			this.ribbonButton40.Click += new System.EventHandler(this.ribbonButtonOutPut_Click);
 			// 
 			// ribbonPanel5
 			// 
@@ -1452,7 +1451,7 @@ namespace ELSAREL.LorsaTix.WinForms
 			resources.ApplyResources(this.ribbonButton41, EncodedStrings.Get(14608));
 			this.ribbonButton41.ToolTipImage = null;
 			this.ribbonButton41.ToolTipTitle = null;
-			this.ribbonButton41.Click += new System.EventHandler(this.ribbonButton41_Click);
+			this.ribbonButton41.Click += new System.EventHandler(this.Mode_Lad_Click);
 			// 
 			// ribbonButton42
 			// 
@@ -1467,7 +1466,7 @@ namespace ELSAREL.LorsaTix.WinForms
 			resources.ApplyResources(this.ribbonButton42, EncodedStrings.Get(14738));
 			this.ribbonButton42.ToolTipImage = null;
 			this.ribbonButton42.ToolTipTitle = null;
-			this.ribbonButton42.Click += new System.EventHandler(this.ribbonButton42_Click);
+			this.ribbonButton42.Click += new System.EventHandler(this.Mode_Inst_Click);
 			// 
 			// ribbonPanel6
 			// 
@@ -1492,7 +1491,7 @@ namespace ELSAREL.LorsaTix.WinForms
 			resources.ApplyResources(this.ribbonButton43, EncodedStrings.Get(14896));
 			this.ribbonButton43.ToolTipImage = null;
 			this.ribbonButton43.ToolTipTitle = null;
-			this.ribbonButton43.Click += new System.EventHandler(this.ribbonButton43_Click);
+			this.ribbonButton43.Click += new System.EventHandler(this.ZoomIn_Click);
 			// 
 			// ribbonButton44
 			// 
@@ -1507,7 +1506,7 @@ namespace ELSAREL.LorsaTix.WinForms
 			resources.ApplyResources(this.ribbonButton44, EncodedStrings.Get(15034));
 			this.ribbonButton44.ToolTipImage = null;
 			this.ribbonButton44.ToolTipTitle = null;
-			this.ribbonButton44.Click += new System.EventHandler(this.ribbonButton44_Click);
+			this.ribbonButton44.Click += new System.EventHandler(this.ZoomOut_Click);
 			// 
 			// ribbonButton45
 			// 
@@ -1522,7 +1521,7 @@ namespace ELSAREL.LorsaTix.WinForms
 			resources.ApplyResources(this.ribbonButton45, EncodedStrings.Get(15176));
 			this.ribbonButton45.ToolTipImage = null;
 			this.ribbonButton45.ToolTipTitle = null;
-			this.ribbonButton45.Click += new System.EventHandler(this.ribbonButton45_Click);
+			this.ribbonButton45.Click += new System.EventHandler(this.RungEdit_Wrap_Click);
 			// 
 			// ribbonButton46
 			// 
@@ -1538,7 +1537,7 @@ namespace ELSAREL.LorsaTix.WinForms
 			resources.ApplyResources(this.ribbonButton46, EncodedStrings.Get(15310));
 			this.ribbonButton46.ToolTipImage = null;
 			this.ribbonButton46.ToolTipTitle = null;
-			this.ribbonButton46.Click += new System.EventHandler(this.ribbonButton46_Click);
+			this.ribbonButton46.Click += new System.EventHandler(this.ribbonButton3_Click);
 			// 
 			// ribbonButton47
 			// 
@@ -1554,7 +1553,7 @@ namespace ELSAREL.LorsaTix.WinForms
 			resources.ApplyResources(this.ribbonButton47, EncodedStrings.Get(15440));
 			this.ribbonButton47.ToolTipImage = null;
 			this.ribbonButton47.ToolTipTitle = null;
-			this.ribbonButton47.Click += new System.EventHandler(this.ribbonButton47_Click);
+			this.ribbonButton47.Click += new System.EventHandler(this.ribbonButton4_Click);
 			// 
 			// ribbonTab2
 			// 
@@ -1594,7 +1593,7 @@ namespace ELSAREL.LorsaTix.WinForms
 			resources.ApplyResources(this.ribbonButton48, EncodedStrings.Get(15624));
 			this.ribbonButton48.ToolTipImage = null;
 			this.ribbonButton48.ToolTipTitle = null;
-			this.ribbonButton48.Click += new System.EventHandler(this.ribbonButton48_Click);
+			this.ribbonButton48.Click += new System.EventHandler(this.MenuPLCRun_Click);
 			// 
 			// ribbonButton49
 			// 
@@ -1609,7 +1608,7 @@ namespace ELSAREL.LorsaTix.WinForms
 			resources.ApplyResources(this.ribbonButton49, EncodedStrings.Get(15754));
 			this.ribbonButton49.ToolTipImage = null;
 			this.ribbonButton49.ToolTipTitle = null;
-			this.ribbonButton49.Click += new System.EventHandler(this.ribbonButton49_Click);
+			this.ribbonButton49.Click += new System.EventHandler(this.MenuPLCStop_Click);
 			// 
 			// ribbonButton50
 			// 
@@ -1624,7 +1623,7 @@ namespace ELSAREL.LorsaTix.WinForms
 			resources.ApplyResources(this.ribbonButton50, EncodedStrings.Get(15884));
 			this.ribbonButton50.ToolTipImage = null;
 			this.ribbonButton50.ToolTipTitle = null;
-			this.ribbonButton50.Click += new System.EventHandler(this.ribbonButton50_Click);
+			this.ribbonButton50.Click += new System.EventHandler(this.PLCInitBtn_Click);
 			// 
 			// ribbonButton51
 			// 
@@ -1639,7 +1638,7 @@ namespace ELSAREL.LorsaTix.WinForms
 			resources.ApplyResources(this.ribbonButton51, EncodedStrings.Get(16014));
 			this.ribbonButton51.ToolTipImage = null;
 			this.ribbonButton51.ToolTipTitle = null;
-			this.ribbonButton51.Click += new System.EventHandler(this.ribbonButton51_Click);
+			this.ribbonButton51.Click += new System.EventHandler(this.DownloadPrgCfg_Click);
 			// 
 			// ribbonButton52
 			// 
@@ -1653,7 +1652,7 @@ namespace ELSAREL.LorsaTix.WinForms
 			resources.ApplyResources(this.ribbonButton52, EncodedStrings.Get(16144));
 			this.ribbonButton52.ToolTipImage = null;
 			this.ribbonButton52.ToolTipTitle = null;
-			this.ribbonButton52.Click += new System.EventHandler(this.ribbonButton52_Click);
+			this.ribbonButton52.Click += new System.EventHandler(this.DownloadCfg_Click);
 			// 
 			// ribbonButton53
 			// 
@@ -1667,7 +1666,7 @@ namespace ELSAREL.LorsaTix.WinForms
 			resources.ApplyResources(this.ribbonButton53, EncodedStrings.Get(16274));
 			this.ribbonButton53.ToolTipImage = null;
 			this.ribbonButton53.ToolTipTitle = null;
-			this.ribbonButton53.Click += new System.EventHandler(this.ribbonButton53_Click);
+			this.ribbonButton53.Click += new System.EventHandler(this.UploadConfigs_Click);
 			// 
 			// ribbonButton54
 			// 
@@ -1681,7 +1680,7 @@ namespace ELSAREL.LorsaTix.WinForms
 			resources.ApplyResources(this.ribbonButton54, EncodedStrings.Get(16404));
 			this.ribbonButton54.ToolTipImage = null;
 			this.ribbonButton54.ToolTipTitle = null;
-			this.ribbonButton54.Click += new System.EventHandler(this.ribbonButton31_Click);
+			this.ribbonButton54.Click += new System.EventHandler(this.KE_Btn_Click);
 			// 
 			// ribbonPanel8
 			// 
@@ -1708,7 +1707,7 @@ namespace ELSAREL.LorsaTix.WinForms
 			resources.ApplyResources(this.ribbonButton55, EncodedStrings.Get(16562));
 			this.ribbonButton55.ToolTipImage = null;
 			this.ribbonButton55.ToolTipTitle = null;
-			this.ribbonButton55.Click += new System.EventHandler(this.ribbonButton55_Click);
+			this.ribbonButton55.Click += new System.EventHandler(this.VerifiedDevice_NetLogin_Click);
 			// 
 			// ribbonButton56
 			// 
@@ -1723,7 +1722,7 @@ namespace ELSAREL.LorsaTix.WinForms
 			resources.ApplyResources(this.ribbonButton56, EncodedStrings.Get(16692));
 			this.ribbonButton56.ToolTipImage = null;
 			this.ribbonButton56.ToolTipTitle = null;
-			this.ribbonButton56.Click += new System.EventHandler(this.ribbonButton56_Click);
+			this.ribbonButton56.Click += new System.EventHandler(this.USBParameterToolStripMenuItem_Click);
 			// 
 			// ribbonButton57
 			// 
@@ -1738,7 +1737,7 @@ namespace ELSAREL.LorsaTix.WinForms
 			resources.ApplyResources(this.ribbonButton57, EncodedStrings.Get(16822));
 			this.ribbonButton57.ToolTipImage = null;
 			this.ribbonButton57.ToolTipTitle = null;
-			this.ribbonButton57.Click += new System.EventHandler(this.ribbonButton57_Click);
+			this.ribbonButton57.Click += new System.EventHandler(this.NetworkParameterToolStripMenuItem_Click);
 			// 
 			// ribbonButton58
 			// 
@@ -1753,7 +1752,7 @@ namespace ELSAREL.LorsaTix.WinForms
 			resources.ApplyResources(this.ribbonButton58, EncodedStrings.Get(16952));
 			this.ribbonButton58.ToolTipImage = null;
 			this.ribbonButton58.ToolTipTitle = null;
-			this.ribbonButton58.Click += new System.EventHandler(this.ribbonButton58_Click);
+			this.ribbonButton58.Click += new System.EventHandler(this.RegLoginToolStripMenuItem_Click);
 			// 
 			// ribbonButton59
 			// 
@@ -1769,7 +1768,7 @@ namespace ELSAREL.LorsaTix.WinForms
 			resources.ApplyResources(this.ribbonButton59, EncodedStrings.Get(17082));
 			this.ribbonButton59.ToolTipImage = null;
 			this.ribbonButton59.ToolTipTitle = null;
-			this.ribbonButton59.Click += new System.EventHandler(this.ribbonButton59_Click);
+			this.ribbonButton59.Click += new System.EventHandler(this.VerifiedDevice_NetMode_Click);
 			// 
 			// ribbonButton60
 			// 
@@ -1784,7 +1783,7 @@ namespace ELSAREL.LorsaTix.WinForms
 			resources.ApplyResources(this.ribbonButton60, EncodedStrings.Get(17212));
 			this.ribbonButton60.ToolTipImage = null;
 			this.ribbonButton60.ToolTipTitle = null;
-			this.ribbonButton60.Click += new System.EventHandler(this.ribbonButton60_Click);
+			this.ribbonButton60.Click += new System.EventHandler(this.VerifiedDevice_NetCom_Click);
 			// 
 			// ribbonButton61
 			// 
@@ -1798,7 +1797,7 @@ namespace ELSAREL.LorsaTix.WinForms
 			resources.ApplyResources(this.ribbonButton61, EncodedStrings.Get(17342));
 			this.ribbonButton61.ToolTipImage = null;
 			this.ribbonButton61.ToolTipTitle = null;
-			this.ribbonButton61.Click += new System.EventHandler(this.ribbonButton61_Click);
+			this.ribbonButton61.Click += new System.EventHandler(this.VerifiedDevice_Remote_Click);
 			// 
 			// ribbonPanel9
 			// 
@@ -1822,7 +1821,7 @@ namespace ELSAREL.LorsaTix.WinForms
 			resources.ApplyResources(this.ribbonButton62, EncodedStrings.Get(17502));
 			this.ribbonButton62.ToolTipImage = null;
 			this.ribbonButton62.ToolTipTitle = null;
-			this.ribbonButton62.Click += new System.EventHandler(this.ribbonButton6_Click);
+			this.ribbonButton62.Click += new System.EventHandler(this.ribbonButtonDel_Click);
 			// 
 			// ribbonButton63
 			// 
@@ -1837,7 +1836,7 @@ namespace ELSAREL.LorsaTix.WinForms
 			resources.ApplyResources(this.ribbonButton63, EncodedStrings.Get(17632));
 			this.ribbonButton63.ToolTipImage = null;
 			this.ribbonButton63.ToolTipTitle = null;
-			this.ribbonButton63.Click += new System.EventHandler(this.ribbonButton63_Click);
+			this.ribbonButton63.Click += new System.EventHandler(this.ribbonButtonLadMoni_Click);
 			// 
 			// ribbonButton64
 			// 
@@ -1852,7 +1851,7 @@ namespace ELSAREL.LorsaTix.WinForms
 			resources.ApplyResources(this.ribbonButton64, EncodedStrings.Get(17762));
 			this.ribbonButton64.ToolTipImage = null;
 			this.ribbonButton64.ToolTipTitle = null;
-			this.ribbonButton64.Click += new System.EventHandler(this.ribbonButton64_Click);
+			this.ribbonButton64.Click += new System.EventHandler(this.RegMoniBtn_Click);
 			// 
 			// ribbonButton65
 			// 
@@ -1866,7 +1865,7 @@ namespace ELSAREL.LorsaTix.WinForms
 			resources.ApplyResources(this.ribbonButton65, EncodedStrings.Get(17892));
 			this.ribbonButton65.ToolTipImage = null;
 			this.ribbonButton65.ToolTipTitle = null;
-			this.ribbonButton65.Click += new System.EventHandler(this.ribbonButton65_Click);
+			this.ribbonButton65.Click += new System.EventHandler(this.FreeMoniBtn_Click);
 			// 
 			// ribbonPanel10
 			// 
@@ -1886,7 +1885,7 @@ namespace ELSAREL.LorsaTix.WinForms
 			resources.ApplyResources(this.ribbonButton66, EncodedStrings.Get(18052));
 			this.ribbonButton66.ToolTipImage = null;
 			this.ribbonButton66.ToolTipTitle = null;
-			this.ribbonButton66.Click += new System.EventHandler(this.ribbonButton66_Click);
+			this.ribbonButton66.Click += new System.EventHandler(this.DataDraw_Click);
 			// 
 			// ribbonPanel11
 			// 
@@ -1908,7 +1907,7 @@ namespace ELSAREL.LorsaTix.WinForms
 			resources.ApplyResources(this.ribbonButton67, EncodedStrings.Get(18212));
 			this.ribbonButton67.ToolTipImage = null;
 			this.ribbonButton67.ToolTipTitle = null;
-			this.ribbonButton67.Click += new System.EventHandler(this.ribbonButton67_Click);
+			this.ribbonButton67.Click += new System.EventHandler(this.ribbonButtonPLCPsw_Click);
 			// 
 			// ribbonButton68
 			// 
@@ -1923,7 +1922,7 @@ namespace ELSAREL.LorsaTix.WinForms
 			resources.ApplyResources(this.ribbonButton68, EncodedStrings.Get(18342));
 			this.ribbonButton68.ToolTipImage = null;
 			this.ribbonButton68.ToolTipTitle = null;
-			this.ribbonButton68.Click += new System.EventHandler(this.ribbonButton68_Click);
+			this.ribbonButton68.Click += new System.EventHandler(this.ribbonButtonPLCBD_Click);
 			// 
 			// ribbonPanel12
 			// 
@@ -1946,7 +1945,7 @@ namespace ELSAREL.LorsaTix.WinForms
 			resources.ApplyResources(this.ribbonButton69, EncodedStrings.Get(18502));
 			this.ribbonButton69.ToolTipImage = null;
 			this.ribbonButton69.ToolTipTitle = null;
-			this.ribbonButton69.Click += new System.EventHandler(this.ribbonButton69_Click);
+			this.ribbonButton69.Click += new System.EventHandler(this.ribbonButtonPLCCAN_Click);
 			// 
 			// ribbonButton70
 			// 
@@ -1961,7 +1960,7 @@ namespace ELSAREL.LorsaTix.WinForms
 			resources.ApplyResources(this.ribbonButton70, EncodedStrings.Get(18632));
 			this.ribbonButton70.ToolTipImage = null;
 			this.ribbonButton70.ToolTipTitle = null;
-			this.ribbonButton70.Click += new System.EventHandler(this.ribbonButton70_Click);
+			this.ribbonButton70.Click += new System.EventHandler(this.OnCanOpenMenu);
 			// 
 			// ribbonPanel13
 			// 
@@ -1983,7 +1982,7 @@ namespace ELSAREL.LorsaTix.WinForms
 			resources.ApplyResources(this.ribbonButton71, EncodedStrings.Get(18744));
 			this.ribbonButton71.ToolTipImage = null;
 			this.ribbonButton71.ToolTipTitle = null;
-			this.ribbonButton71.Click += new System.EventHandler(this.ribbonButton71_Click);
+			this.ribbonButton71.Click += new System.EventHandler(this.ribbonButtonPLCHoldMem_Click);
 			// 
 			// ribbonButton72
 			// 
@@ -1998,7 +1997,7 @@ namespace ELSAREL.LorsaTix.WinForms
 			resources.ApplyResources(this.ribbonButton72, EncodedStrings.Get(18826));
 			this.ribbonButton72.ToolTipImage = null;
 			this.ribbonButton72.ToolTipTitle = null;
-			this.ribbonButton72.Click += new System.EventHandler(this.ribbonButton72_Click);
+			this.ribbonButton72.Click += new System.EventHandler(this.ribbonButtonRegVal_Click);
 			// 
 			// ribbonPanel14
 			// 
@@ -2018,7 +2017,7 @@ namespace ELSAREL.LorsaTix.WinForms
 			resources.ApplyResources(this.ribbonButton73, EncodedStrings.Get(18984));
 			this.ribbonButton73.ToolTipImage = null;
 			this.ribbonButton73.ToolTipTitle = null;
-			this.ribbonButton73.Click += new System.EventHandler(this.ribbonButton73_Click);
+			this.ribbonButton73.Click += new System.EventHandler(this.AnaSetBtn_Click);
 			// 
 			// ribbonTab3
 			// 
@@ -2047,7 +2046,7 @@ namespace ELSAREL.LorsaTix.WinForms
 			resources.ApplyResources(this.ribbonButton74, EncodedStrings.Get(19166));
 			this.ribbonButton74.ToolTipImage = null;
 			this.ribbonButton74.ToolTipTitle = null;
-			this.ribbonButton74.Click += new System.EventHandler(this.ribbonButton74_Click);
+			this.ribbonButton74.Click += new System.EventHandler(this.help_Click);
 			// 
 			// ribbonButton75
 			// 
@@ -2061,7 +2060,7 @@ namespace ELSAREL.LorsaTix.WinForms
 			resources.ApplyResources(this.ribbonButton75, EncodedStrings.Get(19296));
 			this.ribbonButton75.ToolTipImage = null;
 			this.ribbonButton75.ToolTipTitle = null;
-			this.ribbonButton75.Click += new System.EventHandler(this.ribbonButton75_Click);
+			this.ribbonButton75.Click += new System.EventHandler(this.about_Click);
 			// 
 			// ribbonButton76
 			// 
@@ -2076,7 +2075,7 @@ namespace ELSAREL.LorsaTix.WinForms
 			resources.ApplyResources(this.ribbonButton76, EncodedStrings.Get(19426));
 			this.ribbonButton76.ToolTipImage = null;
 			this.ribbonButton76.ToolTipTitle = null;
-			this.ribbonButton76.Click += new System.EventHandler(this.ribbonButton76_Click);
+			this.ribbonButton76.Click += new System.EventHandler(this.CheckForUpdateToolStripMenuItem_Click);
 			// 
 			// ribbonPanel16
 			// 
@@ -2098,7 +2097,7 @@ namespace ELSAREL.LorsaTix.WinForms
 			resources.ApplyResources(this.ribbonButton77, EncodedStrings.Get(19586));
 			this.ribbonButton77.ToolTipImage = null;
 			this.ribbonButton77.ToolTipTitle = null;
-			this.ribbonButton77.Click += new System.EventHandler(this.ribbonButton77_Click);
+			this.ribbonButton77.Click += new System.EventHandler(this.CH_ToolStripButton_Click);
 			// 
 			// ribbonButton78
 			// 
@@ -2113,7 +2112,7 @@ namespace ELSAREL.LorsaTix.WinForms
 			resources.ApplyResources(this.ribbonButton78, EncodedStrings.Get(19716));
 			this.ribbonButton78.ToolTipImage = null;
 			this.ribbonButton78.ToolTipTitle = null;
-			this.ribbonButton78.Click += new System.EventHandler(this.ribbonButton78_Click);
+			this.ribbonButton78.Click += new System.EventHandler(this.EN_ToolStripButton_Click);
 			// 
 			// ribbonPanel17
 			// 
@@ -2186,7 +2185,7 @@ namespace ELSAREL.LorsaTix.WinForms
 			resources.ApplyResources(this.pictureBox1, EncodedStrings.Get(19812));
 			this.pictureBox1.Name = EncodedStrings.Get(19812);
 			this.pictureBox1.TabStop = false;
-			this.pictureBox1.Click += new System.EventHandler(this.pictureBox1_Click);
+			this.pictureBox1.Click += new System.EventHandler(this.businessIntroduction_item_Click);
 			// 
 			// ribbonOrbMenuItem14
 			// 
@@ -2218,7 +2217,6 @@ namespace ELSAREL.LorsaTix.WinForms
 			this.WindowState = System.Windows.Forms.FormWindowState.Maximized;
 			this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.MainForm_FormClosing);
 			this.Load += new System.EventHandler(this.MainForm_Load);
-			this.Shown += new System.EventHandler(this.MainForm_Shown);
 			this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.MainForm_KeyDown);
 			this.statusStrip1.ResumeLayout(false);
 			this.statusStrip1.PerformLayout();

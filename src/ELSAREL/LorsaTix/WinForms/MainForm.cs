@@ -48,7 +48,7 @@ namespace ELSAREL.LorsaTix.WinForms
             this.deserializeDockContent = new DeserializeDockContent(GetContentFromPersistString);
 
             InitializeComponent();
-            this.dockPanel1.Theme = new LorsaTixTheme(this.dockPanel1.Theme);
+            this.dockPanel1.Theme = new LorsaTixTheme(this.dockPanel1);
             this.m_ObservationOperationState.Interval = 1000;
             this.m_ObservationOperationState.Tick += delegate { LookOverPLC(); };
         }
