@@ -2,8 +2,11 @@
 // 64k coils, answering the functions the IDE's Modbus/PLCComms send (01, 03, 04, 05, 06, 15, 16).
 // Special registers follow PLCComms: SD n = register 0x4000 + n; SD12 run state, SD13..SD19 clock
 // (sec, min, hour, day, month, year, weekday 0-6, taken from this machine's clock on every read),
-// SD27 scan time, SD40 command (1 = initialize), SD41 erase area, SD80..SD99 version block.
-// Usage: mono ControllerStandIn.exe PORT
+// SD27 scan time (SD32/SD33 its minimum and maximum), SD40 command (1 = initialize), SD41 erase
+// area, SD80..SD99 version block, SM63 "no user code" flag, WiFi module config 0x4700.. with its
+// restart command at 0x4720. It answers only its station number (unit id, 1 unless given):
+// another station gets exception 0x0B (gateway target did not respond).
+// Usage: mono ControllerStandIn.exe PORT [STATION]
 using System;
 using System.Net;
 using System.Net.Sockets;
@@ -18,6 +21,7 @@ namespace ControllerStandIn
         private static readonly short[] regs = new short[65536];
         private static readonly bool[] coils = new bool[65536];
         private static readonly object sync = new object();
+        private static byte station = 1;
 
         public static int Main(string[] args)
         {
@@ -27,6 +31,7 @@ namespace ControllerStandIn
                 Console.Error.WriteLine("usage: ControllerStandIn PORT");
                 return 2;
             }
+            if (args.Length > 1) station = byte.Parse(args[1]);
             Preload(port);
             TcpListener listener = new TcpListener(IPAddress.Loopback, port);
             listener.Start();
@@ -43,7 +48,8 @@ namespace ControllerStandIn
         private static void Preload(int port)
         {
             regs[SD + 12] = 0;                          // stopped
-            regs[SD + 27] = 10;                         // scan time, tenths of ms
+            // SD27 scan time, SD32/SD33 its minimum and maximum, tenths of ms: 1.0 ms while running.
+            coils[SD + 63] = true;                      // no user code yet
             Text(SD + 80, 8, "STANDIN-FW");
             Text(SD + 88, 8, "STANDIN");
             regs[SD + 96] = 0x0101;                     // serial no
@@ -79,7 +85,8 @@ namespace ControllerStandIn
                     byte[] pdu = new byte[len - 1];
                     if (!ReadFull(ns, pdu, pdu.Length)) break;
                     byte[] answer;
-                    lock (sync) answer = Answer(pdu);
+                    if (head[6] != station) answer = Error(pdu[0], 0x0B);
+                    else lock (sync) answer = Answer(pdu);
                     byte[] frame = new byte[7 + answer.Length];
                     Array.Copy(head, frame, 4);
                     frame[4] = (byte)((answer.Length + 1) >> 8);
@@ -189,6 +196,8 @@ namespace ControllerStandIn
                 regs[SD + 12] = 0;
                 regs[addr] = 0;
             }
+            if (addr == 0x4720 && val == 1) regs[addr] = 0;   // WiFi module restarted
+            if (addr == SD + 12) regs[SD + 27] = regs[SD + 32] = regs[SD + 33] = (short)(val == 1 ? 10 : 0);
         }
 
         private static void UpdateClock()

@@ -1374,13 +1374,11 @@ namespace ELSAREL.LorsaTix.PLCforms
             // of the five basic kinds. Every recursive call reads both blocks again.
             if (mHoldMem != HoldMemEnum.All)
             {
-                // Enum values below 5 index sysHoldMem; larger values index detHoldMem with the
-                // same unshifted value. An enum value of 12 or more would therefore fall outside
-                // the twelve-word detail array.
+                // Enum values below 5 index sysHoldMem; larger values index detHoldMem from 0.
                 if ((int)mHoldMem < sysHoldMem.Length)
                     SecNum = sysHoldMem[(int)mHoldMem];
                 else
-                    SecNum = detHoldMem[(int)mHoldMem];
+                    SecNum = detHoldMem[(int)mHoldMem - 5];
             }
             #endregion
 
@@ -2950,7 +2948,7 @@ namespace ELSAREL.LorsaTix.PLCforms
                             if (err == 0 && MainForm.ByteNull(IO_I_Map))
                                 err = mPLC.Comms.ReadPLCReg(26634, IO_I_Map.Length, out IO_I_Map);
                             if (err == 0 && MainForm.ByteNull(IO_O_Map))
-                                err = mPLC.Comms.ReadPLCReg(26634, IO_O_Map.Length, out IO_O_Map);
+                                err = mPLC.Comms.ReadPLCReg(26634 + IO_I_Map.Length, IO_O_Map.Length, out IO_O_Map);
                             if (err == ErrCodeEnum.OK)
                                 err = mPLC.Comms.ReadPLCReg(26762, IO_I_Prop.Length, out IO_I_Prop);
 

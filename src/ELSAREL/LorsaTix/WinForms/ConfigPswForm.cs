@@ -1,4 +1,3 @@
-using System;
 using System.Windows.Forms;
 using ELSAREL.LorsaTix.Common;
 using ELSAREL.LorsaTix.PLCforms;
@@ -6,13 +5,13 @@ using ELSAREL.LorsaTix.PLCforms;
 namespace ELSAREL.LorsaTix.WinForms
 {
     /// <summary>
-    /// Controller page ConfigPswForm; placeholder until issue 6.
+    /// ConfigPswForm is the password page of PLCConfigForm under the name PLC.OpenOneForm uses.
     /// </summary>
-    public class ConfigPswForm : Form
+    public static class ConfigPswForm
     {
-        public static ConfigPswForm GetInstance(PLC mPLC)
+        public static Form GetInstance(PLC mPLC)
         {
-            throw new NotImplementedException("issue 6");
+            return PLCConfigForm.GetInstance(mPLC, ConfigPageEnum.Psw);
         }
     }
 }

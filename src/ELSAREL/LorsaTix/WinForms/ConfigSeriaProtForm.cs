@@ -1,4 +1,3 @@
-using System;
 using System.Windows.Forms;
 using ELSAREL.LorsaTix.Common;
 using ELSAREL.LorsaTix.PLCforms;
@@ -6,13 +5,13 @@ using ELSAREL.LorsaTix.PLCforms;
 namespace ELSAREL.LorsaTix.WinForms
 {
     /// <summary>
-    /// Controller page ConfigSeriaProtForm; placeholder until issue 6.
+    /// ConfigSeriaProtForm is the serial-port page of PLCConfigForm under the name PLC.OpenOneForm uses.
     /// </summary>
-    public class ConfigSeriaProtForm : Form
+    public static class ConfigSeriaProtForm
     {
-        public static ConfigSeriaProtForm GetInstance(PLC mPLC)
+        public static Form GetInstance(PLC mPLC)
         {
-            throw new NotImplementedException("issue 6");
+            return PLCConfigForm.GetInstance(mPLC, ConfigPageEnum.Serial);
         }
     }
 }

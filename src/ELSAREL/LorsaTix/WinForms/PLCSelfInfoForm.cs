@@ -1,18 +1,16 @@
-using System;
 using System.Windows.Forms;
-using ELSAREL.LorsaTix.Common;
 using ELSAREL.LorsaTix.PLCforms;
 
 namespace ELSAREL.LorsaTix.WinForms
 {
     /// <summary>
-    /// Controller page PLCSelfInfoForm; placeholder until issue 6.
+    /// PLCSelfInfoForm is the controller version page of PLCInfoBaseForm under the name PLC.OpenOneForm uses.
     /// </summary>
-    public class PLCSelfInfoForm : Form
+    public static class PLCSelfInfoForm
     {
-        public static PLCSelfInfoForm GetInstance(PLC mPLC)
+        public static Form GetInstance(PLC mPLC)
         {
-            throw new NotImplementedException("issue 6");
+            return PLCInfoBaseForm.GetInstance(mPLC, PLCInfoShowEnum.PLCSelfInfo);
         }
     }
 }

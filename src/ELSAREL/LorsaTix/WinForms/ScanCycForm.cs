@@ -1,18 +1,16 @@
-using System;
 using System.Windows.Forms;
-using ELSAREL.LorsaTix.Common;
 using ELSAREL.LorsaTix.PLCforms;
 
 namespace ELSAREL.LorsaTix.WinForms
 {
     /// <summary>
-    /// Controller page ScanCycForm; placeholder until issue 6.
+    /// ScanCycForm is the scan cycle page of PLCInfoBaseForm under the name PLC.OpenOneForm uses.
     /// </summary>
-    public class ScanCycForm : Form
+    public static class ScanCycForm
     {
-        public static ScanCycForm GetInstance(PLC mPLC)
+        public static Form GetInstance(PLC mPLC)
         {
-            throw new NotImplementedException("issue 6");
+            return PLCInfoBaseForm.GetInstance(mPLC, PLCInfoShowEnum.ScanCycInfo);
         }
     }
 }

@@ -88,14 +88,14 @@ namespace ELSAREL.LorsaTix.WinForms
             resources.ApplyResources(this.button_Conn, "button_Conn");
             this.button_Conn.Name = "button_Conn";
             this.button_Conn.UseVisualStyleBackColor = true;
-            this.button_Conn.Click += new System.EventHandler(this.button_Detect_Click);
+            this.button_Conn.Click += new System.EventHandler(this.button_Conn_Click);
             // 
             // button_Detect
             // 
             resources.ApplyResources(this.button_Detect, "button_Detect");
             this.button_Detect.Name = "button_Detect";
             this.button_Detect.UseVisualStyleBackColor = true;
-            this.button_Detect.Click += new System.EventHandler(this.button_Close_Click);
+            this.button_Detect.Click += new System.EventHandler(this.button_Detect_Click);
             // 
             // numericUpDown_GetStatusPeriod
             // 
@@ -499,6 +499,8 @@ namespace ELSAREL.LorsaTix.WinForms
         private void SetUSBHIDForm_FormClosing(object sender, FormClosingEventArgs e)
         {
 			Globals.bSetUSBHidFormOpen = false;
+            PLCProject.ResumeMoni();
+            MainForm.GetInstance().SetGetPLCStatusTimerEnable(true);
 		}
 	}
 }

@@ -132,12 +132,10 @@ namespace ELSAREL.LorsaTix.Communication.TCP
                 buf_send[1] = (byte)(_messageId);
                 buf_send[4] = (byte)(pDLen >> 8);    // 报文数据长度
                 buf_send[5] = (byte)(pDLen);
-                _socket.Send(buf_send);
                 _received = false;
-                DebugWatch.Restart();
-                // The event is reset after sending, so a reply arriving between Send and Reset
-                // sets the flag but its signal is cleared and the wait runs until ReadTimeout.
                 fd_thr_supend.Reset();
+                _socket.Send(buf_send);
+                DebugWatch.Restart();
                 fd_thr_supend.WaitOne(ReadTimeout);
 
                 if (_received)

@@ -345,6 +345,8 @@ namespace ELSAREL.LorsaTix.Communication.TCP
         private void TCPForm_FormClosing(object sender, FormClosingEventArgs e)
         {
             GlobalData.TcpComm.m_TCPFormOpened = false;
+            PLCProject.ResumeMoni();
+            MainForm.GetInstance().SetGetPLCStatusTimerEnable(true);
         }
     }
 }

@@ -1,0 +1,140 @@
+using System.Collections;
+using ELSAREL.LorsaTix;
+using ELSAREL.LorsaTix.Common;
+using ELSAREL.LorsaTix.Communication;
+using ELSAREL.LorsaTix.Communication.TCP;
+using ELSAREL.LorsaTix.PLCforms;
+using ELSAREL.LorsaTix.WinForms;
+using Xunit;
+
+namespace LorsaTix.Tests
+{
+    /// <summary>
+    /// M13/M14/M17/M18: the link to the controller (Modbus frames through PLCComms over TCPForm's
+    /// socket) against the stand-in started per test.
+    /// </summary>
+    public class ControllerLinkTests
+    {
+        private static PLC Connect(StandIn standIn)
+        {
+            PLC plc = null;
+            Ui.Run(() =>
+            {
+                Ui.Start();
+                plc = PLCProject.ActivePLC;
+            });
+            Modbus.CommMode = CommModeEnum.Com;
+            Modbus.LocalCommMode = CommModeEnum.TCP;
+            plc.CommMode.StationNum = 1;
+            Assert.True(TCPForm.ClientSocket.Conn("127.0.0.1", standIn.Port));
+            return plc;
+        }
+
+        /// <summary>M13: connecting reads the controller's version block.</summary>
+        [Fact]
+        public void CheckPLCReadsVersion()
+        {
+            using (StandIn standIn = new StandIn())
+            {
+                PLC plc = Connect(standIn);
+                Assert.Equal(ErrCodeEnum.OK, plc.Comms.CheckPLC(false, false));
+                Assert.Equal("STANDIN-FW", plc.VerInfo.FWInfo.CurFWVerMes);
+                Assert.Equal(105, plc.VerInfo.FWInfo.CurSysFWVerNo);
+            }
+        }
+
+        /// <summary>Registers and coils written over more than one frame read back the same; a
+        /// wrong station is refused.</summary>
+        [Fact]
+        public void RegistersAndCoilsRoundTripAndWrongStationRefused()
+        {
+            using (StandIn standIn = new StandIn())
+            {
+                PLC plc = Connect(standIn);
+                short[] regs = new short[300];
+                for (int i = 0; i < regs.Length; i++) regs[i] = (short)(i * 7 - 500);
+                Assert.Equal(ErrCodeEnum.OK, plc.Comms.WritePLCReg(1000, regs.Length, regs));
+                short[] back;
+                Assert.Equal(ErrCodeEnum.OK, plc.Comms.ReadPLCReg(1000, regs.Length, out back));
+                Assert.Equal(regs, back);
+
+                BitArray coils = new BitArray(2500);
+                for (int i = 0; i < coils.Length; i += 3) coils[i] = true;
+                Assert.Equal(ErrCodeEnum.OK, plc.Comms.WritePLCCoil(100, coils.Length, coils));
+                Assert.Equal(ErrCodeEnum.OK, plc.Comms.WritePLCCoil(101, true));
+                BitArray bits;
+                Assert.Equal(ErrCodeEnum.OK, plc.Comms.ReadPLCCoil(99, 4, out bits));
+                Assert.Equal(new[] { false, true, true, false }, new[] { bits[0], bits[1], bits[2], bits[3] });
+
+                plc.CommMode.StationNum = 2;
+                short v;
+                Assert.NotEqual(ErrCodeEnum.OK, plc.Comms.ReadPLCReg(1000, out v));
+            }
+        }
+
+        /// <summary>M14: run / stop change the controller's state as CheckIsOnLine reads it;
+        /// initialize clears user registers.</summary>
+        [Fact]
+        public void RunStopInitialize()
+        {
+            using (StandIn standIn = new StandIn())
+            {
+                PLC plc = Connect(standIn);
+                bool run;
+                Assert.Equal(ErrCodeEnum.PLCRun, plc.Comms.RunPLC());
+                Assert.Equal(ErrCodeEnum.OK, plc.CheckIsOnLine(out run));
+                Assert.True(run);
+                Assert.Equal(ErrCodeEnum.PLCStop, plc.Comms.StopPLC());
+                plc.CheckIsOnLine(out run);
+                Assert.False(run);
+                plc.Comms.WritePLCReg(200, (short)42);
+                Assert.Equal(ErrCodeEnum.OK, plc.Comms.InitializePLC());
+                short v;
+                plc.Comms.ReadPLCReg(200, out v);
+                Assert.Equal(0, v);
+            }
+        }
+
+        /// <summary>M17: clearing the retentive C16 area (index past the five basic words) zeroes the
+        /// counter registers from its start on.</summary>
+        [Fact]
+        public void ClearHoldMemOfCounterSubArea()
+        {
+            using (StandIn standIn = new StandIn())
+            {
+                PLC plc = Connect(standIn);
+                short[] det = new short[12];
+                det[HoldMemEnum.C16 - HoldMemEnum.T100N] = 100;
+                plc.Comms.WritePLCReg(26947, 12, det);
+                plc.Comms.WritePLCReg(0x3800 + 150, (short)9);
+                ErrCodeEnum err = ErrCodeEnum.Common;
+                Ui.Run(() => err = plc.ClearHoldMem(HoldMemEnum.C16));
+                Assert.Equal(ErrCodeEnum.OK, err);
+                short v;
+                plc.Comms.ReadPLCReg(0x3800 + 150, out v);
+                Assert.Equal(0, v);
+            }
+        }
+
+        /// <summary>M18: the IO page reads the output map after the input map
+        /// (InitDataFromPLC), not over it.</summary>
+        [Fact]
+        public void ConfigIOPageReadsItsRegisters()
+        {
+            using (StandIn standIn = new StandIn())
+            {
+                PLC plc = Connect(standIn);
+                plc.Comms.WritePLCReg(26624, (short)5);
+                plc.Comms.WritePLCReg(26634, (short)11);
+                plc.Comms.WritePLCReg(26698, (short)22);
+                plc.Data.IOFilterTime = 0;
+                plc.Data.IO_I_Map = new short[64];
+                plc.Data.IO_O_Map = new short[64];
+                plc.Data.InitDataFromPLC(plc, ConfigPageEnum.IO);
+                Assert.Equal(5, plc.Data.IOFilterTime);
+                Assert.Equal(11, plc.Data.IO_I_Map[0]);
+                Assert.Equal(22, plc.Data.IO_O_Map[0]);
+            }
+        }
+    }
+}
