@@ -91,7 +91,7 @@ namespace ELSAREL.LorsaTix.WinForms
             if (mClockInfoStruct.ReadFromPLC(mPLC) == ErrCodeEnum.OK)
             {
                 // Fields are concatenated without zero padding, so 9:05:03 shows as "9:5:3".
-                string strDateTime = mClockInfoStruct.Year + "年" + mClockInfoStruct.Month + "年" + mClockInfoStruct.Day + "日" + mClockInfoStruct.Hour + ":" + mClockInfoStruct.Minute + ":" + mClockInfoStruct.Second + "日";
+                string strDateTime = mClockInfoStruct.Year + "年" + mClockInfoStruct.Month + "月" + mClockInfoStruct.Day + "日" + mClockInfoStruct.Hour + ":" + mClockInfoStruct.Minute + ":" + mClockInfoStruct.Second + " ";
                 try
                 {
                     // A non-numeric weekday makes short.Parse throw; the catch below then shows
