@@ -1,7 +1,9 @@
 using System;
 using System.Drawing;
 using System.Drawing.Drawing2D;
+using System.ComponentModel;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using WeifenLuo.WinFormsUI.Docking;
 
@@ -64,6 +66,32 @@ namespace ELSAREL.LorsaTix.WinForms
             {
                 child.FormBorderStyle = FormBorderStyle.None;
                 child.Bounds = mdi.ClientRectangle;
+                GuardMdiClosed(child);
+            }
+        }
+
+        /// <summary>
+        /// Mono's MDI window manager disposes a closed child inside its Closed handler; the dock
+        /// panel then clears the child's MdiParent, and the rest of that handler (which only updates
+        /// a main menu strip the window does not have) throws. That handler is run guarded instead.
+        /// </summary>
+        private static void GuardMdiClosed(Form child)
+        {
+            EventHandlerList events = (EventHandlerList)typeof(Component)
+                .GetProperty("Events", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(child, null);
+            FieldInfo keyField = typeof(Form).GetField("ClosedEvent", BindingFlags.NonPublic | BindingFlags.Static);
+            if (keyField == null || events[keyField.GetValue(null)] == null) return;
+            object key = keyField.GetValue(null);
+            foreach (Delegate d in events[key].GetInvocationList())
+            {
+                if (d.Target == null || d.Target.GetType().Name != "MdiWindowManager") continue;
+                EventHandler handler = (EventHandler)d;
+                events.RemoveHandler(key, handler);
+                child.Closed += delegate (object sender, EventArgs e)
+                {
+                    try { handler(sender, e); }
+                    catch (NullReferenceException) { if (child.MdiParent != null) throw; }
+                };
             }
         }
 

@@ -1,0 +1,70 @@
+using System.IO;
+using ELSAREL.LorsaTix;
+using ELSAREL.LorsaTix.Common;
+using ELSAREL.LorsaTix.WinForms;
+using Xunit;
+
+namespace LorsaTix.Tests
+{
+    public class ProjectTests
+    {
+        /// <summary>
+        /// M3/M4: a new project with two PLCs saved through PLCProject and opened again holds both PLCs.
+        /// </summary>
+        [Fact]
+        public void SaveAndOpenKeepBothPLCs()
+        {
+            Ui.Run(() =>
+            {
+                Ui.Start();
+                string file = Path.Combine(Path.GetTempPath(), "i4-roundtrip.SGP");
+                PLCProject.ClosePLCProject();
+                PLCProject.AddDefaultPLC();
+                PLCProject.AddPLC();
+                Assert.True(PLCProject.IsNeedSave());
+                PLCProject.Save(file, SaveModeEnum.Editable, false, false);
+                Assert.False(PLCProject.IsNeedSave());
+                Assert.Equal(file, PLCProject.PrjSavePath);
+
+                PLCProject.ClosePLCProject();
+                Assert.True(PLCProject.Open(file, false, false));
+                Assert.Equal(new[] { "PLC1", "PLC2" }, PLCProject.MultiPLC.ConvertAll(p => p.Info.Name));
+                Assert.Equal("PLC2", PLCProject.ActivePLC.Info.Name);
+                Assert.False(PLCProject.IsNeedSave());
+                Reset();
+            });
+        }
+
+        /// <summary>
+        /// M3: a PLC cannot be renamed to the name of another PLC of the project (in any case), nor
+        /// to an empty name or one that is no folder name.
+        /// </summary>
+        [Theory]
+        [InlineData("PLC1", false)]
+        [InlineData("plc2", false)]
+        [InlineData(" ", false)]
+        [InlineData("A/B", false)]
+        [InlineData("PLC3", true)]
+        public void RenameRefusedForDuplicateName(string name, bool valid)
+        {
+            Ui.Run(() =>
+            {
+                Ui.Start();
+                PLCProject.ClosePLCProject();
+                PLCProject.AddDefaultPLC();
+                PLCProject.AddPLC();
+                Assert.Equal(valid, PLCProject.CheckNewPLCNameValid(name));
+                Reset();
+            });
+        }
+
+        /// <summary>
+        /// Leaves the project as the start makes it: one new PLC.
+        /// </summary>
+        static void Reset()
+        {
+            PLCProject.ClosePLCProject();
+            PLCProject.AddDefaultPLC();
+        }
+    }
+}
