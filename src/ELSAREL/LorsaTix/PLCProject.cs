@@ -249,6 +249,7 @@ namespace ELSAREL.LorsaTix
             MultiPLC.Add(plc);
             ActivePLC = plc;
             plc.DllIniFile();
+            MainForm.GetInstance().ShowProcessBar(100);
             return plc;
         }
 

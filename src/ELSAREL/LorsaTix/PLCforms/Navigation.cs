@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using System.Windows.Forms;
+using ELSAREL.LorsaTix.WinForms;
 
 namespace ELSAREL.LorsaTix.PLCforms
 {
@@ -29,6 +30,7 @@ namespace ELSAREL.LorsaTix.PLCforms
                 history.RemoveRange(index + 1, history.Count - index - 1);
             history.Add(new System.Drawing.Point(e.ColumnIndex, e.RowIndex));
             index = history.Count - 1;
+            UpdateButtons();
         }
 
         public void Back()
@@ -51,6 +53,15 @@ namespace ELSAREL.LorsaTix.PLCforms
             moving = true;
             DG.CurrentCell = DG[p.X, p.Y];
             moving = false;
+            UpdateButtons();
+        }
+
+        /// <summary>
+        /// Enables the main window's Back/Forward buttons by what is left to go to.
+        /// </summary>
+        private void UpdateButtons()
+        {
+            MainForm.GetInstance().SetToolBtnBack_ForwardEanble(index > 0, index < history.Count - 1);
         }
     }
 }

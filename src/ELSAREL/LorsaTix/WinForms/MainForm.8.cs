@@ -56,6 +56,15 @@ namespace ELSAREL.LorsaTix.WinForms
             return buf == null || Array.TrueForAll(buf, v => v == 0);
         }
 
+        /// <summary>
+        /// Once the window shows, the status bar shows the active PLC and the link.
+        /// </summary>
+        private void MainForm_Shown(object sender, EventArgs e)
+        {
+            ShowSBarSerialInfo();
+            ShowSBarCommMode();
+        }
+
         private void Find_Click(object sender, EventArgs e)
         {
             ribbonButtonConvert_Click(sender, e);
