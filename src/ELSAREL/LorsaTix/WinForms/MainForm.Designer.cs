@@ -669,7 +669,7 @@ namespace ELSAREL.LorsaTix.WinForms
 			resources.ApplyResources(this.ribbonOrbMenuItem11, EncodedStrings.Get(8776));
 			this.ribbonOrbMenuItem11.ToolTipImage = null;
 			this.ribbonOrbMenuItem11.ToolTipTitle = null;
-			this.ribbonOrbMenuItem11.Click += new System.EventHandler(this.ribbonButtonPLCSerial_Click);
+			this.ribbonOrbMenuItem11.Click += new System.EventHandler(this.VerifiedDevice_EditSerial_Click);
 			// 
 			// ribbonOrbMenuItem12
 			// 
