@@ -2,6 +2,7 @@ using System;
 using System.Collections.Concurrent;
 using System.Threading;
 using System.Windows.Forms;
+using ELSAREL.LorsaTix;
 using ELSAREL.LorsaTix.Common;
 using ELSAREL.LorsaTix.WinForms;
 
@@ -42,6 +43,10 @@ namespace LorsaTix.Tests
         public static MainForm Start()
         {
             Sys.StartUpOpenPLCProject = "";
+            // The test host never closes the window, so the last run looks unclean; mark it clean
+            // so that the start does not stop at the restore question.
+            PLCProject.BackupInfo.IsSuccessClose = true;
+            PLCProject.BackupInfo.WriteToFile(false);
             MultiLanguage.SetNationFromRegedit();
             MainForm form = MainForm.GetInstance();
             if (!form.Visible) form.Show();
