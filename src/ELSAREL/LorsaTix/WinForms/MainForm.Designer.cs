@@ -669,7 +669,7 @@ namespace ELSAREL.LorsaTix.WinForms
 			resources.ApplyResources(this.ribbonOrbMenuItem11, EncodedStrings.Get(8776));
 			this.ribbonOrbMenuItem11.ToolTipImage = null;
 			this.ribbonOrbMenuItem11.ToolTipTitle = null;
-			this.ribbonOrbMenuItem11.Click += new System.EventHandler(this.ribbonButtonPLCSerial_Click);
+			this.ribbonOrbMenuItem11.Click += new System.EventHandler(this.VerifiedDevice_EditSerial_Click);
 			// 
 			// ribbonOrbMenuItem12
 			// 
@@ -2217,6 +2217,7 @@ namespace ELSAREL.LorsaTix.WinForms
 			this.WindowState = System.Windows.Forms.FormWindowState.Maximized;
 			this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.MainForm_FormClosing);
 			this.Load += new System.EventHandler(this.MainForm_Load);
+			this.Shown += new System.EventHandler(this.MainForm_Shown);
 			this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.MainForm_KeyDown);
 			this.statusStrip1.ResumeLayout(false);
 			this.statusStrip1.PerformLayout();
