@@ -85,7 +85,7 @@ namespace ELSAREL.LorsaTix.WinForms
         private RibbonButton m_New { get { return ribbonButton32; } }
         private RibbonButton m_Open { get { return ribbonButton33; } }
         private RibbonButton m_Save { get { return ribbonButton35; } }
-        private RibbonButton m_SaveAs { get { return ribbonButton36; } }
+        private RibbonButton m_SaveAs = new RibbonButton();
         private RibbonButton m_Download { get { return ribbonButton51; } }
         private RibbonButton m_Upload { get { return ribbonButton53; } }
         private RibbonButton m_Compile { get { return ribbonButton31; } }

@@ -1368,7 +1368,7 @@ namespace ELSAREL.LorsaTix.WinForms
 			resources.ApplyResources(this.ribbonButton36, EncodedStrings.Get(13934));
 			this.ribbonButton36.ToolTipImage = null;
 			this.ribbonButton36.ToolTipTitle = null;
-			this.ribbonButton36.Click += new System.EventHandler(this.SaveAsPLCItem_Click);
+			this.ribbonButton36.Click += new System.EventHandler(this.ribbonButtonShowProject1_Click);
 			// 
 			// ribbonButton37
 			// 
@@ -1383,7 +1383,7 @@ namespace ELSAREL.LorsaTix.WinForms
 			resources.ApplyResources(this.ribbonButton37, EncodedStrings.Get(14064));
 			this.ribbonButton37.ToolTipImage = null;
 			this.ribbonButton37.ToolTipTitle = null;
-			this.ribbonButton37.Click += new System.EventHandler(this.AddPLCItem_Click);
+			this.ribbonButton37.Click += new System.EventHandler(this.ribbonButtonShowInst_Click);
 			// 
 			// ribbonButton38
 			// 
@@ -1398,7 +1398,7 @@ namespace ELSAREL.LorsaTix.WinForms
 			resources.ApplyResources(this.ribbonButton38, EncodedStrings.Get(14194));
 			this.ribbonButton38.ToolTipImage = null;
 			this.ribbonButton38.ToolTipTitle = null;
-			this.ribbonButton38.Click += new System.EventHandler(this.DelOnePLC_Click);
+			this.ribbonButton38.Click += new System.EventHandler(this.ribbonButtonShowProject3_Click);
 			// 
 			// ribbonButton39
 			// 
