@@ -189,6 +189,10 @@ namespace ELSAREL.LorsaTix
             public List<string> PLCNames = new List<string>();
             public string ActivePLCName;
             public List<PrjFileEntry> Files = new List<PrjFileEntry>();
+            /// <summary>
+            /// The C function blocks and header files of the project; each PLC keeps the names of its own.
+            /// </summary>
+            public FuncBlockLst FuncBlocks;
         }
 
         /// <summary>
@@ -336,6 +340,7 @@ namespace ELSAREL.LorsaTix
 
             ClosePLCProject();
             HXFileVer = prj.Version;
+            FuncBlocks = prj.FuncBlocks ?? new FuncBlockLst();
             ClearWorkFolder();
             string root = Path.GetFullPath(PlcPaths.PLCProPath);
             foreach (PrjFileEntry entry in prj.Files)
@@ -383,6 +388,7 @@ namespace ELSAREL.LorsaTix
             PrjFileStruct prj = new PrjFileStruct();
             prj.Version = CurFileVer;
             prj.ActivePLCName = ActivePLC != null ? ActivePLC.Info.Name : null;
+            prj.FuncBlocks = FuncBlocks;
             foreach (PLC plc in MultiPLC)
             {
                 prj.PLCNames.Add(plc.Info.Name);
@@ -433,7 +439,7 @@ namespace ELSAREL.LorsaTix
 
         public static void ClosePLCProject()
         {
-            foreach (PLC plc in MultiPLC)
+            foreach (PLC plc in MultiPLC.ToArray())
             {
                 if (plc.thisRegMoni != null) plc.thisRegMoni.TimerStop();
                 plc.ClosePLC();

@@ -93,7 +93,10 @@ namespace ICSharpCode.TextEditor.Document
             textBox.Select(offset, length);
             textBox.SelectedText = text ?? string.Empty;
             int delta = (text ?? string.Empty).Length - length;
-            textBox.Select(selStart > offset ? Math.Max(offset, selStart + delta) : selStart, selLength);
+            int selEnd = selStart + selLength;
+            selStart = selStart > offset ? Math.Max(offset, selStart + delta) : selStart;
+            selEnd = selEnd > offset ? Math.Max(offset, selEnd + delta) : selEnd;
+            textBox.Select(selStart, selEnd - selStart);
         }
 
         private List<LineSegment> GetLines()

@@ -370,8 +370,6 @@ namespace ELSAREL.LorsaTix.WinForms
                 }
 
 
-                //保存
-                AxFile.Save2Zip(ComplieSetting.Instance.CoFunPath + JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(42766), filePath);
                 //将编译生成文件 保存为压缩文件
                 if (!AxFile.Save2Zip(ComplieSetting.Instance.CoFunPath + JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(42766), filePath))
                 {
@@ -393,6 +391,7 @@ namespace ELSAREL.LorsaTix.WinForms
         {
             if (closeCancel)
                 e.Cancel = true;
+            closeCancel = false;
         }
 
         #region 设置回车键和Esc键响应

@@ -497,9 +497,6 @@ namespace ELSAREL.LorsaTix.WinForms
                     x = -1;
                     y = -1;
 
-                    // The word "error" is stripped from the message text here, so the
-                    // Contains("error") test below only sees other casings or spellings, and most
-                    // entries stay at warning rank.
                     Errinfo = strs[i].Trim().Replace(@"error", @"");
                     // Lines of three characters or fewer after trimming are skipped, which also
                     // drops the empty trailing entry left by a final line break.
@@ -507,7 +504,7 @@ namespace ELSAREL.LorsaTix.WinForms
                     if(!Errinfo.Contains("ArmGccError(warning)"))
                     { 
                         #region 选择颜色
-                        if (Errinfo.Contains(@"error"))
+                        if (strs[i].Contains(@"error"))
                             rank = ErrRankEnum.CommonErr;
                         #endregion
                         #region 选择错误行数

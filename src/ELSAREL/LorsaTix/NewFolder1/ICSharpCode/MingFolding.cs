@@ -48,9 +48,7 @@ namespace ELSAREL.LorsaTix.NewFolder1.ICSharpCode
                 {
                     stack.Push(i);
                 }
-                // Any line starting with "<", including "</G49>" and "</G48>", also pops here, so
-                // such a line closes two open folds.
-                if (text.Trim().StartsWith("<"))
+                if (text.Trim().StartsWith("<") && !text.Trim().StartsWith("</G49>") && !text.Trim().StartsWith("</G48>"))
                 {
                     if (stack.Count > 0)
                     {

@@ -53,6 +53,8 @@ namespace ELSAREL.LorsaTix.NewFolder2.CFun
         public FuncTxtFindForm()
         {
             InitializeComponent();
+            // Mono on X raises no Activated for this owned window when no window manager activates it.
+            this.Shown += FuncTxtFindForm_Activated;
         }
         /// <summary>
         /// Rebinding on every activation lets the dialog follow whichever editor document is
@@ -228,9 +230,9 @@ namespace ELSAREL.LorsaTix.NewFolder2.CFun
             if (radioButton4.Checked)
                 return SearchType.ALL;
             else if (radioButton3.Checked)
-                return SearchType.UP;
-            else if (radioButton2.Checked)
                 return SearchType.DOWN;
+            else if (radioButton2.Checked)
+                return SearchType.UP;
             else
                 return SearchType.REPLACE;
         }

@@ -1,5 +1,8 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
+using System.IO.Compression;
+using System.Xml.Serialization;
 using System.Windows.Forms;
 using ELSAREL.LorsaTix.Common;
 using ELSAREL.LorsaTix.WinForms;
@@ -14,7 +17,7 @@ namespace ELSAREL.LorsaTix.PLCforms.FuncB
     {
         public List<FuncBlock> FuncBlocks = new List<FuncBlock>();
         public List<FuncBlock> HeadFileList = new List<FuncBlock>();
-        [NonSerialized]
+        [NonSerialized, System.Xml.Serialization.XmlIgnore]
         public FuncBlock ActiveFuncBlock;
 
         public int Count => FuncBlocks.Count;
@@ -91,11 +94,61 @@ namespace ELSAREL.LorsaTix.PLCforms.FuncB
                 list.Add(fb);
         }
 
+        /// <summary>
+        /// Reads exported block files (a zip of block files, or one block file) into this list; a name that is
+        /// already taken is reported and skipped. True when at least one block came in.
+        /// </summary>
         public bool ImportFuncBlockFromDisk(string[] filePaths)
         {
             if (filePaths == null || filePaths.Length == 0)
                 return false;
-            throw new NotImplementedException("issue 9");
+            bool imported = false;
+            foreach (string path in filePaths)
+            {
+                List<byte[]> files = new List<byte[]>();
+                try
+                {
+                    using (ZipArchive zip = ZipFile.OpenRead(path))
+                        foreach (ZipArchiveEntry entry in zip.Entries)
+                            using (Stream s = entry.Open())
+                            using (MemoryStream ms = new MemoryStream())
+                            {
+                                s.CopyTo(ms);
+                                files.Add(ms.ToArray());
+                            }
+                }
+                catch (InvalidDataException)
+                {
+                    files.Add(File.ReadAllBytes(path));
+                }
+                foreach (byte[] data in files)
+                {
+                    FuncBlock fb;
+                    try
+                    {
+                        using (MemoryStream ms = new MemoryStream(data))
+                            fb = (FuncBlock)new XmlSerializer(typeof(FuncBlock)).Deserialize(ms);
+                    }
+                    catch (InvalidOperationException)
+                    {
+                        ShowMes.ShowErr(MultiLanguage.ErrString(ErrCodeEnum.Common) + " " + path, true);
+                        continue;
+                    }
+                    List<FuncBlock> list = fb.IsHeadFile ? HeadFileList : FuncBlocks;
+                    string err;
+                    if (IsFuncBlockConflict(fb, list, out err) || (PLCProject.FuncBlocks != this
+                        && IsFuncBlockConflict(fb, fb.IsHeadFile ? PLCProject.FuncBlocks.HeadFileList : PLCProject.FuncBlocks.FuncBlocks, out err)))
+                    {
+                        ShowMes.ShowErr(fb.Info.FunName + ": " + err, true);
+                        continue;
+                    }
+                    list.Add(fb);
+                    imported = true;
+                }
+            }
+            if (imported)
+                PLCProject.SetNeedSave_Backup(PrjChangeEnum.Func, true);
+            return imported;
         }
 
         public void HideAllFuncBlockForm()
