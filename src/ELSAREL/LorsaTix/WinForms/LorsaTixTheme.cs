@@ -65,7 +65,7 @@ namespace ELSAREL.LorsaTix.WinForms
             foreach (Form child in main.MdiChildren)
             {
                 child.FormBorderStyle = FormBorderStyle.None;
-                child.Bounds = mdi.ClientRectangle;
+                if (child.WindowState != FormWindowState.Maximized) child.WindowState = FormWindowState.Maximized;
                 GuardMdiClosed(child);
             }
         }
