@@ -1,4 +1,5 @@
 using System;
+using System.Windows.Forms;
 
 namespace ELSAREL.LorsaTix.Communication
 {
@@ -15,10 +16,18 @@ namespace ELSAREL.LorsaTix.Communication
             return instance;
         }
 
-        /// <summary>0 = check failed, 1 = newest version, other = an update exists.</summary>
+        /// <summary>
+        /// 0 = check failed, 1 = newest version, 2 = an update exists (shown here with its address).
+        /// </summary>
         public int CheckUpdate()
         {
-            throw new NotImplementedException("issue 13");
+            UpdateInfo info = UpdateInfo.GetInstance();
+            Version newest, own = typeof(NetHelper).Assembly.GetName().Version;
+            if (info.Version == "" && info.CheckUpdateInfo()) return 0;
+            if (!System.Version.TryParse(info.Version, out newest)) return 0;
+            if (newest <= own) return 1;
+            MessageBox.Show(newest + "\n" + info.RemoteAddr + "VERSION.html");
+            return 2;
         }
     }
 }

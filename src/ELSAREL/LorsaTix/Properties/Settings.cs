@@ -3,7 +3,7 @@ using System.Configuration;
 namespace ELSAREL.LorsaTix.Properties
 {
     /// <summary>
-    /// User settings of the IDE: window size and the TCP link.
+    /// User settings of the IDE: window size, the TCP link and the remote server.
     /// </summary>
     public sealed class Settings : ApplicationSettingsBase
     {
@@ -52,6 +52,36 @@ namespace ELSAREL.LorsaTix.Properties
         {
             get { return (ushort)this["Port"]; }
             set { this["Port"] = value; }
+        }
+
+        /// <summary>
+        /// Base address of the remote server (login, devices, files, update check).
+        /// </summary>
+        [UserScopedSetting]
+        [DefaultSettingValue("http://127.0.0.1:8880/")]
+        public string RemoteServer
+        {
+            get { return (string)this["RemoteServer"]; }
+            set { this["RemoteServer"] = value; }
+        }
+
+        /// <summary>
+        /// Host and port of the remote server's MQTT tunnel to the remote PLCs.
+        /// </summary>
+        [UserScopedSetting]
+        [DefaultSettingValue("127.0.0.1")]
+        public string MqttHost
+        {
+            get { return (string)this["MqttHost"]; }
+            set { this["MqttHost"] = value; }
+        }
+
+        [UserScopedSetting]
+        [DefaultSettingValue("8883")]
+        public int MqttPort
+        {
+            get { return (int)this["MqttPort"]; }
+            set { this["MqttPort"] = value; }
         }
     }
 }

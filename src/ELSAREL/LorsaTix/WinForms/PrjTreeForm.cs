@@ -1654,7 +1654,7 @@ namespace ELSAREL.LorsaTix.WinForms
             // An existing connection is reused. Only a disconnected client connects again.
             if (!MqttLib.MqttClient.IsConnected)
             {
-                MqttLib.MqttClient.Connect("203.0.113.10", 8883, clientId, "", "", false);
+                MqttLib.MqttClient.Connect(Properties.Settings.Default.MqttHost, Properties.Settings.Default.MqttPort, clientId, "", "", false);
             }
 
             MqttLib.MqttClient.Token = RemoteLogin.user.Token;
