@@ -24,7 +24,10 @@ namespace ELSAREL.LorsaTix.WinForms
             MinimizeBox = false;
             list.Columns.Add("", 130);
             list.Columns.Add("", 270);
+            Button btnClose = new Button { Dock = DockStyle.Bottom, Text = "OK", DialogResult = DialogResult.OK };
             Controls.Add(list);
+            Controls.Add(btnClose);
+            AcceptButton = CancelButton = btnClose;
         }
 
         public static RemotePLCinfo GetInstance(string sn)

@@ -1,0 +1,135 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Net;
+using System.Net.Sockets;
+using System.Threading;
+using ELSAREL.LorsaTix.Common;
+using ELSAREL.LorsaTix.Communication;
+using ELSAREL.LorsaTix.Properties;
+using Xunit;
+
+namespace LorsaTix.Tests
+{
+    public class RemoteTests
+    {
+        /// <summary>
+        /// M27: a login gives the user's token, the two devices of the server and its file list;
+        /// a wrong password is refused with the login-failed text.
+        /// </summary>
+        [Theory]
+        [InlineData("123456", true)]
+        [InlineData("654321", false)]
+        public void LoginReadsTokenDevicesAndFiles(string password, bool ok)
+        {
+            using (StandIn plc = new StandIn())
+            using (Server server = new Server(plc.Port))
+            {
+                Ui.Run(() =>
+                {
+                    Ui.Start();
+                    RemoteLogin.user = null;
+                    string msg;
+                    Assert.Equal(ok, RemoteLogin.Login("demo", password, out msg));
+                    if (!ok)
+                    {
+                        Assert.StartsWith(new ELSAREL.LorsaTix.Common.MultiLanguage.LangRemoteLoginStruct().LoginFail, msg);
+                        Assert.Null(RemoteLogin.user);
+                        return;
+                    }
+                    Assert.False(string.IsNullOrEmpty(RemoteLogin.user.Token));
+                    Assert.Equal(new[] { "LT0001", "LT0002" }, Array.ConvertAll(RemoteLogin.user.sninfo, s => s.sn));
+                    Assert.Equal("ONLINE", RemoteLogin.user.sninfo[0].network);
+                    Assert.Equal(5, HttpFile.G_LocalPath.Files.FileSoetList.Count);
+                    Assert.Equal("prj", HttpFile.G_LocalPath.Files.FileSoetList[1].FileList[0].FileType);
+                });
+            }
+        }
+
+        /// <summary>
+        /// M27: in the remote mode the Modbus frames go through the MQTT tunnel to the controller:
+        /// the read of the 9 registers at 0x4015 that Connect sends gives what was written there;
+        /// an offline device gives no answer.
+        /// </summary>
+        [Fact]
+        public void TunnelCarriesReadFrameToOnlineDeviceOnly()
+        {
+            using (StandIn plc = new StandIn())
+            using (Server server = new Server(plc.Port))
+            {
+                Ui.Run(() =>
+                {
+                    Ui.Start();
+                    string msg;
+                    Assert.True(RemoteLogin.Login("demo", "123456", out msg));
+                    Modbus.CommMode = CommModeEnum.Mqtt;
+                    try
+                    {
+                        Assert.True(MqttLib.MqttClient.Connect(Settings.Default.MqttHost, Settings.Default.MqttPort, Guid.NewGuid().ToString(), "", "", false));
+                        MqttLib.MqttClient.Token = RemoteLogin.user.Token;
+                        MqttLib.MqttClient.WaitTime = 2;
+                        MqttLib.MqttClient.TargetSN = "LT0001";
+                        short[] written = { 1, 2, 3, 4, 5, 6, 7, 8, 9 }, read = new short[9];
+                        Assert.Equal(ErrCodeEnum.OK, Modbus.WriteRegs(1, 0x4015, 9, written, 0));
+                        Assert.Equal(ErrCodeEnum.OK, Modbus.ReadRegs(1, 0x4015, 9, read, 0));
+                        Assert.Equal(written, read);
+                        MqttLib.MqttClient.TargetSN = "LT0002";
+                        Assert.NotEqual(ErrCodeEnum.OK, Modbus.ReadRegs(1, 0x4015, 9, read, 0));
+                    }
+                    finally
+                    {
+                        Modbus.CommMode = CommModeEnum.Com;
+                    }
+                });
+            }
+        }
+
+        /// <summary>
+        /// The remote-server stand-in (stubs/RemoteServerStandIn) on free ports, with the settings
+        /// pointing at it for the test.
+        /// </summary>
+        private sealed class Server : IDisposable
+        {
+            private readonly Process proc;
+
+            public Server(int controllerPort)
+            {
+                int http = FreePort(), mqtt = FreePort();
+                string exe = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "RemoteServerStandIn.exe");
+                string files = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "files");
+                proc = Process.Start(new ProcessStartInfo("mono", "\"" + exe + "\" " + http + " " + mqtt + " " + controllerPort + " \"" + files + "\"") { UseShellExecute = false, RedirectStandardOutput = true });
+                Settings.Default.RemoteServer = "http://127.0.0.1:" + http + "/";
+                Settings.Default.MqttHost = "127.0.0.1";
+                Settings.Default.MqttPort = mqtt;
+                for (int i = 0; i < 100; i++)
+                {
+                    try
+                    {
+                        using (new TcpClient("127.0.0.1", mqtt)) return;
+                    }
+                    catch (SocketException)
+                    {
+                        Thread.Sleep(100);
+                    }
+                }
+                Dispose();
+                throw new Exception("the remote-server stand-in did not start");
+            }
+
+            private static int FreePort()
+            {
+                TcpListener l = new TcpListener(IPAddress.Loopback, 0);
+                l.Start();
+                int port = ((IPEndPoint)l.LocalEndpoint).Port;
+                l.Stop();
+                return port;
+            }
+
+            public void Dispose()
+            {
+                if (!proc.HasExited) proc.Kill();
+                proc.Dispose();
+            }
+        }
+    }
+}
