@@ -248,7 +248,16 @@ namespace ELSAREL.LorsaTix.Communication
         /// <summary>Builds the download files (internal code, functions, configuration).</summary>
         public ErrCodeEnum CreateInter_Process_Func_CfgFile(bool isSave)
         {
-            throw new NotImplementedException("issue 5");
+            ErrCodeEnum err = mPLC.LadFrm_Lad.CreateInternalCode(new System.Collections.Generic.List<ErrLadNodeInfo>());
+            if (err != ErrCodeEnum.OK)
+                return err;
+            // The other parts (C functions, CANopen, G-code, axes) are built by their own editors;
+            // a part that was never built goes down empty.
+            foreach (string f in new string[] { PlcPaths.Inner_Func_PathFile, PlcPaths.Inter_CAN_Mas_PathFile,
+                PlcPaths.Inter_CAN_SlaPathFile, PlcPaths.Inter_Interpreter_PathFile, PlcPaths.Inter_Axis_PathFile })
+                if (!System.IO.File.Exists(f))
+                    System.IO.File.WriteAllBytes(f, new byte[0]);
+            return ErrCodeEnum.OK;
         }
 
         /// <summary>Downloads the current program again (firmware update flow).</summary>

@@ -18,6 +18,7 @@ namespace ELSAREL.LorsaTix.PLCforms
             public string strInst;
             public ErrCodeEnum Err;
             public int AccSteps;
+            public int Steps;
         }
 
         public PLC thisPLC;
@@ -41,21 +42,57 @@ namespace ELSAREL.LorsaTix.PLCforms
         }
 
         /// <summary>
-        /// Re-parses line row of the text and the steps after it.
+        /// Re-parses the lines of the text that changed (row is the line just edited) and the
+        /// steps before each line; returns the result of line row.
         /// </summary>
         public ErrCodeEnum EditInstList(int row)
         {
-            throw new NotImplementedException("issue 5");
+            string[] lines = txtInstList.Lines;
+            if (ArrInst.Count > lines.Length)
+                ArrInst.RemoveRange(lines.Length, ArrInst.Count - lines.Length);
+            int acc = 0;
+            for (int i = 0; i < lines.Length; i++)
+            {
+                InstLine l = i < ArrInst.Count ? ArrInst[i] : new InstLine();
+                if (i >= ArrInst.Count || l.strInst != lines[i])
+                {
+                    string s = lines[i];
+                    int err;
+                    l.Steps = GeneralIO.GetLadStep(ref s, out err);
+                    l.Err = (ErrCodeEnum)err;
+                    l.strInst = lines[i];
+                }
+                l.AccSteps = acc;
+                acc += l.Steps;
+                if (i < ArrInst.Count)
+                    ArrInst[i] = l;
+                else
+                    ArrInst.Add(l);
+            }
+            return row > -1 && row < ArrInst.Count ? ArrInst[row].Err : ErrCodeEnum.OK;
         }
 
+        /// <summary>
+        /// Checks every line and whether the list forms rungs; the first error, or OK.
+        /// </summary>
         public ErrCodeEnum CheckAllInstListErr(List<ErrInstInfo> errArr)
         {
-            throw new NotImplementedException("issue 5");
+            EditInstList(0);
+            for (int i = 0; i < ArrInst.Count; i++)
+                if (ArrInst[i].Err != ErrCodeEnum.OK)
+                    errArr.Add(new ErrInstInfo { Err = ArrInst[i].Err, RowIndex = i });
+            if (errArr.Count == 0)
+                LadInstConv.InstToLad(txtInstList.Lines, new Lad(thisPLC.LadFrm_Lad.ColCount, 1), errArr);
+            return errArr.Count > 0 ? errArr[0].Err : ErrCodeEnum.OK;
         }
 
+        /// <summary>
+        /// Lays the list out into the ladder; false with errArr filled when it has errors.
+        /// </summary>
         public bool InstListToLad(Lad lad, List<ErrInstInfo> errArr)
         {
-            throw new NotImplementedException("issue 5");
+            EditInstList(0);
+            return LadInstConv.InstToLad(txtInstList.Lines, lad, errArr);
         }
     }
 }

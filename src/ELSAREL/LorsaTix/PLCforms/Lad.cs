@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Windows.Forms;
 using ELSAREL.LorsaTix.Common;
 
@@ -52,14 +53,47 @@ namespace ELSAREL.LorsaTix.PLCforms
                 }
             }
 
+            /// <summary>
+            /// The ladder the data zones belong to.
+            /// </summary>
+            [NonSerialized]
+            public Lad thisLad;
+
+            /// <summary>
+            /// Reads the data zone of each word operand of the instruction from the controller.
+            /// </summary>
             public ErrCodeEnum ReadFromPLC(IstCnfDatCls data)
             {
-                throw new NotImplementedException("issue 5");
+                return TransferPLC(data, true);
             }
 
+            /// <summary>
+            /// Writes the data zone of each word operand of the instruction to the controller.
+            /// </summary>
             public ErrCodeEnum WriteToPLC(IstCnfDatCls data)
             {
-                throw new NotImplementedException("issue 5");
+                return TransferPLC(data, false);
+            }
+
+            private ErrCodeEnum TransferPLC(IstCnfDatCls data, bool read)
+            {
+                LadNode n = data.GetLadNode();
+                if (n.NodeInfo != ErrCodeEnum.OK)
+                    return n.NodeInfo;
+                for (int i = 0; i < n.GetOperandCount() && i < data.IstCnfDatOpeCls.Length; i++)
+                {
+                    MonitorCommStruct mcs;
+                    if (!n.OperandCode[i].GetRegAddrAndCount(out mcs, n.GetStrOperand(i)) || mcs.Bit_Word)
+                        continue;
+                    short[] val = data.IstCnfDatOpeCls[i].CnfRegVal;
+                    ErrCodeEnum err = read
+                        ? thisLad.thisPLC.Comms.ReadPLCReg(mcs.FirstAddr, val.Length, out val)
+                        : thisLad.thisPLC.Comms.WritePLCReg(mcs.FirstAddr, val.Length, val);
+                    if (err != ErrCodeEnum.OK)
+                        return err;
+                    data.IstCnfDatOpeCls[i].CnfRegVal = val;
+                }
+                return ErrCodeEnum.OK;
             }
         }
 
@@ -78,6 +112,7 @@ namespace ELSAREL.LorsaTix.PLCforms
         public Lad(int mColCount, int mRowCount)
         {
             colCount = mColCount;
+            DataExtend.thisLad = this;
             LadNodes = new LadNode[0, colCount];
             RowCount = Math.Max(1, mRowCount);
         }
@@ -310,19 +345,96 @@ namespace ELSAREL.LorsaTix.PLCforms
             return true;
         }
 
+        /// <summary>
+        /// First line of the clipboard text of copied cells.
+        /// </summary>
+        private const string ClipHead = "LORSATIX_LAD";
+
+        /// <summary>
+        /// The selected cells as clipboard text: a head line, then one line per cell with its row
+        /// and column in the selection, line type, node type and instruction text.
+        /// </summary>
         public string CopyMultiNodes()
         {
-            throw new NotImplementedException("issue 5");
+            if (DG == null || DG.SelectedCells.Count == 0)
+                return "";
+            int r0 = int.MaxValue, c0 = int.MaxValue;
+            foreach (DataGridViewCell cell in DG.SelectedCells)
+            {
+                r0 = Math.Min(r0, cell.RowIndex);
+                c0 = Math.Min(c0, cell.ColumnIndex);
+            }
+            List<string> lines = new List<string> { ClipHead };
+            for (int i = r0; i < rowCount; i++)
+                for (int j = c0; j < colCount; j++)
+                {
+                    if (!DG[j, i].Selected)
+                        continue;
+                    LadNode n = LadNodes[i, j];
+                    lines.Add((i - r0) + "," + (j - c0) + "," + (byte)n.ConnectLineType + "," + (byte)n.NodeType + ","
+                        + (n.IsExistLadNode() ? n.GetStrInstList() : ""));
+                }
+            return string.Join("\r\n", lines.ToArray());
         }
 
+        /// <summary>
+        /// Copies the selected cells and empties them.
+        /// </summary>
         public string CutMultiNodes()
         {
-            throw new NotImplementedException("issue 5");
+            string text = CopyMultiNodes();
+            if (text != "")
+                DeleteMultiNodes();
+            return text;
         }
 
+        /// <summary>
+        /// Pastes copied cells from the clipboard with their top left at (r, c); returns the
+        /// clipboard text so it stays on the clipboard.
+        /// </summary>
         public string PasteMultiNodes(int r, int c)
         {
-            throw new NotImplementedException("issue 5");
+            string text = Clipboard.GetText();
+            string[] lines = (text ?? "").Replace("\r", "").Split('\n');
+            if (lines[0] != ClipHead)
+                return text;
+            foreach (string line in lines)
+            {
+                string[] f = line.Split(new char[] { ',' }, 5);
+                if (f.Length < 5)
+                    continue;
+                int i = r + int.Parse(f[0]), j = c + int.Parse(f[1]);
+                if (j >= colCount)
+                    continue;
+                if (i + 1 >= rowCount)
+                    RowCount = i + 2;
+                NodeTypeEnum type = (NodeTypeEnum)byte.Parse(f[3]);
+                if (f[4] != "")
+                {
+                    EditLadNode(i, j, f[4]);
+                    LadNodes[i, j].NodeType = type;
+                }
+                else
+                {
+                    LadNodes[i, j].SetNodeNull(true);
+                    LadNodes[i, j].NodeType = type;
+                }
+                LadNodes[i, j].ConnectLineType = (ConnectLineTypeEnum)byte.Parse(f[2]);
+            }
+            UpdateLadNodesAccSteps(0, false);
+            Changed();
+            return text;
+        }
+
+        /// <summary>
+        /// Records an edit of the grid for undo and saving.
+        /// </summary>
+        private void Changed()
+        {
+            if (thisPLC == null || thisPLC.thisLadFrm == null || thisPLC.thisLadFrm.ReUndo == null)
+                return;
+            thisPLC.thisLadFrm.ReUndo.NewChange();
+            PLCProject.SetNeedSave_Backup(PrjChangeEnum.ProgramEdit, true);
         }
 
         /// <summary>
@@ -333,6 +445,7 @@ namespace ELSAREL.LorsaTix.PLCforms
             foreach (DataGridViewCell cell in DG.SelectedCells)
                 DelLadNode(cell.RowIndex, cell.ColumnIndex, true);
             UpdateLadNodesAccSteps(0, false);
+            Changed();
         }
 
         /// <summary>
@@ -348,6 +461,7 @@ namespace ELSAREL.LorsaTix.PLCforms
                     LadNodes[r, c].NodeType = NodeTypeEnum.ND_LIN;
                 else if (!Add && LadNodes[r, c].NodeType == NodeTypeEnum.ND_LIN)
                     LadNodes[r, c].NodeType = NodeTypeEnum.ND_NONE;
+                Changed();
                 return;
             }
             if (Add && r + 1 >= rowCount)
@@ -363,6 +477,7 @@ namespace ELSAREL.LorsaTix.PLCforms
                 if (r + 1 < rowCount)
                     LadNodes[r + 1, c].ConnectLineType &= ~ConnectLineTypeEnum.UP;
             }
+            Changed();
         }
 
         /// <summary>
@@ -375,6 +490,7 @@ namespace ELSAREL.LorsaTix.PLCforms
             for (int j = colCount - 2; j > c; j--)
                 LadNodes[r, j] = LadNodes[r, j - 1];
             LadNodes[r, c] = EmptyNode();
+            Changed();
         }
 
         /// <summary>
@@ -391,6 +507,7 @@ namespace ELSAREL.LorsaTix.PLCforms
                 for (int j = 0; j < colCount; j++)
                     LadNodes[i, j] = EmptyNode();
             UpdateLadNodesAccSteps(0, false);
+            Changed();
         }
 
         /// <summary>
@@ -407,26 +524,109 @@ namespace ELSAREL.LorsaTix.PLCforms
             if (rowCount == r)
                 RowCount = rowCount + 1;
             UpdateLadNodesAccSteps(0, false);
+            Changed();
         }
 
+        /// <summary>
+        /// Puts the instruction into the first free cell of row r before column c and joins it to
+        /// the node at c with lines; false when it is refused or the row has no room.
+        /// </summary>
         public bool EditConnectNowRow(string inst, int r, int c)
         {
-            throw new NotImplementedException("issue 5");
+            int j = 0;
+            while (j < c && LadNodes[r, j].IsExistLadNode())
+                j++;
+            if (j >= c)
+                return false;
+            LadNode old = LadNodes[r, j];
+            if (EditLadNode(r, j, inst) != ErrCodeEnum.OK)
+            {
+                LadNodes[r, j] = old;
+                return false;
+            }
+            for (int k = j + 1; k < c; k++)
+                if (LadNodes[r, k].NodeType == NodeTypeEnum.ND_NONE)
+                    LadNodes[r, k].NodeType = NodeTypeEnum.ND_LIN;
+            UpdateLadNodesStep(r, true);
+            UpdateLadNodesAccSteps(r, false);
+            Changed();
+            return true;
         }
 
+        /// <summary>
+        /// Writes the instruction list of the ladder into the list's text; false with errArr
+        /// filled when the ladder has errors.
+        /// </summary>
         public bool LadToInstList(InstList list, List<ErrLadNodeInfo> errArr)
         {
-            throw new NotImplementedException("issue 5");
+            List<string> lines = new List<string>();
+            if (!LadInstConv.LadToInst(this, lines, errArr))
+                return false;
+            list.txtInstList.Text = string.Join("\r\n", lines.ToArray()) + "\r\n";
+            list.ArrInst.Clear();
+            list.EditInstList(0);
+            return true;
         }
 
+        /// <summary>
+        /// Checks every node and the connections of the ladder; the first error, or OK.
+        /// </summary>
         public ErrCodeEnum CheckAllNodesErr(List<ErrLadNodeInfo> errArr)
         {
-            throw new NotImplementedException("issue 5");
+            LadInstConv.LadToInst(this, new List<string>(), errArr);
+            return errArr.Count > 0 ? errArr[0].Err : ErrCodeEnum.OK;
         }
 
+        /// <summary>
+        /// Compiles the ladder into the internal code: written into CommFunc.WorkMem for the
+        /// program check and into PlcPaths.Inter_Process_PathFile for the download. Layout: "LTXC",
+        /// instruction count (2 bytes), then per instruction its code (2), steps, operand count and
+        /// per operand the register type, operand type and value (4), low byte first.
+        /// </summary>
         public ErrCodeEnum CreateInternalCode(List<ErrLadNodeInfo> errArr)
         {
-            throw new NotImplementedException("issue 5");
+            List<string> lines = new List<string>();
+            if (!LadInstConv.LadToInst(this, lines, errArr))
+                return errArr[0].Err;
+            List<byte> code = new List<byte>(System.Text.Encoding.ASCII.GetBytes("LTXC"));
+            code.AddRange(new byte[2]);
+            int count = 0;
+            foreach (string line in lines)
+            {
+                LadNode n = new LadNode("");
+                InstructionHelp.InstInfoStruct form;
+                int steps = GeneralIO.Parse(line, ref n, out form);
+                if (n.NodeType == NodeTypeEnum.ND_COMMENT)
+                    continue;
+                if (n.NodeInfo != ErrCodeEnum.OK)
+                    return n.NodeInfo;
+                code.AddRange(BitConverter.GetBytes(n.InstCode));
+                code.Add((byte)steps);
+                code.Add(n.OperandCodeNum);
+                for (int i = 0; i < n.OperandCodeNum; i++)
+                {
+                    code.Add((byte)n.OperandCode[i].Code.RegType);
+                    code.Add((byte)n.OperandCode[i].Code.OperandType);
+                    code.AddRange(BitConverter.GetBytes(n.OperandCode[i].Code.RegNo));
+                }
+                count++;
+            }
+            if (code.Count > CommFunc.WorkMem.Length)
+                return ErrCodeEnum.UserCodeOverFlow;
+            code[4] = (byte)count;
+            code[5] = (byte)(count >> 8);
+            Array.Clear(CommFunc.WorkMem, 0, CommFunc.WorkMem.Length);
+            code.CopyTo(CommFunc.WorkMem);
+            try
+            {
+                Directory.CreateDirectory(Path.GetDirectoryName(PlcPaths.Inter_Process_PathFile));
+                File.WriteAllBytes(PlcPaths.Inter_Process_PathFile, code.ToArray());
+            }
+            catch (Exception)
+            {
+                return ErrCodeEnum.SaveInternalCode;
+            }
+            return ErrCodeEnum.OK;
         }
     }
 }

@@ -443,7 +443,7 @@ namespace ELSAREL.LorsaTix.PLCforms
             }
 
             if (NodeType == NodeTypeEnum.ND_COMMENT)
-                Comment = List.Substring(1);
+                Comment = List.StartsWith("//") ? List.Substring(2).TrimStart() : List.Substring(1);
            
             return ErrCodeEnum.OK;
         }
@@ -451,6 +451,15 @@ namespace ELSAREL.LorsaTix.PLCforms
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public void setOperand(string op, int ind)
         {
+            switch (ind)
+            {
+                case 0: operand1 = op; break;
+                case 1: operand2 = op; break;
+                case 2: operand3 = op; break;
+                case 3: operand4 = op; break;
+                case 4: operand5 = op; break;
+                case 5: operand6 = op; break;
+            }
         }
 
         
