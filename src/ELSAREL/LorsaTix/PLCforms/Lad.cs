@@ -267,10 +267,21 @@ namespace ELSAREL.LorsaTix.PLCforms
         }
 
         /// <summary>
-        /// Draws horizontal lines from column c up to the node at the end of the row, when the last column holds a node.
+        /// Draws horizontal lines from column c up to the node at the end of the row, when the last column holds a node;
+        /// c = ColCount (a node typed into the last column) draws them from the node before it.
         /// </summary>
         public void MakeLineToLast(int r, int c)
         {
+            // After an output typed into the last column, the line runs back to the node before it.
+            if (c == colCount && LadNodes[r, colCount - 1].IsExistLadNode())
+            {
+                int j = colCount - 2;
+                while (j >= 0 && LadNodes[r, j].NodeType == NodeTypeEnum.ND_NONE)
+                    j--;
+                if (j >= 0)
+                    MakeLineToLast(r, j + 1);
+                return;
+            }
             if (c < 0 || c >= colCount - 1 || !LadNodes[r, colCount - 1].IsExistLadNode())
                 return;
             for (int j = c; j < colCount - 1; j++)

@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using System.Windows.Forms;
+using ELSAREL.LorsaTix.WinForms;
 
 namespace ELSAREL.LorsaTix.PLCforms
 {
@@ -29,6 +30,15 @@ namespace ELSAREL.LorsaTix.PLCforms
                 history.RemoveRange(index + 1, history.Count - index - 1);
             history.Add(new System.Drawing.Point(e.ColumnIndex, e.RowIndex));
             index = history.Count - 1;
+            UpdateButtons();
+        }
+
+        /// <summary>
+        /// Enables the ribbon's back and forward buttons by the place in the history.
+        /// </summary>
+        public void UpdateButtons()
+        {
+            MainForm.GetInstance().SetToolBtnBack_ForwardEanble(index > 0, index < history.Count - 1);
         }
 
         public void Back()
@@ -51,6 +61,7 @@ namespace ELSAREL.LorsaTix.PLCforms
             moving = true;
             DG.CurrentCell = DG[p.X, p.Y];
             moving = false;
+            UpdateButtons();
         }
     }
 }

@@ -144,9 +144,9 @@ namespace ELSAREL.LorsaTix.WinForms
                         Clipboard.Clear();
                     break;
                 case EditOptEnum.Redo:
-                    // Redo also calls TextBox.Undo, which undoes the last edit and redoes it on
-                    // the next call, so both options toggle the same single step.
-                    txtInstList.Undo();
+                    // TextBox keeps one undo step: Undo again after an Undo redoes it.
+                    if (txtInstList.CanUndo)
+                        txtInstList.Undo();
                     break;
                 case EditOptEnum.Undo:
                     txtInstList.Undo();
@@ -246,7 +246,6 @@ namespace ELSAREL.LorsaTix.WinForms
                             ForeBrush.Color = Color.Red;
                             g.DrawString("Err!", txtInstList.Font, ForeBrush, 40, x);
                             ForeBrush.Color = Color.Green;
-                            ForeBrush.Color = Color.SteelBlue;
                         }
                         else
                         {
@@ -480,6 +479,9 @@ namespace ELSAREL.LorsaTix.WinForms
                     System.Reflection.BindingFlags.NonPublic
                     | System.Reflection.BindingFlags.Instance);
             pi.SetValue(this.DG, true, null);
+
+            // The state the first edit can be undone to.
+            ReUndo.NewChange();
         }
 
         #region 梯形图打印用到的函数
@@ -875,6 +877,8 @@ namespace ELSAREL.LorsaTix.WinForms
                 txtInst.CharacterCasing = CharacterCasing.Upper;
 
                 txtInst.Visible = false;
+                // Mono keeps the focus on a hidden box, so the grid takes it to run txtInst_Leave.
+                DG.Focus();
             }
             else if (e.KeyCode == Keys.Escape)
             {
@@ -883,6 +887,7 @@ namespace ELSAREL.LorsaTix.WinForms
                 txtInst.Text = "";
 
                 txtInst.Visible = false;
+                DG.Focus();
             }
             else if (e.KeyCode == Keys.Tab)
             {
@@ -1313,11 +1318,13 @@ namespace ELSAREL.LorsaTix.WinForms
             txtInst.Visible = true;
             txtInst.Focus();
 
-            // A single character is sent as a keystroke after focus, so the box handles it like
-            // typed input; longer text is put in directly with the caret at the end.
+            // The text is put in with the caret at the end.
             if (s.Length == 1)
             {
-                SendKeys.Send(s.Replace("\x20\xBB\x20", "="));
+                // Mono's SendKeys reaches the grid, not the box just focused, so the first key is
+                // put into the box directly.
+                txtInst.Text = s;
+                txtInst.SelectionStart = 1;
             }
             else
             {
@@ -2134,6 +2141,8 @@ namespace ELSAREL.LorsaTix.WinForms
             {
                 thisPLC.thisRegInfo.SetComment_DataType(m.Operand.Code.RegType, m.Operand.Code.RegNo, 0);
             }
+            if (m.MoniComm.RegType == InternalRegTypeEnum.D && m.MoniComm.FirstAddr < DRegShowDataType.Length)
+                DRegShowDataType[m.MoniComm.FirstAddr] = style == 0 ? 1 : 0;
             DG.Refresh();
         }
 
@@ -2350,9 +2359,7 @@ namespace ELSAREL.LorsaTix.WinForms
             int nAdd = 0;
             // Results go into a fixed 100-entry array; an entry with empty Info ends the list.
             InfoStruct[] arr = new InfoStruct[100];
-            // The row count comes from the active PLC's ladder, while the nodes come from this
-            // window's ladder.
-            nAdd = PLCProject.ActivePLC.LadFrm_Lad.LadNodes.GetLength(0);
+            nAdd = thisLad.LadNodes.GetLength(0);
             Tool.CheckCoil(thisLad.LadNodes, nAdd, out int num, arr);
             OutPutForm.FindMsgArr.Clear();
             if (num > 0)

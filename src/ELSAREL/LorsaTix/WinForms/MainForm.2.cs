@@ -223,6 +223,8 @@ namespace ELSAREL.LorsaTix.WinForms
 
         public void  SetToolBtnBack_ForwardEanble(bool back,bool forward)
         {
+            ribbonButton46.Enabled = back;
+            ribbonButton47.Enabled = forward;
         }
 
         /// <summary>
