@@ -21,7 +21,11 @@ namespace ELSAREL.LorsaTix.Common
 
         public static int GetFirstVisibleLine(TextBox txt)
         {
-            return txt.GetLineFromCharIndex(txt.GetCharIndexFromPosition(new Point(1, 1)));
+            int line = txt.GetLineFromCharIndex(txt.GetCharIndexFromPosition(new Point(1, 1)));
+            // Mono may give a char of the next line; a line whose top is still inside is visible.
+            while (line > 0 && txt.GetPositionFromCharIndex(txt.GetFirstCharIndexFromLine(line - 1)).Y >= 0)
+                line--;
+            return line;
         }
 
         public static void GotoLine(TextBox txt, int line)

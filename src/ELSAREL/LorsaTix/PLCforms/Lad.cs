@@ -137,6 +137,10 @@ namespace ELSAREL.LorsaTix.PLCforms
             set
             {
                 int n = Math.Max(1, value);
+                // The current cell is moved off the rows about to go while the grid still matches
+                // the nodes (moving it repaints).
+                if (DG != null && DG.CurrentCell != null && DG.CurrentCell.RowIndex >= n && n <= DG.RowCount)
+                    DG.CurrentCell = DG[DG.CurrentCell.ColumnIndex, n - 1];
                 LadNode[,] nodes = new LadNode[n, colCount];
                 for (int i = 0; i < n; i++)
                     for (int j = 0; j < colCount; j++)

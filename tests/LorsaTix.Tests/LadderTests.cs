@@ -1,0 +1,167 @@
+using System;
+using System.Collections.Generic;
+using ELSAREL.LorsaTix;
+using ELSAREL.LorsaTix.Common;
+using ELSAREL.LorsaTix.PLCforms;
+using ELSAREL.LorsaTix.WinForms;
+using Xunit;
+
+namespace LorsaTix.Tests
+{
+    /// <summary>
+    /// Issue 5: the instruction parser, ladder and instruction-list conversion, the double-coil
+    /// check and undo/redo, through the ladder editor of the default PLC.
+    /// </summary>
+    public class LadderTests
+    {
+        static PLC Fresh()
+        {
+            Ui.Start();
+            PlcPaths.InstDllPath = System.IO.Path.Combine(System.IO.Path.GetDirectoryName(new Uri(typeof(LadderTests).Assembly.CodeBase).LocalPath), "InstDll") + "/";
+            InstructionHelp.Init();
+            Assert.True(InstructionHelp.InstInfoList.Count > 0, PlcPaths.InstDllPath);
+            PLC plc = PLCProject.ActivePLC;
+            if (!plc.thisLadFrm.CurDGVisible)
+                plc.thisLadFrm.CurDGVisible = true;
+            Lad lad = plc.LadFrm_Lad;
+            lad.RowCount = 1;
+            for (int c = 0; c < lad.ColCount; c++)
+                lad.LadNodes[0, c].SetNodeNull(true);
+            plc.thisLadFrm.InitLadExpand();
+            return plc;
+        }
+
+        /// <summary>
+        /// Saves the edited project to a scratch file, so no test leaves unsaved changes behind.
+        /// </summary>
+        static void Saved()
+        {
+            string path = System.IO.Path.GetTempFileName();
+            PLCProject.Save(path, SaveModeEnum.Editable, false, false);
+            System.IO.File.Delete(path);
+        }
+
+        static string Grid(Lad lad)
+        {
+            string s = "";
+            for (int r = 0; r < lad.RowCount; r++)
+                for (int c = 0; c < lad.ColCount; c++)
+                    s += lad.LadNodes[r, c].NodeType + "/" + lad.LadNodes[r, c].ConnectLineType + "/" + lad.LadNodes[r, c].GetStrInstList() + ";";
+            return s;
+        }
+
+        [Theory]
+        [InlineData("LD X0", ErrCodeEnum.OK, NodeTypeEnum.ND_INML, 1)]
+        [InlineData("OUT T0 K10", ErrCodeEnum.OK, NodeTypeEnum.ND_TMR, 3)]
+        [InlineData("MOV K5 D0", ErrCodeEnum.OK, NodeTypeEnum.ND_BOX, 5)]
+        [InlineData("LD= D0 K5", ErrCodeEnum.OK, NodeTypeEnum.ND_EQ_Left, 5)]
+        [InlineData("FOO X0", ErrCodeEnum.InstErr, NodeTypeEnum.ND_BOX, 0)]
+        [InlineData("LD X8", ErrCodeEnum.XYNotOctLetter, NodeTypeEnum.ND_BOX, 0)]
+        [InlineData("OUT Y0 K1", ErrCodeEnum.OpTypeErr, NodeTypeEnum.ND_BOX, 0)]
+        [InlineData("LD", ErrCodeEnum.LackOp, NodeTypeEnum.ND_BOX, 0)]
+        [InlineData("MOV K70000 D0", ErrCodeEnum.ConstantRangeOver, NodeTypeEnum.ND_BOX, 0)]
+        [InlineData("ANB", ErrCodeEnum.InstPosErr, NodeTypeEnum.ND_BOX, 0)]
+        public void ParserAcceptsAndRefusesInstructions(string inst, ErrCodeEnum err, NodeTypeEnum type, int steps)
+        {
+            Ui.Run(() =>
+            {
+                Fresh();
+                LadNode n = new LadNode("");
+                Assert.Equal(err, n.EditLadNode(inst));
+                Assert.Equal(type, n.NodeType);
+                Assert.Equal(steps, (int)n.Step);
+            });
+        }
+
+        [Theory]
+        [InlineData("LD X0|OUT Y0|LD X1|AND M0|OUT T0 K10")]
+        [InlineData("LD X0|OR X1|LD X2|ORI X3|ANB|OUT Y0|OUT Y1")]
+        [InlineData("LD X0|MPS|AND X1|OUT Y0|MRD|LD= D0 K5|OR M1|ANB|OUT Y2|MPP|AND X2|OUT Y1|END")]
+        public void LadderToListToLadderGivesTheSameGrid(string program)
+        {
+            Ui.Run(() =>
+            {
+                PLC plc = Fresh();
+                plc.thisLadFrm.CurDGVisible = false;
+                plc.LadFrm_List.txtInstList.Text = program.Replace("|", "\r\n");
+                Assert.True(plc.thisLadFrm.InstListToLad(false));
+                string grid = Grid(plc.LadFrm_Lad);
+                Assert.True(plc.thisLadFrm.LadToInstList());
+                Assert.Equal(program.Split('|'), plc.LadFrm_List.txtInstList.Text.Replace("\t", " ").TrimEnd().Split(new[] { "\r\n" }, StringSplitOptions.None));
+                Assert.True(plc.thisLadFrm.InstListToLad(false));
+                Assert.Equal(grid, Grid(plc.LadFrm_Lad));
+                Saved();
+            });
+        }
+
+        [Fact]
+        public void TypedRungsConvertAndUnconnectedOrUnbalancedAreRefused()
+        {
+            Ui.Run(() =>
+            {
+                PLC plc = Fresh();
+                LadForm f = plc.thisLadFrm;
+                f.EditOneInst("LD X0", 0, 0);
+                f.EditOneInst("OUT Y0", 0, 11);
+                f.EditOneInst("LD X1", 1, 0);
+                f.EditOneInst("AND M0", 1, 1);
+                f.EditOneInst("OUT T0 K10", 1, 2);
+                Assert.Equal(NodeTypeEnum.ND_TMR, plc.LadFrm_Lad.LadNodes[1, 11].NodeType);
+                Assert.True(f.LadToInstList());
+                Assert.Equal("LD X0|OUT Y0|LD X1|AND M0|OUT T0 K10|", plc.LadFrm_List.txtInstList.Text.Replace("\t", " ").Replace("\r\n", "|"));
+                Assert.Equal(7, plc.LadFrm_List.ArrInst[5].AccSteps);
+
+                f.CurDGVisible = true;
+                f.EditOneInst("LD X2", 2, 0);
+                Assert.NotEqual(ErrCodeEnum.OK, f.CheckAllNodesErr());
+                List<ErrInstInfo> errs = new List<ErrInstInfo>();
+                Assert.False(LadInstConv.InstToLad(new[] { "LD X0", "ORB", "OUT Y0" }, plc.LadFrm_Lad, errs));
+                Assert.Equal(1, errs[0].RowIndex);
+                OutPutForm.GetInstance().ClearListMsg();
+                Saved();
+            });
+        }
+
+        [Fact]
+        public void DoubleCoilIsListedWithItsCell()
+        {
+            Ui.Run(() =>
+            {
+                PLC plc = Fresh();
+                LadForm f = plc.thisLadFrm;
+                f.EditOneInst("LD X0", 0, 0);
+                f.EditOneInst("OUT Y0", 0, 1);
+                f.EditOneInst("LD X1", 1, 0);
+                f.EditOneInst("OUT Y1", 1, 1);
+                Assert.Equal(ErrCodeEnum.OK, f.CheckCoil());
+                f.EditOneInst("LD X2", 2, 0);
+                f.EditOneInst("OUT Y0", 2, 1);
+                Assert.Equal(ErrCodeEnum.CheckCoil, f.CheckCoil());
+                ErrMsgStruct m = Assert.Single(OutPutForm.FindMsgArr);
+                Assert.Equal(2, m.RowIndex);
+                Assert.Equal(11, m.ColIndex);
+                Saved();
+            });
+        }
+
+        [Fact]
+        public void UndoAndRedoRestoreTheGrid()
+        {
+            Ui.Run(() =>
+            {
+                PLC plc = Fresh();
+                LadForm f = plc.thisLadFrm;
+                f.ReUndo.NewChange();
+                f.EditOneInst("LD X0", 0, 0);
+                f.EditOneInst("OUT Y0", 0, 11);
+                string full = Grid(plc.LadFrm_Lad);
+                f.EditLad_Inst(EditOptEnum.Undo);
+                Assert.Equal(NodeTypeEnum.ND_NONE, plc.LadFrm_Lad.LadNodes[0, 11].NodeType);
+                Assert.Equal(NodeTypeEnum.ND_INML, plc.LadFrm_Lad.LadNodes[0, 0].NodeType);
+                f.EditLad_Inst(EditOptEnum.Redo);
+                Assert.Equal(full, Grid(plc.LadFrm_Lad));
+                Saved();
+            });
+        }
+    }
+}
