@@ -33,6 +33,14 @@ namespace ELSAREL.LorsaTix.PLCforms
             UpdateButtons();
         }
 
+        /// <summary>
+        /// Enables the ribbon's back and forward buttons by the place in the history.
+        /// </summary>
+        public void UpdateButtons()
+        {
+            MainForm.GetInstance().SetToolBtnBack_ForwardEanble(index > 0, index < history.Count - 1);
+        }
+
         public void Back()
         {
             if (index > 0)
@@ -54,14 +62,6 @@ namespace ELSAREL.LorsaTix.PLCforms
             DG.CurrentCell = DG[p.X, p.Y];
             moving = false;
             UpdateButtons();
-        }
-
-        /// <summary>
-        /// Enables the main window's Back/Forward buttons by what is left to go to.
-        /// </summary>
-        private void UpdateButtons()
-        {
-            MainForm.GetInstance().SetToolBtnBack_ForwardEanble(index > 0, index < history.Count - 1);
         }
     }
 }
