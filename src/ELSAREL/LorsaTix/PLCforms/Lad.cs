@@ -68,7 +68,7 @@ namespace ELSAREL.LorsaTix.PLCforms
         public LadDataExtend DataExtend = new LadDataExtend();
         public DataGridView DG;
         public PLC thisPLC;
-        public bool IsMonitor;
+        private bool isMonitor;
         public int DGRowHeight = 50;
 
         private readonly int colCount;
@@ -119,6 +119,24 @@ namespace ELSAREL.LorsaTix.PLCforms
                     for (int i = old; i < n; i++)
                         DG.Rows[i].Height = DGRowHeight;
                 }
+            }
+        }
+
+        /// <summary>
+        /// Ladder monitoring: starts or stops the PLC's register polling, the redraw of the
+        /// visible cells and the check mark of the ribbon button.
+        /// </summary>
+        public bool IsMonitor
+        {
+            get { return isMonitor; }
+            set
+            {
+                isMonitor = value;
+                if (thisPLC == null) return;
+                if (value) thisPLC.thisRegMoni.TimerStart();
+                else thisPLC.thisRegMoni.TimerStop();
+                if (thisPLC.thisLadFrm != null) thisPLC.thisLadFrm.SetThreadDG(value);
+                ELSAREL.LorsaTix.WinForms.MainForm.GetInstance().SetLadMonitorBtnCheckState(value);
             }
         }
 

@@ -26,6 +26,7 @@ namespace ELSAREL.LorsaTix.PLCforms
             bool dword = Code.OperandType == NodeOperandTypeEnum.DWordReg;
             int count = bit ? (dword ? 32 : (isWord == 1 ? 16 : 1)) : (dword ? 2 : 1);
             mcs.Init(operand, Code.RegType, bit, Code.RegNo, count);
+            mcs.ShowBit_Word = bit && count == 1;
             int dot = operand.IndexOf('.');
             if (!bit && dot > -1)
             {

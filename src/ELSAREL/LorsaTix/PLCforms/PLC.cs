@@ -997,6 +997,7 @@ namespace ELSAREL.LorsaTix.PLCforms
                         if (MainForm.GetInstance().dockPanel1.DocumentStyle == WeifenLuo.WinFormsUI.Docking.DocumentStyle.DockingMdi)
                         {
                             MoniFrm.Show(MainForm.GetInstance().dockPanel1, WeifenLuo.WinFormsUI.Docking.DockState.Document);
+                            MoniFrmList.Add(MoniFrm);
                         }
                         else
                         {
@@ -1008,8 +1009,6 @@ namespace ELSAREL.LorsaTix.PLCforms
 
                             MoniFrm.MdiParent = MainForm.GetInstance();
                             MoniFrm.Show();
-                            // The window is added to MoniFrmList only on the MDI path. In
-                            // DockingMdi mode it is not added here.
                             MoniFrmList.Add(MoniFrm);
                         }
                     }
@@ -3377,8 +3376,8 @@ namespace ELSAREL.LorsaTix.PLCforms
                         }
                     }
 
-                    // There are always five groups. Entries with gIndex outside 0..4 are dropped.
-                    mPLC.FreeMoniLists = new List<RegMoniStruct>[5];
+                    // There are always four groups. Entries with gIndex outside 0..3 are dropped.
+                    mPLC.FreeMoniLists = new List<RegMoniStruct>[4];
                     for (int r = 0; r < mPLC.FreeMoniLists.Length; r++)
                     {
                         mPLC.FreeMoniLists[r] = new List<RegMoniStruct>();
@@ -3390,7 +3389,7 @@ namespace ELSAREL.LorsaTix.PLCforms
                         {
 
                             FreeMoniInfo = xx.FreeMoniList[r];
-                            if (FreeMoniInfo.gIndex >= 0 && FreeMoniInfo.gIndex < 5)
+                            if (FreeMoniInfo.gIndex >= 0 && FreeMoniInfo.gIndex < 4)
                             {
                                 mPLC.FreeMoniLists[FreeMoniInfo.gIndex].Add(FreeMoniInfo);
                             }

@@ -47,8 +47,8 @@ namespace ELSAREL.LorsaTix.PLCforms
             new InterRegInfoStruct(0x0000, 7999, false),  // D
             new InterRegInfoStruct(0x2400, 1023, false),  // FD
             new InterRegInfoStruct(0x3000, 1023, false),  // TD
-            new InterRegInfoStruct(0x3800, 255, false),   // CD
-            new InterRegInfoStruct(0x2000, 1023, false),  // SD
+            new InterRegInfoStruct(0x3800, 367, false),   // CD (C200..C255 are 32-bit from CD256)
+            new InterRegInfoStruct(0x4000, 1023, false),  // SD (SD180 = 16564, RegMoni)
             new InterRegInfoStruct(0x2800, 1023, false),  // SFD
             new InterRegInfoStruct(0x8000, 32767, false), // ED
             new InterRegInfoStruct(0x2800, 1023, true),   // TG

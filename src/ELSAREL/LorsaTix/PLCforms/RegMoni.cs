@@ -83,10 +83,8 @@ namespace ELSAREL.LorsaTix.PLCforms
             // The thread stops only when no window is monitoring any more. One window stopping its
             // own monitoring keeps the others updated.
             if (!thisPLC.LadFrm_Lad.IsMonitor
-                && thisPLC.MoniFrm != null
-                && !thisPLC.MoniFrm.IsMonitor
-                && thisPLC.FreeMoniFrm != null
-                && !thisPLC.FreeMoniFrm.IsMonitor
+                && (thisPLC.MoniFrm == null || !thisPLC.MoniFrm.IsMonitor)
+                && (thisPLC.FreeMoniFrm == null || !thisPLC.FreeMoniFrm.IsMonitor)
                 && !CNCMoniForm.GetInstance().IsMonitor
                 && !EthercatProClass.ConfigEthercatFormIsMonitor()
                 && !MVCContorl.IsMonitor())
@@ -464,8 +462,6 @@ namespace ELSAREL.LorsaTix.PLCforms
         void SetValToPLCMem(MonitorCommStruct a, BitArray b)
         {
             int addr = a.FirstAddr - RegInfo.InterRegInfo[(byte)a.RegType - 1].StartAddr;
-            // Bit items move by D[OffSet], not by the SD-based offsets used when reading.
-            if (a.OffSet != -1) addr += D[a.OffSet];
             BitArray mem = GetPLCBitMemBuf(a.RegType);
 
             // The first check reports an overflow to the user. The second one returns silently,
@@ -614,6 +610,7 @@ namespace ELSAREL.LorsaTix.PLCforms
             // the word writers index that range, so this copy must happen before any offset
             // lookup.
             err = thisPLC.Comms.ReadPLCReg(SPECIALREGISTER_START, SPECIALREGISTER_COUNT, out short[] offSetArray);
+            if (err != ErrCodeEnum.OK) return false;
             for (int markerCount1 = 0; markerCount1 < SPECIALREGISTER_COUNT; markerCount1++) { SD[180 + markerCount1] = offSetArray[markerCount1]; }
 
             for (markerCount = Count; markerCount < RegMoniComm.Count; markerCount++)
@@ -712,10 +709,10 @@ namespace ELSAREL.LorsaTix.PLCforms
             {
                 // Nothing is gathered when the grid shows no cells. Any exception while measuring
                 // the visible area also stops the gathering quietly.
-                if (DG.GetCellCount(DataGridViewElementStates.Displayed) == 0) return;
-                if (DG.FirstDisplayedCell == null) return;
-                firstCol = DG.FirstDisplayedCell.ColumnIndex;
-                firstRow = DG.FirstDisplayedCell.RowIndex;
+                if (DG.FirstShownCell() == null) return;
+                if (DG.FirstShownCell() == null) return;
+                firstCol = DG.FirstShownCell().ColumnIndex;
+                firstRow = DG.FirstShownCell().RowIndex;
                 displayColumnCount = DG.DisplayedColumnCount(false);
                 displayRowCount = DG.DisplayedRowCount(false) + firstRow;
                 // The last row index is stepped back when it would equal RowCount, so it stays a
@@ -758,10 +755,10 @@ namespace ELSAREL.LorsaTix.PLCforms
             int c = (rmf.ActiveReg != ShowRegEnum.T && rmf.ActiveReg != ShowRegEnum.C ? 0 : 1);
             bool addSM = (c != 0);//T、C同时监控当前值寄存器
             MonitorCommStruct moni = new MonitorCommStruct();
-            if (gss.DG.GetCellCount(DataGridViewElementStates.Displayed) == 0) return true;
-            if (gss.DG.FirstDisplayedCell == null) return true;
+            if (gss.DG.FirstShownCell() == null) return true;
+            if (gss.DG.FirstShownCell() == null) return true;
 
-            int firstRow = gss.DG.FirstDisplayedCell.RowIndex;
+            int firstRow = gss.DG.FirstShownCell().RowIndex;
             if (rmf.ActiveReg == ShowRegEnum.D)
             {
                 // The grid shows 10 registers per row. The first shown register number, divided by
@@ -896,9 +893,9 @@ namespace ELSAREL.LorsaTix.PLCforms
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public bool GatherFreeMoni()
         {
-            if (thisPLC.FreeMoniFrm.DG.GetCellCount(DataGridViewElementStates.Displayed) == 0) return true;
-            if (thisPLC.FreeMoniFrm.DG.FirstDisplayedCell == null) return true;
-            int firstRow = thisPLC.FreeMoniFrm.DG.FirstDisplayedCell.RowIndex;
+            if (thisPLC.FreeMoniFrm.DG.FirstShownCell() == null) return true;
+            if (thisPLC.FreeMoniFrm.DG.FirstShownCell() == null) return true;
+            int firstRow = thisPLC.FreeMoniFrm.DG.FirstShownCell().RowIndex;
             int lastRow = firstRow + thisPLC.FreeMoniFrm.DG.DisplayedRowCount(false) + 1;
             // lastRow is clamped to the list length, and the loop excludes it, so only existing
             // rows are read.

@@ -463,9 +463,9 @@ namespace ELSAREL.LorsaTix.WinForms {
         private void DataGridViewSetColor(Color color) {
             // There is nothing to paint before the grid shows any cell, for example when it has no
             // rows.
-            if (plc.FreeMoniFrm.DG.FirstDisplayedCell == null) return;
+            if (plc.FreeMoniFrm.DG.FirstShownCell() == null) return;
 
-            int startIndex = plc.FreeMoniFrm.DG.FirstDisplayedCell.RowIndex;
+            int startIndex = plc.FreeMoniFrm.DG.FirstShownCell().RowIndex;
             // The +1 also covers a partly shown last row. The end is then clamped to the list
             // length, so the blank trailing row is never read.
             int lastIndex = startIndex + plc.FreeMoniFrm.DG.DisplayedRowCount(false) + 1;

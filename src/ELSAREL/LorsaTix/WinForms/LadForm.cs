@@ -1673,12 +1673,12 @@ namespace ELSAREL.LorsaTix.WinForms
 
             if (thisLad.IsMonitor)
             {
-                if (DG.FirstDisplayedCell == null)
+                if (DG.FirstShownCell() == null)
                     return;
 
                 // 从第一个显示的格子开始
-                curColIndex = DG.FirstDisplayedCell.ColumnIndex;
-                curRowIndex = DG.FirstDisplayedCell.RowIndex;
+                curColIndex = DG.FirstShownCell().ColumnIndex;
+                curRowIndex = DG.FirstShownCell().RowIndex;
                 LSX = curColIndex + DG.DisplayedColumnCount(false);
                 // One extra row is included so a partly shown bottom row is also refreshed.
                 LSX1 = curRowIndex + DG.DisplayedRowCount(false) + 1;

@@ -35,6 +35,7 @@ namespace ELSAREL.LorsaTix.WinForms
         private bool bMonitor;
         private readonly ToolStrip pageBar = new ToolStrip();
         private readonly Panel gridPanel = new Panel();
+        private readonly Timer showTimer = new Timer();
 
         public RegMonitorForm(PLC mPLC, string name)
         {
@@ -52,6 +53,13 @@ namespace ELSAREL.LorsaTix.WinForms
             InitGridShow();
             ShowGrid(ActiveReg);
             ChangeFormText();
+            showTimer.Interval = 200;
+            showTimer.Tick += (s, e) => ShowValues();
+            FormClosed += (s, e) =>
+            {
+                IsMonitor = false;
+                thisPLC.MoniFrmList.Remove(this);
+            };
         }
 
         /// <summary>
@@ -65,6 +73,8 @@ namespace ELSAREL.LorsaTix.WinForms
                 bMonitor = value;
                 if (value) thisPLC.thisRegMoni.TimerStart();
                 else thisPLC.thisRegMoni.TimerStop();
+                showTimer.Enabled = value;
+                MainForm.GetInstance().SetRegMonitorBtnCheckState(value);
             }
         }
 
@@ -97,6 +107,10 @@ namespace ELSAREL.LorsaTix.WinForms
                 {
                     gs.RegSection.Add(new RegSectionDetailStruct { NumMin = 0, NumMax = 7 });
                 }
+                else if (page == ShowRegEnum.D8000)
+                {
+                    gs.RegSection.Add(new RegSectionDetailStruct { NumMin = 0, NumMax = max });
+                }
                 else
                 {
                     gs.RegSection.Add(new RegSectionDetailStruct { NumMin = ShowRegFirstNum[i], NumMax = ShowRegFirstNum[i] + max });
@@ -112,21 +126,88 @@ namespace ELSAREL.LorsaTix.WinForms
             dg.Dock = DockStyle.Fill;
             dg.AllowUserToAddRows = false;
             dg.AllowUserToDeleteRows = false;
-            dg.ReadOnly = true;
+            dg.CellBeginEdit += (s, e) => e.Cancel = !bMonitor || dg.Rows[e.RowIndex].Cells[e.ColumnIndex].Tag == null;
+            dg.CellEndEdit += (s, e) => WriteCell(dg.Rows[e.RowIndex].Cells[e.ColumnIndex]);
             dg.RowHeadersWidth = 90;
             dg.ColumnCount = gs.ColCount;
             for (int c = 0; c < gs.ColCount; c++) dg.Columns[c].HeaderText = c.ToString();
             bool pair = page == ShowRegEnum.T || page == ShowRegEnum.C;
-            string prefix = page == ShowRegEnum.D8000 ? "D" : page == ShowRegEnum.Z || page == ShowRegEnum.V ? page.ToString() : gs.RegType.ToString();
+            string prefix = page == ShowRegEnum.Z || page == ShowRegEnum.V ? page.ToString() : gs.RegType.ToString();
             foreach (RegSectionDetailStruct sec in gs.RegSection)
             {
                 for (int n = sec.NumMin; n <= sec.NumMax; n += gs.ColCount)
                 {
-                    dg.Rows[dg.Rows.Add()].HeaderCell.Value = prefix + n;
-                    if (pair) dg.Rows[dg.Rows.Add()].HeaderCell.Value = prefix + n + "*";
+                    NewRow(dg, page, gs, sec, n, false, prefix + n);
+                    if (pair) NewRow(dg, page, gs, sec, n, true, prefix + n + "*");
                 }
             }
             return dg;
+        }
+
+        /// <summary>
+        /// One grid row of ColCount registers from n; each used cell keeps in its Tag the monitor
+        /// command of its register (the current value of T/C in the second row of a pair).
+        /// </summary>
+        private void NewRow(DataGridView dg, ShowRegEnum page, GridShowStruct gs, RegSectionDetailStruct sec, int n, bool current, string header)
+        {
+            DataGridViewRow row = dg.Rows[dg.Rows.Add()];
+            row.HeaderCell.Value = header;
+            for (int c = 0; c < gs.ColCount && n + c <= sec.NumMax; c++)
+            {
+                int no = n + c;
+                MonitorCommStruct m = new MonitorCommStruct();
+                if (page == ShowRegEnum.Z || page == ShowRegEnum.V)
+                    m.Init(page.ToString() + no, InternalRegTypeEnum.SD, false, 180 + no * 2 + (page == ShowRegEnum.V ? 1 : 0), 1);
+                else if (!current)
+                    m.Init(gs.RegType.ToString() + no, gs.RegType, RegInfo.InterRegInfo[(int)gs.RegType - 1].Bit_Word, no, 1);
+                else if (page == ShowRegEnum.C && no >= 200)
+                    m.Init("CD" + no, InternalRegTypeEnum.CD, false, (no * 2 - 200) + 56, 2);
+                else
+                    m.Init(gs.RegType.ToString() + "D" + no, (InternalRegTypeEnum)((int)gs.RegType + 5), false, no, 1);
+                m.ShowBit_Word = m.Bit_Word;
+                row.Cells[c].Tag = m;
+            }
+        }
+
+        /// <summary>
+        /// Shows the monitored values of the visible rows of the active page.
+        /// </summary>
+        private void ShowValues()
+        {
+            DataGridView dg = GridShow[(int)ActiveReg].DG;
+            if (dg.FirstShownCell() == null) return;
+            int first = dg.FirstShownCell().RowIndex;
+            int last = Math.Min(dg.RowCount - 1, first + dg.DisplayedRowCount(true));
+            for (int r = first; r <= last; r++)
+            {
+                foreach (DataGridViewCell cell in dg.Rows[r].Cells)
+                {
+                    if (cell.Tag == null || cell.IsInEditMode) continue;
+                    MonitorCommStruct m = (MonitorCommStruct)cell.Tag;
+                    int val = thisPLC.thisRegMoni.GetValFromPLCMem(m);
+                    cell.Value = m.Bit_Word ? (val == 0 ? "OFF" : "ON") : val.ToString();
+                }
+            }
+        }
+
+        /// <summary>
+        /// Writes an edited cell to the controller: ON/OFF (or 1/0) for a bit, a number for a word.
+        /// </summary>
+        private void WriteCell(DataGridViewCell cell)
+        {
+            if (cell.Tag == null || cell.Value == null) return;
+            MonitorCommStruct m = (MonitorCommStruct)cell.Tag;
+            string text = cell.Value.ToString().Trim().ToUpper();
+            ErrCodeEnum err;
+            int val;
+            if (m.Bit_Word)
+                err = thisPLC.thisRegMoni.SetBitOfReg_Coil(m, text == "ON" || text == "1");
+            else if (int.TryParse(text, out val))
+                err = thisPLC.thisRegMoni.SetWordOfReg_Coil(m, val);
+            else
+                err = ErrCodeEnum.Common;
+            if (err != ErrCodeEnum.OK)
+                MessageBox.Show(LangRegMonitorForm.InputValErr + " " + ErrString(err));
         }
 
         /// <summary>
