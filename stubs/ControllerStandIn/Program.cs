@@ -2,7 +2,8 @@
 // 64k coils, answering the functions the IDE's Modbus/PLCComms send (01, 03, 04, 05, 06, 15, 16).
 // Special registers follow PLCComms: SD n = register 0x4000 + n; SD12 run state, SD13..SD19 clock
 // (sec, min, hour, day, month, year, weekday 0-6, taken from this machine's clock on every read),
-// SD27 scan time, SD40 command (1 = initialize), SD41 erase area, SD80..SD99 version block.
+// SD27 scan time, SD40 command (1 = initialize), SD41 erase area, SD80..SD99 version block,
+// SD60..SD63 and 0x4700 the program/configuration block transfer (blocks kept for upload).
 // Usage: mono ControllerStandIn.exe PORT
 using System;
 using System.Net;
@@ -18,6 +19,10 @@ namespace ControllerStandIn
         private static readonly short[] regs = new short[65536];
         private static readonly bool[] coils = new bool[65536];
         private static readonly object sync = new object();
+        // Downloaded program/configuration blocks, kept so an upload returns them (PLCComms:
+        // SD60 block number, SD61/SD62 byte length, SD63 word offset, window 0x4700, 120 regs).
+        private const int BlockWin = 0x4700, BlockWinLen = 120;
+        private static readonly System.Collections.Generic.Dictionary<int, byte[]> blocks = new System.Collections.Generic.Dictionary<int, byte[]>();
 
         public static int Main(string[] args)
         {
@@ -178,9 +183,40 @@ namespace ControllerStandIn
             return r;
         }
 
+        private static byte[] Block()
+        {
+            byte[] b;
+            return blocks.TryGetValue(regs[SD + 60], out b) ? b : new byte[0];
+        }
+
         private static void WriteReg(int addr, short val)
         {
             regs[addr] = val;
+            if (addr == SD + 60)
+            {
+                // Select a block: its length shows in SD61/SD62.
+                regs[SD + 61] = (short)Block().Length;
+                regs[SD + 62] = (short)(Block().Length >> 16);
+            }
+            else if (addr == SD + 62)
+                blocks[regs[SD + 60]] = new byte[(ushort)regs[SD + 61] | (val << 16)];
+            else if (addr == SD + 63)
+            {
+                // Move the window: it shows the block's words from this offset.
+                byte[] b = Block();
+                for (int i = 0; i < BlockWinLen; i++)
+                {
+                    int at = ((ushort)val + i) * 2;
+                    regs[BlockWin + i] = (short)((at < b.Length ? b[at] : 0) | (at + 1 < b.Length ? b[at + 1] << 8 : 0));
+                }
+            }
+            else if (addr >= BlockWin && addr < BlockWin + BlockWinLen)
+            {
+                byte[] b = Block();
+                int at = ((ushort)regs[SD + 63] + addr - BlockWin) * 2;
+                if (at < b.Length) b[at] = (byte)val;
+                if (at + 1 < b.Length) b[at + 1] = (byte)(val >> 8);
+            }
             if (addr == SD + 40 && val == 1)
             {
                 // Initialize: clear user registers and coils below the special area, stop.

@@ -3,6 +3,7 @@ using System.Collections;
 using System.Text;
 using ELSAREL.LorsaTix.Common;
 using ELSAREL.LorsaTix.PLCforms;
+using ELSAREL.LorsaTix.WinForms;
 
 namespace ELSAREL.LorsaTix.Communication
 {
@@ -26,6 +27,17 @@ namespace ELSAREL.LorsaTix.Communication
         /// at 0x4400 + (n-1)*64 (chosen here).</summary>
         public const int ModuleAddr = 0x4400;
         public const int ModuleLen = 64;
+        /// <summary>SD60: number of the program/configuration block to transfer (chosen here).</summary>
+        public const int BlockSelAddr = 0x403C;
+        /// <summary>SD61, SD62: byte length of the selected block, low word first; writing SD62 sizes
+        /// the block anew (chosen here).</summary>
+        public const int BlockLenAddr = 0x403D;
+        /// <summary>SD63: word offset in the selected block of the block window (chosen here).</summary>
+        public const int BlockOffAddr = 0x403F;
+        /// <summary>Block window: 120 registers of the selected block from its offset, low byte of
+        /// each register first (chosen here).</summary>
+        public const int BlockWinAddr = 0x4700;
+        public const int BlockWinLen = 120;
 
         public struct SpecRegStruct
         {
@@ -251,10 +263,50 @@ namespace ELSAREL.LorsaTix.Communication
             throw new NotImplementedException("issue 5");
         }
 
-        /// <summary>Downloads the current program again (firmware update flow).</summary>
+        /// <summary>Downloads the current program and configuration again (firmware update flow).</summary>
         public ErrCodeEnum AndCheck()
         {
-            throw new NotImplementedException("issue 7");
+            return ProgressForm.Transfer(mPLC, DownUploadModeEnum.DownloadCode_Data, null);
+        }
+
+        /// <summary>Writes one block to the controller, which keeps it for a later upload.</summary>
+        public ErrCodeEnum DownloadBlock(int blockNo, byte[] data)
+        {
+            ErrCodeEnum err = WritePLCReg(BlockSelAddr, (short)blockNo);
+            if (err == ErrCodeEnum.OK) err = WritePLCReg(BlockLenAddr, data.Length);
+            short[] words = new short[(data.Length + 1) / 2];
+            Buffer.BlockCopy(data, 0, words, 0, data.Length);
+            for (int off = 0; err == ErrCodeEnum.OK && off < words.Length; off += BlockWinLen)
+            {
+                short[] win = new short[Math.Min(BlockWinLen, words.Length - off)];
+                Array.Copy(words, off, win, 0, win.Length);
+                err = WritePLCReg(BlockOffAddr, unchecked((short)off));
+                if (err == ErrCodeEnum.OK) err = WritePLCReg(BlockWinAddr, win.Length, win);
+            }
+            return err;
+        }
+
+        /// <summary>Reads one block back from the controller; an empty block gives no bytes.</summary>
+        public ErrCodeEnum UploadBlock(int blockNo, out byte[] data)
+        {
+            data = new byte[0];
+            short[] len;
+            ErrCodeEnum err = WritePLCReg(BlockSelAddr, (short)blockNo);
+            if (err == ErrCodeEnum.OK) err = ReadPLCReg(BlockLenAddr, 2, out len);
+            else return err;
+            if (err != ErrCodeEnum.OK) return err;
+            data = new byte[(ushort)len[0] | (len[1] << 16)];
+            short[] words = new short[(data.Length + 1) / 2];
+            for (int off = 0; err == ErrCodeEnum.OK && off < words.Length; off += BlockWinLen)
+            {
+                short[] win;
+                err = WritePLCReg(BlockOffAddr, unchecked((short)off));
+                if (err == ErrCodeEnum.OK) err = ReadPLCReg(BlockWinAddr, Math.Min(BlockWinLen, words.Length - off), out win);
+                else break;
+                if (err == ErrCodeEnum.OK) Array.Copy(win, 0, words, off, win.Length);
+            }
+            Buffer.BlockCopy(words, 0, data, 0, data.Length);
+            return err;
         }
 
         private static string RegsToText(short[] d, int start, int n)

@@ -1,4 +1,5 @@
-using System;
+using ELSAREL.LorsaTix.Common;
+using ELSAREL.LorsaTix.WinForms;
 
 namespace ELSAREL.LorsaTix.PLCforms
 {
@@ -16,9 +17,13 @@ namespace ELSAREL.LorsaTix.PLCforms
             return false;
         }
 
+        /// <summary>
+        /// Sends the edited program to the controller without stopping it and reports the result.
+        /// </summary>
         public static void Execute(Lad lad, int row, int col)
         {
-            throw new NotImplementedException("issue 7");
+            ErrCodeEnum err = ProgressForm.Transfer(lad.thisPLC, DownUploadModeEnum.DownloadCode, null);
+            CommFunc.ShowMsg(err);
         }
     }
 }

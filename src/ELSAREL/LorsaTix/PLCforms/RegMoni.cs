@@ -87,7 +87,8 @@ namespace ELSAREL.LorsaTix.PLCforms
                 && (thisPLC.FreeMoniFrm == null || !thisPLC.FreeMoniFrm.IsMonitor)
                 && !CNCMoniForm.GetInstance().IsMonitor
                 && !EthercatProClass.ConfigEthercatFormIsMonitor()
-                && !MVCContorl.IsMonitor())
+                && !MVCContorl.IsMonitor()
+                && !thisPLC.DataDrawFrmList.Exists(d => d.IsMonitor))
             {
                 if (MoniThread != null)
                 {

@@ -463,7 +463,8 @@ namespace ELSAREL.LorsaTix.WinForms {
         private void DataGridViewSetColor(Color color) {
             // There is nothing to paint before the grid shows any cell, for example when it has no
             // rows.
-            if (plc.FreeMoniFrm.DG.FirstShownCell() == null) return;
+            // Mono scrolls the grid on resize, before Load has picked the list.
+            if (FreeMoniList == null || plc.FreeMoniFrm.DG.FirstShownCell() == null) return;
 
             int startIndex = plc.FreeMoniFrm.DG.FirstShownCell().RowIndex;
             // The +1 also covers a partly shown last row. The end is then clamped to the list

@@ -1683,10 +1683,10 @@ namespace ELSAREL.LorsaTix.WinForms
                 // One extra row is included so a partly shown bottom row is also refreshed.
                 LSX1 = curRowIndex + DG.DisplayedRowCount(false) + 1;
 
-                // 如果行号已经超出了最大边界，则不刷新
+                // 如果行号已经超出了最大边界，则只刷新到最后一行
                 if (LSX1 > thisPLC.LadFrm_Lad.LadNodes.GetLength(0) - 1)
                 {
-                    return;
+                    LSX1 = thisPLC.LadFrm_Lad.LadNodes.GetLength(0);
                 }
 
                 if (LSX > DG_col_num)
@@ -1708,6 +1708,8 @@ namespace ELSAREL.LorsaTix.WinForms
                     // A 1 ms pause per row gives the UI thread time between redraw requests.
                     System.Threading.Thread.Sleep(1);
                 }
+                // Mono paints only what the UI thread itself invalidates.
+                DG.BeginInvoke(new MethodInvoker(DG.Invalidate));
                 Debug.Print("线程");
             }
             else

@@ -519,7 +519,8 @@ namespace ELSAREL.LorsaTix.WinForms
         {
             // The configuration dialog reads this flag when it opens, so it is set before
             // ShowDialog.
-            PLCProject.ActivePLC.DownUpConf.DownloadProFile = false;//不载入程序到PLC
+            PLCProject.ActivePLC.DownUpConf.DownloadExe = false;//不载入程序到PLC
+            PLCProject.ActivePLC.DownUpConf.DownloadProFile = true;
             new ELSAREL.LorsaTix.NewFolder2.DownUploadConfigForm(true).ShowDialog();
         }
 

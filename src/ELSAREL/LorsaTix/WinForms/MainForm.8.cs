@@ -76,11 +76,13 @@ namespace ELSAREL.LorsaTix.WinForms
         }
 
         /// <summary>
-        /// Checks that the active PLC answers and keeps its run state polled.
+        /// Checks that the active PLC answers and starts TimerPLCToPC, which keeps its run state polled.
         /// </summary>
         private bool Start_PLC_Monitor()
         {
-            return CheckPLCRunStatus();
+            if (!CheckPLCRunStatus()) return false;
+            TimerPLCToPC.Start();
+            return true;
         }
 
         private void Toolbar_ShowChkMark()
@@ -88,9 +90,27 @@ namespace ELSAREL.LorsaTix.WinForms
             CheckPLCRunStatus();
         }
 
+        private bool isPolling;
+
+        /// <summary>
+        /// TimerPLCToPC: polls the active PLC's run state (and so resumes paused monitoring once it
+        /// answers again) on the UI thread; a pause of the link (CloseStatus_Monitor_ComPort) or no
+        /// active PLC ends the thread, and a transfer skips the poll.
+        /// </summary>
         private void timerPLCToPC_Tick()
         {
-            throw new NotImplementedException("issue 7");
+            if (PLCProject.ActivePLC == null || PLCProject.ActivePLC.IsPauseMonitor)
+            {
+                TimerPLCToPC.Stop();
+                return;
+            }
+            if (isPolling || ProgressForm.IsDonwload_Upload || !IsHandleCreated) return;
+            isPolling = true;
+            BeginInvoke(new MethodInvoker(() =>
+            {
+                CheckPLCRunStatus();
+                isPolling = false;
+            }));
         }
     }
 }

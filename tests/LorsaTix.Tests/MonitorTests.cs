@@ -1,0 +1,130 @@
+using System.Collections.Generic;
+using System.Windows.Forms;
+using ELSAREL.LorsaTix;
+using ELSAREL.LorsaTix.Common;
+using ELSAREL.LorsaTix.Communication;
+using ELSAREL.LorsaTix.Communication.TCP;
+using ELSAREL.LorsaTix.PLCforms;
+using ELSAREL.LorsaTix.WinForms;
+using Xunit;
+
+namespace LorsaTix.Tests
+{
+    /// <summary>
+    /// M15, M16, M28: monitoring, download/upload and the data chart against the controller stand-in.
+    /// </summary>
+    public class MonitorTests
+    {
+        private static PLC Connect(StandIn s)
+        {
+            Ui.Start();
+            Modbus.LocalCommMode = CommModeEnum.TCP;
+            Assert.True(TCPForm.ClientSocket.Conn("127.0.0.1", s.Port));
+            return PLCProject.ActivePLC;
+        }
+
+        private static MonitorCommStruct Moni(string reg)
+        {
+            MonitorCommStruct m;
+            Assert.True(RegMonitor.ConvertRegStr2RegMoniInfo(reg, out m));
+            return m;
+        }
+
+        /// <summary>
+        /// M16/M28: gathered items of one register type that lie close together are read in one
+        /// request (D10, D11..D12, D13 as one read, D20 apart, bits apart), and each value lands in
+        /// its slot of the cache, a chart channel too.
+        /// </summary>
+        [Fact]
+        public void GatheredRangesMergeIntoFewReads()
+        {
+            using (StandIn s = new StandIn())
+                Ui.Run(() =>
+                {
+                    PLC plc = Connect(s);
+                    plc.Comms.WritePLCReg(10, 4, new short[] { 1, 2, 3, 4 });
+                    plc.Comms.WritePLCReg(20, (short)20);
+                    plc.Comms.WritePLCCoil(RegInfo.InterRegInfo[0].StartAddr + 1, true);
+                    DataDrawing.DataDraw chart = new DataDrawing.DataDraw(plc);
+                    chart.SetChannels("D20");
+                    plc.DataDrawFrm = chart;
+                    plc.thisRegMoni.GatherDataDrawMoni();
+                    MonitorCommStruct d11 = Moni("D11");
+                    d11.Count = 2;
+                    plc.thisRegMoni.RegMoniComm.AddRange(new[] { Moni("D13"), Moni("D10"), d11, Moni("X1") });
+                    int before = Modbus.commCount;
+                    Assert.Equal(ErrCodeEnum.OK, plc.thisRegMoni.Communication());
+                    Assert.Equal(3, Modbus.commCount - before);
+                    Assert.Empty(plc.thisRegMoni.RegMoniComm);
+                    Assert.Equal(new short[] { 1, 2, 3, 4 }, new List<short>(plc.thisRegMoni.D).GetRange(10, 4).ToArray());
+                    Assert.Equal(1, plc.thisRegMoni.GetValFromPLCMem(Moni("X1")));
+                    chart.Sample();
+                    Assert.Equal(20, chart.Samples[0][0]);
+                    chart.Dispose();
+                });
+        }
+
+        /// <summary>
+        /// M15: the program blocks and the configuration go to the controller and come back into
+        /// the project; a project without editable source has no source to upload.
+        /// </summary>
+        [Fact]
+        public void DownloadUploadRoundTrip()
+        {
+            using (StandIn s = new StandIn())
+                Ui.Run(() =>
+                {
+                    PLC plc = Connect(s);
+                    SaveModeEnum mode = plc.Info.SaveMode;
+                    plc.Info.SaveMode = SaveModeEnum.NotEditable;
+                    byte[] code = new byte[301];
+                    for (int i = 0; i < code.Length; i++) code[i] = (byte)(i * 7);
+                    plc.Data.ExeCodeFile = code;
+                    plc.Data.TCPConfig[2] = 1502;
+                    Assert.Equal(ErrCodeEnum.OK, ProgressForm.Transfer(plc, DownUploadModeEnum.DownloadCode_Data, null));
+                    plc.Data.ExeCodeFile = null;
+                    plc.Data.TCPConfig[2] = 0;
+                    Assert.Equal(ErrCodeEnum.OK, ProgressForm.Transfer(plc, DownUploadModeEnum.UploadData, null));
+                    Assert.Equal(1502, plc.Data.TCPConfig[2]);
+                    Assert.Equal(ErrCodeEnum.OpenLadNodes, ProgressForm.Transfer(plc, DownUploadModeEnum.UploadCode, null));
+                    Assert.Equal(code, plc.Data.ExeCodeFile);
+                    Assert.False(ProgressForm.IsDonwload_Upload);
+                    plc.Info.SaveMode = mode;
+                });
+        }
+
+        /// <summary>
+        /// M16: a value typed into a free-monitor row (D102, 32-bit, hex) is written to the controller.
+        /// </summary>
+        [Fact]
+        public void FreeMonitorRowWritesValue()
+        {
+            using (StandIn s = new StandIn())
+                Ui.Run(() =>
+                {
+                    PLC plc = Connect(s);
+                    plc.OpenOneForm(TreeNodeEnum.FreeMoni);
+                    FreeMonitorForm f = plc.FreeMoniFrm;
+                    RegMoniStruct row = new RegMoniStruct();
+                    row.RegStr = "D102";
+                    row.RegMoniInfo = Moni("D102");
+                    row.RegMoniInfo.Count = 2;
+                    row.RegShow = ShowStyleEnum.Hex;
+                    f.FreeMoniList.Clear();
+                    f.FreeMoniList.Add(row);
+                    f.DG.RowCount = 2;
+                    f.IsMonitor = true;
+                    f.DG[1, 0].Value = "0";
+                    f.DG.CurrentCell = f.DG[1, 0];
+                    Assert.True(f.DG.BeginEdit(false));
+                    f.DG.EditingControl.Text = "1A2B3C";
+                    f.DG.EndEdit();
+                    f.IsMonitor = false;
+                    short[] d;
+                    Assert.Equal(ErrCodeEnum.OK, plc.Comms.ReadPLCReg(102, 2, out d));
+                    Assert.Equal(0x1A2B3C, (ushort)d[0] | (d[1] << 16));
+                    f.FreeMoniList.Clear();
+                });
+        }
+    }
+}
