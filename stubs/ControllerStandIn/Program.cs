@@ -3,6 +3,10 @@
 // Special registers follow PLCComms: SD n = register 0x4000 + n; SD12 run state, SD13..SD19 clock
 // (sec, min, hour, day, month, year, weekday 0-6, taken from this machine's clock on every read),
 // SD27 scan time, SD40 command (1 = initialize), SD41 erase area, SD80..SD99 version block.
+// Expansion modules: the type codes of slots 1..10 at 16584; module n's configuration (64 registers,
+// byte 0 = slot, byte 1 = type, low byte first) at 0x4400 + (n-1)*64; settings written to
+// 0x4800 + (n-1)*64 go into the configuration where the module's type keeps them. Slot 1 holds a
+// type 1 (8-point I/O) module and slot 2 a type 4 (analog) module.
 // Usage: mono ControllerStandIn.exe PORT
 using System;
 using System.Net;
@@ -15,6 +19,7 @@ namespace ControllerStandIn
     public static class Program
     {
         private const int SD = 0x4000;
+        private const int ModTypes = 16584, ModCfg = 0x4400, ModSet = 0x4800, ModRegs = 64;
         private static readonly short[] regs = new short[65536];
         private static readonly bool[] coils = new bool[65536];
         private static readonly object sync = new object();
@@ -47,7 +52,7 @@ namespace ControllerStandIn
             Text(SD + 80, 8, "STANDIN-FW");
             Text(SD + 88, 8, "STANDIN");
             regs[SD + 96] = 0x0101;                     // serial no
-            regs[SD + 97] = 0x0101;                     // model no
+            regs[SD + 97] = 0x0400;                     // model no (4.0: knows the module lengths)
             regs[SD + 98] = 105;                        // system firmware version
             regs[SD + 99] = 100;                        // serial firmware version
             // Network config (0x410E): IP 127.0.0.1, port, mode, server IP, mask, gateway; octets low byte first.
@@ -56,6 +61,45 @@ namespace ControllerStandIn
             // Retentive start numbers (26826: D, M, T, C, S).
             short[] hold = { 200, 500, 0, 100, 500 };
             Array.Copy(hold, 0, regs, 26826, hold.Length);
+            byte[] modules = { 1, 4 };
+            for (int i = 0; i < modules.Length; i++)
+            {
+                regs[ModTypes + i] = modules[i];
+                regs[ModCfg + i * ModRegs] = (short)((modules[i] << 8) | (i + 1));
+            }
+        }
+
+        /// <summary>
+        /// Byte offset and count of the settings each module type (1..19) takes from a settings
+        /// write, as the IDE's ConfigModuleForm sends them.
+        /// </summary>
+        private static void SettingsPlace(int type, out int offset, out int count)
+        {
+            offset = 2;
+            count = 1;
+            switch (type)
+            {
+                case 4: case 11: offset = 14; count = 4; break;
+                case 9: count = 80; break;
+                case 10: count = 0; break;
+                case 17: offset = 26; count = 8; break;
+                case 18: offset = 26; count = 18; break;
+                case 19: offset = 14; count = 19; break;
+            }
+        }
+
+        private static void SetModule(int addr)
+        {
+            int slot = (addr - ModSet) / ModRegs;
+            int cfg = ModCfg + slot * ModRegs, set = ModSet + slot * ModRegs;
+            int offset, count;
+            SettingsPlace((regs[cfg] >> 8) & 0xFF, out offset, out count);
+            for (int k = 0; k < count; k++)
+            {
+                int b = (regs[set + k / 2] >> (8 * (k % 2))) & 0xFF;
+                int r = cfg + (offset + k) / 2, shift = 8 * ((offset + k) % 2);
+                regs[r] = (short)((regs[r] & ~(0xFF << shift)) | (b << shift));
+            }
         }
 
         private static void Text(int addr, int n, string s)
@@ -164,6 +208,7 @@ namespace ControllerStandIn
                     {
                         if (pdu.Length < 6 + n * 2 || addr + n > 65536) return Error(fc, 2);
                         for (int i = 0; i < n; i++) WriteReg(addr + i, (short)((pdu[6 + i * 2] << 8) | pdu[7 + i * 2]));
+                        if (addr >= ModSet && addr < ModSet + 10 * ModRegs) SetModule(addr);
                         return Echo(pdu);
                     }
                 default:

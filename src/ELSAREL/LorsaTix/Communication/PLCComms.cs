@@ -26,6 +26,9 @@ namespace ELSAREL.LorsaTix.Communication
         /// at 0x4400 + (n-1)*64 (chosen here).</summary>
         public const int ModuleAddr = 0x4400;
         public const int ModuleLen = 64;
+        /// <summary>Settings written to module n (1..10): 64 registers at 0x4800 + (n-1)*64; the
+        /// controller puts them where the module's type keeps its settings (chosen here).</summary>
+        public const int ModuleSetAddr = 0x4800;
 
         public struct SpecRegStruct
         {
@@ -233,16 +236,19 @@ namespace ELSAREL.LorsaTix.Communication
             return ErrCodeEnum.OK;
         }
 
-        public ErrCodeEnum ReadModule(byte modNo, short modType, out byte[] data)
+        /// <summary>The first len bytes of module modNo's configuration.</summary>
+        public ErrCodeEnum ReadModule(byte modNo, short len, out byte[] data)
         {
-            return ReadPLCReg(ModuleAddr + (modNo - 1) * ModuleLen, ModuleLen, out data);
+            ErrCodeEnum err = ReadPLCReg(ModuleAddr + (modNo - 1) * ModuleLen, (len + 1) / 2, out data);
+            Array.Resize(ref data, len);
+            return err;
         }
 
         public ErrCodeEnum WriteModule(byte modNo, int len, byte[] data)
         {
             short[] d = new short[(len + 1) / 2];
             Buffer.BlockCopy(data, 0, d, 0, len);
-            return WritePLCReg(ModuleAddr + (modNo - 1) * ModuleLen, d.Length, d);
+            return WritePLCReg(ModuleSetAddr + (modNo - 1) * ModuleLen, d.Length, d);
         }
 
         /// <summary>Builds the download files (internal code, functions, configuration).</summary>

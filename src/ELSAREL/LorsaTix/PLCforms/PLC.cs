@@ -2934,8 +2934,10 @@ namespace ELSAREL.LorsaTix.PLCforms
                                 // configuration block. For example, module 2 uses 16650..16657 and
                                 // 26882..26885.
                                 err = mPLC.Comms.ReadPLCReg(16634 + i * 8, 8, out PLCExpMod[i].ModStaS);
+                                byte[] conf = null;
                                 if (err == ErrCodeEnum.OK)
-                                    err = mPLC.Comms.ReadPLCReg(26874 + i * 4, 4, out PLCExpMod[i].ConfModMessB);
+                                    err = mPLC.Comms.ReadPLCReg(26874 + i * 4, 4, out conf);
+                                if (err == ErrCodeEnum.OK) conf.CopyTo(PLCExpMod[i].ConfModMessB, 0);
                             }
                         }
                         break;

@@ -28,6 +28,7 @@ namespace ELSAREL.LorsaTix.WinForms {
 			case SOh8uvH3ZC7Uf8thqK.Di32NPN:
 			case SOh8uvH3ZC7Uf8thqK.Di32PNP:
 			case SOh8uvH3ZC7Uf8thqK.Do8Relay:
+			case SOh8uvH3ZC7Uf8thqK.EDo16:
 			case SOh8uvH3ZC7Uf8thqK.EDoAndDi:
 			case SOh8uvH3ZC7Uf8thqK.EDoAndDi16K:
 			case SOh8uvH3ZC7Uf8thqK.ModbusMEnd:

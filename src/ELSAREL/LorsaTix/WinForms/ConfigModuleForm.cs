@@ -30,7 +30,7 @@ namespace ELSAREL.LorsaTix.WinForms
         public static bool IsMonitor;
         int _monitorModeIdx = -1;
         int _errModCnt = 0;
-        short[] _plcmodule;
+        short[] _plcmodule = new short[10];
         bool _autoRefresh = false;
         bool _dataChanged = false;
         byte[] _modMsgBuf = new byte[82];
@@ -566,9 +566,9 @@ namespace ELSAREL.LorsaTix.WinForms
                         return false;
                     }
                     tmpModule.ConfModMessB.CopyTo(_offlineModules[i].ConfModMessB, 0);
-                    // Byte 1 of the module message is the 1-based product type, used to pick the
-                    // display name; a zero there would index -1 and throw.
-                    _offlineModules[i].SetInfoStr(_allProductNames[tmpModule.ConfModMessB[1] - 1]);
+                    // Byte 1 of the module message is the 1-based product type; the slot is keyed by
+                    // its combo item, as Display_Module matches it.
+                    _offlineModules[i].SetInfoStr(ModuleKey(tmpModule.ConfModMessB[1]));
                 }
                 else _offlineModules[i].InitStruct();
             }
@@ -731,14 +731,11 @@ namespace ELSAREL.LorsaTix.WinForms
         }
 
         /// <summary>
-        /// Keys the modules just read by their combo item, as Display_Module matches them.
+        /// Fills the live view's module list. This layout lists the live modules in the module
+        /// tree itself (show_ModelList), so there is no separate list to fill.
         /// </summary>
         void InitStaticList()
         {
-            for (int i = 0; i < PLCExpMod.Length; i++)
-            {
-                if (PLCExpMod[i].ConfModMessB != null) PLCExpMod[i].SetInfoStr(ModuleKey(PLCExpMod[i].ConfModMessB[1]));
-            }
         }
 
         /// <summary>
@@ -747,7 +744,6 @@ namespace ELSAREL.LorsaTix.WinForms
         void CopyEditListToPLCList(byte slot, PLCExpModStruct[] dst)
         {
             dst[slot] = _offlineModules[slot].Copy();
-            dst[slot].SetInfoStr(ModuleKey(dst[slot].ConfModMessB[1]));
             Display_Module(slot, dst);
         }
         #endregion

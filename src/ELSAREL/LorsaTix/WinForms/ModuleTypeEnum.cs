@@ -5,7 +5,7 @@ namespace ELSAREL.LorsaTix.WinForms
     /// </summary>
     public enum ModuleTypeEnum
     {
-        ONE_RG_BOARD = 16,
+        ONE_RG_BOARD = 17,
         TWO_RG_BOARD = 18,
     }
 }
