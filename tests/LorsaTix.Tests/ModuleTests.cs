@@ -1,0 +1,183 @@
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using ELSAREL.LorsaTix;
+using ELSAREL.LorsaTix.Common;
+using ELSAREL.LorsaTix.Communication;
+using ELSAREL.LorsaTix.Communication.TCP;
+using ELSAREL.LorsaTix.PLCforms;
+using ELSAREL.LorsaTix.WinForms;
+using Xunit;
+
+namespace LorsaTix.Tests
+{
+    /// <summary>
+    /// M19: expansion modules (ConfigModuleForm) offline and against the controller stand-in, which
+    /// holds a type 1 module in slot 1 and a type 4 (analog) module in slot 2.
+    /// </summary>
+    public class ModuleTests
+    {
+        static T Get<T>(object o, string name)
+        {
+            return (T)o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
+        }
+
+        /// <summary>The module form of the active PLC, opened on empty slots.</summary>
+        static ConfigModuleForm Open(PLC plc)
+        {
+            for (int i = 0; i < plc.Data.PLCExpMod.Length; i++) plc.Data.PLCExpMod[i].InitStruct();
+            ConfigModuleForm f = ConfigModuleForm.GetInstance(plc);
+            f.Show();
+            Application.DoEvents();
+            return f;
+        }
+
+        /// <summary>Clicks a slot in the tree and, unless type is -1, picks that combo item.</summary>
+        static void Slot(ConfigModuleForm f, int slot, int type)
+        {
+            TreeNode node = Get<TreeView>(f, "moduleTreeView").Nodes[slot];
+            f.GetType().GetMethod("treeViewModule_NodeMouseClick", BindingFlags.NonPublic | BindingFlags.Instance)
+                .Invoke(f, new object[] { null, new TreeNodeMouseClickEventArgs(node, MouseButtons.Left, 1, 0, 0) });
+            if (type >= 0) Get<ComboBox>(f, "moduleComboBox").SelectedIndex = type;
+        }
+
+        /// <summary>Clicks a button and closes the message box it shows.</summary>
+        static void ClickPastMessage(Button b)
+        {
+            Timer t = new Timer { Interval = 100 };
+            t.Tick += (s, e) =>
+            {
+                Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(x => x.GetType().Name == "MessageBoxForm");
+                if (box == null) return;
+                t.Stop();
+                box.Close();
+            };
+            t.Start();
+            b.PerformClick();
+            t.Dispose();
+        }
+
+        static byte[] ReadModule(PLC plc, byte slot, short len)
+        {
+            byte[] data;
+            Assert.Equal(ErrCodeEnum.OK, plc.Comms.ReadModule(slot, len, out data));
+            return data;
+        }
+
+        [Fact]
+        public void ModuleEditIsStoredIntoPLCDataOnOK()
+        {
+            Ui.Run(() =>
+            {
+                Ui.Start();
+                PLC plc = PLCProject.ActivePLC;
+                ConfigModuleForm f = Open(plc);
+                Slot(f, 0, 0);
+                Get<NumericUpDown>(f, "singleValueNumeric").Value = 5;
+                Slot(f, 1, 3);
+                Get<NumericUpDown>(f, "splitNumeric4").Value = 3;
+                Slot(f, 2, 9);
+                Get<Button>(f, "actionButton1").PerformClick();
+                Assert.True(f.IsDisposed);
+                Assert.Equal(new byte[] { 1, 1, 5 }, plc.Data.PLCExpMod[0].ConfModMessB.Take(3));
+                Assert.Equal(new byte[] { 2, 4, 3 }, new[] { plc.Data.PLCExpMod[1].ConfModMessB[0], plc.Data.PLCExpMod[1].ConfModMessB[1], plc.Data.PLCExpMod[1].ConfModMessB[14] });
+                Assert.Equal(10, plc.Data.PLCExpMod[2].ConfModMessB[1]);
+                Assert.Equal("", plc.Data.PLCExpMod[3].GetInfoStr());
+            });
+        }
+
+        [Theory]
+        [InlineData(808, 105, new short[] { 1, 4, 9, 10, 17, 18, 19, 0, 2 }, new short[] { 5, 18, 82, 0, 34, 44, 52, 0, 2 })]
+        [InlineData(570, 16, new short[] { 11, 12, 13, 14, 15, 16, 5, 6, 7, 8 }, new short[] { 18, 5, 5, 7, 3, 4, 4, 5, 3, 4 })]
+        [InlineData(314, 15, new short[] { 2, 3 }, new short[] { 5, 7 })]
+        [InlineData(807, 105, new short[] { 1, 4 }, new short[] { 1, 4 })]
+        [InlineData(569, 99, new short[] { 1, 4 }, new short[] { 1, 4 })]
+        public void ModuleTypesBecomeDataLengthsOnNewFirmwareOnly(short model, short version, short[] types, short[] lengths)
+        {
+            PLCFWInfoStruct fw = new PLCFWInfoStruct { CurFWModelNo = model, CurSysFWVerNo = version };
+            Ui.Run(() => ConfigModuleForm.moduleNo2Length(fw, types));
+            Assert.Equal(lengths, types);
+        }
+
+        [Theory]
+        [InlineData("101", 8, "10100000")]
+        [InlineData("101", 4, "1010")]
+        [InlineData("11110000", 4, "0000")]
+        public void BinaryStringsListBitZeroFirst(string bits, byte len, string shown)
+        {
+            string s = null;
+            Ui.Run(() => s = ConfigModuleForm.FormatBinString(bits, len));
+            Assert.Equal(shown, s);
+        }
+
+        [Fact]
+        public void ModulesWrittenToTheControllerAreReadBack()
+        {
+            using (StandIn standIn = new StandIn())
+            {
+                Ui.Run(() =>
+                {
+                    Ui.Start();
+                    Modbus.LocalCommMode = CommModeEnum.TCP;
+                    Assert.True(TCPForm.ClientSocket.Conn("127.0.0.1", standIn.Port));
+                    PLC plc = PLCProject.ActivePLC;
+                    ConfigModuleForm f = Open(plc);
+                    try
+                    {
+                        Slot(f, 0, 0);
+                        Get<NumericUpDown>(f, "singleValueNumeric").Value = 10;
+                        Slot(f, 1, 3);
+                        Get<NumericUpDown>(f, "splitNumeric4").Value = 3;
+                        Get<NumericUpDown>(f, "splitNumeric1").Value = 7;
+                        ClickPastMessage(Get<Button>(f, "treeButton3"));
+                        Assert.Equal(new byte[] { 1, 1, 10 }, ReadModule(plc, 1, 5).Take(3));
+                        Assert.Equal(new byte[] { 2, 4, 3, 0, 0, 7 }, ReadModule(plc, 2, 18).Where((b, i) => i < 2 || i >= 14));
+
+                        Get<NumericUpDown>(f, "splitNumeric4").Value = 0;
+                        Get<Button>(f, "treeButton2").PerformClick();
+                        Assert.Equal(3, Get<NumericUpDown>(f, "splitNumeric4").Value);
+                        Slot(f, 0, -1);
+                        Get<NumericUpDown>(f, "singleValueNumeric").Value = 0;
+                        Get<Button>(f, "treeButton2").PerformClick();
+                        Assert.Equal(10, Get<NumericUpDown>(f, "singleValueNumeric").Value);
+                    }
+                    finally
+                    {
+                        f.Close();
+                        TCPForm.ClientSocket.SocketClose();
+                        Modbus.LocalCommMode = CommModeEnum.Com;
+                    }
+                });
+            }
+        }
+
+        [Fact]
+        public void WriteAllSendsNothingWhenTheModulesDoNotMatchTheController()
+        {
+            using (StandIn standIn = new StandIn())
+            {
+                Ui.Run(() =>
+                {
+                    Ui.Start();
+                    Modbus.LocalCommMode = CommModeEnum.TCP;
+                    Assert.True(TCPForm.ClientSocket.Conn("127.0.0.1", standIn.Port));
+                    PLC plc = PLCProject.ActivePLC;
+                    ConfigModuleForm f = Open(plc);
+                    try
+                    {
+                        Slot(f, 0, 1);
+                        Get<NumericUpDown>(f, "singleValueNumeric").Value = 10;
+                        ClickPastMessage(Get<Button>(f, "treeButton3"));
+                        Assert.Equal(new byte[] { 1, 1, 0 }, ReadModule(plc, 1, 5).Take(3));
+                    }
+                    finally
+                    {
+                        f.Close();
+                        TCPForm.ClientSocket.SocketClose();
+                        Modbus.LocalCommMode = CommModeEnum.Com;
+                    }
+                });
+            }
+        }
+    }
+}
