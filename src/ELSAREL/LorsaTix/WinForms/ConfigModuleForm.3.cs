@@ -188,6 +188,7 @@ namespace ELSAREL.LorsaTix.WinForms {
 
             // All fields are made visible first and each type then hides what it does not use, so
             // a type switch never leaves fields hidden from the last one.
+            bJ6NSpXmIA.Visible = true;
             Ik8Nf2ob9D.Visible = true;
             t3JNkvNNAA.Visible = true;
             AJeN6cV4oO.Visible = true;
