@@ -38,6 +38,9 @@ namespace ELSAREL.LorsaTix.Communication
         /// each register first (chosen here).</summary>
         public const int BlockWinAddr = 0x4B00;
         public const int BlockWinLen = 120;
+        /// <summary>Settings written to module n (1..10): 64 registers at 0x4800 + (n-1)*64; the
+        /// controller puts them where the module's type keeps its settings (chosen here).</summary>
+        public const int ModuleSetAddr = 0x4800;
 
         public struct SpecRegStruct
         {
@@ -245,16 +248,19 @@ namespace ELSAREL.LorsaTix.Communication
             return ErrCodeEnum.OK;
         }
 
-        public ErrCodeEnum ReadModule(byte modNo, short modType, out byte[] data)
+        /// <summary>The first len bytes of module modNo's configuration.</summary>
+        public ErrCodeEnum ReadModule(byte modNo, short len, out byte[] data)
         {
-            return ReadPLCReg(ModuleAddr + (modNo - 1) * ModuleLen, ModuleLen, out data);
+            ErrCodeEnum err = ReadPLCReg(ModuleAddr + (modNo - 1) * ModuleLen, (len + 1) / 2, out data);
+            Array.Resize(ref data, len);
+            return err;
         }
 
         public ErrCodeEnum WriteModule(byte modNo, int len, byte[] data)
         {
             short[] d = new short[(len + 1) / 2];
             Buffer.BlockCopy(data, 0, d, 0, len);
-            return WritePLCReg(ModuleAddr + (modNo - 1) * ModuleLen, d.Length, d);
+            return WritePLCReg(ModuleSetAddr + (modNo - 1) * ModuleLen, d.Length, d);
         }
 
         /// <summary>Builds the download files (internal code, functions, configuration).</summary>
