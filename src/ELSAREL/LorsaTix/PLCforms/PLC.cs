@@ -3190,6 +3190,7 @@ namespace ELSAREL.LorsaTix.PLCforms
                             FuncClass.ChangeCurFWVerMes(mPLC);
                         }
 
+                        EthercatProClass.BuildEthercatCode(mPLC);
                         err = mPLC.Comms.CreateInter_Process_Func_CfgFile(true);
                         if (err == ErrCodeEnum.OK)
                         {

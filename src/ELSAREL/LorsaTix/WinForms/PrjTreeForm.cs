@@ -885,7 +885,7 @@ namespace ELSAREL.LorsaTix.WinForms
             //添加以太网组态树节点
             tmpnode[0].Nodes.Add(tm2);
             tmpStroct.Name = Lang.EtherCat;
-            tmpStroct.NodeType = TreeNodeEnum.NoUse;
+            tmpStroct.NodeType = TreeNodeEnum.EtherCat;
             t1 = new TreeNode(tmpStroct.Name);
             tmpStroct.TreeNode = t1;
             // The key Lang.EtherCat is what UpdateEtherCat searches for.
@@ -894,6 +894,7 @@ namespace ELSAREL.LorsaTix.WinForms
             t1.ImageKey = PrjTreeForm.ImageKeyEnum.FolderClose.ToString();
             t1.SelectedImageKey = t1.ImageKey;
             tmpnode[0].Nodes.Add(t1);
+            UpdateEtherCat(mPLC, t1);
             //添加轴组态树节点
             tmpStroct.Name = Lang.AxisConfig;
             tmpStroct.NodeType = TreeNodeEnum.AxisConfig;
@@ -1258,9 +1259,9 @@ namespace ELSAREL.LorsaTix.WinForms
             }
             else if (tmpStroct.NodeType == TreeNodeEnum.EtherCat)
             {   //ethercat从站及主站
-                tmpi = cms_TProjTree.Items.Add("添加从站",null,new EventHandler(this.node_MasterEtherCat));
+                tmpi = cms_TProjTree.Items.Add("添加从站",null,new EventHandler(this.node_AddSlaves));
                 tmpi.Tag = tmpStroct;
-                tmpi = cms_TProjTree.Items.Add("主站设定",null,new EventHandler(this.node_AddSlaves));
+                tmpi = cms_TProjTree.Items.Add("主站设定",null,new EventHandler(this.node_MasterEtherCat));
                 tmpi.Tag = tmpStroct;
             }
             else if (tmpStroct.NodeType == TreeNodeEnum.EtherCatDevice)
@@ -2122,7 +2123,9 @@ namespace ELSAREL.LorsaTix.WinForms
             tmpStroct.Init();
             tmpStroct.thisPLC = mPLC;
             if (tmpNode == null) return;
-            tmpNode.Nodes.Clear();
+            // Only the slave nodes are rebuilt; the axis and axis-group nodes under this node stay.
+            for (int k = tmpNode.Nodes.Count - 1; k >= 0; k--)
+                if (((NodeInfoStruct)tmpNode.Nodes[k].Tag).NodeType == TreeNodeEnum.EtherCatDevice) tmpNode.Nodes.RemoveAt(k);
             for (int i = 0; i < mPLC.Data.EtherCatData.devices.Count; i++)
             {
                 tmpStroct.ind = i;
@@ -2134,7 +2137,7 @@ namespace ELSAREL.LorsaTix.WinForms
                 tmpnode.Tag = tmpStroct;
                 tmpnode.ImageKey = "EtherCat";
                 tmpnode.SelectedImageKey = tmpnode.ImageKey;
-                tmpNode.Nodes.Add(tmpnode);
+                tmpNode.Nodes.Insert(i, tmpnode);
             }
             tmpNode.ExpandAll();
         }

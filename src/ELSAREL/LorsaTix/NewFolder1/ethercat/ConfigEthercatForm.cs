@@ -79,6 +79,10 @@ namespace ELSAREL.LorsaTix.NewFolder1.ethercat
             lvwSm.MouseUp += ListView_MouseUp;
             lvwPDO.ItemSelectionChanged += ListView_ItemSelectionChanged;
             lvwPDO.MouseUp += ListView_MouseUp;
+            // Mono reports no SelectedIndices for a ListView without a window (its tab page not
+            // shown yet); these handlers and F_lvwSm rely on them, so both windows are made here.
+            IntPtr handle = lvwSm.Handle;
+            handle = lvwPDO.Handle;
 
             Data_TreeListView_Manager = new DataTreeListViewManager(this);
             Data_TreeListView_Manager.InitDataTreeListView(fpadPDO, new string[]{
@@ -932,8 +936,9 @@ namespace ELSAREL.LorsaTix.NewFolder1.ethercat
             using (SolidBrush lineBrush = new SolidBrush(lineColor))
             {
                 // Draws a one-based row number in the row header. The header's 60-pixel left
-                // padding keeps it clear of the header glyph.
-                e.Graphics.DrawString((e.RowIndex + 1).ToString(), e.InheritedRowStyle.Font, lineBrush,
+                // padding keeps it clear of the header glyph. Mono leaves InheritedRowStyle.Font
+                // null, so the grid's font stands in there.
+                e.Graphics.DrawString((e.RowIndex + 1).ToString(), e.InheritedRowStyle.Font ?? dataGridView1.Font, lineBrush,
                    e.RowBounds.Location.X + 10, e.RowBounds.Location.Y + 6);
             }
         }
@@ -1279,9 +1284,6 @@ namespace ELSAREL.LorsaTix.NewFolder1.ethercat
 
         void ConfigEthercatForm_Load(object sender, EventArgs e)
         {
-            // Detaching the page removes the tab that holds Save, Close and the slave test
-            // buttons.
-            HSEditTabPage.Parent = null;
         }
     }
 }

@@ -69,8 +69,8 @@ namespace ELSAREL.LorsaTix.NewFolder1.ethercat
 
             if (pdoMode)
             {
-                // Sync manager 2 selects the RxPdo filter. Any other value is treated as TxPdo.
-                if (pdo.Sm == 2) configType = ConfigPdoEnum.RxPdo;
+                // A PDO of the device's RxPdo list selects the RxPdo filter, assigned or not.
+                if (ConfigEthercatForm.currDataDevice.rxPdos.Contains(pdo)) configType = ConfigPdoEnum.RxPdo;
                 else configType = ConfigPdoEnum.TxPdo;
                 // The start-offset field only applies to startup parameters, so it is hidden for
                 // PDO entries.
@@ -107,7 +107,7 @@ namespace ELSAREL.LorsaTix.NewFolder1.ethercat
                 if (selectedObject == null) return;
                 device.GetPdoInfo(selectedObject.Index_tmp, (int)selectedSubIndex, out name, out type, out access, out bitLen);
                 
-                if (configType != ConfigPdoEnum.TxPdo && selectedAccess != "r")
+                if (configType != ConfigPdoEnum.TxPdo && selectedAccess == "ro")
                 {
                     //Only Input Objects can be included in a TxPDO.
                     MessageBox.Show("数据帧只能引用输入的数据(TxPDO).");
@@ -164,7 +164,7 @@ namespace ELSAREL.LorsaTix.NewFolder1.ethercat
                 {
                     device.GetPdoInfo(selectedObject.Index_tmp, (int)selectedSubIndex, out name, out type, out access, out bitLen);
 
-                    if (configType != ConfigPdoEnum.TxPdo && selectedAccess != "r")
+                    if (configType != ConfigPdoEnum.TxPdo && selectedAccess == "ro")
                     {
                         //Only Input Objects can be included in a TxPDO.
                         MessageBox.Show("数据帧只能引用输入的数据(TxPDO).");
@@ -576,7 +576,7 @@ namespace ELSAREL.LorsaTix.NewFolder1.ethercat
                 {
                     num *= 2;
                 }
-                if (value >= num)
+                if (bitSize < 64 && value >= num)
                 {
                     return false;
                 }

@@ -30,6 +30,10 @@ namespace ELSAREL.LorsaTix.NewFolder1.ethercat
         private List<DataTreeInfo> infoList;
         public List<MonitorCommStruct> MonitorCommStructList;
         private TextBox mTextBox;
+        /// <summary>
+        /// The integer types by the codes the value editor switches on (1 = SINT ... 8 = ULINT).
+        /// </summary>
+        private static readonly string[] IntTypeCodes = { "", "SINT", "USINT", "INT", "UINT", "DINT", "UDINT", "LINT", "ULINT" };
         #region 获得MES滚动条的位置
         /// <summary>
         /// Windows SendMessage, imported beside GetScrollPos for scroll handling.
@@ -175,7 +179,7 @@ namespace ELSAREL.LorsaTix.NewFolder1.ethercat
                 {
                     switch (info.Entry.DataType)
                     {
-                        case "DINT":
+                        case "SINT":
                             // Only the low byte of the word is used, read as signed.
                             sValue = ((sbyte)(mem[info.Entry.IOMap_tmp.No] & 0xFF)).ToString();
                             break;
@@ -188,7 +192,7 @@ namespace ELSAREL.LorsaTix.NewFolder1.ethercat
                         case "UINT":
                             sValue = ((((ushort)mem[info.Entry.IOMap_tmp.No]))).ToString();
                             break;
-                        case "DWORD":
+                        case "DINT":
                             short rd = (short)(mem[info.Entry.IOMap_tmp.No]);
                             // Two words, low word first: the high word is shifted up and the low
                             // word is masked so its sign does not spread. For example, words
@@ -482,7 +486,7 @@ namespace ELSAREL.LorsaTix.NewFolder1.ethercat
                         int addr = RegInfo.InterRegInfo[7].StartAddr + info.Entry.IOMap_tmp.No;
                         var value = mTextBox.Text.ToUpper().Trim();
                         //无符号整形
-                        switch (EthercatProClass.getDataType(info.Entry.DataType))
+                        switch (Array.IndexOf(IntTypeCodes, info.Entry.DataType))
                         {
                             // Type code 8 is parsed as ulong, because long.TryParse would reject
                             // values above long.MaxValue.
@@ -513,7 +517,7 @@ namespace ELSAREL.LorsaTix.NewFolder1.ethercat
                                         var mem = new short[4];
                                         int count = 0;
                                         bool isValueOk = true;
-                                        switch (EthercatProClass.getDataType(info.Entry.DataType))
+                                        switch (Array.IndexOf(IntTypeCodes, info.Entry.DataType))
                                         {
                                             // Each type checks its range before packing; values
                                             // out of range show str0060 and nothing is written.

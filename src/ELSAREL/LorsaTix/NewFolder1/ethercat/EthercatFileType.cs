@@ -414,14 +414,13 @@ namespace ELSAREL.LorsaTix.NewFolder1.ethercat
         /// </summary>
         public EthercatDataSlavesClass.EtherCATInfoDescriptionsDevice GetDescriptionsDevice(EthercatFileInfoDeviceClass pDevice, bool isDefault)
         {
-            // The file is re-read lazily from the default or user subfolder, chosen by isDefault.
+            // The file is re-read lazily: a default file from the default subfolder, a user file
+            // from configsaves itself, where AddEthercatFile copies it.
             if (_EtherCATInfo == null)
             {
                 string path = Application.StartupPath + @"\configsaves\";
                 if (isDefault)
                     path += @"default\";
-                else
-                    path += @"user\";
 
                 ReadEthercatFile(path + fileName, false, isDefault);
             }

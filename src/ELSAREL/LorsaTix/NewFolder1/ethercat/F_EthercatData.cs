@@ -207,7 +207,7 @@ namespace ELSAREL.LorsaTix.NewFolder1.ethercat{
         public IOMapsClass() {
             // Name prefix and base number for generated IO variables. Generated numbers always
             // come out above this base.
-            iIOMapNameRoot = "EC_D";
+            iIOMapNameRoot = "D";
             iIOMapNameIndexRoot = 5498;
             IOMaps = new List<IOMapClass>();
         }
@@ -239,7 +239,7 @@ namespace ELSAREL.LorsaTix.NewFolder1.ethercat{
                 IOMaps.Add(ioMap);
             } else {
                 // Fresh numbers step by 2 above the highest in use, starting from the root 5498.
-                // With an empty list the first entry becomes "EC_D5500", the next "EC_D5502".
+                // With an empty list the first entry becomes "D5500", the next "D5502".
                 iIOMapNameIndex += 2;
                 entry.IOMap_tmp = ioMap = new IOMapClass(id, iIOMapNameRoot + iIOMapNameIndex, entry.Index, entry.SubIndex_tmp, iIOMapNameRoot, iIOMapNameIndex);
                 IOMaps.Add(ioMap);
@@ -414,7 +414,7 @@ namespace ELSAREL.LorsaTix.NewFolder1.ethercat{
             if (_IdNameDevice == null) {
                 List<EthercatFileIdClass> _EthercatFileIdClasss = EthercatProClass.EthercatFileList.userDevicesShow;
                 if (info.isDefaultFile) _EthercatFileIdClasss = EthercatProClass.EthercatFileList.defaultDevicesShow;
-                foreach (EthercatFileIdClass __EthercatFileIdClass in _EthercatFileIdClasss)
+                foreach (EthercatFileIdClass __EthercatFileIdClass in _EthercatFileIdClasss ?? new List<EthercatFileIdClass>())
                 {
                     if (__EthercatFileIdClass.id == info.vendorId) {
                         foreach (EthercatFileIdNameClass __EthercatFileIdNameClass in __EthercatFileIdClass.companys) {
