@@ -174,8 +174,10 @@ namespace CanOpen
                         case 0:
                             break;
                         case 1:
-                            // Only the low 16 bits of the default COB-ID are kept.
-                            eCOB_ID = NodeConfig.StrToInt(pSupportedInfo.SupportedInfoList[i].DefaultValue) & 0xFFFF;
+                            // Only the low 16 bits of the default COB-ID are kept; a $NODEID term
+                            // counts as this node's id.
+                            eCOB_ID = (NodeConfig.StrToInt(pSupportedInfo.SupportedInfoList[i].DefaultValue)
+                                + (pSupportedInfo.SupportedInfoList[i].DefaultValue.ToUpper().Contains("$NODEID") ? pNodeID : 0)) & 0xFFFF;
                             break;
                         case 2:
                             eTrnmsonType = NodeConfig.StrToInt(pSupportedInfo.SupportedInfoList[i].DefaultValue);
@@ -426,9 +428,8 @@ namespace CanOpen
 
             for (int j = 0; j < _NodeList.Count; j++)
             {
-                // A node with no Rx array ends the whole build and returns true, so nodes after it
-                // in the list are not mapped and rxIOMapNode holds only the nodes before it.
-                if (_NodeList[j].PDOObjRx == null) return true;
+                // A node with no Rx array is skipped; the nodes after it are still mapped.
+                if (_NodeList[j].PDOObjRx == null) continue;
 
                 IOMapNode mIOMapNode = new IOMapNode(_NodeList[j].NodeID);
                 CanOpen.rxIOMapNode.Add(mIOMapNode);
@@ -554,9 +555,8 @@ namespace CanOpen
 
             for (int j = 0; j < _NodeList.Count; j++)
             {
-                // A node with no Tx array ends the whole build and returns true, so nodes after it
-                // in the list are not mapped and txIOMapNode holds only the nodes before it.
-                if (_NodeList[j].PDOObjTx == null) return true;
+                // A node with no Tx array is skipped; the nodes after it are still mapped.
+                if (_NodeList[j].PDOObjTx == null) continue;
 
                 IOMapNode mIOMapNode = new IOMapNode(_NodeList[j].NodeID);
                 CanOpen.txIOMapNode.Add(mIOMapNode);

@@ -136,8 +136,10 @@ namespace LorsaTix.Tests
                 Ui.Start();
                 PLC plc = PlcWithSampleSlave();
                 EthercatProClass.EthercatData.devices[0].rxPdos[0].Entry[0].IOMap_tmp.Set("D100", "D", 100);
+                EthercatProClass.path_ethercat = Path.Combine(Path.GetTempPath(), "ethercat-" + Guid.NewGuid().ToString("N") + ".bin");
                 Assert.True(EthercatProClass.BuildEthercatCode(plc));
                 byte[] bin = File.ReadAllBytes(EthercatProClass.path_ethercat);
+                File.Delete(EthercatProClass.path_ethercat);
 
                 Assert.Equal(plc.Data.EtherCatData.masterInfo.GetCode(), bin.Take(16));
                 Assert.Equal(1, BitConverter.ToUInt16(bin, 16));
