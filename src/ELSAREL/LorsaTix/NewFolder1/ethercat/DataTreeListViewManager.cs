@@ -446,6 +446,11 @@ namespace ELSAREL.LorsaTix.NewFolder1.ethercat
                                             dataSet1.Tables[0].Rows[info.rowIndex][info.colIndex + 2] = value;
                                             info.Entry.IOMap_tmp.Value = value;
                                             info.Entry.IOMap_tmp.No = no;
+                                            // The entry's monitor record (one per entry row) follows the new address.
+                                            int mcsIndex = infoList.GetRange(0, info.rowIndex).FindAll(x => x.bit == -1).Count;
+                                            MonitorCommStruct mcs = MonitorCommStructList[mcsIndex];
+                                            mcs.Init(value, InternalRegTypeEnum.D, false, no, 2);
+                                            MonitorCommStructList[mcsIndex] = mcs;
                                             // Bit rows are relabelled with the new address; this
                                             // relies on them following the entry directly.
                                             for (int i = 0; i < info.Entry.BitLen; i++)
