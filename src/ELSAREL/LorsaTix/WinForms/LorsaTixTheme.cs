@@ -65,7 +65,7 @@ namespace ELSAREL.LorsaTix.WinForms
             foreach (Form child in main.MdiChildren)
             {
                 child.FormBorderStyle = FormBorderStyle.None;
-                if (child.WindowState != FormWindowState.Maximized) child.WindowState = FormWindowState.Maximized;
+                child.Bounds = mdi.ClientRectangle;
                 GuardMdiClosed(child);
             }
         }
