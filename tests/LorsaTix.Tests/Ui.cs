@@ -6,6 +6,9 @@ using ELSAREL.LorsaTix;
 using ELSAREL.LorsaTix.Common;
 using ELSAREL.LorsaTix.WinForms;
 
+// One main window and one controller link serve the whole run, so the tests run one at a time.
+[assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
+
 namespace LorsaTix.Tests
 {
     /// <summary>
