@@ -21,6 +21,8 @@ namespace LorsaTix.Tests
             Ui.Run(() =>
             {
                 Ui.Start();
+                PLCProject.ClosePLCProject();
+                PLCProject.AddDefaultPLC();
                 plc = PLCProject.ActivePLC;
             });
             Modbus.CommMode = CommModeEnum.Com;
