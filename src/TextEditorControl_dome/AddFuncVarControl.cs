@@ -97,6 +97,9 @@ namespace TextEditorControl_dome
 
         public void init_dgv()
         {
+            // Mono moves the current cell onto a removed row while RowCount shrinks; there is no
+            // current cell once every row goes.
+            dataGridViewX1.CurrentCell = null;
             dataGridViewX1.RowCount = 0;
             for (int i = 0; i < funcVarInfos.Count; i++)
             { 
@@ -350,7 +353,7 @@ namespace TextEditorControl_dome
                             bool value = false;
                             // A BOOL initial value counts as true for the TRUE enum text or ON, in
                             // any case. Anything else writes false.
-                            if (item.initialValue == BoolStringEnum.TRUE.ToString() || item.initialValue.ToUpper() == "ON") value = true;
+                            if (item.initialValue.ToUpper() == BoolStringEnum.TRUE.ToString() || item.initialValue.ToUpper() == "ON") value = true;
                             pPLC.thisRegMoni.SetBitOfReg_Coil(RegMoniInfo, value);
                         }
                         else
@@ -591,8 +594,8 @@ namespace TextEditorControl_dome
         }
 
         /// <summary>
-        /// With no current cell, a blank variable is added at the end of the list but drawn at grid
-        /// row 0. The insertion index and list position then differ if rows already exist.
+        /// With no current cell, a blank variable is added at the end of the list and drawn after
+        /// the last grid row.
         /// </summary>
         private void addButton_Click(object sender, EventArgs e)
         {
@@ -600,7 +603,7 @@ namespace TextEditorControl_dome
             if (dataGridViewX1.CurrentCell == null)
             {
                 funcVarInfos.Add(new FuncVarInfoStruct(""));
-                funcVarInfos[0].AddRow(0, pPLC.FuncGlobalVarList, dataGridViewX1);
+                funcVarInfos[funcVarInfos.Count - 1].AddRow(dataGridViewX1.RowCount, pPLC.FuncGlobalVarList, dataGridViewX1);
                 dataGridViewX1.Refresh();
                 return;
             }
@@ -842,6 +845,8 @@ namespace TextEditorControl_dome
         /// </summary>
         private void delRow(int index, DataGridView dgv)
         {
+            // Mono keeps a removed row's cell as the current cell; it is let go first.
+            dgv.CurrentCell = null;
             if (dgv[0, index].Tag != null)
             {
                 List<DataGridViewRow> rows = (List<DataGridViewRow>)dgv[0, index].Tag;
@@ -1533,7 +1538,7 @@ namespace TextEditorControl_dome
             Color _frontColor = dataGridViewX1.RowHeadersDefaultCellStyle.ForeColor;
             using (SolidBrush _headerCellBrush = new SolidBrush(_frontColor))
             {
-                e.Graphics.DrawString((e.RowIndex + 1).ToString(), e.InheritedRowStyle.Font,
+                e.Graphics.DrawString((e.RowIndex + 1).ToString(), e.InheritedRowStyle.Font ?? dataGridViewX1.Font,
                     _headerCellBrush, e.RowBounds.Location.X + 10, e.RowBounds.Location.Y + 6);
             }
         }
@@ -1710,7 +1715,7 @@ namespace TextEditorControl_dome
             string s = "";
             if (openFileDialog1.ShowDialog() == DialogResult.OK)
             {
-                s = System.IO.File.ReadAllText(openFileDialog1.FileName);
+                s = System.IO.File.ReadAllText(openFileDialog1.FileName, Encoding.Default);
             }
             else
             {
@@ -1753,7 +1758,7 @@ namespace TextEditorControl_dome
                         }
                         FuncVarInfoStruct funcVarInfoIndex = new FuncVarInfoStruct(str);
 
-                        str = split_s[1].Trim();
+                        str = split_s[1].Trim().Replace('(', '[').Replace(')', ']');
                         if (!CheckDatatypeFormat(str, ref error, funcVarInfoIndex))
                         {
                             ErrorString += "num" + (i + 1) + ":变量数据类型输入格式错误" + ", 变量数据类型=" + str + ";error=" + error + "\r\n";
@@ -2045,7 +2050,7 @@ namespace TextEditorControl_dome
             // A name must start with a letter, followed by letters, digits or underscores. The
             // duplicate check runs first, so a duplicate is reported even when its format is also
             // bad.
-            if (!Regex.IsMatch(str, "^[A-Za-z]{1,}[A-Za-z0-9\\_]{0,}$"))
+            if (!Regex.IsMatch(str, "^[A-Za-z]{1,}[A-Za-z0-9_]{0,}$"))
             {
 
                 error = "变量命名格式规定以字母开头，由数字、字母、下划线组成";
@@ -2079,7 +2084,7 @@ namespace TextEditorControl_dome
                 if (dataType == BaseDataTypeEnum.ARRAY || dataType == BaseDataTypeEnum.STRUCT)
                 {
                 }
-                else
+                else if (dataGridViewX1[FuncVar_value, i].Value != null && dataGridViewX1[FuncVar_value, i].Value.ToString() != BoolStringEnum.NULL.ToString())
                 {
                     funcVarInfo.SetInitialValue(dataGridViewX1[FuncVar_value, i].Value.ToString(), ind);
                     dataGridViewX1[FuncVar_initialValue, i].Value = dataGridViewX1[FuncVar_value, i].Value.ToString();

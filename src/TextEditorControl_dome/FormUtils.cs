@@ -1,3 +1,5 @@
+using ELSAREL.LorsaTix;
+
 namespace TextEditorControl_dome
 {
     /// <summary>
@@ -22,6 +24,12 @@ namespace TextEditorControl_dome
             funcVarControlManage.addFuncVarControl.RemoveAll(c => c.IsDisposed);
             foreach (AddFuncVarControl control in funcVarControlManage.addFuncVarControl)
                 control.SetMonit(monit);
+            // The variables are polled by the PLC's monitor thread (RegMoni.GatherFuncVarMoni).
+            if (PLCProject.ActivePLC != null)
+            {
+                if (monit) PLCProject.ActivePLC.thisRegMoni.TimerStart();
+                else PLCProject.ActivePLC.thisRegMoni.TimerStop();
+            }
         }
     }
 }

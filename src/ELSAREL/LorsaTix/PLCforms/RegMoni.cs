@@ -89,7 +89,8 @@ namespace ELSAREL.LorsaTix.PLCforms
                 && !thisPLC.FreeMoniFrm.IsMonitor
                 && !CNCMoniForm.GetInstance().IsMonitor
                 && !EthercatProClass.ConfigEthercatFormIsMonitor()
-                && !MVCContorl.IsMonitor())
+                && !MVCContorl.IsMonitor()
+                && !TextEditorControl_dome.FormUtils.IsMonit())
             {
                 if (MoniThread != null)
                 {
@@ -161,6 +162,8 @@ namespace ELSAREL.LorsaTix.PLCforms
             {
                 GatherCNCMoniForm(CNCMoniForm.GetInstance().MonitorCommList);
             }
+            if (TextEditorControl_dome.FormUtils.IsMonit())
+                GatherFuncVarMoni();
 
             for (int i = 0; i < thisPLC.DataDrawFrmList.Count; i++)
             {
@@ -972,6 +975,8 @@ namespace ELSAREL.LorsaTix.PLCforms
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public bool GatherFuncVarMoni()
         {
+            foreach (TextEditorControl_dome.FuncVar funcVar in thisPLC.FuncGlobalVarList.FuncVarList)
+                funcVar.GatherFuncVarMoni(RegMoniComm);
             return true;
         }
 
