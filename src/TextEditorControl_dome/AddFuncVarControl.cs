@@ -117,8 +117,9 @@ namespace TextEditorControl_dome
         {
             if (pFuncVar.isStru) return;
 
-            if (dataGridViewX1.FirstDisplayedCell == null) return;
-            int row_index = dataGridViewX1.FirstDisplayedCell.RowIndex;
+            // Mono never fills FirstDisplayedCell; the first displayed row is the same row here.
+            if (dataGridViewX1.FirstDisplayedScrollingRowIndex < 0) return;
+            int row_index = dataGridViewX1.FirstDisplayedScrollingRowIndex;
             // i counts visible rows and j walks grid indexes. Hidden rows, such as collapsed
             // children, are skipped without using up the displayed count.
             for (int i = 0, j = row_index; i < dataGridViewX1.DisplayedRowCount(true); j++)
