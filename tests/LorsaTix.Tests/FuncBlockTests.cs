@@ -1,14 +1,21 @@
+using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
 using ELSAREL.LorsaTix;
 using ELSAREL.LorsaTix.Common;
 using ELSAREL.LorsaTix.NewFolder1.ICSharpCode;
+using ELSAREL.LorsaTix.PLCforms;
 using ELSAREL.LorsaTix.PLCforms.FuncB;
 using ELSAREL.LorsaTix.Storage;
 using ELSAREL.LorsaTix.WinForms;
 using ICSharpCode.TextEditor;
 using ICSharpCode.TextEditor.Document;
+using TextEditorControl_dome;
+using DataTypeEnum = TextEditorControl_dome.DataTypeEnum;
+using Timer = System.Windows.Forms.Timer;
 using Xunit;
 
 namespace LorsaTix.Tests
@@ -120,6 +127,125 @@ namespace LorsaTix.Tests
                     File.Delete(zip);
                 }
             });
+        }
+    
+        /// <summary>
+        /// M22: a table exported to CSV (arrays written as INT16(5)) reads back through the import
+        /// with every variable, type, initial value and register mapping.
+        /// </summary>
+        [Fact]
+        public void VariableTableCsvRoundTrip()
+        {
+            Ui.Run(() =>
+            {
+                Ui.Start();
+                FuncVar stru = new FuncVar { isStru = true, showName = "ST1" };
+                FuncVarInfoStruct member = new FuncVarInfoStruct("m1");
+                member.SetDataType(DataTypeEnum.Base, BaseDataTypeEnum.INT32, 0, "");
+                stru.funcVarInfos.Add(member);
+                PLCProject.ActivePLC.FuncGlobalVarList.FuncVarStruList.Add(stru);
+                FuncVar table = new FuncVar();
+                FuncVarInfoStruct v1 = new FuncVarInfoStruct("v1");
+                v1.SetDataType(DataTypeEnum.Base, BaseDataTypeEnum.INT16, 0, "");
+                v1.initialValue = "5";
+                v1.mapReg = InternalRegTypeEnum.D;
+                v1.regAddress = 100;
+                v1.comment = "speed";
+                FuncVarInfoStruct arr = new FuncVarInfoStruct("arr");
+                arr.SetDataType(DataTypeEnum.Array, BaseDataTypeEnum.INT16, 5, "");
+                FuncVarInfoStruct s1 = new FuncVarInfoStruct("s1");
+                s1.SetDataType(DataTypeEnum.Struct, BaseDataTypeEnum.STRUCT, 1, "ST1");
+                table.funcVarInfos.AddRange(new[] { v1, arr, s1 });
+                string csv = Path.Combine(Path.GetTempPath(), "funcvar-test.csv");
+                try
+                {
+                    AddFuncVarControl ctl = new AddFuncVarControl(table, PLCProject.ActivePLC);
+                    Assert.Null(RunWithDialogs(ctl, "importBtn_Click", "saveFileDialog1", csv));
+                    Assert.Contains("arr,INT16(5),", File.ReadAllText(csv));
+                    Assert.Null(RunWithDialogs(ctl, "exportBtn_Click", "openFileDialog1", csv));
+                    Assert.Equal(new[] { "v1|INT16|5|D100|speed", "arr|INT16(5)|||", "s1|ST1|||" },
+                        table.funcVarInfos.Select(f => f.name + "|" + f.GetDataType_DG() + "|" + f.initialValue + "|" + f.GetMapReg() + "|" + f.comment).ToArray());
+                }
+                finally
+                {
+                    PLCProject.ActivePLC.FuncGlobalVarList.FuncVarStruList.Remove(stru);
+                    File.Delete(csv);
+                }
+            });
+        }
+
+        /// <summary>
+        /// M22: the rules a variable line must pass on import: name (letter first, then letters,
+        /// digits, underscore), initial value in the type's range, a mapping register of the
+        /// right bit/word kind and, for 64-bit types, an even address.
+        /// </summary>
+        [Theory]
+        [InlineData("v1,INT16,5,D100,", true)]
+        [InlineData("a_b,UINT8,255,,", true)]
+        [InlineData("flag,BOOL,on,M3,", true)]
+        [InlineData("1a,INT16,,,", false)]
+        [InlineData("v1,INT8,300,,", false)]
+        [InlineData("v1,UINT16,-1,,", false)]
+        [InlineData("flag,BOOL,,D100,", false)]
+        [InlineData("big,INT64,,D101,", false)]
+        [InlineData("v1,INT16,,Q5,", false)]
+        public void VariableLineChecks(string line, bool accepted)
+        {
+            Ui.Run(() =>
+            {
+                Ui.Start();
+                FuncVar table = new FuncVar();
+                string csv = Path.Combine(Path.GetTempPath(), "funcvar-rule.csv");
+                try
+                {
+                    File.WriteAllText(csv, "name,type,init,reg,comment\r\n" + line + "\r\n");
+                    AddFuncVarControl ctl = new AddFuncVarControl(table, PLCProject.ActivePLC);
+                    string message = RunWithDialogs(ctl, "exportBtn_Click", "openFileDialog1", csv);
+                    Assert.Equal(accepted ? 1 : 0, table.funcVarInfos.Count);
+                    Assert.Equal(accepted, message == null);
+                }
+                finally
+                {
+                    File.Delete(csv);
+                }
+            });
+        }
+
+        /// <summary>
+        /// Runs a handler of the variable table whose file dialog is answered with path; a message
+        /// box it shows is closed and its text returned.
+        /// </summary>
+        static string RunWithDialogs(AddFuncVarControl ctl, string handler, string dialogField, string path)
+        {
+            BindingFlags nonPublic = BindingFlags.NonPublic | BindingFlags.Instance;
+            FileDialog dlg = (FileDialog)typeof(AddFuncVarControl).GetField(dialogField, nonPublic).GetValue(ctl);
+            string message = null;
+            Timer t = new Timer { Interval = 200 };
+            t.Tick += (s, e) =>
+            {
+                Form dlgForm = (Form)typeof(FileDialog).GetField("form", nonPublic).GetValue(dlg);
+                if (dlgForm.Visible)
+                {
+                    ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", nonPublic).GetValue(dlg)).Text = path;
+                    ((Button)typeof(FileDialog).GetField("openSaveButton", nonPublic).GetValue(dlg)).PerformClick();
+                }
+                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList())
+                {
+                    message = string.Join(" ", f.Controls.Cast<Control>().Select(c => c.Text)) + f.Text;
+                    f.Close();
+                }
+            };
+            t.Start();
+            try
+            {
+                typeof(AddFuncVarControl).GetMethod(handler, nonPublic).Invoke(ctl, new object[] { null, EventArgs.Empty });
+            }
+            finally
+            {
+                t.Stop();
+                t.Dispose();
+            }
+            return message;
         }
     }
 }
