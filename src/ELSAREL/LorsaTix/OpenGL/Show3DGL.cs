@@ -134,7 +134,7 @@ namespace ELSAREL.LorsaTix.OpenGL
                     PointF3 a = points[i - 1], b = points[i];
                     if (a.Type == 0 || b.Type == 0)
                         continue;
-                    Pen pen = i == last ? curr : b.Type == 1 ? rapid : line;
+                    Pen pen = b.Type == 3 ? curr : b.Type == 1 ? rapid : line;
                     g.DrawLine(pen, toScreen(a.X, a.Y, a.Z), toScreen(b.X, b.Y, b.Z));
                 }
             }

@@ -1,4 +1,6 @@
 using System;
+using System.Collections.Generic;
+using ELSAREL.LorsaTix.Common;
 using System.Globalization;
 using System.IO;
 using System.Text.RegularExpressions;
@@ -13,12 +15,17 @@ namespace ELSAREL.LorsaTix.NewFolder1.CNC
         private static readonly Regex Word = new Regex(@"([A-Za-z])\s*([-+]?\d*\.?\d+)");
         private static readonly float[] range = new float[6];
         private static byte[] axisConf;
+        private static int currentLine = -1;
+        private static readonly int[] knownG = { 0, 1, 2, 3, 4, 17, 18, 19, 20, 21, 90, 91, 92 };
+        private const string Letters = "GMNXYZIJKRFSTP";
 
         /// <summary>
-        /// Called with the caret line on click and key-up; no per-line form is defined.
+        /// Called with the caret line on click and key-up: the path of that line is the current
+        /// path of the next analysis (points of type 3, drawn in the current-path colour).
         /// </summary>
         public static void showCustomForm(int line)
         {
+            currentLine = line;
         }
 
         public static void SetAxisConf(byte[] conf)
@@ -34,6 +41,48 @@ namespace ELSAREL.LorsaTix.NewFolder1.CNC
         {
             Array.Clear(errMessage, 0, errMessage.Length);
             Array.Clear(errCodeLine, 0, errCodeLine.Length);
+            string[] lines = File.Exists(path) ? File.ReadAllLines(path) : new string[0];
+            List<string> numbers = new List<string>();
+            int count = 0;
+            for (int l = 0; l < lines.Length && count < 10; l++)
+            {
+                string text = Regex.Replace(lines[l], @"\(.*?\)|;.*$", "").Trim().ToUpperInvariant();
+                // Fold markers (G49>, </G49>, >, <) and '/' comment lines carry no words.
+                if (text == "" || text[0] == '/' || text[0] == '>' || text[0] == '<' || Regex.IsMatch(text, @"^G4[89]>"))
+                    continue;
+                List<char> seen = new List<char>();
+                for (int c = 0; c < text.Length && count < 10; )
+                {
+                    if (char.IsWhiteSpace(text[c])) { c++; continue; }
+                    Match m = Regex.Match(text.Substring(c), @"^([A-Z])\s*([-+]?(\d+\.?\d*|\.\d+))?");
+                    ErrGCodeEnum err = ErrGCodeEnum.OK;
+                    string word = m.Success ? m.Value.Trim() : text.Substring(c, 1);
+                    if (!m.Success)
+                        err = ErrGCodeEnum.gERR_unrecognizedChar;
+                    else if (Letters.IndexOf(m.Groups[1].Value[0]) < 0)
+                        err = ErrGCodeEnum.gERR_unrecognizedKey;
+                    else if (!m.Groups[2].Success)
+                        err = ErrGCodeEnum.gERR_vauleNULL;
+                    else if (m.Groups[1].Value == "G" && Array.IndexOf(knownG, (int)Math.Round(double.Parse(m.Groups[2].Value, CultureInfo.InvariantCulture))) < 0)
+                        err = ErrGCodeEnum.gERR_unrecognizedKeyG;
+                    else if ("GM".IndexOf(m.Groups[1].Value[0]) < 0 && seen.Contains(m.Groups[1].Value[0]))
+                        err = ErrGCodeEnum.gERR_KeyRepeat;
+                    else if (m.Groups[1].Value == "N" && numbers.Contains(m.Groups[2].Value))
+                        err = ErrGCodeEnum.gERR_N_repeat;
+                    if (err != ErrGCodeEnum.OK)
+                    {
+                        errCodeLine[count] = (int)err;
+                        errCodeLine[count + 10] = l;
+                        byte[] w = System.Text.Encoding.ASCII.GetBytes(word);
+                        Array.Copy(w, 0, errMessage, count * 20, Math.Min(w.Length, 19));
+                        count++;
+                        break;
+                    }
+                    seen.Add(m.Groups[1].Value[0]);
+                    if (m.Groups[1].Value == "N") numbers.Add(m.Groups[2].Value);
+                    c += m.Length;
+                }
+            }
         }
 
         /// <summary>
@@ -76,9 +125,9 @@ namespace ELSAREL.LorsaTix.NewFolder1.CNC
                 float tx = nx == null ? x : relative ? x + nx.Value : nx.Value;
                 float ty = ny == null ? y : relative ? y + ny.Value : ny.Value;
                 float tz = nz == null ? z : relative ? z + nz.Value : nz.Value;
-                byte type = (byte)(motion == 0 ? 1 : 2);
+                byte type = (byte)(l == currentLine ? 3 : motion == 0 ? 1 : 2);
                 if (motion == 2 || motion == 3)
-                    AddArc(points, ref n, motion == 2, x, y, z, tx, ty, tz, i, j, r);
+                    AddArc(points, ref n, type, motion == 2, x, y, z, tx, ty, tz, i, j, r);
                 Add(points, ref n, type, tx, ty, tz);
                 x = tx; y = ty; z = tz;
             }
@@ -92,7 +141,7 @@ namespace ELSAREL.LorsaTix.NewFolder1.CNC
             Array.Copy(range, result, Math.Min(range.Length, result.Length));
         }
 
-        private static void AddArc(NcAnalysis.DrawPoint[] points, ref int n, bool clockwise, float x0, float y0, float z0,
+        private static void AddArc(NcAnalysis.DrawPoint[] points, ref int n, byte type, bool clockwise, float x0, float y0, float z0,
             float x1, float y1, float z1, float? i, float? j, float? r)
         {
             double cx, cy;
@@ -123,7 +172,7 @@ namespace ELSAREL.LorsaTix.NewFolder1.CNC
             for (int s = 1; s < steps; s++)
             {
                 double a = a0 + sweep * s / steps;
-                Add(points, ref n, 2, (float)(cx + radius * Math.Cos(a)), (float)(cy + radius * Math.Sin(a)), z0 + (z1 - z0) * s / steps);
+                Add(points, ref n, type, (float)(cx + radius * Math.Cos(a)), (float)(cy + radius * Math.Sin(a)), z0 + (z1 - z0) * s / steps);
             }
         }
 
