@@ -1,0 +1,134 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using ELSAREL.LorsaTix;
+using ELSAREL.LorsaTix.Common;
+using ELSAREL.LorsaTix.NewFolder1.CNC;
+using ELSAREL.LorsaTix.PLCforms;
+using ELSAREL.LorsaTix.WinForms;
+using Xunit;
+
+namespace LorsaTix.Tests
+{
+    public class GcodeAxisTests
+    {
+        const string Program = "G0 X0 Y0\nG1 X10 Y0\nG2 X20 Y10 I0 J10\nG1 X\n";
+
+        /// <summary>
+        /// M23: the editor of a G-code block checks its text in the background and lists the bad
+        /// line, with its one-based number, in the output pane.
+        /// </summary>
+        [Fact]
+        public void EditorListsTheBadLine()
+        {
+            Ui.Run(() =>
+            {
+                Ui.Start();
+                GcodeBlock block = new GcodeBlock { GcodeName = "T1", No = 7, SourceCode = Program };
+                OutPutForm.FindMsgArr.Clear();
+                block.ShowForm();
+                Form editor = (Form)typeof(GcodeBlock).GetField("GcodeEditForm", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(block);
+                try
+                {
+                    Stopwatch sw = Stopwatch.StartNew();
+                    while (OutPutForm.FindMsgArr.Count == 0 && sw.ElapsedMilliseconds < 10000)
+                        Application.DoEvents();
+                    Assert.Single(OutPutForm.FindMsgArr);
+                    Assert.Equal(4, OutPutForm.FindMsgArr[0].RowIndex);
+                    Assert.StartsWith("X:", OutPutForm.FindMsgArr[0].Info);
+                }
+                finally
+                {
+                    editor.Close();
+                }
+            });
+        }
+
+        /// <summary>
+        /// The check's rules: known letters and G codes, a value after each letter, no letter twice,
+        /// no N number twice; fold markers, comments and xdfToCnc's lower-case output pass.
+        /// </summary>
+        [Theory]
+        [InlineData("N1g01x1.000y2.000\nN2g02x3.000y2.000i1.000j0.000", 0, -1)]
+        [InlineData("G49>\n(cut) G1 X1 ; end\n</G49>\n/title", 0, -1)]
+        [InlineData("G1 X1 Y", (int)ErrGCodeEnum.gERR_vauleNULL, 0)]
+        [InlineData("G0 X0\nG7 X1", (int)ErrGCodeEnum.gERR_unrecognizedKeyG, 1)]
+        [InlineData("G1 X1 X2", (int)ErrGCodeEnum.gERR_KeyRepeat, 0)]
+        [InlineData("G1 X1 $", (int)ErrGCodeEnum.gERR_unrecognizedChar, 0)]
+        [InlineData("G1 Q5", (int)ErrGCodeEnum.gERR_unrecognizedKey, 0)]
+        [InlineData("N5 G0 X0\nN5 G1 X1", (int)ErrGCodeEnum.gERR_N_repeat, 1)]
+        public void CheckReportsBadWords(string text, int code, int line)
+        {
+            string file = Path.Combine(Path.GetTempPath(), "gcode-check.nc");
+            File.WriteAllText(file, text);
+            byte[] msg = new byte[200];
+            int[] err = new int[20];
+            CustomFormHelper.CheckGcodeFile(file, msg, err, false);
+            File.Delete(file);
+            Assert.Equal(code, err[0]);
+            if (code != 0)
+                Assert.Equal(line, err[10]);
+            Assert.Equal(0, err[1]);
+        }
+
+        /// <summary>
+        /// The path of the preview: the rapid move, the line and the clockwise arc through its
+        /// centre's left and top, ending at the arc's end point; the range covers the arc.
+        /// </summary>
+        [Fact]
+        public void PathFollowsLinesAndArcs()
+        {
+            string file = Path.Combine(Path.GetTempPath(), "gcode-path.nc");
+            File.WriteAllText(file, Program);
+            NcAnalysis.DrawPoint[] points = new NcAnalysis.DrawPoint[1000];
+            int[] errRows = { 3, -1, -1, -1, -1, -1, -1, -1, -1, -1 };
+            CustomFormHelper.AnalysisGcodeFile(file, points, errRows);
+            File.Delete(file);
+            NcAnalysis.DrawPoint[] used = points.TakeWhile(p => p.PointType != 0).ToArray();
+            Assert.Equal(1, used[1].PointType);
+            Assert.Equal(2, used[2].PointType);
+            Assert.Equal(10f, used[2].X);
+            Assert.Equal(20f, used.Last().X);
+            Assert.Equal(10f, used.Last().Y);
+            Assert.Contains(used, p => Math.Abs(p.X) < 0.01 && Math.Abs(p.Y - 10) < 0.01);
+            float[] range = new float[6];
+            CustomFormHelper.GetGcodeRange(range);
+            Assert.Equal(new[] { 0f, 20f, 0f, 20f }, range.Take(4).Select(v => (float)Math.Round(v, 2)).ToArray());
+        }
+
+        /// <summary>
+        /// M23: a G-code block of the PLC is saved with the project and comes back when it opens.
+        /// </summary>
+        [Fact]
+        public void BlockSurvivesSaveAndOpen()
+        {
+            Ui.Run(() =>
+            {
+                Ui.Start();
+                string file = Path.Combine(Path.GetTempPath(), "gcode-roundtrip.SGP");
+                PLCProject.ClosePLCProject();
+                PLCProject.AddDefaultPLC();
+                PLCProject.ActivePLC.GcodeList.GList.Add(new GcodeBlock { GcodeName = "P1", No = 3, SourceCode = Program });
+                try
+                {
+                    PLCProject.Save(file, SaveModeEnum.Editable, false, false);
+                    PLCProject.ClosePLCProject();
+                    Assert.True(PLCProject.Open(file, false, false));
+                    GcodeBlock read = PLCProject.ActivePLC.GcodeList.GList.Single();
+                    Assert.Equal("P1", read.GcodeName);
+                    Assert.Equal(3, read.No);
+                    Assert.Equal(Program.Replace("\n", ""), read.SourceCode.Replace("\r", "").Replace("\n", ""));
+                }
+                finally
+                {
+                    PLCProject.ClosePLCProject();
+                    PLCProject.AddDefaultPLC();
+                    File.Delete(file);
+                }
+            });
+        }
+    }
+}
