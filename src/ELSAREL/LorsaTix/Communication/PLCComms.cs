@@ -26,6 +26,8 @@ namespace ELSAREL.LorsaTix.Communication
         /// at 0x4400 + (n-1)*64 (chosen here).</summary>
         public const int ModuleAddr = 0x4400;
         public const int ModuleLen = 64;
+        /// <summary>User-defined G-code instructions (SD1536 on): count, then 16 words each (30-byte name, number).</summary>
+        public const int DefinedInstAddr = 0x4600;
 
         public struct SpecRegStruct
         {
