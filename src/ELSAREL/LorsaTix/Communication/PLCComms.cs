@@ -41,6 +41,8 @@ namespace ELSAREL.LorsaTix.Communication
         /// <summary>Settings written to module n (1..10): 64 registers at 0x4800 + (n-1)*64; the
         /// controller puts them where the module's type keeps its settings (chosen here).</summary>
         public const int ModuleSetAddr = 0x4800;
+        /// <summary>User-defined G-code instructions (0x4C00 on): count, then 16 words each (30-byte name, number).</summary>
+        public const int DefinedInstAddr = 0x4C00;
 
         public struct SpecRegStruct
         {

@@ -88,7 +88,8 @@ namespace ELSAREL.LorsaTix.PLCforms
                 && !CNCMoniForm.GetInstance().IsMonitor
                 && !EthercatProClass.ConfigEthercatFormIsMonitor()
                 && !MVCContorl.IsMonitor()
-                && !thisPLC.DataDrawFrmList.Exists(d => d.IsMonitor))
+                && !thisPLC.DataDrawFrmList.Exists(d => d.IsMonitor)
+                && !TextEditorControl_dome.FormUtils.IsMonit())
             {
                 if (MoniThread != null)
                 {
@@ -160,6 +161,8 @@ namespace ELSAREL.LorsaTix.PLCforms
             {
                 GatherCNCMoniForm(CNCMoniForm.GetInstance().MonitorCommList);
             }
+            if (TextEditorControl_dome.FormUtils.IsMonit())
+                GatherFuncVarMoni();
 
             for (int i = 0; i < thisPLC.DataDrawFrmList.Count; i++)
             {
@@ -970,6 +973,8 @@ namespace ELSAREL.LorsaTix.PLCforms
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public bool GatherFuncVarMoni()
         {
+            foreach (TextEditorControl_dome.FuncVar funcVar in thisPLC.FuncGlobalVarList.FuncVarList)
+                funcVar.GatherFuncVarMoni(RegMoniComm);
             return true;
         }
 
