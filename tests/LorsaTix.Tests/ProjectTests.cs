@@ -1,6 +1,7 @@
 using System.IO;
 using ELSAREL.LorsaTix;
 using ELSAREL.LorsaTix.Common;
+using ELSAREL.LorsaTix.PLCforms;
 using ELSAREL.LorsaTix.WinForms;
 using Xunit;
 
@@ -9,7 +10,8 @@ namespace LorsaTix.Tests
     public class ProjectTests
     {
         /// <summary>
-        /// M3/M4: a new project with two PLCs saved through PLCProject and opened again holds both PLCs.
+        /// M3/M4: a new project with two PLCs, a ladder line typed in the first, saved through PLCProject
+        /// and opened again holds both PLCs and the line.
         /// </summary>
         [Fact]
         public void SaveAndOpenKeepBothPLCs()
@@ -21,6 +23,12 @@ namespace LorsaTix.Tests
                 PLCProject.ClosePLCProject();
                 PLCProject.AddDefaultPLC();
                 PLCProject.AddPLC();
+                PlcPaths.InstDllPath = Path.Combine(Path.GetDirectoryName(typeof(ProjectTests).Assembly.Location), "InstDll") + "/";
+                InstructionHelp.Init();
+                LadForm lad = PLCProject.MultiPLC[0].thisLadFrm;
+                lad.CurDGVisible = true;
+                lad.EditOneInst("LD X0", 0, 0);
+                lad.EditOneInst("OUT Y0", 0, 11);
                 Assert.True(PLCProject.IsNeedSave());
                 PLCProject.Save(file, SaveModeEnum.Editable, false, false);
                 Assert.False(PLCProject.IsNeedSave());
@@ -30,6 +38,9 @@ namespace LorsaTix.Tests
                 Assert.True(PLCProject.Open(file, false, false));
                 Assert.Equal(new[] { "PLC1", "PLC2" }, PLCProject.MultiPLC.ConvertAll(p => p.Info.Name));
                 Assert.Equal("PLC2", PLCProject.ActivePLC.Info.Name);
+                Lad line = PLCProject.MultiPLC[0].LadFrm_Lad;
+                Assert.Equal("LD\tX0", line.LadNodes[0, 0].GetStrInstList());
+                Assert.Equal("OUT\tY0", line.LadNodes[0, 11].GetStrInstList());
                 Assert.False(PLCProject.IsNeedSave());
                 Reset();
             });
