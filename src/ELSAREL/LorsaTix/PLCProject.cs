@@ -451,7 +451,7 @@ namespace ELSAREL.LorsaTix
             PrjSavePath = "";
             needSave = false;
             needBackup.Clear();
-            PrjTreeForm.LoadTreeVPrj();
+            PrjTreeForm.GetInstance(true);
             MainForm.GetInstance().ChangeText();
         }
 
