@@ -163,5 +163,42 @@ namespace LorsaTix.Tests
                 Saved();
             });
         }
+
+        /// <summary>
+        /// M10: an initial value typed in the register initialization window is kept through
+        /// saving and opening the project.
+        /// </summary>
+        [Fact]
+        public void RegisterInitialValueKeptThroughSaveAndOpen()
+        {
+            Ui.Run(() =>
+            {
+                Ui.Start();
+                string file = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "i5-initval.SGP");
+                PLCProject.ClosePLCProject();
+                PLCProject.AddDefaultPLC();
+                PLC plc = PLCProject.ActivePLC;
+                RegMoniStruct row = new RegMoniStruct();
+                row.RegStr = "D10";
+                Assert.True(RegMonitor.ConvertRegStr2RegMoniInfo("D10", out row.RegMoniInfo));
+                plc.FreeMoniLists = new List<RegMoniStruct>[4];
+                for (int g = 0; g < 4; g++)
+                    plc.FreeMoniLists[g] = new List<RegMoniStruct>();
+                plc.FreeMoniLists[0].Add(row);
+                plc.OpenOneForm(TreeNodeEnum.SetRegInitVal);
+                System.Windows.Forms.DataGridView dg = (System.Windows.Forms.DataGridView)plc.RegInitFrm.Controls[0];
+                Assert.Equal("D10", dg[0, 0].Value);
+                dg.CurrentCell = dg[2, 0];
+                Assert.True(dg.BeginEdit(false));
+                dg.EditingControl.Text = "1234";
+                dg.EndEdit();
+                PLCProject.Save(file, SaveModeEnum.Editable, false, false);
+                PLCProject.ClosePLCProject();
+                Assert.True(PLCProject.Open(file, false, false));
+                Assert.Equal("1234", PLCProject.ActivePLC.FreeMoniLists[0][0].InitRegValue);
+                PLCProject.ClosePLCProject();
+                PLCProject.AddDefaultPLC();
+            });
+        }
     }
 }

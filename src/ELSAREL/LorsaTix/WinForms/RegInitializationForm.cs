@@ -6,19 +6,13 @@ using ELSAREL.LorsaTix.PLCforms;
 namespace ELSAREL.LorsaTix.WinForms
 {
     /// <summary>
-    /// Register initialization ranges of a PLC.
+    /// Register initialization of a PLC (tree node and ribbon button): the initial value table
+    /// of InitRegValForm.
     /// </summary>
-    public class RegInitializationForm : DockContent
+    public class RegInitializationForm : InitRegValForm
     {
-        private readonly PLC thisPLC;
-
-        public RegInitializationForm(PLC mPLC)
+        public RegInitializationForm(PLC mPLC) : base(mPLC)
         {
-            thisPLC = mPLC;
-            HideOnClose = true;
-            Text = thisPLC.Info.Name + "-" + MultiLanguage.LangInitRegValForm.InivRegValue;
-            TabText = Text;
-            Load += (s, e) => { throw new NotImplementedException("issue 5"); };
         }
     }
 }
