@@ -170,6 +170,10 @@ namespace ELSAREL.LorsaTix.WinForms
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void MainForm_Load(object sender, EventArgs e)
         {
+            // The ladder colours are read before any ladder is drawn and before the colour scheme
+            // window snapshots them for Cancel.
+            NewFolder2.LadColorForm.init();
+
             // The two switch buttons swap panels: switchButton2 goes to position 5 in RibbonTabW2R
             // and switchButton1 to position 1 in PLCTab. The insert indexes assume the panels
             // already hold at least that many items after removal.
