@@ -36,7 +36,7 @@ namespace ELSAREL.LorsaTix.WinForms
             Controls.Add(DG);
             ChangeFormText();
             Load += (s, e) => FillDGInitVal();
-            VisibleChanged += (s, e) => { if (Visible) FillDGInitVal(); };
+            Enter += (s, e) => FillDGInitVal();
         }
 
         public void ChangeFormText()
