@@ -1120,6 +1120,8 @@ namespace ELSAREL.LorsaTix.PLCforms
                             RegInitFrm.Show();
                         }
                     }
+                    // The free monitor may have gained registers since the table was filled.
+                    RegInitFrm.FillDGInitVal();
                     break;
 
                 case TreeNodeEnum.PLCInfo:

@@ -36,7 +36,6 @@ namespace ELSAREL.LorsaTix.WinForms
             Controls.Add(DG);
             ChangeFormText();
             Load += (s, e) => FillDGInitVal();
-            Enter += (s, e) => FillDGInitVal();
         }
 
         public void ChangeFormText()
