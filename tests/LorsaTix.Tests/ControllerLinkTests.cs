@@ -130,6 +130,7 @@ namespace LorsaTix.Tests
                 plc.Data.IOFilterTime = 0;
                 plc.Data.IO_I_Map = new short[64];
                 plc.Data.IO_O_Map = new short[64];
+                plc.Data.IO_I_Prop = new short[64];
                 plc.Data.InitDataFromPLC(plc, ConfigPageEnum.IO);
                 Assert.Equal(5, plc.Data.IOFilterTime);
                 Assert.Equal(11, plc.Data.IO_I_Map[0]);

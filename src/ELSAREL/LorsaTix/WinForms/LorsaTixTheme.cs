@@ -52,6 +52,14 @@ namespace ELSAREL.LorsaTix.WinForms
             {
                 int top = pane.Controls.OfType<DockPaneStripBase>().Select(s => s.Bottom).FirstOrDefault();
                 area = main.RectangleToClient(pane.RectangleToScreen(new Rectangle(0, top, pane.Width, pane.Height - top)));
+                foreach (Control c in new Control[] { pane, pane.Parent })
+                {
+                    if (c == null) continue;
+                    c.SizeChanged -= DocumentAreaMoved;
+                    c.SizeChanged += DocumentAreaMoved;
+                    c.LocationChanged -= DocumentAreaMoved;
+                    c.LocationChanged += DocumentAreaMoved;
+                }
             }
             if (mdi.Tag == null)
             {
@@ -68,6 +76,18 @@ namespace ELSAREL.LorsaTix.WinForms
                 child.Bounds = mdi.ClientRectangle;
                 GuardMdiClosed(child);
             }
+        }
+
+        /// <summary>
+        /// A window docked beside the documents shrinks their pane without a layout of the dock
+        /// panel, so the MDI client follows the pane (and its dock window) itself.
+        /// </summary>
+        private static void DocumentAreaMoved(object sender, EventArgs e)
+        {
+            DockPane pane = sender as DockPane;
+            DockWindow window = sender as DockWindow;
+            DockPanel dockPanel = pane != null ? pane.DockPanel : window != null ? window.DockPanel : null;
+            if (dockPanel != null) PlaceMdiClient(dockPanel);
         }
 
         /// <summary>
