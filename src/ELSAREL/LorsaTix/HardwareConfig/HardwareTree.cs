@@ -13,31 +13,18 @@ namespace ELSAREL.LorsaTix.HardwareConfig
         public static TreeNode InitHardwareTreeNode(PLC mPLC)
         {
             MultiLanguage.LangPLCConfigBaseFormStruct lang = MultiLanguage.LangPLCConfigBaseForm;
-            TreeNode root = NewNode(mPLC, lang.PLCConfig, TreeNodeEnum.NoUse);
-            root.Nodes.Add(NewNode(mPLC, lang.Psw, TreeNodeEnum.Psw));
-            root.Nodes.Add(NewNode(mPLC, lang.ComPort, TreeNodeEnum.Serial));
-            root.Nodes.Add(NewNode(mPLC, TreeNodeEnum.BD.ToString(), TreeNodeEnum.BD));
-            root.Nodes.Add(NewNode(mPLC, TreeNodeEnum.CAN.ToString(), TreeNodeEnum.CAN));
-            root.Nodes.Add(NewNode(mPLC, lang.HoldMem, TreeNodeEnum.HoldMem));
-            root.Nodes.Add(NewNode(mPLC, lang.Module, TreeNodeEnum.Module));
-            root.Nodes.Add(NewNode(mPLC, TreeNodeEnum.IO.ToString(), TreeNodeEnum.IO));
-            root.Nodes.Add(NewNode(mPLC, lang.WifiModule, TreeNodeEnum.Wifi));
-            root.Nodes.Add(NewNode(mPLC, lang.Ethernet, TreeNodeEnum.TCP));
-            root.Nodes.Add(NewNode(mPLC, TreeNodeEnum.CanOpen.ToString(), TreeNodeEnum.CanOpen));
+            TreeNode root = PLCInfoBaseForm.NewNode(mPLC, lang.PLCConfig, TreeNodeEnum.NoUse);
+            root.Nodes.Add(PLCInfoBaseForm.NewNode(mPLC, lang.Psw, TreeNodeEnum.Psw));
+            root.Nodes.Add(PLCInfoBaseForm.NewNode(mPLC, lang.ComPort, TreeNodeEnum.Serial));
+            root.Nodes.Add(PLCInfoBaseForm.NewNode(mPLC, TreeNodeEnum.BD.ToString(), TreeNodeEnum.BD));
+            root.Nodes.Add(PLCInfoBaseForm.NewNode(mPLC, TreeNodeEnum.CAN.ToString(), TreeNodeEnum.CAN));
+            root.Nodes.Add(PLCInfoBaseForm.NewNode(mPLC, lang.HoldMem, TreeNodeEnum.HoldMem));
+            root.Nodes.Add(PLCInfoBaseForm.NewNode(mPLC, lang.Module, TreeNodeEnum.Module));
+            root.Nodes.Add(PLCInfoBaseForm.NewNode(mPLC, TreeNodeEnum.IO.ToString(), TreeNodeEnum.IO));
+            root.Nodes.Add(PLCInfoBaseForm.NewNode(mPLC, lang.WifiModule, TreeNodeEnum.Wifi));
+            root.Nodes.Add(PLCInfoBaseForm.NewNode(mPLC, lang.Ethernet, TreeNodeEnum.TCP));
+            root.Nodes.Add(PLCInfoBaseForm.NewNode(mPLC, TreeNodeEnum.CanOpen.ToString(), TreeNodeEnum.CanOpen));
             return root;
-        }
-
-        private static TreeNode NewNode(PLC mPLC, string name, TreeNodeEnum type)
-        {
-            NodeInfoStruct info = new NodeInfoStruct();
-            info.Init();
-            info.Name = name;
-            info.NodeType = type;
-            info.thisPLC = mPLC;
-            TreeNode node = new TreeNode(name);
-            info.TreeNode = node;
-            node.Tag = info;
-            return node;
         }
     }
 }
