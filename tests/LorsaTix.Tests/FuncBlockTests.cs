@@ -219,6 +219,8 @@ namespace LorsaTix.Tests
         {
             BindingFlags nonPublic = BindingFlags.NonPublic | BindingFlags.Instance;
             FileDialog dlg = (FileDialog)typeof(AddFuncVarControl).GetField(dialogField, nonPublic).GetValue(ctl);
+            // Mono opens a dialog in its last folder or the desktop, and stops at a message when that is gone.
+            dlg.InitialDirectory = Path.GetDirectoryName(path);
             string message = null;
             Timer t = new Timer { Interval = 200 };
             t.Tick += (s, e) =>
