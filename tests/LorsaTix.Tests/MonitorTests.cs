@@ -1,4 +1,6 @@
 using System.Collections.Generic;
+using System.Reflection;
+using System.Threading;
 using System.Windows.Forms;
 using ELSAREL.LorsaTix;
 using ELSAREL.LorsaTix.Common;
@@ -120,10 +122,14 @@ namespace LorsaTix.Tests
                     f.DG.EditingControl.Text = "1A2B3C";
                     f.DG.EndEdit();
                     f.IsMonitor = false;
+                    f.FreeMoniList.Clear();
+                    // The monitor thread ends its last cycle before the stand-in goes away, or its
+                    // failed read stops the run at an error message.
+                    Thread moni = ((MyThread)typeof(RegMoni).GetField("MoniThread", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(plc.thisRegMoni)).Thd;
+                    for (int i = 0; i < 200 && moni.IsAlive; i++) { Application.DoEvents(); Thread.Sleep(10); }
                     short[] d;
                     Assert.Equal(ErrCodeEnum.OK, plc.Comms.ReadPLCReg(102, 2, out d));
                     Assert.Equal(0x1A2B3C, (ushort)d[0] | (d[1] << 16));
-                    f.FreeMoniList.Clear();
                 });
         }
     }
