@@ -52,6 +52,7 @@ namespace ELSAREL.LorsaTix.WinForms
                 // One instance holds either axes or groups, so isAxis must match the list. The cap
                 // is 16 axes or 4 groups.
                 if (AxisNum == 16) return false;
+                if (AxisConfigClass.AxisDataLen == 0) AxisConfigClass.Read(out _, true);
                 len = AxisConfigClass.AxisDataLen;
                 adata = new short[len];
                 ADataStreamConvertClass.SetInt16(adata, 4, 10000);  //脉冲当量分子
@@ -65,6 +66,7 @@ namespace ELSAREL.LorsaTix.WinForms
             else
             {
                 if (AxisNum == 4) return false;
+                if (AxisConfigClass.AxisGroupDataLen == 0) AxisConfigClass.Read(out _, false);
                 len = AxisConfigClass.AxisGroupDataLen;
                 adata = new short[len];
                 ADataStreamConvertClass.SetInt16(adata, 1, 0xFFFF); //运动组轴0

@@ -326,6 +326,11 @@ namespace ELSAREL.LorsaTix.NewFolder1.CNC
                 AxisNo = tmpAxisNo; tmpAxisNo = -1;
                 SetText();
                 ApplyTable(AxisNo);
+                NumericUpDown_.Value = axisConfigData.AxisNum;
+                numericUpDownAddr.Value = axisConfigData.Addr;
+                axisList.ChangeAxisNum(axisConfigData.AxisNum);
+                UpdateAxisDataList();
+                axisList.UpdateGroups(AxisNo);
             }
         }
 
@@ -350,6 +355,9 @@ namespace ELSAREL.LorsaTix.NewFolder1.CNC
             this.Controls.Add(combobox);
             combobox.Visible = false;
             combobox.BringToFront();
+            axisList = new AxisListPanel { Dock = DockStyle.Fill, AxisText = isAxis ? Lang.Axis : Lang.AxisGroup };
+            axisList.SelectedAxisChanged += (s, e) => { if (axisList.SelectedAxisNo > -1 && axisList.SelectedAxisNo != AxisNo) { tmpAxisNo = axisList.SelectedAxisNo; SetAxis(); } };
+            splitContainer1.Panel2.Controls.Add(axisList);
 
             if (axisConfig == null)
             {
@@ -423,7 +431,7 @@ namespace ELSAREL.LorsaTix.NewFolder1.CNC
         {
             int AxisNum = (int)NumericUpDown_.Value;
             if (AxisNum == 0) { tabControl1.Enabled = false; panel.Enabled = false; tabControl1.Visible = false; }
-            else { tabControl1.Enabled = true; panel.Enabled = true; tabControl1.Visible = true; }
+            else { tabControl1.Enabled = true; panel.Enabled = true; tabControl1.Visible = true; panel.Visible = true; }
             // No change in count means nothing to resize.
             if (AxisNum == axisConfigData.AxisNum) return;
             // Each axis or group takes a fixed block of 300 registers and the whole table must end
@@ -484,6 +492,7 @@ namespace ELSAREL.LorsaTix.NewFolder1.CNC
             short[] data = AxisData[axisList.SelectedAxisNo];
             for (int i = 0; i < dv.Length; i++)
             {
+                dv[i].Columns[3].Visible = true;
                 for (int j = 0; j < dv[i].RowCount; j++)
                 {
                     dv[i].Rows[j].Cells[3].Value = axisConfig.ConfigItemList[i].GetParameter(j, data);
@@ -526,6 +535,7 @@ namespace ELSAREL.LorsaTix.NewFolder1.CNC
                         ReadThread.Stop();
                     }
                 }
+                dv[thisSelectedTab].Columns[3].Visible = true;
                 for (int j = 0; j < dv[thisSelectedTab].RowCount; j++)
                 {
                     dv[thisSelectedTab].Rows[j].Cells[3].Value = axisConfig.ConfigItemList[thisSelectedTab].GetParameter(j, data);
@@ -713,7 +723,7 @@ namespace ELSAREL.LorsaTix.NewFolder1.CNC
             {
                 tmpData = axisConfigData.Data[tmpAxisNo];
                 tmpAddr = axisConfigData.Addr + tmpAxisNo * 300;
-                tmpLen = 300;//该结构体大小
+                tmpLen = tmpData.Length;//该结构体大小
             }
             else if (mTag == 3)
             {
@@ -779,7 +789,7 @@ namespace ELSAREL.LorsaTix.NewFolder1.CNC
             else if (valueOf == 2)
             {
                 addr = 0;
-                len = 300;
+                len = axisConfigData.Data[pos].Length;
                 Array.Copy(AxisData[pos], addr, axisConfigData.Data[pos], addr, len);
             }
             else if (valueOf == 3)
@@ -788,7 +798,7 @@ namespace ELSAREL.LorsaTix.NewFolder1.CNC
                 len = 300;
                 for (int i = 0; i < axisConfigData.AxisNum; i++)
                 {
-                    Array.Copy(AxisData[i], addr, axisConfigData.Data[i], addr, len);
+                    Array.Copy(AxisData[i], addr, axisConfigData.Data[i], addr, axisConfigData.Data[i].Length);
                 }
             }
             ApplyTable(pos);
