@@ -6,6 +6,8 @@ using System.Reflection;
 using System.Windows.Forms;
 using ELSAREL.LorsaTix;
 using ELSAREL.LorsaTix.Common;
+using ELSAREL.LorsaTix.Communication;
+using ELSAREL.LorsaTix.Communication.TCP;
 using ELSAREL.LorsaTix.NewFolder1.CNC;
 using ELSAREL.LorsaTix.PLCforms;
 using ELSAREL.LorsaTix.WinForms;
@@ -15,6 +17,16 @@ namespace LorsaTix.Tests
 {
     public class GcodeAxisTests
     {
+        /// <summary>
+        /// Under the test host Application.StartupPath is the host's folder: the axis screen
+        /// definitions are put where Tools.GetProjPath() looks for them.
+        /// </summary>
+        static GcodeAxisTests()
+        {
+            foreach (string f in new[] { "轴参数.cfg", "轴组参数.cfg" })
+                File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, f), Path.Combine(Application.StartupPath, f), true);
+        }
+
         const string Program = "G0 X0 Y0\nG1 X10 Y0\nG2 X20 Y10 I0 J10\nG1 X\n";
 
         /// <summary>
@@ -129,6 +141,122 @@ namespace LorsaTix.Tests
                     File.Delete(file);
                 }
             });
+        }
+
+        /// <summary>
+        /// M24: an axis added before any axis screen was read gets its parameter block; edited in
+        /// AxisConfigForm (opened as its tree node opens it) the value is encoded into the block,
+        /// written to the controller with "write page", and a value the controller holds comes
+        /// back decoded into the monitor column with "read page".
+        /// </summary>
+        [Fact]
+        public void AxisParameterIsWrittenAndReadBack()
+        {
+            using (StandIn standIn = new StandIn())
+            {
+                Ui.Run(() =>
+                {
+                    Ui.Start();
+                    Modbus.LocalCommMode = CommModeEnum.TCP;
+                    Assert.True(TCPForm.ClientSocket.Conn("127.0.0.1", standIn.Port));
+                    PLC plc = PLCProject.ActivePLC;
+                    plc.Data.AxisConfigData = new AxisConfigDataClass();
+                    AxisConfigClass.AxisDataLen = 0;
+                    Assert.True(plc.Data.AxisConfigData.AddAxis(true));
+                    AxisConfigForm.tmpAxisNo = 0;
+                    plc.OpenOneForm(TreeNodeEnum.AxisConfigNo);
+                    AxisConfigForm f = plc.AxisConfigFrm;
+                    try
+                    {
+                        DataGridView grid = ((DataGridView[])Field(f, "dv"))[0];
+                        int row = grid.Rows.Cast<DataGridViewRow>().First(r => (string)r.Cells[0].Value == "正限位").Index;
+                        Assert.Equal("99999999", grid[2, row].Value);
+                        grid.CurrentCell = grid[2, row];
+                        grid.BeginEdit(false);
+                        grid.EditingControl.Text = "5000.5";
+                        grid.EndEdit();
+                        short[] block = plc.Data.AxisConfigData.Data[0];
+                        Assert.Equal(5000.5, BitConverter.Int64BitsToDouble(ADataStreamConvertClass.GetInt64(block, 33)));
+
+                        ClickPastMessage((ToolStripItem)Field(f, "writeTabItem"));
+                        short[] regs;
+                        Assert.Equal(ErrCodeEnum.OK, plc.Comms.ReadPLCReg(33, 4, out regs));
+                        Assert.Equal(block.Skip(33).Take(4), regs);
+
+                        plc.Comms.WritePLCReg(33, 4, new short[4]);
+                        ClickPastMessage((ToolStripItem)Field(f, "readTabItem"));
+                        Assert.Equal("0", grid[3, row].Value);
+                        Assert.Equal("5000.5", grid[2, row].Value);
+                    }
+                    finally
+                    {
+                        f.Close();
+                        TCPForm.ClientSocket.SocketClose();
+                        Modbus.LocalCommMode = CommModeEnum.Com;
+                    }
+                });
+            }
+        }
+
+        /// <summary>
+        /// The default parameters of a new axis and axis group land where the shipped screen
+        /// definitions place them, and are shown decoded by their types.
+        /// </summary>
+        [Theory]
+        [InlineData(true, "脉冲当量分子", "10000")]
+        [InlineData(true, "负限位", "-99999999")]
+        [InlineData(false, "运动组轴5", "-1")]
+        [InlineData(false, "参数20", "0.5")]
+        public void NewAxisDefaultsAreDecoded(bool isAxis, string name, string expected)
+        {
+            AxisConfigClass cfg;
+            AxisConfigClass.Read(out cfg, isAxis);
+            AxisConfigDataClass data = new AxisConfigDataClass();
+            Assert.True(data.AddAxis(isAxis));
+            ConfigItemStruct item = cfg.ConfigItemList.First(i => i.ParameterList.Any(p => p.Name == name));
+            Assert.Equal(expected, item.GetParameter(Array.FindIndex(item.ParameterList, p => p.Name == name), data.Data[0]));
+        }
+
+        /// <summary>
+        /// M24 motion card: OK of CNCAxisConfForm packs the records back and hands them to the
+        /// card; the option rows show the bits of the general record, so OK keeps them.
+        /// </summary>
+        [Fact]
+        public void MotionCardConfigKeepsItsValues()
+        {
+            Ui.Run(() =>
+            {
+                Ui.Start();
+                PLC plc = PLCProject.ActivePLC;
+                plc.Data.InitAxisConfData();
+                plc.Data.AxisConfData[0] = 0x12;
+                BitConverter.GetBytes(1.5).CopyTo(plc.Data.AxisConfData, 248 + 8);
+                CNCAxisConfForm f = new CNCAxisConfForm(plc);
+                f.Show();
+                ((Button)Field(f, "btn_OK")).PerformClick();
+                Assert.Equal(0x12, plc.Data.AxisConfData[0]);
+                Assert.Equal(1.5, BitConverter.ToDouble(plc.Data.AxisConfData, 248 + 8));
+            });
+        }
+
+        static object Field(object o, string name)
+        {
+            return o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
+        }
+
+        static void ClickPastMessage(ToolStripItem item)
+        {
+            Timer t = new Timer { Interval = 100 };
+            t.Tick += (s, e) =>
+            {
+                Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(x => x.GetType().Name == "MessageBoxForm");
+                if (box == null) return;
+                t.Stop();
+                box.Close();
+            };
+            t.Start();
+            item.PerformClick();
+            t.Dispose();
         }
     }
 }

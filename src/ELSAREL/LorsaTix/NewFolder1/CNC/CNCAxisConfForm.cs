@@ -571,13 +571,12 @@ namespace ELSAREL.LorsaTix.NewFolder1.CNC
             this.my_lv[0].Rows[24].Cells[2].Value = 0;
             this.my_lv[0].Rows[25].Cells[2].Value = this.tmp[i].q101.ToString("f3");
             this.my_lv[0].Rows[26].Cells[2].Value = this.tmp[i].q102.ToString();
-            // Rows 27 to 31 are shown through option text, always with value 0, no matter what
-            // bits are set in q1.
-            this.my_lv[0].Rows[27].Cells[2].Value = this.myCfg.ConfigItemList[0].GetParameter((ushort)27, 0);
-            this.my_lv[0].Rows[28].Cells[2].Value = this.myCfg.ConfigItemList[0].GetParameter((ushort)28, 0);
-            this.my_lv[0].Rows[29].Cells[2].Value = this.myCfg.ConfigItemList[0].GetParameter((ushort)29, 0);
-            this.my_lv[0].Rows[30].Cells[2].Value = this.myCfg.ConfigItemList[0].GetParameter((ushort)30, 0);
-            this.my_lv[0].Rows[31].Cells[2].Value = this.myCfg.ConfigItemList[0].GetParameter((ushort)31, 0);
+            // Rows 27 to 31 are shown through option text from bits 4 to 0 of q1.
+            this.my_lv[0].Rows[27].Cells[2].Value = this.myCfg.ConfigItemList[0].GetParameter((ushort)27, (this.tmp[i].q1 >> 4) & 1);
+            this.my_lv[0].Rows[28].Cells[2].Value = this.myCfg.ConfigItemList[0].GetParameter((ushort)28, (this.tmp[i].q1 >> 3) & 1);
+            this.my_lv[0].Rows[29].Cells[2].Value = this.myCfg.ConfigItemList[0].GetParameter((ushort)29, (this.tmp[i].q1 >> 2) & 1);
+            this.my_lv[0].Rows[30].Cells[2].Value = this.myCfg.ConfigItemList[0].GetParameter((ushort)30, (this.tmp[i].q1 >> 1) & 1);
+            this.my_lv[0].Rows[31].Cells[2].Value = this.myCfg.ConfigItemList[0].GetParameter((ushort)31, (this.tmp[i].q1 >> 0) & 1);
         }
 
         /// <summary>
