@@ -836,6 +836,7 @@ namespace ELSAREL.LorsaTix.WinForms
                 t7.ImageKey = PrjTreeForm.ImageKeyEnum.ModuleInfo.ToString();
                 t7.SelectedImageKey = t7.ImageKey;
                 t8.Nodes.Add(t7);
+                tmpnote.Nodes.Add(t8);
 
                 //***********************end Gcode******************//
                 tmpnode[0].Nodes.Add(tmpnote);
