@@ -1,10 +1,13 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Reflection;
+using System.Text;
 using ELSAREL.LorsaTix;
 using ELSAREL.LorsaTix.Common;
 using ELSAREL.LorsaTix.NewFolder1.ethercat;
 using ELSAREL.LorsaTix.PLCforms;
+using ELSAREL.LorsaTix.WinForms;
 using Xunit;
 
 namespace LorsaTix.Tests
@@ -125,6 +128,39 @@ namespace LorsaTix.Tests
                 plc.Data.EtherCatData.F_EthercatData2EthercatDataClass(out EthercatDataClass data);
                 EthercatProClass.InitIOMaps(data);
                 Assert.Equal(100, data.devices[0].rxPdos[1].Entry[0].IOMap_tmp.No);
+            });
+        }
+
+        /// <summary>
+        /// Opening a saved HXMC6P project keeps its series, so its EtherCAT node still opens. The
+        /// model list is the shipped LorsaTixDll.ini (the test host's own folder has none).
+        /// </summary>
+        [Fact]
+        public void OpenedHxmc6pProjectKeepsItsSeries()
+        {
+            Ui.Run(() =>
+            {
+                Ui.Start();
+                PLC plc = PLCProject.ActivePLC;
+                PLCSelStruct saved = plc.VerInfo.SelInfo;
+                const BindingFlags Static = BindingFlags.NonPublic | BindingFlags.Static;
+                FieldInfo ini = typeof(SerialSelForm).GetField("HCurFile", Static), tree = typeof(SerialSelForm).GetField("SerialTreeRoot", Static);
+                object hostIni = ini.GetValue(null);
+                ini.SetValue(null, new IniClass(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "LorsaTixDll.ini"), Encoding.GetEncoding("GB2312")));
+                tree.SetValue(null, null);
+                try
+                {
+                    plc.VerInfo.SelInfo = new PLCSelStruct { HXSrlName = "HXMC6P", HXShowModName = "HXMC6P" };
+                    SerialSelForm.PLC_ChangeVerInfo(plc);
+                    Assert.Equal("HXMC6P", plc.VerInfo.SelInfo.HXSrlName);
+                }
+                finally
+                {
+                    ini.SetValue(null, hostIni);
+                    tree.SetValue(null, null);
+                    plc.VerInfo.SelInfo = saved;
+                    plc.DllIniFile();
+                }
             });
         }
 
