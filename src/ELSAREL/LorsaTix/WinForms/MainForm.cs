@@ -170,9 +170,10 @@ namespace ELSAREL.LorsaTix.WinForms
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void MainForm_Load(object sender, EventArgs e)
         {
-            // The ladder colours are read before any ladder is drawn and before the colour scheme
-            // window snapshots them for Cancel.
+            // The ladder and G-code preview colours are read before any ladder or preview is drawn
+            // and before the colour windows snapshot them for Cancel.
             NewFolder2.LadColorForm.init();
+            NewFolder2.GcodeColorForm.init();
 
             // The two switch buttons swap panels: switchButton2 goes to position 5 in RibbonTabW2R
             // and switchButton1 to position 1 in PLCTab. The insert indexes assume the panels
