@@ -7,6 +7,7 @@ using System.Windows.Forms;
 using ELSAREL.LorsaTix;
 using ELSAREL.LorsaTix.Common;
 using ELSAREL.LorsaTix.NewFolder1.CNC;
+using ELSAREL.LorsaTix.NewFolder2;
 using ELSAREL.LorsaTix.PLCforms;
 using ELSAREL.LorsaTix.WinForms;
 using Xunit;
@@ -97,6 +98,25 @@ namespace LorsaTix.Tests
             float[] range = new float[6];
             CustomFormHelper.GetGcodeRange(range);
             Assert.Equal(new[] { 0f, 20f, 0f, 20f }, range.Take(4).Select(v => (float)Math.Round(v, 2)).ToArray());
+        }
+
+        /// <summary>
+        /// M12: Cancel in the preview colour window puts back the colours in use, not all-black.
+        /// </summary>
+        [Fact]
+        public void ColourWindowCancelKeepsPreviewColours()
+        {
+            Ui.Run(() =>
+            {
+                Ui.Start();
+                FieldInfo grid = typeof(ELSAREL.LorsaTix.OpenGL.Show3DGL).GetField("gridColor", BindingFlags.NonPublic | BindingFlags.Static);
+                int before = ((System.Drawing.Color)grid.GetValue(null)).ToArgb();
+                GcodeColorForm form = new GcodeColorForm(new ELSAREL.LorsaTix.OpenGL.Show3DGL(true));
+                form.Show();
+                ((Button)typeof(GcodeColorForm).GetField("buttonCancel", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form)).PerformClick();
+                Assert.True(form.IsDisposed || !form.Visible);
+                Assert.Equal(before, ((System.Drawing.Color)grid.GetValue(null)).ToArgb());
+            });
         }
 
         /// <summary>
