@@ -71,6 +71,7 @@ namespace ELSAREL.LorsaTix.PLCforms
             if (GcodeEditForm != null)
             {
                 GcodeEditForm.TabText = this.GcodeName;
+                GcodeEditForm._CNCEditChildForm.SetGcodeBlock(this);
             }
         }
         /// <summary>
