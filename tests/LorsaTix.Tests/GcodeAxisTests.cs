@@ -183,6 +183,11 @@ namespace LorsaTix.Tests
                     plc.Data.AxisConfigData = new AxisConfigDataClass();
                     AxisConfigClass.AxisDataLen = 0;
                     Assert.True(plc.Data.AxisConfigData.AddAxis(true));
+                    // The tree's add-axis item then lists it under EtherCAT > axes.
+                    PrjTreeForm.UpdateAxis(plc, null, TreeNodeEnum.AxisConfig);
+                    TreeView tv = (TreeView)Field(PrjTreeForm.GetInstance(false), "TV");
+                    Assert.Single(tv.Nodes.Find(MultiLanguage.LangPrjTreeForm.AxisConfig, true).Cast<TreeNode>()
+                        .Single(n => ((NodeInfoStruct)n.Tag).NodeType == TreeNodeEnum.AxisConfig && ((NodeInfoStruct)n.Tag).thisPLC == plc).Nodes);
                     AxisConfigForm.tmpAxisNo = 0;
                     plc.OpenOneForm(TreeNodeEnum.AxisConfigNo);
                     AxisConfigForm f = plc.AxisConfigFrm;

@@ -11,18 +11,6 @@ namespace LorsaTix.Tests
     public class LanguageTests
     {
         /// <summary>
-        /// Under the test host Application.StartupPath is the host's folder, not the output folder:
-        /// the shipped language files are put where the program looks for them.
-        /// </summary>
-        static LanguageTests()
-        {
-            string to = Path.Combine(Application.StartupPath, "MultiLanguage");
-            Directory.CreateDirectory(to);
-            foreach (string f in Directory.GetFiles(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "MultiLanguage")))
-                File.Copy(f, Path.Combine(to, Path.GetFileName(f)), true);
-        }
-
-        /// <summary>
         /// M2: the choice the CH/EN buttons save (SetLanguage) is taken at the next start
         /// (SetNationFromRegedit) and the texts come from the shipped file of that language; the
         /// Chinese choice names no file of its own and falls back to 简体中文.ini.

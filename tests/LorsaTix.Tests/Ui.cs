@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Concurrent;
+using System.IO;
 using System.Threading;
 using System.Windows.Forms;
 using ELSAREL.LorsaTix;
@@ -21,6 +22,12 @@ namespace LorsaTix.Tests
 
         static Ui()
         {
+            // Under the test host Application.StartupPath is the host's folder, not the output
+            // folder: the shipped language files are put where the program looks for them.
+            string to = Path.Combine(Application.StartupPath, "MultiLanguage");
+            Directory.CreateDirectory(to);
+            foreach (string f in Directory.GetFiles(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "MultiLanguage")))
+                File.Copy(f, Path.Combine(to, Path.GetFileName(f)), true);
             Thread t = new Thread(() => { foreach (Action a in work.GetConsumingEnumerable()) a(); });
             t.SetApartmentState(ApartmentState.STA);
             t.IsBackground = true;
