@@ -26,9 +26,8 @@ namespace LorsaTix.Tests
                 plc = PLCProject.ActivePLC;
             });
             Modbus.CommMode = CommModeEnum.Com;
-            Modbus.LocalCommMode = CommModeEnum.TCP;
             plc.CommMode.StationNum = 1;
-            Assert.True(TCPForm.ClientSocket.Conn("127.0.0.1", standIn.Port));
+            standIn.Connect();
             return plc;
         }
 

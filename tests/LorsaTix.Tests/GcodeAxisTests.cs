@@ -7,7 +7,6 @@ using System.Windows.Forms;
 using ELSAREL.LorsaTix;
 using ELSAREL.LorsaTix.Common;
 using ELSAREL.LorsaTix.Communication;
-using ELSAREL.LorsaTix.Communication.TCP;
 using ELSAREL.LorsaTix.NewFolder1.CNC;
 using ELSAREL.LorsaTix.NewFolder2;
 using ELSAREL.LorsaTix.PLCforms;
@@ -43,7 +42,7 @@ namespace LorsaTix.Tests
                 GcodeBlock block = new GcodeBlock { GcodeName = "T1", No = 7, SourceCode = Program };
                 OutPutForm.FindMsgArr.Clear();
                 block.ShowForm();
-                Form editor = (Form)typeof(GcodeBlock).GetField("GcodeEditForm", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(block);
+                Form editor = Ui.Field<Form>(block, "GcodeEditForm");
                 try
                 {
                     Stopwatch sw = Stopwatch.StartNew();
@@ -125,7 +124,7 @@ namespace LorsaTix.Tests
                 int before = ((System.Drawing.Color)grid.GetValue(null)).ToArgb();
                 GcodeColorForm form = new GcodeColorForm(new ELSAREL.LorsaTix.OpenGL.Show3DGL(true));
                 form.Show();
-                ((Button)typeof(GcodeColorForm).GetField("buttonCancel", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form)).PerformClick();
+                Ui.Field<Button>(form, "buttonCancel").PerformClick();
                 Assert.True(form.IsDisposed || !form.Visible);
                 Assert.Equal(before, ((System.Drawing.Color)grid.GetValue(null)).ToArgb());
             });
@@ -177,15 +176,14 @@ namespace LorsaTix.Tests
                 Ui.Run(() =>
                 {
                     Ui.Start();
-                    Modbus.LocalCommMode = CommModeEnum.TCP;
-                    Assert.True(TCPForm.ClientSocket.Conn("127.0.0.1", standIn.Port));
+                    standIn.Connect();
                     PLC plc = PLCProject.ActivePLC;
                     plc.Data.AxisConfigData = new AxisConfigDataClass();
                     AxisConfigClass.AxisDataLen = 0;
                     Assert.True(plc.Data.AxisConfigData.AddAxis(true));
                     // The tree's add-axis item then lists it under EtherCAT > axes.
                     PrjTreeForm.UpdateAxis(plc, null, TreeNodeEnum.AxisConfig);
-                    TreeView tv = (TreeView)Field(PrjTreeForm.GetInstance(false), "TV");
+                    TreeView tv = Ui.Field<TreeView>(PrjTreeForm.GetInstance(false), "TV");
                     Assert.Single(tv.Nodes.Find(MultiLanguage.LangPrjTreeForm.AxisConfig, true).Cast<TreeNode>()
                         .Single(n => ((NodeInfoStruct)n.Tag).NodeType == TreeNodeEnum.AxisConfig && ((NodeInfoStruct)n.Tag).thisPLC == plc).Nodes);
                     AxisConfigForm.tmpAxisNo = 0;
@@ -193,7 +191,7 @@ namespace LorsaTix.Tests
                     AxisConfigForm f = plc.AxisConfigFrm;
                     try
                     {
-                        DataGridView grid = ((DataGridView[])Field(f, "dv"))[0];
+                        DataGridView grid = Ui.Field<DataGridView[]>(f, "dv")[0];
                         int row = grid.Rows.Cast<DataGridViewRow>().First(r => (string)r.Cells[0].Value == "正限位").Index;
                         Assert.Equal("99999999", grid[2, row].Value);
                         grid.CurrentCell = grid[2, row];
@@ -203,21 +201,19 @@ namespace LorsaTix.Tests
                         short[] block = plc.Data.AxisConfigData.Data[0];
                         Assert.Equal(5000.5, BitConverter.Int64BitsToDouble(ADataStreamConvertClass.GetInt64(block, 33)));
 
-                        ClickPastMessage((ToolStripItem)Field(f, "writeTabItem"));
+                        Ui.ClickPastMessage(Ui.Field<ToolStripItem>(f, "writeTabItem").PerformClick);
                         short[] regs;
                         Assert.Equal(ErrCodeEnum.OK, plc.Comms.ReadPLCReg(33, 4, out regs));
                         Assert.Equal(block.Skip(33).Take(4), regs);
 
                         plc.Comms.WritePLCReg(33, 4, new short[4]);
-                        ClickPastMessage((ToolStripItem)Field(f, "readTabItem"));
+                        Ui.ClickPastMessage(Ui.Field<ToolStripItem>(f, "readTabItem").PerformClick);
                         Assert.Equal("0", grid[3, row].Value);
                         Assert.Equal("5000.5", grid[2, row].Value);
                     }
                     finally
                     {
                         f.Close();
-                        TCPForm.ClientSocket.SocketClose();
-                        Modbus.LocalCommMode = CommModeEnum.Com;
                     }
                 });
             }
@@ -258,30 +254,10 @@ namespace LorsaTix.Tests
                 BitConverter.GetBytes(1.5).CopyTo(plc.Data.AxisConfData, 248 + 8);
                 CNCAxisConfForm f = new CNCAxisConfForm(plc);
                 f.Show();
-                ((Button)Field(f, "btn_OK")).PerformClick();
+                Ui.Field<Button>(f, "btn_OK").PerformClick();
                 Assert.Equal(0x12, plc.Data.AxisConfData[0]);
                 Assert.Equal(1.5, BitConverter.ToDouble(plc.Data.AxisConfData, 248 + 8));
             });
-        }
-
-        static object Field(object o, string name)
-        {
-            return o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
-        }
-
-        static void ClickPastMessage(ToolStripItem item)
-        {
-            Timer t = new Timer { Interval = 100 };
-            t.Tick += (s, e) =>
-            {
-                Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(x => x.GetType().Name == "MessageBoxForm");
-                if (box == null) return;
-                t.Stop();
-                box.Close();
-            };
-            t.Start();
-            item.PerformClick();
-            t.Dispose();
         }
     }
 }

@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using ELSAREL.LorsaTix;
 using ELSAREL.LorsaTix.Common;
 using ELSAREL.LorsaTix.Communication;
-using ELSAREL.LorsaTix.Communication.TCP;
 using ELSAREL.LorsaTix.PLCforms;
 using ELSAREL.LorsaTix.WinForms;
 using Xunit;
@@ -17,11 +16,6 @@ namespace LorsaTix.Tests
     /// </summary>
     public class ModuleTests
     {
-        static T Get<T>(object o, string name)
-        {
-            return (T)o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
-        }
-
         /// <summary>The module form of the active PLC, opened on empty slots.</summary>
         static ConfigModuleForm Open(PLC plc)
         {
@@ -35,26 +29,10 @@ namespace LorsaTix.Tests
         /// <summary>Clicks a slot in the tree and, unless type is -1, picks that combo item.</summary>
         static void Slot(ConfigModuleForm f, int slot, int type)
         {
-            TreeNode node = Get<TreeView>(f, "moduleTreeView").Nodes[slot];
+            TreeNode node = Ui.Field<TreeView>(f, "moduleTreeView").Nodes[slot];
             f.GetType().GetMethod("treeViewModule_NodeMouseClick", BindingFlags.NonPublic | BindingFlags.Instance)
                 .Invoke(f, new object[] { null, new TreeNodeMouseClickEventArgs(node, MouseButtons.Left, 1, 0, 0) });
-            if (type >= 0) Get<ComboBox>(f, "moduleComboBox").SelectedIndex = type;
-        }
-
-        /// <summary>Clicks a button and closes the message box it shows.</summary>
-        static void ClickPastMessage(Button b)
-        {
-            Timer t = new Timer { Interval = 100 };
-            t.Tick += (s, e) =>
-            {
-                Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(x => x.GetType().Name == "MessageBoxForm");
-                if (box == null) return;
-                t.Stop();
-                box.Close();
-            };
-            t.Start();
-            b.PerformClick();
-            t.Dispose();
+            if (type >= 0) Ui.Field<ComboBox>(f, "moduleComboBox").SelectedIndex = type;
         }
 
         static byte[] ReadModule(PLC plc, byte slot, short len)
@@ -73,11 +51,11 @@ namespace LorsaTix.Tests
                 PLC plc = PLCProject.ActivePLC;
                 ConfigModuleForm f = Open(plc);
                 Slot(f, 0, 0);
-                Get<NumericUpDown>(f, "singleValueNumeric").Value = 5;
+                Ui.Field<NumericUpDown>(f, "singleValueNumeric").Value = 5;
                 Slot(f, 1, 3);
-                Get<NumericUpDown>(f, "splitNumeric4").Value = 3;
+                Ui.Field<NumericUpDown>(f, "splitNumeric4").Value = 3;
                 Slot(f, 2, 9);
-                Get<Button>(f, "actionButton1").PerformClick();
+                Ui.Field<Button>(f, "actionButton1").PerformClick();
                 Assert.True(f.IsDisposed);
                 Assert.Equal(new byte[] { 1, 1, 5 }, plc.Data.PLCExpMod[0].ConfModMessB.Take(3));
                 Assert.Equal(new byte[] { 2, 4, 3 }, new[] { plc.Data.PLCExpMod[1].ConfModMessB[0], plc.Data.PLCExpMod[1].ConfModMessB[1], plc.Data.PLCExpMod[1].ConfModMessB[14] });
@@ -118,34 +96,31 @@ namespace LorsaTix.Tests
                 Ui.Run(() =>
                 {
                     Ui.Start();
-                    Modbus.LocalCommMode = CommModeEnum.TCP;
-                    Assert.True(TCPForm.ClientSocket.Conn("127.0.0.1", standIn.Port));
+                    standIn.Connect();
                     PLC plc = PLCProject.ActivePLC;
                     ConfigModuleForm f = Open(plc);
                     try
                     {
                         Slot(f, 0, 0);
-                        Get<NumericUpDown>(f, "singleValueNumeric").Value = 10;
+                        Ui.Field<NumericUpDown>(f, "singleValueNumeric").Value = 10;
                         Slot(f, 1, 3);
-                        Get<NumericUpDown>(f, "splitNumeric4").Value = 3;
-                        Get<NumericUpDown>(f, "splitNumeric1").Value = 7;
-                        ClickPastMessage(Get<Button>(f, "treeButton3"));
+                        Ui.Field<NumericUpDown>(f, "splitNumeric4").Value = 3;
+                        Ui.Field<NumericUpDown>(f, "splitNumeric1").Value = 7;
+                        Ui.ClickPastMessage(Ui.Field<Button>(f, "treeButton3").PerformClick);
                         Assert.Equal(new byte[] { 1, 1, 10 }, ReadModule(plc, 1, 5).Take(3));
                         Assert.Equal(new byte[] { 2, 4, 3, 0, 0, 7 }, ReadModule(plc, 2, 18).Where((b, i) => i < 2 || i >= 14));
 
-                        Get<NumericUpDown>(f, "splitNumeric4").Value = 0;
-                        Get<Button>(f, "treeButton2").PerformClick();
-                        Assert.Equal(3, Get<NumericUpDown>(f, "splitNumeric4").Value);
+                        Ui.Field<NumericUpDown>(f, "splitNumeric4").Value = 0;
+                        Ui.Field<Button>(f, "treeButton2").PerformClick();
+                        Assert.Equal(3, Ui.Field<NumericUpDown>(f, "splitNumeric4").Value);
                         Slot(f, 0, -1);
-                        Get<NumericUpDown>(f, "singleValueNumeric").Value = 0;
-                        Get<Button>(f, "treeButton2").PerformClick();
-                        Assert.Equal(10, Get<NumericUpDown>(f, "singleValueNumeric").Value);
+                        Ui.Field<NumericUpDown>(f, "singleValueNumeric").Value = 0;
+                        Ui.Field<Button>(f, "treeButton2").PerformClick();
+                        Assert.Equal(10, Ui.Field<NumericUpDown>(f, "singleValueNumeric").Value);
                     }
                     finally
                     {
                         f.Close();
-                        TCPForm.ClientSocket.SocketClose();
-                        Modbus.LocalCommMode = CommModeEnum.Com;
                     }
                 });
             }
@@ -159,22 +134,19 @@ namespace LorsaTix.Tests
                 Ui.Run(() =>
                 {
                     Ui.Start();
-                    Modbus.LocalCommMode = CommModeEnum.TCP;
-                    Assert.True(TCPForm.ClientSocket.Conn("127.0.0.1", standIn.Port));
+                    standIn.Connect();
                     PLC plc = PLCProject.ActivePLC;
                     ConfigModuleForm f = Open(plc);
                     try
                     {
                         Slot(f, 0, 1);
-                        Get<NumericUpDown>(f, "singleValueNumeric").Value = 10;
-                        ClickPastMessage(Get<Button>(f, "treeButton3"));
+                        Ui.Field<NumericUpDown>(f, "singleValueNumeric").Value = 10;
+                        Ui.ClickPastMessage(Ui.Field<Button>(f, "treeButton3").PerformClick);
                         Assert.Equal(new byte[] { 1, 1, 0 }, ReadModule(plc, 1, 5).Take(3));
                     }
                     finally
                     {
                         f.Close();
-                        TCPForm.ClientSocket.SocketClose();
-                        Modbus.LocalCommMode = CommModeEnum.Com;
                     }
                 });
             }

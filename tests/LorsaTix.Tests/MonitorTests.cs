@@ -1,11 +1,9 @@
 using System.Collections.Generic;
-using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using ELSAREL.LorsaTix;
 using ELSAREL.LorsaTix.Common;
 using ELSAREL.LorsaTix.Communication;
-using ELSAREL.LorsaTix.Communication.TCP;
 using ELSAREL.LorsaTix.PLCforms;
 using ELSAREL.LorsaTix.WinForms;
 using Xunit;
@@ -20,8 +18,7 @@ namespace LorsaTix.Tests
         private static PLC Connect(StandIn s)
         {
             Ui.Start();
-            Modbus.LocalCommMode = CommModeEnum.TCP;
-            Assert.True(TCPForm.ClientSocket.Conn("127.0.0.1", s.Port));
+            s.Connect();
             return PLCProject.ActivePLC;
         }
 
@@ -125,7 +122,7 @@ namespace LorsaTix.Tests
                     f.FreeMoniList.Clear();
                     // The monitor thread ends its last cycle before the stand-in goes away, or its
                     // failed read stops the run at an error message.
-                    Thread moni = ((MyThread)typeof(RegMoni).GetField("MoniThread", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(plc.thisRegMoni)).Thd;
+                    Thread moni = Ui.Field<MyThread>(plc.thisRegMoni, "MoniThread").Thd;
                     for (int i = 0; i < 200 && moni.IsAlive; i++) { Application.DoEvents(); Thread.Sleep(10); }
                     short[] d;
                     Assert.Equal(ErrCodeEnum.OK, plc.Comms.ReadPLCReg(102, 2, out d));

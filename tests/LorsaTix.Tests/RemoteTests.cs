@@ -1,9 +1,6 @@
 using System;
 using System.Diagnostics;
 using System.IO;
-using System.Net;
-using System.Net.Sockets;
-using System.Threading;
 using ELSAREL.LorsaTix.Common;
 using ELSAREL.LorsaTix.Communication;
 using ELSAREL.LorsaTix.Properties;
@@ -94,41 +91,17 @@ namespace LorsaTix.Tests
 
             public Server(int controllerPort)
             {
-                int http = FreePort(), mqtt = FreePort();
-                string exe = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "RemoteServerStandIn.exe");
+                int http = StandIn.FreePort(), mqtt = StandIn.FreePort();
                 string files = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "files");
-                proc = Process.Start(new ProcessStartInfo("mono", "\"" + exe + "\" " + http + " " + mqtt + " " + controllerPort + " \"" + files + "\"") { UseShellExecute = false, RedirectStandardOutput = true });
+                proc = StandIn.Start("RemoteServerStandIn.exe", http + " " + mqtt + " " + controllerPort + " \"" + files + "\"", mqtt, "the remote-server stand-in");
                 Settings.Default.RemoteServer = "http://127.0.0.1:" + http + "/";
                 Settings.Default.MqttHost = "127.0.0.1";
                 Settings.Default.MqttPort = mqtt;
-                for (int i = 0; i < 100; i++)
-                {
-                    try
-                    {
-                        using (new TcpClient("127.0.0.1", mqtt)) return;
-                    }
-                    catch (SocketException)
-                    {
-                        Thread.Sleep(100);
-                    }
-                }
-                Dispose();
-                throw new Exception("the remote-server stand-in did not start");
-            }
-
-            private static int FreePort()
-            {
-                TcpListener l = new TcpListener(IPAddress.Loopback, 0);
-                l.Start();
-                int port = ((IPEndPoint)l.LocalEndpoint).Port;
-                l.Stop();
-                return port;
             }
 
             public void Dispose()
             {
-                if (!proc.HasExited) proc.Kill();
-                proc.Dispose();
+                StandIn.Stop(proc);
             }
         }
     }

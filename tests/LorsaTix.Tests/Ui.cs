@@ -1,6 +1,8 @@
 using System;
 using System.Collections.Concurrent;
 using System.IO;
+using System.Linq;
+using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using ELSAREL.LorsaTix;
@@ -48,6 +50,28 @@ namespace LorsaTix.Tests
                 done.Wait();
             }
             if (err != null) throw new Exception("UI thread failed", err);
+        }
+
+        /// <summary>A private instance field of o's own class.</summary>
+        public static T Field<T>(object o, string name)
+        {
+            return (T)o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
+        }
+
+        /// <summary>Runs click and closes the message box it shows.</summary>
+        public static void ClickPastMessage(Action click)
+        {
+            System.Windows.Forms.Timer t = new System.Windows.Forms.Timer { Interval = 100 };
+            t.Tick += (s, e) =>
+            {
+                Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(x => x.GetType().Name == "MessageBoxForm");
+                if (box == null) return;
+                t.Stop();
+                box.Close();
+            };
+            t.Start();
+            click();
+            t.Dispose();
         }
 
         public static MainForm Start()
