@@ -83,9 +83,9 @@ namespace MqttLib
                     {
                         WriteString(body, password);
                     }
-                    WritePacket(0x10, body.ToArray());
+                    MqttPacket.Write(stream, 0x10, body.ToArray());
                     byte[] ack;
-                    if (ReadPacket(out ack) != 0x20 || ack.Length < 2 || ack[1] != 0)
+                    if (MqttPacket.Read(stream, out ack) != 0x20 || ack.Length < 2 || ack[1] != 0)
                     {
                         throw new IOException("CONNACK");
                     }
@@ -125,7 +125,7 @@ namespace MqttLib
                         sub.WriteByte((byte)packetId);
                         WriteString(sub, replyTopic);
                         sub.WriteByte(0);
-                        WritePacket(0x82, sub.ToArray());
+                        MqttPacket.Write(stream, 0x82, sub.ToArray());
                         subscribed = replyTopic;
                     }
                     byte[] token = Encoding.UTF8.GetBytes(Token ?? "");
@@ -137,7 +137,7 @@ namespace MqttLib
                     pub.Write(send, 0, send.Length);
                     reply = null;
                     replied.Reset();
-                    WritePacket(0x30, pub.ToArray());
+                    MqttPacket.Write(stream, 0x30, pub.ToArray());
                     if (!replied.WaitOne(Math.Max(1, WaitTime) * 1000) || reply == null)
                     {
                         return false;
@@ -160,7 +160,7 @@ namespace MqttLib
                 while (source == stream)
                 {
                     byte[] body;
-                    int type = ReadPacket(out body, source);
+                    int type = MqttPacket.Read(source, out body);
                     if ((type & 0xF0) == 0x30 && body.Length >= 2)
                     {
                         int topicLength = (body[0] << 8) | body[1];
@@ -201,60 +201,6 @@ namespace MqttLib
             s.WriteByte((byte)(bytes.Length >> 8));
             s.WriteByte((byte)bytes.Length);
             s.Write(bytes, 0, bytes.Length);
-        }
-
-        private static void WritePacket(byte type, byte[] body)
-        {
-            MemoryStream packet = new MemoryStream();
-            packet.WriteByte(type);
-            int length = body.Length;
-            do
-            {
-                byte digit = (byte)(length % 128);
-                length /= 128;
-                packet.WriteByte(length > 0 ? (byte)(digit | 0x80) : digit);
-            }
-            while (length > 0);
-            packet.Write(body, 0, body.Length);
-            stream.Write(packet.ToArray(), 0, (int)packet.Length);
-            stream.Flush();
-        }
-
-        private static int ReadPacket(out byte[] body, Stream source = null)
-        {
-            source = source ?? stream;
-            int type = ReadByte(source);
-            int length = 0;
-            for (int shift = 0; ; shift += 7)
-            {
-                int digit = ReadByte(source);
-                length |= (digit & 0x7F) << shift;
-                if ((digit & 0x80) == 0)
-                {
-                    break;
-                }
-            }
-            body = new byte[length];
-            for (int read = 0; read < length;)
-            {
-                int n = source.Read(body, read, length - read);
-                if (n <= 0)
-                {
-                    throw new IOException("closed");
-                }
-                read += n;
-            }
-            return type;
-        }
-
-        private static int ReadByte(Stream source)
-        {
-            int b = source.ReadByte();
-            if (b < 0)
-            {
-                throw new IOException("closed");
-            }
-            return b;
         }
     }
 }

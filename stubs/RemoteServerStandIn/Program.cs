@@ -17,6 +17,7 @@ using System.Net;
 using System.Net.Sockets;
 using System.Text;
 using System.Threading;
+using MqttLib;
 using Newtonsoft.Json.Linq;
 
 namespace RemoteServerStandIn
@@ -160,11 +161,11 @@ namespace RemoteServerStandIn
                     while (true)
                     {
                         byte[] body;
-                        int type = ReadPacket(s, out body);
+                        int type = MqttPacket.Read(s, out body);
                         switch (type >> 4)
                         {
                             case 1: // CONNECT
-                                lock (send) WritePacket(s, 0x20, new byte[] { 0, 0 });
+                                lock (send) MqttPacket.Write(s, 0x20, new byte[] { 0, 0 });
                                 break;
                             case 3: // PUBLISH (QoS 0)
                                 {
@@ -185,7 +186,7 @@ namespace RemoteServerStandIn
                                     pub.WriteByte((byte)t.Length);
                                     pub.Write(t, 0, t.Length);
                                     pub.Write(reply, 0, reply.Length);
-                                    lock (send) WritePacket(s, 0x30, pub.ToArray());
+                                    lock (send) MqttPacket.Write(s, 0x30, pub.ToArray());
                                     break;
                                 }
                             case 8: // SUBSCRIBE
@@ -196,11 +197,11 @@ namespace RemoteServerStandIn
                                         subscribed.Add(Encoding.UTF8.GetString(body, at + 2, n));
                                         at += 3 + n;
                                     }
-                                    lock (send) WritePacket(s, 0x90, new byte[] { body[0], body[1], 0 });
+                                    lock (send) MqttPacket.Write(s, 0x90, new byte[] { body[0], body[1], 0 });
                                     break;
                                 }
                             case 12: // PINGREQ
-                                lock (send) WritePacket(s, 0xD0, new byte[0]);
+                                lock (send) MqttPacket.Write(s, 0xD0, new byte[0]);
                                 break;
                             case 14: // DISCONNECT
                                 return;
@@ -238,8 +239,8 @@ namespace RemoteServerStandIn
                     mbap[5] = (byte)pdu;
                     Array.Copy(frame, 0, mbap, 6, pdu);
                     s.Write(mbap, 0, mbap.Length);
-                    byte[] head = ReadFull(s, 6);
-                    byte[] rest = ReadFull(s, (head[4] << 8) | head[5]);
+                    byte[] head = MqttPacket.ReadFull(s, 6);
+                    byte[] rest = MqttPacket.ReadFull(s, (head[4] << 8) | head[5]);
                     byte[] reply = new byte[rest.Length + 2];
                     Array.Copy(rest, reply, rest.Length);
                     ushort crc = 0xFFFF;
@@ -258,50 +259,6 @@ namespace RemoteServerStandIn
             {
                 return null;
             }
-        }
-
-        private static byte[] ReadFull(Stream s, int n)
-        {
-            byte[] b = new byte[n];
-            for (int read = 0; read < n;)
-            {
-                int got = s.Read(b, read, n - read);
-                if (got <= 0) throw new IOException("closed");
-                read += got;
-            }
-            return b;
-        }
-
-        private static int ReadPacket(Stream s, out byte[] body)
-        {
-            int type = s.ReadByte();
-            if (type < 0) throw new IOException("closed");
-            int length = 0;
-            for (int shift = 0; ; shift += 7)
-            {
-                int digit = s.ReadByte();
-                if (digit < 0) throw new IOException("closed");
-                length |= (digit & 0x7F) << shift;
-                if ((digit & 0x80) == 0) break;
-            }
-            body = ReadFull(s, length);
-            return type;
-        }
-
-        private static void WritePacket(Stream s, byte type, byte[] body)
-        {
-            MemoryStream packet = new MemoryStream();
-            packet.WriteByte(type);
-            int length = body.Length;
-            do
-            {
-                byte digit = (byte)(length % 128);
-                length /= 128;
-                packet.WriteByte(length > 0 ? (byte)(digit | 0x80) : digit);
-            }
-            while (length > 0);
-            packet.Write(body, 0, body.Length);
-            s.Write(packet.ToArray(), 0, (int)packet.Length);
         }
     }
 }
