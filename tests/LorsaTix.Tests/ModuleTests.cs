@@ -1,3 +1,4 @@
+using System;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -33,6 +34,29 @@ namespace LorsaTix.Tests
             f.GetType().GetMethod("treeViewModule_NodeMouseClick", BindingFlags.NonPublic | BindingFlags.Instance)
                 .Invoke(f, new object[] { null, new TreeNodeMouseClickEventArgs(node, MouseButtons.Left, 1, 0, 0) });
             if (type >= 0) Ui.Field<ComboBox>(f, "moduleComboBox").SelectedIndex = type;
+        }
+
+        /// <summary>Runs body on the module form of the active PLC, linked to a controller stand-in.</summary>
+        static void Online(Action<PLC, ConfigModuleForm> body)
+        {
+            using (StandIn standIn = new StandIn())
+            {
+                Ui.Run(() =>
+                {
+                    Ui.Start();
+                    standIn.Connect();
+                    PLC plc = PLCProject.ActivePLC;
+                    ConfigModuleForm f = Open(plc);
+                    try
+                    {
+                        body(plc, f);
+                    }
+                    finally
+                    {
+                        f.Close();
+                    }
+                });
+            }
         }
 
         static byte[] ReadModule(PLC plc, byte slot, short len)
@@ -91,65 +115,37 @@ namespace LorsaTix.Tests
         [Fact]
         public void ModulesWrittenToTheControllerAreReadBack()
         {
-            using (StandIn standIn = new StandIn())
+            Online((plc, f) =>
             {
-                Ui.Run(() =>
-                {
-                    Ui.Start();
-                    standIn.Connect();
-                    PLC plc = PLCProject.ActivePLC;
-                    ConfigModuleForm f = Open(plc);
-                    try
-                    {
-                        Slot(f, 0, 0);
-                        Ui.Field<NumericUpDown>(f, "singleValueNumeric").Value = 10;
-                        Slot(f, 1, 3);
-                        Ui.Field<NumericUpDown>(f, "splitNumeric4").Value = 3;
-                        Ui.Field<NumericUpDown>(f, "splitNumeric1").Value = 7;
-                        Ui.ClickPastMessage(Ui.Field<Button>(f, "treeButton3").PerformClick);
-                        Assert.Equal(new byte[] { 1, 1, 10 }, ReadModule(plc, 1, 5).Take(3));
-                        Assert.Equal(new byte[] { 2, 4, 3, 0, 0, 7 }, ReadModule(plc, 2, 18).Where((b, i) => i < 2 || i >= 14));
+                Slot(f, 0, 0);
+                Ui.Field<NumericUpDown>(f, "singleValueNumeric").Value = 10;
+                Slot(f, 1, 3);
+                Ui.Field<NumericUpDown>(f, "splitNumeric4").Value = 3;
+                Ui.Field<NumericUpDown>(f, "splitNumeric1").Value = 7;
+                Ui.ClickPastMessage(Ui.Field<Button>(f, "treeButton3").PerformClick);
+                Assert.Equal(new byte[] { 1, 1, 10 }, ReadModule(plc, 1, 5).Take(3));
+                Assert.Equal(new byte[] { 2, 4, 3, 0, 0, 7 }, ReadModule(plc, 2, 18).Where((b, i) => i < 2 || i >= 14));
 
-                        Ui.Field<NumericUpDown>(f, "splitNumeric4").Value = 0;
-                        Ui.Field<Button>(f, "treeButton2").PerformClick();
-                        Assert.Equal(3, Ui.Field<NumericUpDown>(f, "splitNumeric4").Value);
-                        Slot(f, 0, -1);
-                        Ui.Field<NumericUpDown>(f, "singleValueNumeric").Value = 0;
-                        Ui.Field<Button>(f, "treeButton2").PerformClick();
-                        Assert.Equal(10, Ui.Field<NumericUpDown>(f, "singleValueNumeric").Value);
-                    }
-                    finally
-                    {
-                        f.Close();
-                    }
-                });
-            }
+                Ui.Field<NumericUpDown>(f, "splitNumeric4").Value = 0;
+                Ui.Field<Button>(f, "treeButton2").PerformClick();
+                Assert.Equal(3, Ui.Field<NumericUpDown>(f, "splitNumeric4").Value);
+                Slot(f, 0, -1);
+                Ui.Field<NumericUpDown>(f, "singleValueNumeric").Value = 0;
+                Ui.Field<Button>(f, "treeButton2").PerformClick();
+                Assert.Equal(10, Ui.Field<NumericUpDown>(f, "singleValueNumeric").Value);
+            });
         }
 
         [Fact]
         public void WriteAllSendsNothingWhenTheModulesDoNotMatchTheController()
         {
-            using (StandIn standIn = new StandIn())
+            Online((plc, f) =>
             {
-                Ui.Run(() =>
-                {
-                    Ui.Start();
-                    standIn.Connect();
-                    PLC plc = PLCProject.ActivePLC;
-                    ConfigModuleForm f = Open(plc);
-                    try
-                    {
-                        Slot(f, 0, 1);
-                        Ui.Field<NumericUpDown>(f, "singleValueNumeric").Value = 10;
-                        Ui.ClickPastMessage(Ui.Field<Button>(f, "treeButton3").PerformClick);
-                        Assert.Equal(new byte[] { 1, 1, 0 }, ReadModule(plc, 1, 5).Take(3));
-                    }
-                    finally
-                    {
-                        f.Close();
-                    }
-                });
-            }
+                Slot(f, 0, 1);
+                Ui.Field<NumericUpDown>(f, "singleValueNumeric").Value = 10;
+                Ui.ClickPastMessage(Ui.Field<Button>(f, "treeButton3").PerformClick);
+                Assert.Equal(new byte[] { 1, 1, 0 }, ReadModule(plc, 1, 5).Take(3));
+            });
         }
     }
 }
