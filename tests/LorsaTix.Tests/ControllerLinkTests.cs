@@ -1,4 +1,6 @@
 using System.Collections;
+using System.IO;
+using System.Threading;
 using ELSAREL.LorsaTix;
 using ELSAREL.LorsaTix.Common;
 using ELSAREL.LorsaTix.Communication;
@@ -93,6 +95,53 @@ namespace LorsaTix.Tests
                 short v;
                 plc.Comms.ReadPLCReg(200, out v);
                 Assert.Equal(0, v);
+            }
+        }
+
+        /// <summary>M14: after the poll of the link was paused (a dialog, a transfer) and its thread
+        /// ended, the next run/stop starts the poll again.</summary>
+        [Fact]
+        public void RunStopAfterThePollWasPaused()
+        {
+            using (StandIn standIn = new StandIn())
+            {
+                Connect(standIn);
+                Ui.Run(() =>
+                {
+                    MainForm form = MainForm.GetInstance();
+                    Assert.True(form.IsActivePLCOnline(""));
+                    PLCProject.PauseMoni();
+                    MyThread poll = Ui.Field<MyThread>(form, "TimerPLCToPC");
+                    while (poll.Thd.IsAlive) Thread.Sleep(50);
+                    PLCProject.ResumeMoni();
+                    Assert.True(form.IsActivePLCOnline(""));
+                    Assert.True(poll.Thd.IsAlive);
+                });
+            }
+        }
+
+        /// <summary>M18: the hold-memory page of a project saved and opened again (the page data is
+        /// not kept in the file) reads from the controller.</summary>
+        [Fact]
+        public void HoldMemPageOfOpenedProjectReads()
+        {
+            using (StandIn standIn = new StandIn())
+            {
+                Connect(standIn);
+                string file = Path.Combine(Path.GetTempPath(), "i16-holdmem.SGP");
+                PLC plc = null;
+                Ui.Run(() =>
+                {
+                    PLCProject.Save(file, SaveModeEnum.Editable, false, false);
+                    PLCProject.ClosePLCProject();
+                    Assert.True(PLCProject.Open(file, false, false));
+                    plc = PLCProject.ActivePLC;
+                });
+                plc.CommMode.StationNum = 1;
+                plc.Comms.WritePLCReg(26826, (short)300);
+                plc.Data.InitDataFromPLC(plc, ConfigPageEnum.HoldMem);
+                Assert.Equal(300, plc.Data.HoldMem[0]);
+                File.Delete(file);
             }
         }
 

@@ -1,6 +1,8 @@
 using System;
 using System.Diagnostics;
 using System.IO;
+using System.Linq;
+using System.Xml;
 using ELSAREL.LorsaTix.Common;
 using ELSAREL.LorsaTix.Communication;
 using ELSAREL.LorsaTix.Properties;
@@ -79,6 +81,24 @@ namespace LorsaTix.Tests
                     }
                 });
             }
+        }
+
+        /// <summary>
+        /// A save of the settings (Network settings OK, Exit) that read only some of them keeps
+        /// the others: the user.config the next start reads still holds the remote server's.
+        /// </summary>
+        [Fact]
+        public void SettingsSaveKeepsThoseNotRead()
+        {
+            Settings link = new Settings();
+            link.IP = Settings.Default.IP;
+            link.Save();
+            string file = new DirectoryInfo(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData))
+                .GetFiles("user.config", SearchOption.AllDirectories).OrderBy(f => f.LastWriteTime).Last().FullName;
+            XmlDocument saved = new XmlDocument();
+            saved.Load(file);
+            Assert.StartsWith("http", Settings.Default.RemoteServer);
+            Assert.Equal(Settings.Default.RemoteServer, saved.SelectSingleNode("//setting[@name='RemoteServer']/value").InnerText);
         }
 
         /// <summary>

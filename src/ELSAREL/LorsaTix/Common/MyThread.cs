@@ -58,12 +58,7 @@ namespace ELSAREL.LorsaTix.Common
             isStop = false;
             isPause = false;
             if (Thd.IsAlive) return;
-            if (Thd.ThreadState != ThreadState.Unstarted)
-            {
-                bool background = Thd.IsBackground;
-                Thd = NewThread();
-                Thd.IsBackground = background;
-            }
+            if (Thd.ThreadState != ThreadState.Unstarted) Thd = NewThread();
             Thd.Start();
         }
 

@@ -3006,6 +3006,34 @@ namespace ELSAREL.LorsaTix.PLCforms
                 ConfSerialPort3 = new short[7];
                 InitSerialPort();
 
+                InitPLCReadData();
+
+                //ExpMon
+                PLCExpMod = new PLCExpModStruct[10];
+                // PLCExpMod has ten slots, and the configuration page reads every slot.
+                for (int r = 0; r < 10; r++)
+                {
+                    PLCExpMod[r].InitStruct();
+                }
+
+                //TCP
+                InitTCPConfig();
+
+
+                AxisConfigData = new AxisConfigDataClass();
+				AxisGroupConfigData = new AxisConfigDataClass();
+				AxisGroupConfigData.Addr = 2000;
+
+                InitAxisConfData();
+            }
+
+
+            /// <summary>
+            /// Gives the data read from the controller, which the project file does not keep
+            /// (XmlIgnore), the values of a new PLC.
+            /// </summary>
+            private void InitPLCReadData()
+            {
                 DowRegVal = new List<InitRegValStruct>();
 
                 BDConfig = BDConfigEnum.None;
@@ -3039,26 +3067,7 @@ namespace ELSAREL.LorsaTix.PLCforms
                 IO_I_Map = new short[64];
                 IO_O_Map = new short[64];
                 IO_I_Prop = new short[64];
-
-                //ExpMon
-                PLCExpMod = new PLCExpModStruct[10];
-                // PLCExpMod has ten slots, and the configuration page reads every slot.
-                for (int r = 0; r < 10; r++)
-                {
-                    PLCExpMod[r].InitStruct();
-                }
-
-                //TCP
-                InitTCPConfig();
-
-
-                AxisConfigData = new AxisConfigDataClass();
-				AxisGroupConfigData = new AxisConfigDataClass();
-				AxisGroupConfigData.Addr = 2000;
-
-                InitAxisConfData();
             }
-
 
             /// <summary>
             /// 初始化运动配置中轴的文件信息
@@ -3124,6 +3133,7 @@ namespace ELSAREL.LorsaTix.PLCforms
 				if (AxisGroupConfigData == null) AxisGroupConfigData = new AxisConfigDataClass();
 
                 if (AxisConfData == null) InitAxisConfData();
+                if (HoldMem == null) InitPLCReadData();
 
                 if (PLCExpMod != null)
                 {

@@ -14,6 +14,19 @@ namespace ELSAREL.LorsaTix.Properties
             get { return defaultInstance; }
         }
 
+        /// <summary>
+        /// Mono writes a setting that still holds its default value as an empty value, so each
+        /// one is set to its value before the settings are saved.
+        /// </summary>
+        public override void Save()
+        {
+            foreach (SettingsProperty p in Properties)
+            {
+                this[p.Name] = this[p.Name];
+            }
+            base.Save();
+        }
+
         [UserScopedSetting]
         [DefaultSettingValue("True")]
         public bool WindowStateMax
@@ -58,7 +71,7 @@ namespace ELSAREL.LorsaTix.Properties
         /// Base address of the remote server (login, devices, files, update check).
         /// </summary>
         [UserScopedSetting]
-        [DefaultSettingValue("http://127.0.0.1:8880/")]
+        [DefaultSettingValue("http://203.0.113.10/")]
         public string RemoteServer
         {
             get { return (string)this["RemoteServer"]; }
@@ -69,7 +82,7 @@ namespace ELSAREL.LorsaTix.Properties
         /// Host and port of the remote server's MQTT tunnel to the remote PLCs.
         /// </summary>
         [UserScopedSetting]
-        [DefaultSettingValue("127.0.0.1")]
+        [DefaultSettingValue("203.0.113.10")]
         public string MqttHost
         {
             get { return (string)this["MqttHost"]; }
