@@ -1,6 +1,5 @@
 // Stands in for BrightIdeasSoftware.ObjectListView (not served by any registry): a details ListView
 // whose rows are model objects and whose cells come from the OLVColumns.
-using System.Collections;
 using System.Windows.Forms;
 
 namespace BrightIdeasSoftware
@@ -21,19 +20,6 @@ namespace BrightIdeasSoftware
         public OLVListItem SelectedItem
         {
             get { return SelectedItems.Count > 0 ? SelectedItems[0] as OLVListItem : null; }
-        }
-
-        /// <summary>Shows the given model objects, one row each.</summary>
-        public virtual void SetObjects(IEnumerable objects)
-        {
-            BeginUpdate();
-            Items.Clear();
-            if (objects != null)
-            {
-                foreach (object o in objects)
-                    Items.Add(MakeItem(o, 0, ""));
-            }
-            EndUpdate();
         }
 
         /// <summary>Sizes every column to its content.</summary>

@@ -1,4 +1,5 @@
-// Stands in for the in-house ELSAREL.Lib_CRC16_Calc library: its CRC16 is the Modbus CRC16.
+// The CRC16 of a byte block that the firmware update (PLCSelfUpdate) takes of a downloaded file: the
+// Modbus CRC16 (start 0xFFFF, reflected polynomial 0xA001) that the link's frames carry.
 using ELSAREL.LorsaTix.Communication;
 
 namespace ELSAREL.Lib_CRC16_Calc

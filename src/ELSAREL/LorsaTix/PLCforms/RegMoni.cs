@@ -714,7 +714,6 @@ namespace ELSAREL.LorsaTix.PLCforms
                 // Nothing is gathered when the grid shows no cells. Any exception while measuring
                 // the visible area also stops the gathering quietly.
                 if (DG.FirstShownCell() == null) return;
-                if (DG.FirstShownCell() == null) return;
                 firstCol = DG.FirstShownCell().ColumnIndex;
                 firstRow = DG.FirstShownCell().RowIndex;
                 displayColumnCount = DG.DisplayedColumnCount(false);
@@ -759,7 +758,6 @@ namespace ELSAREL.LorsaTix.PLCforms
             int c = (rmf.ActiveReg != ShowRegEnum.T && rmf.ActiveReg != ShowRegEnum.C ? 0 : 1);
             bool addSM = (c != 0);//T、C同时监控当前值寄存器
             MonitorCommStruct moni = new MonitorCommStruct();
-            if (gss.DG.FirstShownCell() == null) return true;
             if (gss.DG.FirstShownCell() == null) return true;
 
             int firstRow = gss.DG.FirstShownCell().RowIndex;
@@ -897,7 +895,6 @@ namespace ELSAREL.LorsaTix.PLCforms
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public bool GatherFreeMoni()
         {
-            if (thisPLC.FreeMoniFrm.DG.FirstShownCell() == null) return true;
             if (thisPLC.FreeMoniFrm.DG.FirstShownCell() == null) return true;
             int firstRow = thisPLC.FreeMoniFrm.DG.FirstShownCell().RowIndex;
             int lastRow = firstRow + thisPLC.FreeMoniFrm.DG.DisplayedRowCount(false) + 1;

@@ -365,7 +365,7 @@ namespace ELSAREL.LorsaTix.WinForms
                 if (crl is GroupBox)
                 {
                     GroupBox gb = (GroupBox)crl;
-                    // The group box named gb_about keeps its own position; every other group box
+                    // The mode group box (modeGroupBox) keeps its own position; every other group box
                     // is stacked under the module name label.
                     if (gb == modeGroupBox) continue;
                     gb.Left = lb_ModuleName.Left;
@@ -387,7 +387,7 @@ namespace ELSAREL.LorsaTix.WinForms
         {
             foreach (Control crl in Controls)
             {
-                // Hides every settings group except gb_about, so that showGB can then reveal one
+                // Hides every settings group except the mode group box, so that showGB can then reveal one
                 // at a time.
                 if (crl == modeGroupBox) continue;
                 else if (crl is GroupBox) crl.Visible = false;
