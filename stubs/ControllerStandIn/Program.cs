@@ -1,7 +1,8 @@
 // Stands in for the controller: a Modbus-TCP server on 127.0.0.1 with 64k holding registers and
 // 64k coils, answering the functions the IDE's Modbus/PLCComms send (01, 03, 04, 05, 06, 15, 16).
 // Special registers follow PLCComms: SD n = register 0x4000 + n; SD12 run state, SD13..SD19 clock
-// (sec, min, hour, day, month, year, weekday 0-6, taken from this machine's clock on every read),
+// (sec, min, hour, day, month, year, weekday 0-6): it starts at this machine's time, keeps the time
+// written to it and runs on from there (a read gives the time last set plus the time since),
 // SD27 scan time (SD32/SD33 its minimum and maximum), SD40 command (1 = initialize), SD41 erase
 // area, SD80..SD99 version block, SM63 "no user code" flag, WiFi module config 0x4700.. with its
 // restart command at 0x4720. It answers only its station number (unit id, 1 unless given):
@@ -32,6 +33,9 @@ namespace ControllerStandIn
         // SD60 block number, SD61/SD62 byte length, SD63 word offset, window 0x4B00, 120 regs).
         private const int BlockWin = 0x4B00, BlockWinLen = 120;
         private static readonly System.Collections.Generic.Dictionary<int, byte[]> blocks = new System.Collections.Generic.Dictionary<int, byte[]>();
+        // The clock as last set, and the time since it was set.
+        private static DateTime clock = DateTime.Now;
+        private static readonly System.Diagnostics.Stopwatch clockRun = System.Diagnostics.Stopwatch.StartNew();
 
         public static int Main(string[] args)
         {
@@ -208,7 +212,9 @@ namespace ControllerStandIn
                     coils[addr] = pdu[3] == 0xFF;
                     return Echo(pdu);
                 case 0x06:
+                    UpdateClock();
                     WriteReg(addr, (short)n);
+                    SetClock(addr, 1);
                     return Echo(pdu);
                 case 0x0F:
                     {
@@ -219,8 +225,10 @@ namespace ControllerStandIn
                 case 0x10:
                     {
                         if (pdu.Length < 6 + n * 2 || addr + n > 65536) return Error(fc, 2);
+                        UpdateClock();
                         for (int i = 0; i < n; i++) WriteReg(addr + i, (short)((pdu[6 + i * 2] << 8) | pdu[7 + i * 2]));
                         if (addr >= ModSet && addr < ModSet + 10 * ModRegs) SetModule(addr);
+                        SetClock(addr, n);
                         return Echo(pdu);
                     }
                 default:
@@ -283,7 +291,7 @@ namespace ControllerStandIn
 
         private static void UpdateClock()
         {
-            DateTime now = DateTime.Now;
+            DateTime now = clock + clockRun.Elapsed;
             regs[SD + 13] = (short)now.Second;
             regs[SD + 14] = (short)now.Minute;
             regs[SD + 15] = (short)now.Hour;
@@ -291,6 +299,24 @@ namespace ControllerStandIn
             regs[SD + 17] = (short)now.Month;
             regs[SD + 18] = (short)now.Year;
             regs[SD + 19] = (short)now.DayOfWeek;
+        }
+
+        /// <summary>
+        /// A write of n registers from addr that touches SD13..SD19 sets the clock to the time they
+        /// now hold (the weekday follows from the date); a time that does not exist leaves the
+        /// clock running as it was.
+        /// </summary>
+        private static void SetClock(int addr, int n)
+        {
+            if (addr > SD + 19 || addr + n <= SD + 13) return;
+            try
+            {
+                clock = new DateTime(regs[SD + 18], regs[SD + 17], regs[SD + 16], regs[SD + 15], regs[SD + 14], regs[SD + 13]);
+                clockRun.Restart();
+            }
+            catch (ArgumentOutOfRangeException)
+            {
+            }
         }
     }
 }
