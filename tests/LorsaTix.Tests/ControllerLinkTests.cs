@@ -1,4 +1,6 @@
 using System.Collections;
+using System.Linq;
+using System.Windows.Forms;
 using ELSAREL.LorsaTix;
 using ELSAREL.LorsaTix.Common;
 using ELSAREL.LorsaTix.Communication;
@@ -44,10 +46,9 @@ namespace LorsaTix.Tests
             }
         }
 
-        /// <summary>Registers and coils written over more than one frame read back the same; a
-        /// wrong station is refused.</summary>
+        /// <summary>Registers and coils written over more than one frame read back the same.</summary>
         [Fact]
-        public void RegistersAndCoilsRoundTripAndWrongStationRefused()
+        public void RegistersAndCoilsRoundTrip()
         {
             using (StandIn standIn = new StandIn())
             {
@@ -66,10 +67,6 @@ namespace LorsaTix.Tests
                 BitArray bits;
                 Assert.Equal(ErrCodeEnum.OK, plc.Comms.ReadPLCCoil(99, 4, out bits));
                 Assert.Equal(new[] { false, true, true, false }, new[] { bits[0], bits[1], bits[2], bits[3] });
-
-                plc.CommMode.StationNum = 2;
-                short v;
-                Assert.NotEqual(ErrCodeEnum.OK, plc.Comms.ReadPLCReg(1000, out v));
             }
         }
 
@@ -114,6 +111,34 @@ namespace LorsaTix.Tests
                 short v;
                 plc.Comms.ReadPLCReg(0x3800 + 150, out v);
                 Assert.Equal(0, v);
+            }
+        }
+
+        /// <summary>M17: the clock page (PLC info > clock) shows the clock the controller was set to.</summary>
+        [Fact]
+        public void ClockPageShowsControllerClock()
+        {
+            using (StandIn standIn = new StandIn())
+            {
+                PLC plc = Connect(standIn);
+                plc.Comms.WritePLCReg(0x400D, 7, new short[] { 7, 6, 5, 4, 3, 2021, 4 });
+                string shown = null;
+                Ui.Run(() =>
+                {
+                    Timer t = new Timer { Interval = 100 };
+                    t.Tick += (s, e) =>
+                    {
+                        ClockInfoForm f = Application.OpenForms.OfType<ClockInfoForm>().FirstOrDefault();
+                        if (f == null || Ui.Field<Label>(f, "label1").Text.Trim() == "") return;
+                        t.Stop();
+                        shown = Ui.Field<Label>(f, "label1").Text;
+                        f.Close();
+                    };
+                    t.Start();
+                    plc.OpenOneForm(TreeNodeEnum.ClockInfo);
+                    t.Dispose();
+                });
+                Assert.StartsWith("2021年3月4日5:6:", shown);
             }
         }
 

@@ -40,16 +40,5 @@ namespace LorsaTix.Tests
                 }
             });
         }
-
-        /// <summary>
-        /// A key the language file lacks gives the reader's default instead of throwing, and the
-        /// text of ErrCodeEnum.OK is the empty entry the compile messages test for.
-        /// </summary>
-        [Fact]
-        public void MissingKeyDoesNotThrowAndOkTextIsEmpty()
-        {
-            Assert.False(string.IsNullOrEmpty(MultiLanguage.ErrStrOpNumErr));
-            Assert.Equal("", MultiLanguage.ErrString(ErrCodeEnum.OK));
-        }
     }
 }

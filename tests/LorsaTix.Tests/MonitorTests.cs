@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using System.Threading;
 using System.Windows.Forms;
@@ -60,6 +61,40 @@ namespace LorsaTix.Tests
                     chart.Sample();
                     Assert.Equal(20, chart.Samples[0][0]);
                     chart.Dispose();
+                });
+        }
+
+        /// <summary>
+        /// M28: the data chart opened from the ribbon and set monitoring reads its channel (D30)
+        /// from the controller: the values there become the curve's points as they change.
+        /// </summary>
+        [Fact]
+        public void DataChartCurveFollowsRegister()
+        {
+            using (StandIn s = new StandIn())
+                Ui.Run(() =>
+                {
+                    Connect(s);
+                    // A PLC of its own, whose monitor thread starts here for the first time.
+                    PLCProject.ClosePLCProject();
+                    PLCProject.AddDefaultPLC();
+                    PLC plc = PLCProject.ActivePLC;
+                    Action<Func<bool>> until = done => { for (int i = 0; i < 300 && !done(); i++) { Application.DoEvents(); Thread.Sleep(10); } };
+                    plc.Comms.WritePLCReg(30, (short)-123);
+                    Ui.Field<RibbonItem>(MainForm.GetInstance(), "ribbonButton66").OnClick(EventArgs.Empty);
+                    DataDrawing.DataDraw chart = plc.DataDrawFrm;
+                    Ui.Field<ToolStripTextBox>(chart, "channelText").Text = "D30";
+                    Ui.Field<ToolStripButton>(chart, "monitorBtn").PerformClick();
+                    until(() => chart.Samples[0].Contains(-123));
+                    plc.Comms.WritePLCReg(30, (short)456);
+                    until(() => chart.Samples[0].Contains(456));
+                    chart.Close();
+                    Thread moni = Ui.Field<MyThread>(plc.thisRegMoni, "MoniThread").Thd;
+                    until(() => !moni.IsAlive);
+                    Assert.Contains(-123, chart.Samples[0]);
+                    Assert.Equal(456, chart.Samples[0][chart.Samples[0].Count - 1]);
+                    PLCProject.ClosePLCProject();
+                    PLCProject.AddDefaultPLC();
                 });
         }
 

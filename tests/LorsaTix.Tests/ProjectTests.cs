@@ -1,4 +1,8 @@
+using System;
+using System.Drawing;
 using System.IO;
+using System.Linq;
+using System.Windows.Forms;
 using ELSAREL.LorsaTix;
 using ELSAREL.LorsaTix.Common;
 using ELSAREL.LorsaTix.PLCforms;
@@ -23,12 +27,7 @@ namespace LorsaTix.Tests
                 PLCProject.ClosePLCProject();
                 PLCProject.AddDefaultPLC();
                 PLCProject.AddPLC();
-                PlcPaths.InstDllPath = Path.Combine(Path.GetDirectoryName(typeof(ProjectTests).Assembly.Location), "InstDll") + "/";
-                InstructionHelp.Init();
-                LadForm lad = PLCProject.MultiPLC[0].thisLadFrm;
-                lad.CurDGVisible = true;
-                lad.EditOneInst("LD X0", 0, 0);
-                lad.EditOneInst("OUT Y0", 0, 11);
+                TypeRung(PLCProject.MultiPLC[0]);
                 Assert.True(PLCProject.IsNeedSave());
                 PLCProject.Save(file, SaveModeEnum.Editable, false, false);
                 Assert.False(PLCProject.IsNeedSave());
@@ -67,6 +66,54 @@ namespace LorsaTix.Tests
                 Assert.Equal(valid, PLCProject.CheckNewPLCNameValid(name));
                 Reset();
             });
+        }
+
+        /// <summary>
+        /// M5: the print preview (orb menu) of a typed rung draws one page, and the rung's line
+        /// crosses the middle of it (nothing else of that ladder is drawn there).
+        /// </summary>
+        [Fact]
+        public void PrintPreviewPageHoldsTypedRung()
+        {
+            Ui.Run(() =>
+            {
+                MainForm main = Ui.Start();
+                Reset();
+                TypeRung(PLCProject.ActivePLC);
+                int pages = 0, drawn = 0;
+                Timer t = new Timer { Interval = 100 };
+                t.Tick += (s, e) =>
+                {
+                    PrinterForm f = Application.OpenForms.OfType<PrinterForm>().FirstOrDefault();
+                    if (f == null) return;
+                    t.Stop();
+                    FlowLayoutPanel shown = Ui.Field<FlowLayoutPanel>(f, "pages");
+                    pages = shown.Controls.Count;
+                    Bitmap page = (Bitmap)((PictureBox)shown.Controls[0]).Image;
+                    for (int y = 0; y < page.Height; y++)
+                        if (page.GetPixel(page.Width / 2, y).ToArgb() != Color.White.ToArgb()) drawn++;
+                    f.Close();
+                };
+                t.Start();
+                Ui.Field<RibbonItem>(main, "ribbonOrbMenuItem6").OnClick(EventArgs.Empty);
+                t.Dispose();
+                Assert.Equal(1, pages);
+                Assert.NotEqual(0, drawn);
+                Reset();
+            });
+        }
+
+        /// <summary>
+        /// Types the rung LD X0 ... OUT Y0 into the first row of the PLC's ladder.
+        /// </summary>
+        static void TypeRung(PLC plc)
+        {
+            PlcPaths.InstDllPath = Path.Combine(Path.GetDirectoryName(typeof(ProjectTests).Assembly.Location), "InstDll") + "/";
+            InstructionHelp.Init();
+            LadForm lad = plc.thisLadFrm;
+            lad.CurDGVisible = true;
+            lad.EditOneInst("LD X0", 0, 0);
+            lad.EditOneInst("OUT Y0", 0, 11);
         }
 
         /// <summary>

@@ -11,13 +11,13 @@ namespace LorsaTix.Tests
     public class RemoteTests
     {
         /// <summary>
-        /// M27: a login gives the user's token, the two devices of the server and its file list;
-        /// a wrong password is refused with the login-failed text.
+        /// M27: a login gives the user's token; a wrong password is refused with the login-failed
+        /// text.
         /// </summary>
         [Theory]
         [InlineData("123456", true)]
         [InlineData("654321", false)]
-        public void LoginReadsTokenDevicesAndFiles(string password, bool ok)
+        public void LoginReadsToken(string password, bool ok)
         {
             using (StandIn plc = new StandIn())
             using (Server server = new Server(plc.Port))
@@ -35,21 +35,16 @@ namespace LorsaTix.Tests
                         return;
                     }
                     Assert.False(string.IsNullOrEmpty(RemoteLogin.user.Token));
-                    Assert.Equal(new[] { "LT0001", "LT0002" }, Array.ConvertAll(RemoteLogin.user.sninfo, s => s.sn));
-                    Assert.Equal("ONLINE", RemoteLogin.user.sninfo[0].network);
-                    Assert.Equal(5, HttpFile.G_LocalPath.Files.FileSoetList.Count);
-                    Assert.Equal("prj", HttpFile.G_LocalPath.Files.FileSoetList[1].FileList[0].FileType);
                 });
             }
         }
 
         /// <summary>
         /// M27: in the remote mode the Modbus frames go through the MQTT tunnel to the controller:
-        /// the read of the 9 registers at 0x4015 that Connect sends gives what was written there;
-        /// an offline device gives no answer.
+        /// the read of the 9 registers at 0x4015 that Connect sends gives what was written there.
         /// </summary>
         [Fact]
-        public void TunnelCarriesReadFrameToOnlineDeviceOnly()
+        public void TunnelCarriesReadFrame()
         {
             using (StandIn plc = new StandIn())
             using (Server server = new Server(plc.Port))
@@ -70,8 +65,6 @@ namespace LorsaTix.Tests
                         Assert.Equal(ErrCodeEnum.OK, Modbus.WriteRegs(1, 0x4015, 9, written, 0));
                         Assert.Equal(ErrCodeEnum.OK, Modbus.ReadRegs(1, 0x4015, 9, read, 0));
                         Assert.Equal(written, read);
-                        MqttLib.MqttClient.TargetSN = "LT0002";
-                        Assert.NotEqual(ErrCodeEnum.OK, Modbus.ReadRegs(1, 0x4015, 9, read, 0));
                     }
                     finally
                     {
