@@ -13,6 +13,16 @@ namespace ELSAREL.LorsaTix.PLCforms
         private static readonly char[] Blanks = new char[] { ' ', '\t' };
 
         /// <summary>
+        /// Palette symbols the ladder's buttons and F-keys hand over (LadCommDef), and the
+        /// instruction each draws.
+        /// </summary>
+        private static readonly Dictionary<string, string> Symbols = new Dictionary<string, string>
+        {
+            { LadCommDef.CMD8_06, "LD" }, { LadCommDef.CMD8_05, "LDI" }, { LadCommDef.CMD8_07, "LDP" },
+            { LadCommDef.CMD8_08, "LDF" }, { LadCommDef.CMD8_15, "INV" }, { LadCommDef.CMD8_17, "OUT" }
+        };
+
+        /// <summary>
         /// Parses one instruction into the node; returns its step count. The node's NodeInfo tells
         /// the error; an instruction-list-only instruction (ANB, MPS...) is refused in a cell.
         /// </summary>
@@ -58,6 +68,9 @@ namespace ELSAREL.LorsaTix.PLCforms
             node.NodeInfo = ErrCodeEnum.OK;
 
             string s = (inst ?? "").Trim();
+            foreach (KeyValuePair<string, string> sym in Symbols)
+                if (s.StartsWith(sym.Key))
+                    s = sym.Value + s.Substring(sym.Key.Length);
             if (s == "")
             {
                 node.NodeInfo = ErrCodeEnum.NoInst;
