@@ -89,6 +89,10 @@ namespace ELSAREL.LorsaTix.WinForms
         private int lastRow = -1;
         private int lastCol = -1;
 
+        // 指令输入框打开时的格子 (under Mono the grid still moves its current cell on the Enter
+        // that opened the box, so the edit goes to this cell)
+        private Point txtInstCell;
+
         /// <summary>
         /// 对应的grid中的节点值在寄存器数据中的显示格式
         /// </summary>
@@ -1057,7 +1061,7 @@ namespace ELSAREL.LorsaTix.WinForms
             // 在梯形图的对应格子填写指令
             if (txtInst.Text != "")
             {
-                EditOneInst(txtInst.Text);
+                EditOneInst(txtInst.Text, txtInstCell.Y, txtInstCell.X);
 
                 txtInst.Text = "";
 
@@ -1295,6 +1299,7 @@ namespace ELSAREL.LorsaTix.WinForms
             // The editor sits over the lower third of the cell, so the node's top part stays
             // visible.
             txtInst.Top = Bounds.Bottom - Bounds.Height / 3 - 3;
+            txtInstCell = new Point(DG.CurrentCell.ColumnIndex, DG.CurrentCell.RowIndex);
 
             string strFirst = s;
             if (s.Length > 0)
@@ -2219,8 +2224,9 @@ namespace ELSAREL.LorsaTix.WinForms
                 for (int curCol = 0; curCol < thisLad.ColCount; curCol++)
                 {
                     // Node steps are added in row-major order; the focus goes to the last node
-                    // counted when the total reaches or passes the target.
-                    if (a > LSX)
+                    // counted once the total passes the target, i.e. the node that starts at the
+                    // target or holds it.
+                    if (a >= LSX)
                     {
                         if (thisLad[curRow, curCol].IsExistLadNode())
                         {
@@ -2231,11 +2237,6 @@ namespace ELSAREL.LorsaTix.WinForms
                         continue;
                     }
                     else if (a < LSX)
-                    {
-                        DG.CurrentCell = DG[LSX2, LSX1];
-                        return;
-                    }
-                    else if (a == LSX)
                     {
                         DG.CurrentCell = DG[LSX2, LSX1];
                         return;
