@@ -1,5 +1,7 @@
 using System;
 using System.Collections.Generic;
+using System.Reflection;
+using System.Windows.Forms;
 using ELSAREL.LorsaTix;
 using ELSAREL.LorsaTix.Common;
 using ELSAREL.LorsaTix.PLCforms;
@@ -48,6 +50,15 @@ namespace LorsaTix.Tests
                 for (int c = 0; c < lad.ColCount; c++)
                     s += lad.LadNodes[r, c].NodeType + "/" + lad.LadNodes[r, c].ConnectLineType + "/" + lad.LadNodes[r, c].GetStrInstList() + ";";
             return s;
+        }
+
+        /// <summary>
+        /// A key pressed on the control, through its own OnKeyDown (Mono's grid moves its current
+        /// cell there after the KeyDown handlers have run).
+        /// </summary>
+        static void Key(Control c, Keys k)
+        {
+            typeof(Control).GetMethod("OnKeyDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(c, new object[] { new KeyEventArgs(k) });
         }
 
         [Theory]
@@ -160,6 +171,66 @@ namespace LorsaTix.Tests
                 Assert.Equal(NodeTypeEnum.ND_INML, plc.LadFrm_Lad.LadNodes[0, 0].NodeType);
                 f.EditLad_Inst(EditOptEnum.Redo);
                 Assert.Equal(full, Grid(plc.LadFrm_Lad));
+                Saved();
+            });
+        }
+
+        /// <summary>
+        /// M6 (issue 17): F5 and an operand on an empty cell, and F6 (-|/|-) on a contact, give the
+        /// instructions the symbols draw; Enter and a new operand on a coil edit that coil, not the
+        /// one below it to which Mono's grid moves on the Enter.
+        /// </summary>
+        [Fact]
+        public void PaletteSymbolsAndEnterEditTheirCell()
+        {
+            Ui.Run(() =>
+            {
+                PLC plc = Fresh();
+                LadForm f = plc.thisLadFrm;
+                f.EditOneInst("OUT Y0", 0, 11);
+                f.EditOneInst("LD X0", 1, 0);
+                f.EditOneInst("OUT Y1", 1, 11);
+                f.DG.CurrentCell = f.DG[0, 0];
+                Key(f.DG, Keys.F5);
+                f.txtInst.Text += "X3";
+                Key(f.txtInst, Keys.Return);
+                f.DG.CurrentCell = f.DG[0, 1];
+                Key(f.DG, Keys.F6);
+                f.DG.CurrentCell = f.DG[11, 0];
+                Key(f.DG, Keys.Return);
+                f.txtInst.Text = "OUT Y4";
+                Key(f.txtInst, Keys.Return);
+                Assert.True(f.LadToInstList());
+                Assert.Equal("LD X3|OUT Y4|LDI X0|OUT Y1|", plc.LadFrm_List.txtInstList.Text.Replace("\t", " ").Replace("\r\n", "|"));
+                Saved();
+            });
+        }
+
+        /// <summary>
+        /// M9 (issue 17): go to step (Ctrl+G) selects the node that starts at the step, at a rung's
+        /// start and inside a rung, and the node holding a step inside it.
+        /// </summary>
+        [Fact]
+        public void GoToStepSelectsTheNodeAtThatStep()
+        {
+            Ui.Run(() =>
+            {
+                PLC plc = Fresh();
+                LadForm f = plc.thisLadFrm;
+                f.CurDGVisible = false;
+                plc.LadFrm_List.txtInstList.Text = "LD X0\r\nOUT Y0\r\nLD X1\r\nMOV D0 D1\r\nLD X2\r\nAND M5\r\nOUT Y1\r\nLD X7\r\nOUT Y2";
+                Assert.True(f.InstListToLad(false));
+                Key(MainForm.GetInstance(), Keys.Control | Keys.G);
+                SearchStepsForm s = SearchStepsForm.GetInstance();
+                string found = "";
+                foreach (int step in new[] { 11, 1, 9, 5 })
+                {
+                    Ui.Field<NumericUpDown>(s, "numSteps").Value = step;
+                    ((Button)s.AcceptButton).PerformClick();
+                    found += plc.LadFrm_Lad.LadNodes[f.DG.CurrentCell.RowIndex, f.DG.CurrentCell.ColumnIndex].GetStrInstList().Replace("\t", " ") + "|";
+                }
+                s.Close();
+                Assert.Equal("LD X7|OUT Y0|AND M5|MOV D0 D1|", found);
                 Saved();
             });
         }
