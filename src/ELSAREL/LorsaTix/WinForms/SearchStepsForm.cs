@@ -30,8 +30,10 @@ namespace ELSAREL.LorsaTix.WinForms
             go.SetBounds(130, 9, 80, 24);
             go.Click += (s, e) =>
             {
-                if (PLCProject.ActivePLC != null)
-                    PLCProject.ActivePLC.thisLadFrm.GotoSteps((int)numSteps.Value);
+                // Under Mono the box's Value misses every second typed edit, so its text is read.
+                int steps;
+                if (PLCProject.ActivePLC != null && int.TryParse(numSteps.Text, out steps))
+                    PLCProject.ActivePLC.thisLadFrm.GotoSteps(steps);
             };
             Controls.Add(numSteps);
             Controls.Add(go);
