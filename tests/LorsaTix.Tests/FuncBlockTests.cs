@@ -55,6 +55,41 @@ namespace LorsaTix.Tests
             });
         }
 
+        /// <summary>
+        /// M21: OK with an empty name shows the error and keeps the add dialog open, so Cancel
+        /// ends it and no block is added.
+        /// </summary>
+        [Fact]
+        public void EmptyNameKeepsTheAddDialogOpen()
+        {
+            Ui.Run(() =>
+            {
+                Ui.Start();
+                PLC plc = PLCProject.ActivePLC;
+                int count = plc.FuncBlocks.FuncBlocks.Count;
+                bool clicked = false;
+                Timer t = new Timer { Interval = 200 };
+                t.Tick += (s, e) =>
+                {
+                    EditFuncBlockInfoForm f = Application.OpenForms.OfType<EditFuncBlockInfoForm>().FirstOrDefault(x => x.Visible);
+                    if (f == null) return;
+                    t.Stop();
+                    if (clicked)
+                        Ui.Field<Button>(f, "buttonCancel").PerformClick();
+                    else
+                    {
+                        clicked = true;
+                        Ui.ClickPastMessage(Ui.Field<Button>(f, "buttonOK").PerformClick);
+                        t.Start();
+                    }
+                };
+                t.Start();
+                Assert.False(plc.FuncBlocks.AddNewFuncBlock(plc, false));
+                t.Dispose();
+                Assert.Equal(count, plc.FuncBlocks.FuncBlocks.Count);
+            });
+        }
+
         [Theory]
         [InlineData("ADD1", true)]
         [InlineData("_F2", true)]

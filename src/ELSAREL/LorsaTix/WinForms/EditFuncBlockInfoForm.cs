@@ -91,6 +91,10 @@ namespace ELSAREL.LorsaTix.WinForms
             // Windows Form 设计器支持所必需的
             //
             InitializeComponent();          
+            // Mono sets a button's DialogResult on the form, and so runs FormClosing, before its
+            // Click handler; OK sets it after buttonOK_Click, so FormClosing reads closeCancel.
+            buttonOK.DialogResult = DialogResult.None;
+            buttonOK.Click += (s, e) => DialogResult = DialogResult.OK;
         }
 
         private void EditFuncBlockInfoForm_Load(object sender, EventArgs e)
@@ -210,8 +214,8 @@ namespace ELSAREL.LorsaTix.WinForms
 
         private void buttonOK_Click(object sender, EventArgs e)
         {
-            // closeCancel is read by FormClosing; since the OK button carries DialogResult.OK,
-            // setting it is the only way to keep the dialog open after an error.
+            // closeCancel is read by FormClosing; since OK sets DialogResult.OK after this
+            // handler, setting it is the only way to keep the dialog open after an error.
             closeCancel = false;
             string err;
             string funName0 = EditFuncBlockInfoForm.RtnFuncBlock.Info.FunName;

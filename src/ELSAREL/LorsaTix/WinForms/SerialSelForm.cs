@@ -130,6 +130,12 @@ namespace ELSAREL.LorsaTix.WinForms
             Th_SerialTrd = null;
             this.use_PLSF = false;
             this.InitializeComponent();
+            // Mono sets a button's DialogResult on the form, and so runs FormClosing, before its
+            // Click handler: btnOk_Click closes the dialog itself once a model is chosen, and
+            // Cancel closes after btnCancel_Click has cleared S_CS_Clk.
+            this.btnOk.DialogResult = DialogResult.None;
+            this.btnCancel.DialogResult = DialogResult.None;
+            this.btnCancel.Click += (s, e) => this.DialogResult = DialogResult.Cancel;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -523,8 +529,7 @@ namespace ELSAREL.LorsaTix.WinForms
             Cursor.Current = Cursors.WaitCursor;
 
             // Only a leaf (module) node is accepted. Clicking OK on a series node leaves S_CS_Clk
-            // true, so FormClosing cancels the close and the dialog stays open even though the
-            // button's DialogResult is OK.
+            // true and the dialog open; FormClosing refuses other closes until Cancel clears it.
             if (trvSerial.SelectedNode.Nodes.Count == 0)
             {
                 PLCSelStruct test = (PLCSelStruct)trvSerial.SelectedNode.Tag;
@@ -638,8 +643,8 @@ namespace ELSAREL.LorsaTix.WinForms
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void btnCancel_Click(object sender, EventArgs e)
         {
-            // Only the worker is stopped here; the close itself follows from the Cancel button's
-            // DialogResult.
+            // Only the worker is stopped here; the close itself follows from the DialogResult
+            // Cancel set after this handler.
             Th_SerialTrd.Stop();
 
             this.S_CS_Clk = false;
