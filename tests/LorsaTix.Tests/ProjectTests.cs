@@ -1,4 +1,6 @@
+using System;
 using System.IO;
+using System.Windows.Forms;
 using ELSAREL.LorsaTix;
 using ELSAREL.LorsaTix.Common;
 using ELSAREL.LorsaTix.PLCforms;
@@ -65,6 +67,23 @@ namespace LorsaTix.Tests
                 PLCProject.AddDefaultPLC();
                 PLCProject.AddPLC();
                 Assert.Equal(valid, PLCProject.CheckNewPLCNameValid(name));
+                Reset();
+            });
+        }
+
+        /// <summary>
+        /// M4: orb > Close of a changed project asks to save first; Cancel keeps the project open.
+        /// </summary>
+        [Fact]
+        public void CloseWithAChangeAsks()
+        {
+            Ui.Run(() =>
+            {
+                MainForm form = Ui.Start();
+                PLCProject.SetNeedSave_Backup(PrjChangeEnum.ProgramEdit, true);
+                Ui.ClickPastMessage(() => Ui.Field<RibbonOrbMenuItem>(form, "ribbonOrbMenuItem3").OnClick(EventArgs.Empty));
+                Assert.Single(PLCProject.MultiPLC);
+                Assert.True(PLCProject.IsNeedSave());
                 Reset();
             });
         }

@@ -353,6 +353,7 @@ namespace ELSAREL.LorsaTix.WinForms
 
         void VerifiedDevice_CloseFile_Click(object a, EventArgs b)
         {
+            if (!PLCProject.CheckNeedSaveAndSave()) return;
             PLCProject.ClosePLCProject();
         }
 
