@@ -89,6 +89,28 @@ namespace LorsaTix.Tests
         }
 
         /// <summary>
+        /// M4: a project exported not editable opens again with the items of its save mode off (Save,
+        /// Download); a new project has them on again.
+        /// </summary>
+        [Fact]
+        public void LockedProjectOpensWithItemsOff()
+        {
+            Ui.Run(() =>
+            {
+                MainForm form = Ui.Start();
+                string file = Path.Combine(Path.GetTempPath(), "i18-locked.SGP");
+                Reset();
+                PLCProject.Save(file, SaveModeEnum.NotEditable, false, false);
+                Assert.True(PLCProject.Open(file, false, false));
+                File.Delete(file);
+                Assert.False(Ui.Field<RibbonButton>(form, "ribbonButton35").Enabled);
+                Assert.False(Ui.Field<RibbonButton>(form, "ribbonButton51").Enabled);
+                Reset();
+                Assert.True(Ui.Field<RibbonButton>(form, "ribbonButton35").Enabled);
+            });
+        }
+
+        /// <summary>
         /// Leaves the project as the start makes it: one new PLC.
         /// </summary>
         static void Reset()

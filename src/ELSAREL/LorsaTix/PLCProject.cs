@@ -260,6 +260,7 @@ namespace ELSAREL.LorsaTix
         public static void AddDefaultPLC()
         {
             NewPLC();
+            MainForm.GetInstance().SetMenu_ToolBarEnable_2(true, SaveModeEnum.Editable);
             MainForm.GetInstance().ShowNewActivePLC();
         }
 
@@ -362,6 +363,7 @@ namespace ELSAREL.LorsaTix
             }
             PLC active = MultiPLC.Find(p => p.Info.Name == prj.ActivePLCName);
             ActivePLC = active ?? (MultiPLC.Count > 0 ? MultiPLC[0] : null);
+            MainForm.GetInstance().SetMenu_ToolBarEnable_2(true, ActivePLC != null ? ActivePLC.Info.SaveMode : SaveModeEnum.Editable);
 
             needSave = false;
             needBackup.Clear();
