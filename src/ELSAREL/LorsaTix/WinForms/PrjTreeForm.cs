@@ -2205,6 +2205,7 @@ namespace ELSAREL.LorsaTix.WinForms
                     }
                     // Form captions that show the PLC name are updated to the new name.
                     ni.thisPLC.ChangeAllFormName();
+                    PLCProject.SetNeedSave_Backup(PrjChangeEnum.ProgramEdit, true);
                 }
                 else
                 {
