@@ -1284,6 +1284,9 @@ namespace ELSAREL.LorsaTix.NewFolder1.ethercat
 
         void ConfigEthercatForm_Load(object sender, EventArgs e)
         {
+            // Detaching the page removes the tab that holds Save, Close and the slave test
+            // buttons.
+            HSEditTabPage.Parent = null;
         }
     }
 }
