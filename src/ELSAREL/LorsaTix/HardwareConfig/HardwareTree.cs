@@ -21,6 +21,7 @@ namespace ELSAREL.LorsaTix.HardwareConfig
             root.Nodes.Add(PLCInfoBaseForm.NewNode(mPLC, lang.HoldMem, TreeNodeEnum.HoldMem));
             root.Nodes.Add(PLCInfoBaseForm.NewNode(mPLC, lang.Module, TreeNodeEnum.Module));
             root.Nodes.Add(PLCInfoBaseForm.NewNode(mPLC, TreeNodeEnum.IO.ToString(), TreeNodeEnum.IO));
+            root.Nodes.Add(PLCInfoBaseForm.NewNode(mPLC, TreeNodeEnum.RemoteConfig.ToString(), TreeNodeEnum.RemoteConfig));
             root.Nodes.Add(PLCInfoBaseForm.NewNode(mPLC, lang.WifiModule, TreeNodeEnum.Wifi));
             root.Nodes.Add(PLCInfoBaseForm.NewNode(mPLC, lang.Ethernet, TreeNodeEnum.TCP));
             root.Nodes.Add(PLCInfoBaseForm.NewNode(mPLC, TreeNodeEnum.CanOpen.ToString(), TreeNodeEnum.CanOpen));
