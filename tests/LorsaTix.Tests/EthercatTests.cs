@@ -3,11 +3,13 @@ using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Text;
+using System.Windows.Forms;
 using ELSAREL.LorsaTix;
 using ELSAREL.LorsaTix.Common;
 using ELSAREL.LorsaTix.NewFolder1.ethercat;
 using ELSAREL.LorsaTix.PLCforms;
 using ELSAREL.LorsaTix.WinForms;
+using Timer = System.Windows.Forms.Timer;
 using Xunit;
 
 namespace LorsaTix.Tests
@@ -190,6 +192,36 @@ namespace LorsaTix.Tests
                 Assert.Equal(bin.Length - 4, len);
                 Assert.Equal(0, len % 2);
                 Assert.Equal(ModbusCrc(bin, len), BitConverter.ToUInt16(bin, bin.Length - 2));
+            });
+        }
+
+        /// <summary>
+        /// M25: the master dialog (one kept instance) shows the saved timings again after a Cancel.
+        /// </summary>
+        [Fact]
+        public void MasterDialogShowsSavedTimingsAfterCancel()
+        {
+            Ui.Run(() =>
+            {
+                Ui.Start();
+                PlcWithSampleSlave();
+                decimal shown = -1;
+                Timer t = new Timer { Interval = 100 };
+                t.Tick += (s, e) =>
+                {
+                    MasterEForm f = Application.OpenForms.OfType<MasterEForm>().FirstOrDefault(x => x.Visible);
+                    if (f == null) return;
+                    NumericUpDown down = Ui.Field<NumericUpDown[]>(f, "values")[1];
+                    shown = down.Value;
+                    down.Value = 5000;
+                    f.CancelButton.PerformClick();
+                };
+                t.Start();
+                EthercatProClass.MasterEForm();
+                EthercatProClass.MasterEForm();
+                t.Dispose();
+                Assert.Equal(1000, EthercatProClass.EthercatData.masterInfo.down);
+                Assert.Equal(1000, shown);
             });
         }
 

@@ -8,14 +8,13 @@ namespace ELSAREL.LorsaTix.NewFolder1.ethercat
     /// </summary>
     public class MasterEForm : Form
     {
-        private readonly MasterInfo info;
+        private MasterInfo info;
         private readonly NumericUpDown[] values = new NumericUpDown[7];
 
         public MasterEForm(MasterInfo masterInfo)
         {
             info = masterInfo;
             string[] names = { "synDeriod", "down", "up", "activation", "monitor", "scan", "read" };
-            int[] current = { info.synDeriod, info.down, info.up, info.activation, info.monitor, info.scan, info.read };
             Text = "EtherCAT Master";
             FormBorderStyle = FormBorderStyle.FixedDialog;
             MaximizeBox = MinimizeBox = false;
@@ -25,7 +24,6 @@ namespace ELSAREL.LorsaTix.NewFolder1.ethercat
             {
                 Controls.Add(new Label { Text = names[i], Left = 12, Top = 14 + 28 * i, Width = 100 });
                 values[i] = new NumericUpDown { Left = 120, Top = 12 + 28 * i, Width = 120, Maximum = i == 0 ? int.MaxValue : ushort.MaxValue };
-                values[i].Value = Math.Max(0, Math.Min(current[i], (int)values[i].Maximum));
                 Controls.Add(values[i]);
             }
             Button ok = new Button { Text = "OK", DialogResult = DialogResult.OK, Left = 84, Top = 10 + 28 * names.Length, Width = 75 };
@@ -35,6 +33,22 @@ namespace ELSAREL.LorsaTix.NewFolder1.ethercat
             Controls.Add(cancel);
             AcceptButton = ok;
             CancelButton = cancel;
+        }
+
+        /// <summary>
+        /// EthercatProClass.MasterEForm keeps one dialog and shows it again: each showing edits the
+        /// master timings of the project open now, as they stand.
+        /// </summary>
+        protected override void OnVisibleChanged(EventArgs e)
+        {
+            if (Visible)
+            {
+                info = EthercatProClass.EthercatData.masterInfo;
+                int[] current = { info.synDeriod, info.down, info.up, info.activation, info.monitor, info.scan, info.read };
+                for (int i = 0; i < values.Length; i++)
+                    values[i].Value = Math.Max(0, Math.Min(current[i], (int)values[i].Maximum));
+            }
+            base.OnVisibleChanged(e);
         }
 
         private void Ok_Click(object sender, EventArgs e)
