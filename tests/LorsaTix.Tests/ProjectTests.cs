@@ -104,6 +104,45 @@ namespace LorsaTix.Tests
         }
 
         /// <summary>
+        /// M4: orb > Close of a changed project asks to save first; Cancel keeps the project open.
+        /// </summary>
+        [Fact]
+        public void CloseWithAChangeAsks()
+        {
+            Ui.Run(() =>
+            {
+                MainForm form = Ui.Start();
+                PLCProject.SetNeedSave_Backup(PrjChangeEnum.ProgramEdit, true);
+                Ui.ClickPastMessage(() => Ui.Field<RibbonOrbMenuItem>(form, "ribbonOrbMenuItem3").OnClick(EventArgs.Empty));
+                Assert.Single(PLCProject.MultiPLC);
+                Assert.True(PLCProject.IsNeedSave());
+                Reset();
+            });
+        }
+
+        /// <summary>
+        /// M4: a project exported not editable opens again with the items of its save mode off (Save,
+        /// Download); a new project has them on again.
+        /// </summary>
+        [Fact]
+        public void LockedProjectOpensWithItemsOff()
+        {
+            Ui.Run(() =>
+            {
+                MainForm form = Ui.Start();
+                string file = Path.Combine(Path.GetTempPath(), "i18-locked.SGP");
+                Reset();
+                PLCProject.Save(file, SaveModeEnum.NotEditable, false, false);
+                Assert.True(PLCProject.Open(file, false, false));
+                File.Delete(file);
+                Assert.False(Ui.Field<RibbonButton>(form, "ribbonButton35").Enabled);
+                Assert.False(Ui.Field<RibbonButton>(form, "ribbonButton51").Enabled);
+                Reset();
+                Assert.True(Ui.Field<RibbonButton>(form, "ribbonButton35").Enabled);
+            });
+        }
+
+        /// <summary>
         /// Types the rung LD X0 ... OUT Y0 into the first row of the PLC's ladder.
         /// </summary>
         static void TypeRung(PLC plc)
