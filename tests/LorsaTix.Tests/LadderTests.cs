@@ -133,6 +133,31 @@ namespace LorsaTix.Tests
             });
         }
 
+        /// <summary>
+        /// An output with operands wired straight from the rail after a rung (the list would make it
+        /// that rung's output) is refused at its cell, and the ladder stays as drawn.
+        /// </summary>
+        [Fact]
+        public void OutputFromTheRailAfterARungIsRefusedAtItsCell()
+        {
+            Ui.Run(() =>
+            {
+                PLC plc = Fresh();
+                LadForm f = plc.thisLadFrm;
+                f.EditOneInst("LD X0", 0, 0);
+                f.EditOneInst("OUT Y0", 0, 11);
+                f.EditOneInst("MOV K1 D5", 1, 0);
+                string grid = Grid(plc.LadFrm_Lad);
+                Assert.False(f.LadToInstList());
+                List<ErrLadNodeInfo> errs = new List<ErrLadNodeInfo>();
+                Assert.Equal(ErrCodeEnum.InstPosErr, plc.LadFrm_Lad.CheckAllNodesErr(errs));
+                Assert.Equal(new[] { 1, 11 }, new[] { errs[0].RowIndex, errs[0].ColIndex });
+                Assert.Equal(grid, Grid(plc.LadFrm_Lad));
+                OutPutForm.GetInstance().ClearListMsg();
+                Saved();
+            });
+        }
+
         [Fact]
         public void DoubleCoilIsListedWithItsCell()
         {

@@ -217,6 +217,9 @@ namespace ELSAREL.LorsaTix.PLCforms
                 }
                 byTop[top].Add(s);
             }
+            // An output with operands straight from the rail reads back as an output of the rung
+            // before it (InstToLad), so it is refused after a rung with a condition.
+            bool afterRung = false;
             foreach (KeyValuePair<int, List<Edge>> rung in rungs)
             {
                 int first = rung.Value[0].Row;
@@ -225,14 +228,21 @@ namespace ELSAREL.LorsaTix.PLCforms
                     {
                         lines.Add(comments[cr]);
                         comments.Remove(cr);
+                        afterRung = false;
                     }
                 if (rung.Key == net.Power)
-                    lines.Add(rung.Value[0].Node.GetStrInstList());
+                {
+                    Edge s = rung.Value[0];
+                    if (afterRung && s.Node.OperandCodeNum != 0)
+                        AddErr(net, ErrCodeEnum.InstPosErr, s.Row, s.Col);
+                    lines.Add(s.Node.GetStrInstList());
+                }
                 else
                 {
                     GenBlockLoad(net, net.Power, rung.Key);
                     EmitTree(net, rung.Key, rung.Value);
                 }
+                afterRung = rung.Key != net.Power;
             }
             lines.AddRange(comments.Values);
             return errArr.Count == 0;
