@@ -190,6 +190,34 @@ namespace LorsaTix.Tests
             }
         }
 
+        /// <summary>M18: a hold-memory cell left in edit with a non-number: Write refuses the page and
+        /// writes nothing, Read refills it with the controller's values.</summary>
+        [Fact]
+        public void ConfigPageCellInEditIsCheckedAndRefilled()
+        {
+            using (StandIn standIn = new StandIn())
+            {
+                PLC plc = Connect(standIn);
+                Ui.Run(() =>
+                {
+                    PLCConfigForm form = PLCConfigForm.GetInstance(plc, ConfigPageEnum.HoldMem);
+                    form.Show();
+                    plc.Comms.WritePLCReg(26826, (short)321);
+                    DataGridView dgv = Ui.Field<DataGridView>(form, "dgv");
+                    dgv.CurrentCell = dgv[2, 0];
+                    Assert.True(dgv.BeginEdit(false));
+                    dgv.EditingControl.Text = "abc";
+                    Ui.ClickPastMessage(Ui.Field<Button>(form, "btnWrite").PerformClick);
+                    short v;
+                    plc.Comms.ReadPLCReg(26826, out v);
+                    Assert.Equal(321, v);
+                    Ui.Field<Button>(form, "btnRead").PerformClick();
+                    Assert.Equal("321", System.Convert.ToString(dgv[2, 0].Value));
+                    form.Close();
+                });
+            }
+        }
+
         /// <summary>M18: the IO page reads the output map after the input map
         /// (InitDataFromPLC), not over it.</summary>
         [Fact]

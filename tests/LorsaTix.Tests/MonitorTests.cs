@@ -23,6 +23,15 @@ namespace LorsaTix.Tests
             return PLCProject.ActivePLC;
         }
 
+        /// <summary>Connects with a new project of its own, whose monitor thread has not run yet.</summary>
+        private static PLC ConnectNewProject(StandIn s)
+        {
+            Connect(s);
+            PLCProject.ClosePLCProject();
+            PLCProject.AddDefaultPLC();
+            return PLCProject.ActivePLC;
+        }
+
         private static MonitorCommStruct Moni(string reg)
         {
             MonitorCommStruct m;
@@ -74,11 +83,7 @@ namespace LorsaTix.Tests
             using (StandIn s = new StandIn())
                 Ui.Run(() =>
                 {
-                    Connect(s);
-                    // A PLC of its own, whose monitor thread starts here for the first time.
-                    PLCProject.ClosePLCProject();
-                    PLCProject.AddDefaultPLC();
-                    PLC plc = PLCProject.ActivePLC;
+                    PLC plc = ConnectNewProject(s);
                     Action<Func<bool>> until = done => { for (int i = 0; i < 300 && !done(); i++) { Application.DoEvents(); Thread.Sleep(10); } };
                     plc.Comms.WritePLCReg(30, (short)-123);
                     Ui.Field<RibbonItem>(MainForm.GetInstance(), "ribbonButton66").OnClick(EventArgs.Empty);
@@ -99,8 +104,33 @@ namespace LorsaTix.Tests
         }
 
         /// <summary>
+        /// M16: orb > New while the ladder is monitored ends that monitoring (the monitor thread, the
+        /// ribbon button's mark) and opens the new project.
+        /// </summary>
+        [Fact]
+        public void NewProjectEndsLadderMonitoring()
+        {
+            using (StandIn s = new StandIn())
+                Ui.Run(() =>
+                {
+                    PLC plc = ConnectNewProject(s);
+                    MainForm form = MainForm.GetInstance();
+                    RibbonButton ladMoni = Ui.Field<RibbonButton>(form, "ribbonButton63");
+                    ladMoni.OnClick(EventArgs.Empty);
+                    Assert.True(plc.LadFrm_Lad.IsMonitor);
+                    Thread moni = Ui.Field<MyThread>(plc.thisRegMoni, "MoniThread").Thd;
+                    Thread.Sleep(100);
+                    Ui.Field<RibbonButton>(form, "ribbonButton32").OnClick(EventArgs.Empty);
+                    Assert.True(moni.Join(2000));
+                    Assert.False(ladMoni.Checked);
+                    Assert.NotSame(plc, PLCProject.ActivePLC);
+                });
+        }
+
+        /// <summary>
         /// M15: the program blocks and the configuration go to the controller and come back into
-        /// the project; a project without editable source has no source to upload.
+        /// the project; a project without editable source has no source to upload; the run-state
+        /// poll runs on after the transfers.
         /// </summary>
         [Fact]
         public void DownloadUploadRoundTrip()
@@ -115,7 +145,9 @@ namespace LorsaTix.Tests
                     for (int i = 0; i < code.Length; i++) code[i] = (byte)(i * 7);
                     plc.Data.ExeCodeFile = code;
                     plc.Data.TCPConfig[2] = 1502;
-                    Assert.Equal(ErrCodeEnum.OK, ProgressForm.Transfer(plc, DownUploadModeEnum.DownloadCode_Data, null));
+                    // The run-state poll goes on through a transfer that outlasts its period.
+                    Assert.True(MainForm.GetInstance().IsActivePLCOnline(""));
+                    Assert.Equal(ErrCodeEnum.OK, ProgressForm.Transfer(plc, DownUploadModeEnum.DownloadCode_Data, i => Thread.Sleep(100)));
                     plc.Data.ExeCodeFile = null;
                     plc.Data.TCPConfig[2] = 0;
                     Assert.Equal(ErrCodeEnum.OK, ProgressForm.Transfer(plc, DownUploadModeEnum.UploadData, null));
@@ -123,6 +155,7 @@ namespace LorsaTix.Tests
                     Assert.Equal(ErrCodeEnum.OpenLadNodes, ProgressForm.Transfer(plc, DownUploadModeEnum.UploadCode, null));
                     Assert.Equal(code, plc.Data.ExeCodeFile);
                     Assert.False(ProgressForm.IsDonwload_Upload);
+                    Assert.True(Ui.Field<MyThread>(MainForm.GetInstance(), "TimerPLCToPC").Thd.IsAlive);
                     plc.Info.SaveMode = mode;
                 });
         }

@@ -261,6 +261,7 @@ namespace ELSAREL.LorsaTix
         {
             NewPLC();
             MainForm.GetInstance().SetMenu_ToolBarEnable_2(true, SaveModeEnum.Editable);
+            MainForm.GetInstance().ShowSBarSerialInfo();
             MainForm.GetInstance().ShowNewActivePLC();
         }
 
@@ -374,6 +375,7 @@ namespace ELSAREL.LorsaTix
                 MainForm.GetInstance().InitRecRecentPrjPath();
             }
             MainForm.GetInstance().ChangeText();
+            MainForm.GetInstance().ShowSBarSerialInfo();
             MainForm.GetInstance().ShowNewActivePLC();
             MainForm.GetInstance().ShowProcessBar(100);
             return true;
@@ -442,8 +444,10 @@ namespace ELSAREL.LorsaTix
 
         public static void ClosePLCProject()
         {
+            NewFolder1.ethercat.EthercatProClass.CloseConfigEthercatForm();
             foreach (PLC plc in MultiPLC.ToArray())
             {
+                plc.LadFrm_Lad.IsMonitor = false;
                 if (plc.thisRegMoni != null) plc.thisRegMoni.TimerStop();
                 plc.ClosePLC();
             }
@@ -455,6 +459,7 @@ namespace ELSAREL.LorsaTix
             needBackup.Clear();
             PrjTreeForm.GetInstance(true);
             MainForm.GetInstance().ChangeText();
+            MainForm.GetInstance().ShowSBarSerialInfo();
         }
 
         public static void HidePLCProjectAllForm()

@@ -108,7 +108,7 @@ namespace ELSAREL.LorsaTix.WinForms
         /// </summary>
         private void timerPLCToPC_Tick()
         {
-            if (PLCProject.ActivePLC == null || PLCProject.ActivePLC.IsPauseMonitor)
+            if (PLCProject.ActivePLC == null || PLCProject.ActivePLC.IsPauseMonitor && !ProgressForm.IsDonwload_Upload)
             {
                 TimerPLCToPC.Stop();
                 return;

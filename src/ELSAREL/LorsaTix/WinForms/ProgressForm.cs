@@ -149,8 +149,8 @@ namespace ELSAREL.LorsaTix.WinForms
             string configPath = PlcPaths.PLCProPath + plc.Info.Name + PlcPaths.PLCDownDataFile;
             ErrCodeEnum err = ErrCodeEnum.OK;
             bool paused = plc.IsPauseMonitor;
-            plc.IsPauseMonitor = true;
             IsDonwload_Upload = plc.IsDonwload_Upload = true;
+            plc.IsPauseMonitor = true;
             try
             {
                 if (IsDownload(mode))
@@ -233,8 +233,8 @@ namespace ELSAREL.LorsaTix.WinForms
             }
             finally
             {
-                IsDonwload_Upload = plc.IsDonwload_Upload = false;
                 plc.IsPauseMonitor = paused;
+                IsDonwload_Upload = plc.IsDonwload_Upload = false;
             }
             return err;
         }
