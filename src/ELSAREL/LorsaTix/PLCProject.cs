@@ -261,7 +261,6 @@ namespace ELSAREL.LorsaTix
         {
             NewPLC();
             MainForm.GetInstance().SetMenu_ToolBarEnable_2(true, SaveModeEnum.Editable);
-            MainForm.GetInstance().ShowSBarSerialInfo();
             MainForm.GetInstance().ShowNewActivePLC();
         }
 
@@ -375,7 +374,6 @@ namespace ELSAREL.LorsaTix
                 MainForm.GetInstance().InitRecRecentPrjPath();
             }
             MainForm.GetInstance().ChangeText();
-            MainForm.GetInstance().ShowSBarSerialInfo();
             MainForm.GetInstance().ShowNewActivePLC();
             MainForm.GetInstance().ShowProcessBar(100);
             return true;

@@ -457,6 +457,7 @@ namespace ELSAREL.LorsaTix.WinForms
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public void ShowNewActivePLC()
         {
+            ShowSBarSerialInfo();
             // Panes are only arranged when at least one PLC exists and one is active. Otherwise
             // nothing is shown.
             if (PLCProject.MultiPLC.Count > 0 && PLCProject.ActivePLC != null)
