@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Drawing;
 using System.Reflection;
 using System.Windows.Forms;
 using ELSAREL.LorsaTix;
@@ -154,6 +155,29 @@ namespace LorsaTix.Tests
                 Assert.Equal(new[] { 1, 11 }, new[] { errs[0].RowIndex, errs[0].ColIndex });
                 Assert.Equal(grid, Grid(plc.LadFrm_Lad));
                 OutPutForm.GetInstance().ClearListMsg();
+                Saved();
+            });
+        }
+
+        /// <summary>
+        /// A comment row is painted across its row and kept through the instruction list.
+        /// </summary>
+        [Fact]
+        public void CommentRowIsPaintedAndKeptThroughTheList()
+        {
+            Ui.Run(() =>
+            {
+                PLC plc = Fresh();
+                LadForm f = plc.thisLadFrm;
+                f.EditOneInst("LD X0", 0, 0);
+                f.EditOneInst("OUT Y0", 0, 11);
+                f.EditOneInst("; hello", 1, 0);
+                using (Bitmap b = new Bitmap(f.DG.Width, f.DG.Height))
+                    f.DG.DrawToBitmap(b, new Rectangle(0, 0, b.Width, b.Height));
+                Assert.True(f.LadToInstList());
+                Assert.Contains("// hello", plc.LadFrm_List.txtInstList.Text);
+                Assert.True(f.InstListToLad(false));
+                Assert.Equal(NodeTypeEnum.ND_COMMENT, plc.LadFrm_Lad.LadNodes[1, 0].NodeType);
                 Saved();
             });
         }

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using ELSAREL.LorsaTix;
@@ -104,8 +105,8 @@ namespace LorsaTix.Tests
         }
 
         /// <summary>
-        /// M16: orb > New while the ladder is monitored ends that monitoring (the monitor thread, the
-        /// ribbon button's mark) and opens the new project.
+        /// M16: orb > New while the ladder and the free monitor are monitored ends that monitoring
+        /// (the monitor thread, the ribbon button's mark) and opens the new project.
         /// </summary>
         [Fact]
         public void NewProjectEndsLadderMonitoring()
@@ -118,10 +119,14 @@ namespace LorsaTix.Tests
                     RibbonButton ladMoni = Ui.Field<RibbonButton>(form, "ribbonButton63");
                     ladMoni.OnClick(EventArgs.Empty);
                     Assert.True(plc.LadFrm_Lad.IsMonitor);
+                    plc.OpenOneForm(TreeNodeEnum.FreeMoni);
+                    FreeMonitorForm free = plc.FreeMoniFrm;
+                    free.IsMonitor = true;
                     Thread moni = Ui.Field<MyThread>(plc.thisRegMoni, "MoniThread").Thd;
                     Thread.Sleep(100);
                     Ui.Field<RibbonButton>(form, "ribbonButton32").OnClick(EventArgs.Empty);
                     Assert.True(moni.Join(2000));
+                    Assert.False(free.IsMonitor);
                     Assert.False(ladMoni.Checked);
                     Assert.NotSame(plc, PLCProject.ActivePLC);
                 });
@@ -145,9 +150,16 @@ namespace LorsaTix.Tests
                     for (int i = 0; i < code.Length; i++) code[i] = (byte)(i * 7);
                     plc.Data.ExeCodeFile = code;
                     plc.Data.TCPConfig[2] = 1502;
-                    // The run-state poll goes on through a transfer that outlasts its period.
+                    // Both run-state polls go on through a transfer that outlasts their period.
                     Assert.True(MainForm.GetInstance().IsActivePLCOnline(""));
-                    Assert.Equal(ErrCodeEnum.OK, ProgressForm.Transfer(plc, DownUploadModeEnum.DownloadCode_Data, i => Thread.Sleep(100)));
+                    System.Windows.Forms.Timer stateTimer = Ui.Field<System.Windows.Forms.Timer>(MainForm.GetInstance(), "m_ObservationOperationState");
+                    MainForm.GetInstance().SetGetPLCStatusTimerEnable(true);
+                    Assert.Equal(ErrCodeEnum.OK, ProgressForm.Transfer(plc, DownUploadModeEnum.DownloadCode_Data, i =>
+                    {
+                        Thread.Sleep(100);
+                        typeof(MainForm).GetMethod("LookOverPLC", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(MainForm.GetInstance(), null);
+                    }));
+                    Assert.True(stateTimer.Enabled);
                     plc.Data.ExeCodeFile = null;
                     plc.Data.TCPConfig[2] = 0;
                     Assert.Equal(ErrCodeEnum.OK, ProgressForm.Transfer(plc, DownUploadModeEnum.UploadData, null));

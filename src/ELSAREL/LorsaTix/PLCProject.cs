@@ -290,7 +290,10 @@ namespace ELSAREL.LorsaTix
             if (ActivePLC != null)
                 MainForm.GetInstance().ShowNewActivePLC();
             else
+            {
                 PrjTreeForm.LoadTreeVPrj();
+                MainForm.GetInstance().ShowSBarSerialInfo();
+            }
         }
 
         /// <summary>
@@ -443,9 +446,14 @@ namespace ELSAREL.LorsaTix
         public static void ClosePLCProject()
         {
             NewFolder1.ethercat.EthercatProClass.CloseConfigEthercatForm();
+            TextEditorControl_dome.FormUtils.SetMonit(false);
             foreach (PLC plc in MultiPLC.ToArray())
             {
                 plc.LadFrm_Lad.IsMonitor = false;
+                if (plc.MoniFrm != null) plc.MoniFrm.IsMonitor = false;
+                if (plc.FreeMoniFrm != null) plc.FreeMoniFrm.IsMonitor = false;
+                plc.MoniFrmList.ForEach(f => f.IsMonitor = false);
+                plc.DataDrawFrmList.ForEach(d => d.IsMonitor = false);
                 if (plc.thisRegMoni != null) plc.thisRegMoni.TimerStop();
                 plc.ClosePLC();
             }

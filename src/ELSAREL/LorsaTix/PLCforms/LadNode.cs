@@ -443,7 +443,7 @@ namespace ELSAREL.LorsaTix.PLCforms
             }
 
             if (NodeType == NodeTypeEnum.ND_COMMENT)
-                Comment = List.StartsWith("//") ? List.Substring(2).TrimStart() : List.Substring(1);
+                Comment = List.Substring(List.StartsWith("//") ? 2 : 1).TrimStart();
            
             return ErrCodeEnum.OK;
         }

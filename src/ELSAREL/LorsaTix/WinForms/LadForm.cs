@@ -729,7 +729,7 @@ namespace ELSAREL.LorsaTix.WinForms
                 Rectangle newRec = recRect;
                 // The comment is drawn from the first displayed column, so it spans the row
                 // starting at column 0 even when the grid is scrolled sideways.
-                newRec.X = DG.GetCellDisplayRectangle(0, DG.FirstDisplayedCell.RowIndex, false).X;
+                newRec.X = DG.GetCellDisplayRectangle(0, DG.FirstShownCell().RowIndex, false).X;
                 Draw.DrawFunc(RowIndex, 0, newRec);
             }
             else if (thisLad.LadNodes[RowIndex, ColIndex].NodeType != NodeTypeEnum.ND_NULL || thisLad.LadNodes[RowIndex, ColIndex].ConnectLineType != ConnectLineTypeEnum.NONE)

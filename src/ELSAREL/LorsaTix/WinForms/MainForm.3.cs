@@ -433,9 +433,10 @@ namespace ELSAREL.LorsaTix.WinForms
         private void LookOverPLC()
         {
             // The poll keeps running while ladder register monitoring is on, or for up to 600
-            // ticks without it. Download or upload in progress stops the poll.
+            // ticks without it. A download or upload in progress skips the tick.
+            if (ProgressForm.IsDonwload_Upload) return;
             if (PLCProject.ActivePLC != null && (PLCProject.IsMonitor(PLC.MoniEnum.Lad_Reg_Free)
-                || ObservationOperationStateCnt < 600) && !ProgressForm.IsDonwload_Upload)
+                || ObservationOperationStateCnt < 600))
             {               
                 // The tick count grows only while monitoring is off. Turning monitoring on resets
                 // it, so the 600-tick limit counts idle ticks in a row.
