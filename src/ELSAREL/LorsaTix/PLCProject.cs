@@ -447,16 +447,7 @@ namespace ELSAREL.LorsaTix
         {
             NewFolder1.ethercat.EthercatProClass.CloseConfigEthercatForm();
             TextEditorControl_dome.FormUtils.SetMonit(false);
-            foreach (PLC plc in MultiPLC.ToArray())
-            {
-                plc.LadFrm_Lad.IsMonitor = false;
-                if (plc.MoniFrm != null) plc.MoniFrm.IsMonitor = false;
-                if (plc.FreeMoniFrm != null) plc.FreeMoniFrm.IsMonitor = false;
-                plc.MoniFrmList.ForEach(f => f.IsMonitor = false);
-                plc.DataDrawFrmList.ForEach(d => d.IsMonitor = false);
-                if (plc.thisRegMoni != null) plc.thisRegMoni.TimerStop();
-                plc.ClosePLC();
-            }
+            foreach (PLC plc in MultiPLC.ToArray()) plc.ClosePLC();
             MultiPLC.Clear();
             FuncBlocks = new FuncBlockLst();
             _ActivePLC = null;

@@ -550,6 +550,14 @@ namespace ELSAREL.LorsaTix.PLCforms
         /// </summary>
         public void ClosePLC()
         {
+            // Every monitor of this PLC ends first, so its monitor thread stops before the forms
+            // it reads are dropped.
+            LadFrm_Lad.IsMonitor = false;
+            if (MoniFrm != null) MoniFrm.IsMonitor = false;
+            if (FreeMoniFrm != null) FreeMoniFrm.IsMonitor = false;
+            MoniFrmList.ForEach(f => f.IsMonitor = false);
+            DataDrawFrmList.ForEach(d => d.IsMonitor = false);
+            if (thisRegMoni != null) thisRegMoni.TimerStop();
             CloseAllForm();
         }
 
