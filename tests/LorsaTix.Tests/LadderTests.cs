@@ -143,19 +143,24 @@ namespace LorsaTix.Tests
         {
             Ui.Run(() =>
             {
-                PLC plc = Fresh();
-                LadForm f = plc.thisLadFrm;
-                f.EditOneInst("LD X0", 0, 0);
-                f.EditOneInst("OUT Y0", 0, 11);
-                f.EditOneInst("MOV K1 D5", 1, 0);
-                string grid = Grid(plc.LadFrm_Lad);
-                Assert.False(f.LadToInstList());
-                List<ErrLadNodeInfo> errs = new List<ErrLadNodeInfo>();
-                Assert.Equal(ErrCodeEnum.InstPosErr, plc.LadFrm_Lad.CheckAllNodesErr(errs));
-                Assert.Equal(new[] { 1, 11 }, new[] { errs[0].RowIndex, errs[0].ColIndex });
-                Assert.Equal(grid, Grid(plc.LadFrm_Lad));
-                OutPutForm.GetInstance().ClearListMsg();
-                Saved();
+                // The output follows the rung directly, then across a comment row.
+                for (int row = 1; row <= 2; row++)
+                {
+                    PLC plc = Fresh();
+                    LadForm f = plc.thisLadFrm;
+                    f.EditOneInst("LD X0", 0, 0);
+                    f.EditOneInst("OUT Y0", 0, 11);
+                    if (row == 2) f.EditOneInst("; note", 1, 0);
+                    f.EditOneInst("MOV K1 D5", row, 0);
+                    string grid = Grid(plc.LadFrm_Lad);
+                    Assert.False(f.LadToInstList());
+                    List<ErrLadNodeInfo> errs = new List<ErrLadNodeInfo>();
+                    Assert.Equal(ErrCodeEnum.InstPosErr, plc.LadFrm_Lad.CheckAllNodesErr(errs));
+                    Assert.Equal(new[] { row, 11 }, new[] { errs[0].RowIndex, errs[0].ColIndex });
+                    Assert.Equal(grid, Grid(plc.LadFrm_Lad));
+                    OutPutForm.GetInstance().ClearListMsg();
+                    Saved();
+                }
             });
         }
 

@@ -122,11 +122,14 @@ namespace LorsaTix.Tests
                     plc.OpenOneForm(TreeNodeEnum.FreeMoni);
                     FreeMonitorForm free = plc.FreeMoniFrm;
                     free.IsMonitor = true;
+                    Ui.Field<RibbonButton>(form, "ribbonButton66").OnClick(EventArgs.Empty);
+                    Form chart = plc.DataDrawFrm;
                     Thread moni = Ui.Field<MyThread>(plc.thisRegMoni, "MoniThread").Thd;
                     Thread.Sleep(100);
                     Ui.Field<RibbonButton>(form, "ribbonButton32").OnClick(EventArgs.Empty);
                     Assert.True(moni.Join(2000));
                     Assert.False(free.IsMonitor);
+                    Assert.True(chart.IsDisposed);
                     Assert.False(ladMoni.Checked);
                     Assert.NotSame(plc, PLCProject.ActivePLC);
                 });

@@ -228,7 +228,6 @@ namespace ELSAREL.LorsaTix.PLCforms
                     {
                         lines.Add(comments[cr]);
                         comments.Remove(cr);
-                        afterRung = false;
                     }
                 if (rung.Key == net.Power)
                 {

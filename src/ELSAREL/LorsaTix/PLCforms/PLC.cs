@@ -626,6 +626,8 @@ namespace ELSAREL.LorsaTix.PLCforms
                 FreeMoniFrm = null;
             }
 
+            new List<DataDrawing.DataDraw>(DataDrawFrmList).ForEach(d => d.Close());
+
             if (RegShowCommentFrm != null)
             {
                 RegShowCommentFrm.Close();

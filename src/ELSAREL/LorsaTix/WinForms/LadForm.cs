@@ -1714,7 +1714,7 @@ namespace ELSAREL.LorsaTix.WinForms
                         // size.
                         if (thisLad.LadNodes[curRow, curCol].IsExistLadNode() && curCol < DG.ColumnCount && curRow < DG.RowCount)
                         {
-                            DG.InvalidateCell(curCol, curRow);
+                            DG.BeginInvoke(new Action<int, int>(DG.InvalidateCell), curCol, curRow);
                         }
                     }
                     // A 1 ms pause per row gives the UI thread time between redraw requests.
