@@ -7,6 +7,7 @@ using ELSAREL.LorsaTix.Common;
 using ELSAREL.LorsaTix.Communication;
 using ELSAREL.LorsaTix.Communication.TCP;
 using ELSAREL.LorsaTix.PLCforms;
+using ELSAREL.LorsaTix.Properties;
 using ELSAREL.LorsaTix.WinForms;
 using Xunit;
 
@@ -44,6 +45,30 @@ namespace LorsaTix.Tests
                 Assert.Equal(ErrCodeEnum.OK, plc.Comms.CheckPLC(false, false));
                 Assert.Equal("STANDIN-FW", plc.VerInfo.FWInfo.CurFWVerMes);
                 Assert.Equal(105, plc.VerInfo.FWInfo.CurSysFWVerNo);
+            }
+        }
+
+        /// <summary>M13: network settings opened on a live link show its target, and OK keeps the
+        /// link and the saved address.</summary>
+        [Fact]
+        public void NetworkSettingsOnALiveLinkKeepIt()
+        {
+            using (StandIn standIn = new StandIn())
+            {
+                Connect(standIn);
+                Settings.Default.IP = "127.0.0.1";
+                Settings.Default.Port = (ushort)standIn.Port;
+                Ui.Run(() =>
+                {
+                    TCPForm f = TCPForm.GetInstance();
+                    f.Show();
+                    Application.DoEvents();
+                    Assert.Equal("127.0.0.1", Ui.Field<TextBox>(f, "TextBoxIP").Text);
+                    Ui.Field<Button>(f, "ButtonOK").PerformClick();
+                    f.Close();
+                });
+                Assert.Equal("127.0.0.1", Settings.Default.IP);
+                Assert.True(TCPForm.ClientSocket.IsOpening());
             }
         }
 

@@ -308,6 +308,8 @@ namespace ELSAREL.LorsaTix.Communication.TCP
                 this.m_ConfigIP = Settings.Default.IP;
                 this.m_ConfigPort = Settings.Default.Port;
             }
+            this.TextBoxIP.Text = this.m_ConfigIP;
+            this.nudPort.Value = this.m_ConfigPort;
             bool flag = false;
             if (TCPForm.ClientSocket.IsOpening())
             {
@@ -324,9 +326,8 @@ namespace ELSAREL.LorsaTix.Communication.TCP
                     // Octets are packed low byte first, two per short. For example, 0xA8C0 and
                     // 0x0A01 give 192.168.1.10.
                     this.TextBoxIP.Text = ((byte)tCPConfig[0]).ToString() + "." + ((byte)(tCPConfig[0] >> 8)).ToString() + "." + ((byte)tCPConfig[1]).ToString() + "." + ((byte)(tCPConfig[1] >> 8)).ToString();
-                    // Element 2 must be 0..32767 to fit nudPort, because a negative short is below
-                    // its minimum.
-                    this.nudPort.Value = tCPConfig[2];
+                    // Element 2 is read as unsigned, so ports above 32767 still fit nudPort.
+                    this.nudPort.Value = (ushort)tCPConfig[2];
                 }
             }
         }
