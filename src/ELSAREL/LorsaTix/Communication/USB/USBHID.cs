@@ -77,13 +77,14 @@ namespace ELSAREL.LorsaTix.Communication.USB
         /// </summary>
         static void ActionFunc()
         {
+            int lastSendCount = sendCount;
             while (true)
             {
                 dtaouttim++;
                 System.Threading.Thread.Sleep(1000);
                 Debug.WriteLine("线程正在运行中" + dtaouttim);
                 //判断正在写入文件  防止发生死循环。一直搜索
-                if (writingwj)
+                if (writingwj && sendCount == lastSendCount)
                 {
                     timoutbyts++;
                 }
@@ -91,6 +92,7 @@ namespace ELSAREL.LorsaTix.Communication.USB
                 {
                     timoutbyts = 0;
                 }
+                lastSendCount = sendCount;
                 // More than 20 seconds stuck in one write closes the device so the blocked Write
                 // fails and the caller can reconnect.
                 if (timoutbyts > 20)
@@ -143,7 +145,7 @@ namespace ELSAREL.LorsaTix.Communication.USB
         {
             sendCount++;
             // writingwj stays true for the whole exchange; the watchdog counts seconds while it is
-            // set and closes the device after more than 20.
+            // set and no new SendData has begun, and closes the device after more than 20.
             writingwj = true;
 
             int BufferLength = _USBHID.outputReportLength;
@@ -450,7 +452,7 @@ namespace ELSAREL.LorsaTix.Communication.USB
                     // size, or the detail call fails.
                     Marshal.StructureToPtr(new WindowsAPI.SP_DEVICE_INTERFACE_DETAIL_DATA { cbSize = Marshal.SizeOf(typeof(WindowsAPI.SP_DEVICE_INTERFACE_DETAIL_DATA)) }, detailDataBuffer, false);
                     if (api.SetupDiGetDeviceInterfaceDetail(deviceInfoTable, ref deviceInfoData, detailDataBuffer, ref requiredSizeOfDetailDataBuffer))
-                        dev.Add(Marshal.PtrToStringAuto((IntPtr)((int)detailDataBuffer + 4)));
+                        dev.Add(Marshal.PtrToStringAuto(new IntPtr(detailDataBuffer.ToInt64() + 4)));
                     Marshal.FreeHGlobal(detailDataBuffer);
                 }
             }
