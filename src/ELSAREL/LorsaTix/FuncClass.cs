@@ -404,13 +404,13 @@ int FUN_YAB_rw_XY2(int addr, int loc) //单阶段读 写xy M0=0960 M1=1   其他
                     }
                     // X8 prints eight uppercase hex digits with leading zeros, for example
                     // 0x08080200.
-                    f1 = f1.Replace("/*SystemPointer*/", "SYSTEM_H_Z_ADDR = 0x" + offgc.ToString("X8"));
+                    f1 = f1.Replace("/*SystemPointer*/", "SYSTEM_H_Z_ADDR = 0x" + offgc.ToString("X8") + ";\r\nSYSTEM_H_R_ADDR = 0x" + (offgc + 0x1000).ToString("X8") + ";");
                     f1 = f1.Replace("/*SYSTEM_US_S_ADDR*/", "B8E80000");
                     f1 = f1.Replace("/*SYSTEM_US_I_ADDR*/", "38");
                     f1 = f1.Replace("/*SYSTEM_US_B_ADDR*/", "B8E80034");
                     // The second symbol is always 0x1000 above the first. For example, 0x08080200
                     // gives 0x08081200 in the same X8 format.
-                    f1 = f1.Replace("/*SYSTEM_US_L_ADDR*/", "SYSTEM_H_Z_ADDR = 0x" + (offgc + 0x1000).ToString("X8"));
+                    f1 = f1.Replace("/*SYSTEM_US_L_ADDR*/", (offgc + 0x1000).ToString("X8"));
                 }
                 else
                 {
@@ -418,11 +418,11 @@ int FUN_YAB_rw_XY2(int addr, int loc) //单阶段读 写xy M0=0960 M1=1   其他
                     // gives 0x08040000 and 0x08041000.
                     offgc = 0x08040000;
                     offgc += CFunAddr;
-                    f1 = f1.Replace("/*SystemPointer*/", "SYSTEM_H_Z_ADDR = 0x" + offgc.ToString("X8"));
+                    f1 = f1.Replace("/*SystemPointer*/", "SYSTEM_H_Z_ADDR = 0x" + offgc.ToString("X8") + ";\r\nSYSTEM_H_R_ADDR = 0x" + (offgc + 0x1000).ToString("X8") + ";");
                     f1 = f1.Replace("/*SYSTEM_US_S_ADDR*/", "B8E80000");
                     f1 = f1.Replace("/*SYSTEM_US_I_ADDR*/", "38");
                     f1 = f1.Replace("/*SYSTEM_US_B_ADDR*/", "B8E80044");
-                    f1 = f1.Replace("/*SYSTEM_US_L_ADDR*/", "SYSTEM_H_Z_ADDR = 0x" + (offgc + 0x1000).ToString("X8"));
+                    f1 = f1.Replace("/*SYSTEM_US_L_ADDR*/", (offgc + 0x1000).ToString("X8"));
                 }
             }
             // Output goes to a fixed file name in the gcc folder, so each call replaces the
