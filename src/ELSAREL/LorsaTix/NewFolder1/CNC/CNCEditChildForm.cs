@@ -521,7 +521,15 @@ namespace ELSAREL.LorsaTix.NewFolder1.CNC
             int ci = richTextBox1.GetCharIndexFromPosition(new Point(0, 0));
             Point pp = richTextBox1.GetPositionFromCharIndex(ci);
             int currentLine = richTextBox1.GetLineFromCharIndex(ci);
-            if (currentLine + 1 > richTextBox1.Lines.Length) return;
+            if (currentLine + 1 > richTextBox1.Lines.Length)
+            {
+                textBrush.Dispose();
+                backGroundBrush.Dispose();
+                LineNumberG.Dispose();
+                LineNumberBmp.Dispose();
+                mGraphics.Dispose();
+                return;
+            }
             string strLine = richTextBox1.Lines[currentLine];
             FirstLine = currentLine;
             // visbaleLinesCount rows plus one are drawn, the extra one covering a part-visible
@@ -581,6 +589,9 @@ namespace ELSAREL.LorsaTix.NewFolder1.CNC
             mGraphics.DrawImage(LineNumberBmp, 0, 0);
             LineNumberG.Dispose();
             mGraphics.Dispose();
+            LineNumberBmp.Dispose();
+            textBrush.Dispose();
+            backGroundBrush.Dispose();
         }
 
         private void showupdate(Object o, EventArgs e)
@@ -599,6 +610,7 @@ namespace ELSAREL.LorsaTix.NewFolder1.CNC
             if (_isChanged)
             {
                 _isChanged = false;
+                UpdateInstListSteps();
             }
 
             timer1.Enabled = true;
