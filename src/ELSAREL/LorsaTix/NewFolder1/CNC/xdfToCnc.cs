@@ -112,12 +112,12 @@ namespace ELSAREL.LorsaTix.NewFolder1.CNC
                     StreamReader sr = fi.OpenText();
 
                     // Walks the file two lines at a time. Entity parsers are only called while
-                    // inside a section, and each consumes its own groups before the next pair is
+                    // inside the ENTITIES section, and each consumes its own groups before the next pair is
                     // read here. The loop stops when a value reads EOF.
                     do
                     {
                         //判断是否是实体数据段
-                        if (s1 == "0" && s2 == "SECTION")
+                        if (s1 == "2" && s2 == "ENTITIES")
                             isEntities = true;
                         if (s2 == "ENDSEC")
                             isEntities = false;
@@ -284,7 +284,7 @@ namespace ELSAREL.LorsaTix.NewFolder1.CNC
 
                         // i/j are the offset from the arc start to the centre and are not shifted
                         // by xoff/yoff, because they are relative values.
-                        s = "N" + iRowNum + "g02x" + (DA.fX1Pos - xoff).ToString("0.000") + "y" + (DA.fY1Pos - yoff).ToString("0.000") + "i" + DA.fIPos.ToString("0.000") + "j" + DA.fJPos.ToString("0.000") + "\r\n";
+                        s = "N" + iRowNum + "g03x" + (DA.fX1Pos - xoff).ToString("0.000") + "y" + (DA.fY1Pos - yoff).ToString("0.000") + "i" + DA.fIPos.ToString("0.000") + "j" + DA.fJPos.ToString("0.000") + "\r\n";
                         str_cnc.Append(s);
                         iRowNum++;
 
@@ -584,12 +584,13 @@ namespace ELSAREL.LorsaTix.NewFolder1.CNC
                         DP = (DataPolyLineStruct)t1.data;
                         for (int k = 0; k < DP.points.Count; k++)
                         {
+                            int m = t1.isH ? k : DP.points.Count - 1 - k;
                             if (k == 0)
                             {
-                                if (p_start.X != DP.points[k].X || p_start.Y != DP.points[k].Y)
+                                if (p_start.X != DP.points[m].X || p_start.Y != DP.points[m].Y)
                                 {
                                     //如果起点不同
-                                    s = stap1 + "N" + iRowNum + "g01x" + (DP.points[k].X - xoff).ToString("0.000") + "y" + (DP.points[k].Y - yoff).ToString("0.000") + stap2 + "\r\n";
+                                    s = stap1 + "N" + iRowNum + "g01x" + (DP.points[m].X - xoff).ToString("0.000") + "y" + (DP.points[m].Y - yoff).ToString("0.000") + stap2 + "\r\n";
                                     str_cnc.Append(s);
                                     iRowNum++;
                                 }
@@ -597,18 +598,18 @@ namespace ELSAREL.LorsaTix.NewFolder1.CNC
                                     continue;
                             }
 
-                            s = "N" + iRowNum + "g01x" + (DP.points[k].X - xoff).ToString("0.000") + "y" + (DP.points[k].Y - yoff).ToString("0.000") + "\r\n";
+                            s = "N" + iRowNum + "g01x" + (DP.points[m].X - xoff).ToString("0.000") + "y" + (DP.points[m].Y - yoff).ToString("0.000") + "\r\n";
                             str_cnc.Append(s);
                             iRowNum++;
 
-                            p_start = DP.points[k];
+                            p_start = DP.points[m];
                         }
 
                         break;
                     case LineTypeEnum.Arc:
                         DA = (DataArcStruct)(t1.data);
 
-                        string s_com = "g02";
+                        string s_com = "g03";
 
                         double i, j;
                         // Forward arcs reuse the stored start and centre offset. Reversed arcs run
@@ -625,7 +626,7 @@ namespace ELSAREL.LorsaTix.NewFolder1.CNC
                         }
                         else
                         {
-                            s_com = "g03";
+                            s_com = "g02";
                             i =  DA.fptXPos - DA.fX1Pos;
                             j =DA.fptYPos - DA.fY1Pos;
                             p2.X = DA.fXPos;
