@@ -131,12 +131,12 @@ namespace ELSAREL.LorsaTix.NewFolder1.ethercat
                 }
                 else if (list.SelectedIndices[0] != lastSelectIndex)
                 {
-                    list.Items[lastSelectIndex].BackColor = SystemColors.Highlight;
-                    list.Items[lastSelectIndex].ForeColor = Color.White;
-
-                    list.Tag = lastSelectIndex = list.SelectedIndices[0];
                     list.Items[lastSelectIndex].BackColor = list.BackColor;
                     list.Items[lastSelectIndex].ForeColor = list.ForeColor;
+
+                    list.Tag = lastSelectIndex = list.SelectedIndices[0];
+                    list.Items[lastSelectIndex].BackColor = SystemColors.Highlight;
+                    list.Items[lastSelectIndex].ForeColor = Color.White;
                 }
             }
             else
@@ -303,9 +303,12 @@ namespace ELSAREL.LorsaTix.NewFolder1.ethercat
             }
 
             // Selecting row 2 fires lvwSm_SelectedIndexChanged, which builds the output
-            // checkboxes. This throws if the description has fewer than three Sm entries.
-            lvwSm.Items[2].Selected = true;
-            lvwSm.Items[2].Focused = true;
+            // checkboxes. Nothing is selected if the description has fewer than three Sm entries.
+            if (lvwSm.Items.Count > 2)
+            {
+                lvwSm.Items[2].Selected = true;
+                lvwSm.Items[2].Focused = true;
+            }
             F_TotalSize();
         }
 
@@ -451,10 +454,9 @@ namespace ELSAREL.LorsaTix.NewFolder1.ethercat
             //不使用某个PDO时，使能另一个重叠排斥的PDO的使用权限
             foreach (CheckBox cbOne in panelSmPDOs_onoff.Controls)
             {
-                // Unchecking any box enables every box, including ones that another checked PDO
-                // excludes.
+                // Unchecking a box enables every box that no other checked PDO excludes.
                 if (!checkBox.Checked)
-                    cbOne.Enabled = true;
+                    cbOne.Enabled = !IsExcludedByChecked(cbOne);
                 else//选中，那么就检查能不能选?
                 {
                     //所有实体暂且为可选
@@ -491,6 +493,23 @@ namespace ELSAREL.LorsaTix.NewFolder1.ethercat
 
             //更新link
             F_UpdateLinkingStatus();
+        }
+
+        private bool IsExcludedByChecked(CheckBox target)
+        {
+            foreach (CheckBox cb in panelSmPDOs_onoff.Controls)
+            {
+                if (!cb.Checked || cb == target) continue;
+                EtherCATInfoDescriptionsDeviceRxPdo desP = i_SmSel == 2
+                    ? currInfoDescriptionsDevice.RxPdo[(int)cb.Tag]
+                    : currInfoDescriptionsDevice.TxPdo[(int)cb.Tag];
+                if (desP.Exclude == null) continue;
+                foreach (string ar in desP.Exclude)
+                {
+                    if (ar == target.Text) return true;
+                }
+            }
+            return false;
         }
 
         //整体统计所有被PDO使用部分的实体用到的字节和位，并显示到左侧
