@@ -1458,7 +1458,7 @@ namespace ELSAREL.LorsaTix.NewFolder1.ethercat
             public string Index
             {
                 get { return index; }
-                set { index = value; }
+                set { index = value; indexValue = null; }
             }
 
             public string SubIndex
@@ -1468,8 +1468,8 @@ namespace ELSAREL.LorsaTix.NewFolder1.ethercat
             }
 
             /// <summary>
-            /// Parsed from the SubIndex text on first read and then cached for the life of the
-            /// object.
+            /// Parsed from the SubIndex text on first read and then cached until the next write
+            /// through this property.
             /// </summary>
             [System.Xml.Serialization.XmlIgnoreAttribute()]
             public byte SubIndex_tmp
@@ -1487,9 +1487,9 @@ namespace ELSAREL.LorsaTix.NewFolder1.ethercat
                     return (byte)subIndexValue;
                 }
                 // Writes the decimal text of the byte, so SubIndex reads back as "5" rather than a
-                // hex form. The cached subIndexValue is not cleared here, so SubIndex_tmp keeps
-                // returning the value parsed earlier.
-                set { subIndex = value.ToString(); }
+                // hex form. The cached subIndexValue is set to the new byte, so SubIndex_tmp
+                // returns the value just written.
+                set { subIndex = value.ToString(); subIndexValue = value; }
             }
 
             public ushort BitLen
@@ -1839,8 +1839,7 @@ namespace ELSAREL.LorsaTix.NewFolder1.ethercat
             }
 
             /// <summary>
-            /// Parsed from Index once and cached. Setting Index afterwards does not update this
-            /// value.
+            /// Parsed from Index on first read and cached until Index is set again.
             /// </summary>
             [System.Xml.Serialization.XmlIgnoreAttribute()]
             public uint Index_tmp
@@ -1860,7 +1859,7 @@ namespace ELSAREL.LorsaTix.NewFolder1.ethercat
             public string Index
             {
                 get { return index; }
-                set { index = value; }
+                set { index = value; indexValue = null; }
             }
 
             public byte SubIndex
