@@ -171,7 +171,7 @@ namespace ELSAREL.LorsaTix.NewFolder1.ethercat
                 if (!e.isDefaultFile)
                     if (e.id == tmpE.id)
                         if (e.companyName == tmpE.companyName)
-                            if (e.devices.Length == tmpE.devices.Length)
+                            if (e.devices != null && tmpE.devices != null && e.devices.Length == tmpE.devices.Length)
                             {
                                 int i = 0;
                                 for (i = 0; i < e.devices.Length; i++)
@@ -234,6 +234,7 @@ namespace ELSAREL.LorsaTix.NewFolder1.ethercat
             // under their company.
             EthercatFileIdNameClass tmpCompany = EthercatFileIdNameClass.AddName(ref companys, ethercatFile, ethercatFile.companyName, 0);
 
+            if (ethercatFile.devices != null)
             foreach (EthercatFileInfoDeviceClass d in ethercatFile.devices)
             {
                 EthercatFileIdNameClass deviceCode = EthercatFileIdNameClass.AddName(ref tmpCompany.names, ethercatFile, d.groupType, tmpCompany.ind);
