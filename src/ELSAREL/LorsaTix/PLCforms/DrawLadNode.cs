@@ -165,6 +165,7 @@ namespace ELSAREL.LorsaTix.PLCforms
             thisColIndex = mColIndex;
             SetNodeRectVar(mRect);
             ChgBrColor();
+            DrawND_BOX_OP = false;
             DrawConnectLine();
             
             thisNodeType = thisLad.LadNodes[mRowIndex, mColIndex].NodeType;
