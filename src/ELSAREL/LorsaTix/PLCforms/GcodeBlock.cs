@@ -88,6 +88,7 @@ namespace ELSAREL.LorsaTix.PLCforms
             }
             else
             {
+                GcodeEditForm.Show(MainForm.GetInstance().dockPanel1);
                 GcodeEditForm.Focus();
             }
         }
