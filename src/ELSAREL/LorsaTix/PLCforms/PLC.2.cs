@@ -126,10 +126,9 @@ namespace ELSAREL.LorsaTix.PLCforms
             // The enum value is used as a 1-based index into the table.
             FirstAddr = RegInfo.InterRegInfo[(byte)regType-1].StartAddr + firstAddr;
             Count = count;
-            // EndAddr is computed from the relative offset and not from the absolute FirstAddr;
-            // for start address 100, offset 5 and count 3 the result is FirstAddr 105 but EndAddr
-            // 7.
-            EndAddr = firstAddr + count -1;
+            // EndAddr is computed from the absolute FirstAddr; for start address 100, offset 5
+            // and count 3 the result is FirstAddr 105 and EndAddr 107.
+            EndAddr = FirstAddr + count -1;
         }
     }
 
