@@ -136,6 +136,21 @@ namespace LorsaTix.Tests
             });
         }
 
+        /// <summary>A reserve module (no data) in slot 1 leaves that slot empty; write all still
+        /// writes the analog module after it.</summary>
+        [Fact]
+        public void WriteAllSkipsAnEmptySlotBeforeAModule()
+        {
+            Online((plc, f) =>
+            {
+                Assert.Equal(ErrCodeEnum.OK, plc.Comms.WritePLCReg(16584, (short)10));
+                Slot(f, 1, 3);
+                Ui.Field<NumericUpDown>(f, "splitNumeric1").Value = 7;
+                Ui.ClickPastMessage(Ui.Field<Button>(f, "treeButton3").PerformClick);
+                Assert.Equal(7, ReadModule(plc, 2, 18)[17]);
+            });
+        }
+
         [Fact]
         public void WriteAllSendsNothingWhenTheModulesDoNotMatchTheController()
         {

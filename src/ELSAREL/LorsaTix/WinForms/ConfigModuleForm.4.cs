@@ -375,11 +375,12 @@ namespace ELSAREL.LorsaTix.WinForms
             }
 
             bool answer = true;
-            // Writes only the first numofm slots. This assumes the matching modules occupy
-            // consecutive slots from 0, so an empty slot in the middle would skip later modules.
+            // Writes every slot that holds a matching module, skipping empty slots.
             // The loop stops at the first failure.
-            for (int i = 0; i < numofm; i++)
+            for (int i = 0; i < ReadExpModPLC.Length; i++)
             {
+                if ((PLCExpMod[i].ConfModMessB == null) || (PLCExportModInfo[i] == 0))
+                    continue;
                 recbt[0] = PLCExpMod[i].ConfModMessB[2];
                 ret = WriteModelConfDT((byte)i);
                 if (ret != ELSAREL.LorsaTix.Common.ErrCodeEnum.OK)
