@@ -159,8 +159,9 @@ namespace ELSAREL.LorsaTix.WinForms
                     // Accepting the offer swaps RtnFuncBlock for the existing project block of
                     // that name, so the caller receives that block and the in-memory block being
                     // edited is dropped.
-                    RtnFuncBlock = PLCProject.FuncBlocks.GetFuncBlock(RtnFuncBlock.Info.FunName, 
-                        PLCProject.FuncBlocks.FuncBlocks);
+                    RtnFuncBlock.Info.FunName = oldFuncName;
+                    RtnFuncBlock = PLCProject.FuncBlocks.FuncBlocks.Find(f => f != RtnFuncBlock &&
+                        string.Equals(f.Info.FunName, textBoxFuncB.Text, StringComparison.OrdinalIgnoreCase));
                     textBoxFuncB.Text = RtnFuncBlock.Info.FunName; 
                     err = "";                   
                 }
