@@ -989,6 +989,7 @@ namespace ELSAREL.LorsaTix.WinForms {
         private void saveInitVals() {
             string value = "";
             for (int i = 0; i < FreeMoniList.Count; i++) {
+                value = "";
                 //修改软件页显示的初始值
                 if (DG[(int)DGC.MoniCol, i].Value != null) {
                     value = DG[(int)DGC.MoniCol, i].Value.ToString();
