@@ -224,6 +224,7 @@ namespace ELSAREL.LorsaTix.WinForms
             else
             {
                 ErrForm.ShowErr(TmpLadNode.NodeInfo);
+                IsCloseNotOK = true;      //禁止关闭窗口
             }
         }
 
@@ -252,7 +253,7 @@ namespace ELSAREL.LorsaTix.WinForms
             // here.
             Thd.Stop();
             // The close is refused while IsCloseNotOK holds, which btnOK_Click sets when the
-            // instruction text cannot be parsed.
+            // instruction text cannot be parsed or the loaded node check fails.
             e.Cancel = IsCloseNotOK;            ///拒绝关窗口
         }
 
