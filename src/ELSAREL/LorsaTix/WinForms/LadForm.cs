@@ -231,7 +231,7 @@ namespace ELSAREL.LorsaTix.WinForms
                     // When the list has fewer lines than fit on screen, the loop bound is cut to
                     // the last instruction and the area below it is cleared so old step numbers do
                     // not remain.
-                    firstLine = thisPLC.LadFrm_List.ArrInst.Count - 1;
+                    firstLine = thisPLC.LadFrm_List.ArrInst.Count;
 
                     g.FillRectangle(backBrush, 0, (firstLine - 1) * Height, 100, (float)txtInstList.Height);
                 }
@@ -266,6 +266,9 @@ namespace ELSAREL.LorsaTix.WinForms
                 // only redraws it after a scroll or another paint.
                 MakeFlag = false;
             }
+            g.Dispose();
+            ForeBrush.Dispose();
+            backBrush.Dispose();
             if (thisPLC.LadFrm_List.ArrInst.Count > 0)
                 MainForm.GetInstance().ShowSBarSteps(thisPLC.LadFrm_List.ArrInst[thisPLC.LadFrm_List.ArrInst.Count - 1].AccSteps);
         }
