@@ -333,15 +333,7 @@ namespace ELSAREL.LorsaTix.WinForms
             // when the user cancels the close below.
             Settings.Default.Save();
 
-            //中断网络连接
-            RemoteAssistance.GetInstance().DisconnectRemote();
-
-            // 修改通讯类型
-            Modbus.CommMode = CommModeEnum.Com;
-
             #region 关闭PLC相关操作
-
-            TerminalForm.StopPLCRun();
 
             if (PLCProject.ActivePLC != null)
             {
@@ -349,6 +341,13 @@ namespace ELSAREL.LorsaTix.WinForms
                 // stays marked as unclean, and the layout is not saved.
                 if (PLCProject.CheckNeedSaveAndSave())
                 {
+                    //中断网络连接
+                    RemoteAssistance.GetInstance().DisconnectRemote();
+
+                    // 修改通讯类型
+                    Modbus.CommMode = CommModeEnum.Com;
+
+                    TerminalForm.StopPLCRun();
 
                     //把Backup设为关闭成功
                     if (!Sys.PathIsDebug(Application.ExecutablePath))
@@ -364,10 +363,22 @@ namespace ELSAREL.LorsaTix.WinForms
                     PLCProject.ClosePLCProject();
                     SaveDockPanelStyle();
                 }
-                else e.Cancel = true;
+                else
+                {
+                    e.Cancel = true;
+                    return;
+                }
             }
             else
             {
+                //中断网络连接
+                RemoteAssistance.GetInstance().DisconnectRemote();
+
+                // 修改通讯类型
+                Modbus.CommMode = CommModeEnum.Com;
+
+                TerminalForm.StopPLCRun();
+
                 //把Backup设为关闭成功
                 if (!Sys.PathIsDebug(Application.ExecutablePath))
                 {
