@@ -234,14 +234,17 @@ namespace ELSAREL.LorsaTix.WinForms
         void MsgItemUpDate(int index)
         {
             ErrMsgStruct err = ErrStrArr[index];
+            lstErrMsg.Items[index].ImageIndex = ((int)err.ErrRank > 0) ? 1 : 0;
             // Subitem 0 is the icon column, so the number, info, project and row go in subitems 1
             // to 4.
             lstErrMsg.Items[index].SubItems[1].Text = (index + 1).ToString();
             lstErrMsg.Items[index].SubItems[2].Text = err.Info;
             lstErrMsg.Items[index].SubItems[3].Text = err.PrjInfo;
-            // Assumes the row already has a subitem 4; a row created with RowIndex -1 has none,
-            // and a later valid row index would then fail here.
-            if (err.RowIndex > -1) lstErrMsg.Items[index].SubItems[4].Text = err.RowIndex.ToString();
+            // Row and column cells are rebuilt the same way AddMsgItem adds them, since the row may
+            // have been created for a different entry.
+            while (lstErrMsg.Items[index].SubItems.Count > 4) lstErrMsg.Items[index].SubItems.RemoveAt(lstErrMsg.Items[index].SubItems.Count - 1);
+            if (err.RowIndex > -1) lstErrMsg.Items[index].SubItems.Add(err.RowIndex.ToString());
+            if (err.ColIndex > -1) lstErrMsg.Items[index].SubItems.Add(err.ColIndex.ToString());
         }
         /// 
         /// 添加新列表项， 0 级错误为红色项
