@@ -211,16 +211,16 @@ namespace ELSAREL.LorsaTix.WinForms
 				{
 					// Register [10] packs two bytes: the high byte is the correction table code
 					// and the low byte is the correction value. A zero low byte is read as 1, and
-					// any other content is read as the whole register, high byte included, then
+					// any other low byte is read on its own, without the high byte, then
 					// clamped to 1..100.
 					int value_l = mInstExData.IstCnfDatOpeCls[0].CnfRegVal[10] & 0xFF;
 					int v;
 					if (value_l != 0)
-						v = mInstExData.IstCnfDatOpeCls[0].CnfRegVal[10];
+						v = value_l;
 					else
 						v = 1;
-					// Because the whole register is read, a table code of 1 with low byte 5 gives
-					// 0x0105 = 261, which the clamp turns into 100.
+					// Because only the low byte is read, a table code of 1 with low byte 5 gives
+					// 5, which the clamp leaves as it is.
 					if (v > 100)
 						v = 100;
 					else if (v < 1)
@@ -229,13 +229,13 @@ namespace ELSAREL.LorsaTix.WinForms
 				}
 				set
 				{
-					// The setter stores the clamped value as the entire register, so it clears the
+					// The setter stores the clamped value in the low byte only, so it keeps the
 					// table code byte that NoOvershootAddCodeTable wrote.
 					if (value > 100)
 						value = 100;
 					else if (value < 1)
 						value = 1;
-					mInstExData.IstCnfDatOpeCls[0].CnfRegVal[10] = value;
+					NoOvershootAddR1 = value;
 				}
 			}
 
