@@ -41,7 +41,7 @@ namespace ELSAREL.LorsaTix.WinForms
             String sIns = InstStr.ToUpper();
             // InstStr needs at least four characters. Any text not starting with PLSR, in any
             // case, is replaced by "PLSR"; matching text is passed on unchanged.
-            if (sIns.Substring(0, 4) != "PLSR" && sIns.Substring(0, 5) != "PLSRH") InstStr = "PLSR";
+            if (sIns.Substring(0, 4) != "PLSR" && !sIns.StartsWith("PLSRH", StringComparison.Ordinal)) InstStr = "PLSR";
             fmInstance.InitForm(InstStr, "PLSF", mLad, mRowIndex, mColIndex, false);
 
             return fmInstance;
