@@ -331,7 +331,10 @@ namespace ELSAREL.LorsaTix.WinForms
                         {
                             // This must run before SelInfo is overwritten, because UpdataPLSF
                             // compares the old selection with the new one.
+                            PLC savedPLC = S_PLC;
+                            S_PLC = mPLC;
                             UpdataPLSF(mPLC.VerInfo.SelInfo, (PLCSelStruct)Nde.Nodes[j].Tag);
+                            S_PLC = savedPLC;
                             mPLC.VerInfo.SelInfo = (PLCSelStruct)Nde.Nodes[j].Tag;
                             MainForm.GetInstance().ShowSBarSerialInfo();
                             if (PLCProject.ActivePLC != null)
@@ -528,8 +531,8 @@ namespace ELSAREL.LorsaTix.WinForms
 
             Cursor.Current = Cursors.WaitCursor;
 
-            // Only a leaf (module) node is accepted. Clicking OK on a series node leaves S_CS_Clk
-            // true and the dialog open; FormClosing refuses other closes until Cancel clears it.
+            // Only a leaf (module) node is accepted. Clicking OK on a series node leaves the dialog
+            // open.
             if (trvSerial.SelectedNode.Nodes.Count == 0)
             {
                 PLCSelStruct test = (PLCSelStruct)trvSerial.SelectedNode.Tag;
@@ -653,9 +656,10 @@ namespace ELSAREL.LorsaTix.WinForms
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void SerialSelForm_FormClosing(object sender, FormClosingEventArgs e)//窗体关闭前事件
         {
-            // Closing is refused while S_CS_Clk is set. Stopping the thread, clearing the
-            // singleton and resuming monitoring happen only on a close that is allowed.
-            e.Cancel = this.S_CS_Clk;
+            // While S_CS_Clk is set only a close with no reason (a dialog result under .NET) is
+            // refused; the close box, Close() and shutdown always close. Stopping the thread,
+            // clearing the singleton and resuming monitoring happen only on a close that is allowed.
+            e.Cancel = this.S_CS_Clk && (e.CloseReason == CloseReason.None);
             if (!e.Cancel)
             {
                 Th_SerialTrd.Stop();
