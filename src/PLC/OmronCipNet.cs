@@ -291,7 +291,7 @@ namespace PLC
                         readresult = omronCipNet.ReadUInt16(address, length);
                         break;
                     case DataType.ArrInt:
-                        readresult = omronCipNet.ReadUInt32(address, length);
+                        readresult = omronCipNet.ReadInt32(address, length);
                         break;
                     case DataType.ArrUint:
                         readresult = omronCipNet.ReadUInt32(address, length);
