@@ -409,7 +409,7 @@ namespace PLC
                         result = omronFinsNet.ReadUInt16(address, length);
                         break;
                     case DataType.ArrInt:
-                        result = omronFinsNet.ReadUInt32(address, length);
+                        result = omronFinsNet.ReadInt32(address, length);
                         break;
                     case DataType.ArrUint:
                         result = omronFinsNet.ReadUInt32(address, length);
