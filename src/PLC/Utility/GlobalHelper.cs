@@ -746,7 +746,8 @@ namespace PLC.Utility
     case ShowStyleEnum.FloatingPoint:
      unsafe
      {
-      float* pd=(float*)&n;
+      int tmp=(ushort)n;
+      float* pd=(float*)&tmp;
       return ( *pd ).ToString( StringTable.Get(37458) );
      }
     default:
@@ -1522,17 +1523,17 @@ namespace PLC.Utility
    string dash=StringTable.Get(26476);
    if( GetPlcVersion()==PLCVersionEnum.CZWorks )
    {
+    if( clearFF&&( data[12]|data[13]<<8 )>=279 )
+    {
+     for( int i=5;i<9;i++ )
+     {
+      if( data[i]==255 ) data[i]=0;
+     }
+    }
     foreach( int idx in new int[] { 0,3,4,5,6,7,8 } )
      SanitizeChar( ref data[idx] );
     if( ( data[12]|data[13]<<8 )>=279 )
     {
-     if( clearFF )
-     {
-      for( int i=5;i<9;i++ )
-      {
-       if( data[i]==255 ) data[i]=0;
-      }
-     }
      if( ( data[22]|data[23]<<8 )<100 )
      {
       model=StringTable.Get(38026)+( (char)data[0] ).ToString()+dash+data[1].ToString( numFormat )+data[2].ToString( numFormat )+StringTable.Get(36766)+( (char)data[3] ).ToString()+dash+( (char)data[4] ).ToString();
