@@ -61,7 +61,7 @@ namespace TextEditorControl_dome
         {
             // With no open window there is nothing to gather, and the list passed in is left as it
             // is.
-            if (this.funcVarForm != null)
+            if ((this.funcVarForm != null) && !this.funcVarForm.IsDisposed)
             {
                 this.funcVarForm.addFuncVarControl.GatherFuncVarMoni(FuncVarRegMoniComm);
             }
@@ -71,7 +71,7 @@ namespace TextEditorControl_dome
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void SetMonit(bool isMonit)
         {
-            if (this.funcVarForm != null)
+            if ((this.funcVarForm != null) && !this.funcVarForm.IsDisposed)
             {
                 this.funcVarForm.addFuncVarControl.SetMonit(isMonit);
             }
