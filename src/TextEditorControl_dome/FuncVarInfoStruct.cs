@@ -286,6 +286,8 @@ namespace TextEditorControl_dome
                 {
                     str_c = baseDataType.ToString() + " " + name;
                     outStr = "\t" + str_c + "\t\t" + ";";
+                    if (baseDataType == BaseDataTypeEnum.BOOL && InitialValue != "")
+                        InitialValue = " = " + InitialValue;
                     str_c = str_c + InitialValue + ";";
                 }
                 else if (dataType == DataTypeEnum.Array)
@@ -559,17 +561,21 @@ namespace TextEditorControl_dome
                 AddRow(rows, dgv.Rows[ind], funcGlobalVar, dgv,
               (DataGridViewGroupCell)dgv.Rows[ind].Cells[0]);
 
-                // Existing arrays are reused only if they were created before. Their length is not
-                // checked against rows.Count here. Comments are copied from the sub descriptors
+                // Existing arrays are reused only if they were created before, and are extended
+                // when shorter than rows.Count. Comments are copied from the sub descriptors
                 // only when subComment is newly created.
                 if (subInitialValue == null)
                     subInitialValue = new string[rows.Count];
+                else if (subInitialValue.Length < rows.Count)
+                    Array.Resize(ref subInitialValue, rows.Count);
                 bool isNull = false;
                 if (subComment == null)
                 {
                     subComment = new string[rows.Count];
                     isNull = true;
                 }
+                else if (subComment.Length < rows.Count)
+                    Array.Resize(ref subComment, rows.Count);
 
                 int ii = 0;
                 FuncVarInfo_sub funcVarInfo_sub;
