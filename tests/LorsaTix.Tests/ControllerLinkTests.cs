@@ -14,7 +14,7 @@ using Xunit;
 namespace LorsaTix.Tests
 {
     /// <summary>
-    /// M13/M14/M17/M18: the link to the controller (Modbus frames through PLCComms over TCPForm's
+    /// The link to the controller (Modbus frames through PLCComms over TCPForm's
     /// socket) against the stand-in started per test.
     /// </summary>
     public class ControllerLinkTests
@@ -35,7 +35,7 @@ namespace LorsaTix.Tests
             return plc;
         }
 
-        /// <summary>M13: connecting reads the controller's version block.</summary>
+        /// <summary>Connecting reads the controller's version block.</summary>
         [Fact]
         public void CheckPLCReadsVersion()
         {
@@ -48,7 +48,7 @@ namespace LorsaTix.Tests
             }
         }
 
-        /// <summary>M13: network settings opened on a live link show its target, and OK keeps the
+        /// <summary>Network settings opened on a live link show its target, and OK keeps the
         /// link and the saved address.</summary>
         [Fact]
         public void NetworkSettingsOnALiveLinkKeepIt()
@@ -96,7 +96,7 @@ namespace LorsaTix.Tests
             }
         }
 
-        /// <summary>M14: run / stop change the controller's state as CheckIsOnLine reads it;
+        /// <summary>Run / stop change the controller's state as CheckIsOnLine reads it;
         /// initialize clears user registers.</summary>
         [Fact]
         public void RunStopInitialize()
@@ -119,7 +119,7 @@ namespace LorsaTix.Tests
             }
         }
 
-        /// <summary>M14: after the poll of the link was paused (a dialog, a transfer) and its thread
+        /// <summary>After the poll of the link was paused (a dialog, a transfer) and its thread
         /// ended, the next run/stop starts the poll again.</summary>
         [Fact]
         public void RunStopAfterThePollWasPaused()
@@ -141,7 +141,7 @@ namespace LorsaTix.Tests
             }
         }
 
-        /// <summary>M18: the hold-memory page of a project saved and opened again (the page data is
+        /// <summary>The hold-memory page of a project saved and opened again (the page data is
         /// not kept in the file) reads from the controller.</summary>
         [Fact]
         public void HoldMemPageOfOpenedProjectReads()
@@ -166,7 +166,7 @@ namespace LorsaTix.Tests
             }
         }
 
-        /// <summary>M17: clearing the retentive C16 area (index past the five basic words) zeroes the
+        /// <summary>Clearing the retentive C16 area (index past the five basic words) zeroes the
         /// counter registers from its start on.</summary>
         [Fact]
         public void ClearHoldMemOfCounterSubArea()
@@ -187,7 +187,7 @@ namespace LorsaTix.Tests
             }
         }
 
-        /// <summary>M17: the clock page (PLC info > clock) shows the clock the controller was set to.</summary>
+        /// <summary>The clock page (PLC info > clock) shows the clock the controller was set to.</summary>
         [Fact]
         public void ClockPageShowsControllerClock()
         {
@@ -215,7 +215,7 @@ namespace LorsaTix.Tests
             }
         }
 
-        /// <summary>M18: a hold-memory cell left in edit with a non-number: Write refuses the page and
+        /// <summary>A hold-memory cell left in edit with a non-number: Write refuses the page and
         /// writes nothing, Read refills it with the controller's values.</summary>
         [Fact]
         public void ConfigPageCellInEditIsCheckedAndRefilled()
@@ -243,7 +243,7 @@ namespace LorsaTix.Tests
             }
         }
 
-        /// <summary>M18: the IO page reads the output map after the input map
+        /// <summary>The IO page reads the output map after the input map
         /// (InitDataFromPLC), not over it.</summary>
         [Fact]
         public void ConfigIOPageReadsItsRegisters()

@@ -15,7 +15,7 @@ using Xunit;
 namespace LorsaTix.Tests
 {
     /// <summary>
-    /// M25: EtherCAT configuration from the sample ESI file Data/SampleIO.xml (one slave, SIO-1616).
+    /// EtherCAT configuration from the sample ESI file Data/SampleIO.xml (one slave, SIO-1616).
     /// </summary>
     public class EthercatTests
     {
@@ -101,7 +101,7 @@ namespace LorsaTix.Tests
         }
 
         /// <summary>
-        /// M25 as a user does it: slave added, PDO assignment and a startup value changed, the output
+        /// As a user does it: slave added, PDO assignment and a startup value changed, the output
         /// mapped to D100; the PLC's project data saved and read back keeps them.
         /// </summary>
         [Fact]
@@ -196,7 +196,7 @@ namespace LorsaTix.Tests
         }
 
         /// <summary>
-        /// M25: the master dialog (one kept instance) shows the saved timings again after a Cancel.
+        /// The master dialog (one kept instance) shows the saved timings again after a Cancel.
         /// </summary>
         [Fact]
         public void MasterDialogShowsSavedTimingsAfterCancel()

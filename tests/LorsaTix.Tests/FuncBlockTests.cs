@@ -23,7 +23,7 @@ namespace LorsaTix.Tests
     public class FuncBlockTests
     {
         /// <summary>
-        /// M21: a C block of the PLC is written into the project file with its source, so opening the
+        /// A C block of the PLC is written into the project file with its source, so opening the
         /// file brings the text back.
         /// </summary>
         [Fact]
@@ -56,7 +56,7 @@ namespace LorsaTix.Tests
         }
 
         /// <summary>
-        /// M21: OK with an empty name shows the error and keeps the add dialog open, so Cancel
+        /// OK with an empty name shows the error and keeps the add dialog open, so Cancel
         /// ends it and no block is added.
         /// </summary>
         [Fact]
@@ -134,7 +134,7 @@ namespace LorsaTix.Tests
         }
 
         /// <summary>
-        /// M21: an export file (a zip of block files) comes back in through the import from disk.
+        /// An export file (a zip of block files) comes back in through the import from disk.
         /// </summary>
         [Fact]
         public void ExportedBlockImportsFromDisk()
@@ -165,7 +165,7 @@ namespace LorsaTix.Tests
         }
     
         /// <summary>
-        /// M22: a table exported to CSV (arrays written as INT16(5)) reads back through the import
+        /// A table exported to CSV (arrays written as INT16(5)) reads back through the import
         /// with every variable, type, initial value and register mapping.
         /// </summary>
         [Fact]
@@ -210,7 +210,7 @@ namespace LorsaTix.Tests
         }
 
         /// <summary>
-        /// M22: the rules a variable line must pass on import: name (letter first, then letters,
+        /// The rules a variable line must pass on import: name (letter first, then letters,
         /// digits, underscore), initial value in the type's range, a mapping register of the
         /// right bit/word kind and, for 64-bit types, an even address.
         /// </summary>

@@ -30,7 +30,7 @@ namespace LorsaTix.Tests
         const string Program = "G0 X0 Y0\nG1 X10 Y0\nG2 X20 Y10 I0 J10\nG1 X\n";
 
         /// <summary>
-        /// M23: the editor of a G-code block checks its text in the background and lists the bad
+        /// The editor of a G-code block checks its text in the background and lists the bad
         /// line, with its one-based number, in the output pane.
         /// </summary>
         [Fact]
@@ -112,7 +112,7 @@ namespace LorsaTix.Tests
         }
 
         /// <summary>
-        /// M12: Cancel in the preview colour window puts back the colours in use, not all-black.
+        /// Cancel in the preview colour window puts back the colours in use, not all-black.
         /// </summary>
         [Fact]
         public void ColourWindowCancelKeepsPreviewColours()
@@ -131,7 +131,7 @@ namespace LorsaTix.Tests
         }
 
         /// <summary>
-        /// M23: a G-code block of the PLC is saved with the project and comes back when it opens.
+        /// A G-code block of the PLC is saved with the project and comes back when it opens.
         /// </summary>
         [Fact]
         public void BlockSurvivesSaveAndOpen()
@@ -163,7 +163,7 @@ namespace LorsaTix.Tests
         }
 
         /// <summary>
-        /// M24: an axis added before any axis screen was read gets its parameter block; edited in
+        /// An axis added before any axis screen was read gets its parameter block; edited in
         /// AxisConfigForm (opened as its tree node opens it) the value is encoded into the block,
         /// written to the controller with "write page", and a value the controller holds comes
         /// back decoded into the monitor column with "read page".
@@ -239,7 +239,7 @@ namespace LorsaTix.Tests
         }
 
         /// <summary>
-        /// M24 motion card: OK of CNCAxisConfForm packs the records back and hands them to the
+        /// Motion card: OK of CNCAxisConfForm packs the records back and hands them to the
         /// card; the option rows show the bits of the general record, so OK keeps them.
         /// </summary>
         [Fact]

@@ -12,7 +12,7 @@ using Xunit;
 namespace LorsaTix.Tests
 {
     /// <summary>
-    /// Issue 5: the instruction parser, ladder and instruction-list conversion, the double-coil
+    /// The instruction parser, ladder and instruction-list conversion, the double-coil
     /// check and undo/redo, through the ladder editor of the default PLC.
     /// </summary>
     public class LadderTests
@@ -230,7 +230,7 @@ namespace LorsaTix.Tests
         }
 
         /// <summary>
-        /// M6 (issue 17): F5 and an operand on an empty cell, and F6 (-|/|-) on a contact, give the
+        /// F5 and an operand on an empty cell, and F6 (-|/|-) on a contact, give the
         /// instructions the symbols draw; Enter and a new operand on a coil edit that coil, not the
         /// one below it to which Mono's grid moves on the Enter.
         /// </summary>
@@ -261,7 +261,7 @@ namespace LorsaTix.Tests
         }
 
         /// <summary>
-        /// M9 (issue 17): go to step (Ctrl+G) selects the node that starts at the step, at a rung's
+        /// Go to step (Ctrl+G) selects the node that starts at the step, at a rung's
         /// start and inside a rung, and the node holding a step inside it.
         /// </summary>
         [Fact]
@@ -290,7 +290,7 @@ namespace LorsaTix.Tests
         }
 
         /// <summary>
-        /// M10: an initial value typed in the register initialization window is kept through
+        /// An initial value typed in the register initialization window is kept through
         /// saving and opening the project.
         /// </summary>
         [Fact]

@@ -11,7 +11,7 @@ namespace LorsaTix.Tests
     public class LanguageTests
     {
         /// <summary>
-        /// M2: the choice the CH/EN buttons save (SetLanguage) is taken at the next start
+        /// The choice the CH/EN buttons save (SetLanguage) is taken at the next start
         /// (SetNationFromRegedit) and the texts come from the shipped file of that language; the
         /// Chinese choice names no file of its own and falls back to 简体中文.ini.
         /// </summary>

@@ -12,7 +12,7 @@ using Xunit;
 namespace LorsaTix.Tests
 {
     /// <summary>
-    /// M19: expansion modules (ConfigModuleForm) offline and against the controller stand-in, which
+    /// Expansion modules (ConfigModuleForm) offline and against the controller stand-in, which
     /// holds a type 1 module in slot 1 and a type 4 (analog) module in slot 2.
     /// </summary>
     public class ModuleTests

@@ -13,7 +13,7 @@ using Xunit;
 namespace LorsaTix.Tests
 {
     /// <summary>
-    /// M15, M16, M28: monitoring, download/upload and the data chart against the controller stand-in.
+    /// Monitoring, download/upload and the data chart against the controller stand-in.
     /// </summary>
     public class MonitorTests
     {
@@ -41,7 +41,7 @@ namespace LorsaTix.Tests
         }
 
         /// <summary>
-        /// M16/M28: gathered items of one register type that lie close together are read in one
+        /// Gathered items of one register type that lie close together are read in one
         /// request (D10, D11..D12, D13 as one read, D20 apart, bits apart), and each value lands in
         /// its slot of the cache, a chart channel too.
         /// </summary>
@@ -75,7 +75,7 @@ namespace LorsaTix.Tests
         }
 
         /// <summary>
-        /// M28: the data chart opened from the ribbon and set monitoring reads its channel (D30)
+        /// The data chart opened from the ribbon and set monitoring reads its channel (D30)
         /// from the controller: the values there become the curve's points as they change.
         /// </summary>
         [Fact]
@@ -105,7 +105,7 @@ namespace LorsaTix.Tests
         }
 
         /// <summary>
-        /// M16: orb > New while the ladder and the free monitor are monitored ends that monitoring
+        /// Orb > New while the ladder and the free monitor are monitored ends that monitoring
         /// (the monitor thread, the ribbon button's mark) and opens the new project.
         /// </summary>
         [Fact]
@@ -136,7 +136,7 @@ namespace LorsaTix.Tests
         }
 
         /// <summary>
-        /// M15: the program blocks and the configuration go to the controller and come back into
+        /// The program blocks and the configuration go to the controller and come back into
         /// the project; a project without editable source has no source to upload; the run-state
         /// poll runs on after the transfers.
         /// </summary>
@@ -176,7 +176,7 @@ namespace LorsaTix.Tests
         }
 
         /// <summary>
-        /// M16: a value typed into a free-monitor row (D102, 32-bit, hex) is written to the controller.
+        /// A value typed into a free-monitor row (D102, 32-bit, hex) is written to the controller.
         /// </summary>
         [Fact]
         public void FreeMonitorRowWritesValue()

@@ -14,7 +14,7 @@ namespace LorsaTix.Tests
     public class ProjectTests
     {
         /// <summary>
-        /// M3/M4: a new project with two PLCs, a ladder line typed in the first, saved through PLCProject
+        /// A new project with two PLCs, a ladder line typed in the first, saved through PLCProject
         /// and opened again holds both PLCs and the line.
         /// </summary>
         [Fact]
@@ -46,7 +46,7 @@ namespace LorsaTix.Tests
         }
 
         /// <summary>
-        /// M3: a PLC cannot be renamed to the name of another PLC of the project (in any case), nor
+        /// A PLC cannot be renamed to the name of another PLC of the project (in any case), nor
         /// to an empty name or one that is no folder name.
         /// </summary>
         [Theory]
@@ -69,7 +69,7 @@ namespace LorsaTix.Tests
         }
 
         /// <summary>
-        /// M5: the print preview (orb menu) of a typed rung draws one page, and the rung's line
+        /// The print preview (orb menu) of a typed rung draws one page, and the rung's line
         /// crosses the middle of it (nothing else of that ladder is drawn there).
         /// </summary>
         [Fact]
@@ -104,7 +104,7 @@ namespace LorsaTix.Tests
         }
 
         /// <summary>
-        /// M4: orb > Close of a changed project asks to save first; Cancel keeps the project open.
+        /// Orb > Close of a changed project asks to save first; Cancel keeps the project open.
         /// </summary>
         [Fact]
         public void CloseWithAChangeAsks()
@@ -121,7 +121,7 @@ namespace LorsaTix.Tests
         }
 
         /// <summary>
-        /// M4: a project exported not editable opens again with the items of its save mode off (Save,
+        /// A project exported not editable opens again with the items of its save mode off (Save,
         /// Download); a new project has them on again.
         /// </summary>
         [Fact]

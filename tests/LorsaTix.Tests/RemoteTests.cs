@@ -13,7 +13,7 @@ namespace LorsaTix.Tests
     public class RemoteTests
     {
         /// <summary>
-        /// M27: a login gives the user's token; a wrong password is refused with the login-failed
+        /// A login gives the user's token; a wrong password is refused with the login-failed
         /// text.
         /// </summary>
         [Theory]
@@ -42,7 +42,7 @@ namespace LorsaTix.Tests
         }
 
         /// <summary>
-        /// M27: in the remote mode the Modbus frames go through the MQTT tunnel to the controller:
+        /// In the remote mode the Modbus frames go through the MQTT tunnel to the controller:
         /// the read of the 9 registers at 0x4015 that Connect sends gives what was written there.
         /// </summary>
         [Fact]

@@ -7,7 +7,7 @@ namespace LorsaTix.Tests
     public class StartTests
     {
         /// <summary>
-        /// M1: the start as Program.Main does it opens the main window with a default project of one
+        /// The start as Program.Main does it opens the main window with a default project of one
         /// PLC and its ladder editor.
         /// </summary>
         [Fact]

@@ -4,7 +4,7 @@ using ELSAREL.LorsaTix.PLCforms;
 namespace ELSAREL.LorsaTix.WinForms
 {
     /// <summary>
-    /// CNC monitor window (single instance); it monitors nothing until the G-code work of issue 10.
+    /// CNC monitor window (single instance).
     /// </summary>
     public class CNCMoniForm : Form
     {
