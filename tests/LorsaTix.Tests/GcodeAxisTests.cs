@@ -61,7 +61,7 @@ namespace LorsaTix.Tests
 
         /// <summary>
         /// The check's rules: known letters and G codes, a value after each letter, no letter twice,
-        /// no N number twice; fold markers, comments and xdfToCnc's lower-case output pass.
+        /// no N number twice; fold markers, comments and dxfToCnc's lower-case output pass.
         /// </summary>
         [Theory]
         [InlineData("N1g01x1.000y2.000\nN2g02x3.000y2.000i1.000j0.000", 0, -1)]

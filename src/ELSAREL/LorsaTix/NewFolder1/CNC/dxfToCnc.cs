@@ -7,7 +7,7 @@ using System.Runtime.CompilerServices;
 
 namespace ELSAREL.LorsaTix.NewFolder1.CNC
 {
-    public class xdfToCnc
+    public class dxfToCnc
     {
         public List<DataClass> DataClassArray;
         private List<DataLWPolyLineStruct> DataLWPolyLineArray;
@@ -59,7 +59,7 @@ namespace ELSAREL.LorsaTix.NewFolder1.CNC
         public static StringBuilder str_cnc;
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public xdfToCnc()
+        public dxfToCnc()
         {
             DataClassArray = new List<DataClass>();
             DataLWPolyLineArray = new List<DataLWPolyLineStruct>();
