@@ -12,28 +12,13 @@ namespace ELSAREL.LorsaTix.WinForms
     /// </summary>
     public partial class MainForm
     {
-        private static MainForm KxWYul0L3C { get { return staticForm; } set { staticForm = value; } }
-        private static int mBoYj8JcO0 { get { return timerCount; } set { timerCount = value; } }
-        private static bool TcwYGUqrSy { get { return timerFlag; } set { timerFlag = value; } }
-        private static bool cWHYC52mrL { get { return refreshFlag; } set { refreshFlag = value; } }
-
-        private System.ComponentModel.IContainer ax7Yfqitew { get { return components; } }
         private Ribbon HHMenuIconRibbon { get { return ribbon1; } }
-        private StatusStrip c5MYKxwDeW { get { return statusStrip1; } }
         private Label irEugr07Zd { get { return label1; } }
         private Timer timerFindFile { get { return timer1; } }
-        private Timer FvCYUBet78 { get { return timer1; } }
         private ToolStripProgressBar toolStripProgressBar1 { get { return progressBar1; } }
         private ToolStripProgressBar m_ProcessBar { get { return progressBar1; } }
         private OpenFileDialog openFileDialog { get { return openFileDialog1; } }
-        private OpenFileDialog CC2YMfrHDE { get { return openFileDialog1; } }
-        private OpenFileDialog WJGYsYXhtU { get { return openFileDialog1; } }
         private SaveFileDialog saveFileDialog { get { return saveFileDialog1; } }
-        private SaveFileDialog XOAYaJ4xqj { get { return saveFileDialog1; } }
-        private SaveFileDialog IrcYBDOtNS { get { return saveFileDialog1; } }
-        private MyThread Ip4YYlbd8k { get { return TimerPLCToPC; } }
-        private IDockContent p18YO65v9O { get { return FindEditor; } set { FindEditor = value; } }
-        private TDownForm etWYWlwpol { get { return DownForm; } set { DownForm = value; } }
 
         private ToolStripStatusLabel m_SBarInfo { get { return statusLabel1; } }
         private ToolStripStatusLabel m_SBarSerial { get { return statusLabel2; } }
@@ -44,9 +29,7 @@ namespace ELSAREL.LorsaTix.WinForms
         private ToolStripStatusLabel m_SBarRowCol_1 { get { return statusLabel6; } }
         private ToolStripStatusLabel m_SBarPLCStatus { get { return statusLabel7; } }
         private ToolStripStatusLabel m_SBarP2PInfo { get { return statusLabel8; } }
-        private ToolStripStatusLabel r5BY4eGUyE { get { return statusLabel8; } }
         private ToolStripStatusLabel m_SBarCommMode { get { return statusLabel9; } }
-        private ToolStripStatusLabel kitYS0b8QW { get { return statusLabel9; } }
 
         private RibbonTab RibbonTab { get { return ribbonTab1; } }
         private RibbonTab ToolsTab { get { return ribbonTab2; } }

@@ -215,7 +215,7 @@ namespace ELSAREL.LorsaTix.WinForms
         {
             // Toggles on whether the monitor thread is alive. The pause flag is cleared before
             // starting so the restarted monitor is not paused.
-            if (!Ip4YYlbd8k.Thd.IsAlive)
+            if (!TimerPLCToPC.Thd.IsAlive)
             {
                 if (PLCProject.ActivePLC != null)
                     PLCProject.ActivePLC.IsPauseMonitor = false;
@@ -249,7 +249,7 @@ namespace ELSAREL.LorsaTix.WinForms
         void statusLabel9_MouseEnter(object a, EventArgs b)
         {
             // The hand cursor is shown only when the status field has text.
-            if (kitYS0b8QW.Text != "")
+            if (m_SBarCommMode.Text != "")
                 this.Cursor = Cursors.Hand;
         }
 
@@ -259,12 +259,12 @@ namespace ELSAREL.LorsaTix.WinForms
         }
 
         /// <summary>
-        /// Runs the periodic backup. FvCYUBet78 is disabled for the whole body and re-enabled only
+        /// Runs the periodic backup. timer1 is disabled for the whole body and re-enabled only
         /// on the last line, so an exception in between leaves it disabled.
         /// </summary>
         void timer1_Tick(object a, EventArgs b)
         {
-            FvCYUBet78.Enabled = false;
+            timer1.Enabled = false;
 
             // The status text returns to Ready every 11th tick: the counter runs 1..11, and at 11
             // it exceeds 10 and is reset to 0.
@@ -282,51 +282,51 @@ namespace ELSAREL.LorsaTix.WinForms
             }
 
             //设置立即保存标志,此处为程序清理标志,
-            if(!TcwYGUqrSy)
+            if(!timerFlag)
                 if (PLCProject.IsNeedBackup(PrjChangeEnum.ProgramEdit))
                 {
                     PLCProject.SetNeedBackup(PrjChangeEnum.ProgramEdit, false);
-                    TcwYGUqrSy = true;
+                    timerFlag = true;
                 }
 
-            if(!cWHYC52mrL)
+            if(!refreshFlag)
             {
                 // Clears every pending backup kind at once. Later changes latch again only after
                 // this latch is released.
                 if (PLCProject.IsNeedBackup())
                 {                    
                     PLCProject.ClearNeedBackup();
-                    cWHYC52mrL = true;
+                    refreshFlag = true;
                 }
             }
             
             ////执行保存操作
-            if (TcwYGUqrSy || cWHYC52mrL)
+            if (timerFlag || refreshFlag)
             {             
                 // Counts ticks only while at least one latch is set, so the backup delays are
                 // measured from the first latched change.
-                mBoYj8JcO0++;
+                timerCount++;
 
                 #region 保存处理
                 // && binds tighter than ||, and the counter is shared by both latches. With
                 // Backup_LadTime 5 and Backup_ConfigTime 20, a program edit alone backs up on the
                 // 5th tick after latching. If a config change latched 8 ticks earlier, the counter
                 // is already past 5, so the program edit backs up on the next tick.
-                if (TcwYGUqrSy == true && mBoYj8JcO0 >= PLCProject.Config.Ini.Backup_LadTime || cWHYC52mrL == true && mBoYj8JcO0 >= PLCProject.Config.Ini.Backup_ConfigTime)
+                if (timerFlag == true && timerCount >= PLCProject.Config.Ini.Backup_LadTime || refreshFlag == true && timerCount >= PLCProject.Config.Ini.Backup_ConfigTime)
                 {
                     PLCProject.Backup();
                     PLCProject.BackupInfo.WriteToFile(false);
 
                     // One backup covers both kinds of change, so the counter and both latches are
                     // cleared together.
-                    mBoYj8JcO0 = 0;
-                    TcwYGUqrSy = false;
-                    cWHYC52mrL = false;
+                    timerCount = 0;
+                    timerFlag = false;
+                    refreshFlag = false;
                 }
 #endregion
             }
 
-            FvCYUBet78.Enabled = true;
+            timer1.Enabled = true;
         }
         void VerifiedDevice_ItemUpdate_Click(object a, EventArgs b)
         {
@@ -340,13 +340,13 @@ namespace ELSAREL.LorsaTix.WinForms
 
         public void ribbonOrbMenuItem2_Click(object sender, EventArgs e)
         {
-            if (WJGYsYXhtU.ShowDialog() == DialogResult.OK)
+            if (openFileDialog.ShowDialog() == DialogResult.OK)
             {
                 // On a failed open the progress bar is driven to 100.
-                if (!PLCProject.Open(WJGYsYXhtU.FileName, false, false))
+                if (!PLCProject.Open(openFileDialog.FileName, false, false))
                     GetInstance().ShowProcessBar(100);
             }
-            IrcYBDOtNS.FileName = "";
+            saveFileDialog.FileName = "";
         }
 
       
@@ -368,14 +368,14 @@ namespace ELSAREL.LorsaTix.WinForms
             // A project that was never saved suggests the PLC name. Otherwise the previous file
             // name without its extension is suggested.
             if (PLCProject.PrjSavePath == "")
-                IrcYBDOtNS.FileName = PLCProject.ActivePLC.Info.Name;
+                saveFileDialog.FileName = PLCProject.ActivePLC.Info.Name;
             else
-                IrcYBDOtNS.FileName = Path.GetFileNameWithoutExtension(PLCProject.PrjSavePath);
-            if (IrcYBDOtNS.ShowDialog() == DialogResult.OK)
+                saveFileDialog.FileName = Path.GetFileNameWithoutExtension(PLCProject.PrjSavePath);
+            if (saveFileDialog.ShowDialog() == DialogResult.OK)
             {
-                PLCProject.Save(IrcYBDOtNS.FileName, SaveModeEnum.Editable, false, false);
+                PLCProject.Save(saveFileDialog.FileName, SaveModeEnum.Editable, false, false);
             }
-            IrcYBDOtNS.FileName = "";
+            saveFileDialog.FileName = "";
         }
 
         void VerifiedDevice_AddPLC_Click(object a, EventArgs b)
@@ -619,16 +619,16 @@ namespace ELSAREL.LorsaTix.WinForms
         void dockPanel1_Layout(object sender, LayoutEventArgs e)
         {
             // Reactivates the document that was active when a dock child was last removed.
-            if (p18YO65v9O == null) return;
-            if (p18YO65v9O.DockHandler != null)
+            if (FindEditor == null) return;
+            if (FindEditor.DockHandler != null)
             {
-                p18YO65v9O.DockHandler.Activate();
+                FindEditor.DockHandler.Activate();
             }
         }
 
         private void dockPanel1_ActiveDocumentChanged(object sender, EventArgs e)
         {
-            p18YO65v9O = dockPanel1.ActiveDocument;
+            FindEditor = dockPanel1.ActiveDocument;
         }
 
     }

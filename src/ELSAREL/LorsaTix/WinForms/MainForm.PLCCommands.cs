@@ -61,14 +61,14 @@ namespace ELSAREL.LorsaTix.WinForms
         {
             if (PLCProject.ActivePLC == null) return;
             // The save dialog starts with the PLC name as the file name.
-            XOAYaJ4xqj.FileName = PLCProject.ActivePLC.Info.Name;
-            if (XOAYaJ4xqj.ShowDialog() == DialogResult.OK)
+            saveFileDialog.FileName = PLCProject.ActivePLC.Info.Name;
+            if (saveFileDialog.ShowDialog() == DialogResult.OK)
             {
-                PLCProject.Save(XOAYaJ4xqj.FileName,SaveModeEnum.NotEditable,false,false);
+                PLCProject.Save(saveFileDialog.FileName,SaveModeEnum.NotEditable,false,false);
             }
             // The file name is cleared so the next use of this dialog does not start with the old
             // name.
-            XOAYaJ4xqj.FileName = "";
+            saveFileDialog.FileName = "";
         }
 
         /// <summary>
@@ -76,13 +76,13 @@ namespace ELSAREL.LorsaTix.WinForms
         /// </summary>
         private void OpenPLC_Click(object sender, EventArgs e)
         {
-            if (CC2YMfrHDE.ShowDialog() == DialogResult.OK)
+            if (openFileDialog.ShowDialog() == DialogResult.OK)
             {
-                if(!PLCProject.Open(CC2YMfrHDE.FileName,false,false))
+                if(!PLCProject.Open(openFileDialog.FileName,false,false))
                     GetInstance().ShowProcessBar(100);
             }
             // The file name is cleared so the next open dialog starts empty.
-            CC2YMfrHDE.FileName = "";
+            openFileDialog.FileName = "";
         }
 
         /// <summary>
@@ -398,7 +398,7 @@ namespace ELSAREL.LorsaTix.WinForms
         /// </summary>
         private void ribbonButtonStateBar_Click(object sender, EventArgs e)
         {
-            c5MYKxwDeW.Visible = !c5MYKxwDeW.Visible;
+            statusStrip1.Visible = !statusStrip1.Visible;
         }
 
         /// <summary>

@@ -195,11 +195,11 @@ namespace ELSAREL.LorsaTix.WinForms
             ires = SysRegDebugger.GetInstance().ReadSysRegForDebug(UpdateInfo.GetInstance().DebugSysReg, out iAddress, out istep, out iNumber, true);
             if (ires != 0)
             {
-                r5BY4eGUyE.Text = "error= sys_reg not exist. " + iAddress.ToString();
+                m_SBarP2PInfo.Text = "error= sys_reg not exist. " + iAddress.ToString();
             }
             else
             {
-                r5BY4eGUyE.Text = "USB Communication is Normal";
+                m_SBarP2PInfo.Text = "USB Communication is Normal";
             }
         }
 
@@ -312,12 +312,12 @@ namespace ELSAREL.LorsaTix.WinForms
         {
             // A single download form is reused; it is recreated only when it was never made or has
             // been closed and disposed.
-            if (etWYWlwpol == null || etWYWlwpol.IsDisposed)
+            if (DownForm == null || DownForm.IsDisposed)
             {
-                etWYWlwpol = new TDownForm();
+                DownForm = new TDownForm();
             }
-            etWYWlwpol.Show();
-            etWYWlwpol.Focus();
+            DownForm.Show();
+            DownForm.Focus();
         }
         /// <summary>
         /// 配色方案
@@ -377,9 +377,9 @@ namespace ELSAREL.LorsaTix.WinForms
         {
             // The extra field is disposed only on explicit disposal, not from the finalizer path,
             // before the base class releases its own resources.
-            if (disposing && (ax7Yfqitew != null))
+            if (disposing && (components != null))
             {
-                ax7Yfqitew.Dispose();
+                components.Dispose();
             }
             
             base.Dispose(disposing);

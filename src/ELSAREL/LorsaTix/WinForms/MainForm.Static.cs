@@ -20,10 +20,10 @@ namespace ELSAREL.LorsaTix.WinForms
             Lang = ELSAREL.LorsaTix.Common.MultiLanguage.LangMainForm;
             LoginStatus = false;
             ConnectPLC = null;
-            KxWYul0L3C = null;
-            mBoYj8JcO0 = 0;
-            TcwYGUqrSy = false;
-            cWHYC52mrL = false;
+            staticForm = null;
+            timerCount = 0;
+            timerFlag = false;
+            refreshFlag = false;
         }
 
         /// <summary>
