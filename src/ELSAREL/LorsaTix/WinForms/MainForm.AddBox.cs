@@ -13,7 +13,7 @@ namespace ELSAREL.LorsaTix.WinForms
     public partial class MainForm
     {
         private Ribbon HHMenuIconRibbon { get { return ribbon1; } }
-        private Label irEugr07Zd { get { return label1; } }
+        private Label toolTipLabel { get { return label1; } }
         private Timer timerFindFile { get { return timer1; } }
         private ToolStripProgressBar toolStripProgressBar1 { get { return progressBar1; } }
         private ToolStripProgressBar m_ProcessBar { get { return progressBar1; } }
@@ -38,7 +38,7 @@ namespace ELSAREL.LorsaTix.WinForms
         private RibbonPanel PLCTab { get { return ribbonPanel8; } }
         private RibbonButton m_LAD_AddLine { get { return ribbonButton15; } }
         private RibbonButton m_LAD_DelNode { get { return ribbonButton16; } }
-        private RibbonOrbMenuItem p2bYiBgUJk { get { return ribbonOrbMenuItem8; } }
+        private RibbonOrbMenuItem m_RecentFiles { get { return ribbonOrbMenuItem8; } }
 
         private RibbonPanel RibbonTabDebug = new RibbonPanel(), PLCToolPanel = new RibbonPanel(), RibbonTabView = new RibbonPanel(),
             viewPanel = new RibbonPanel(), remoteAssistancePanel = new RibbonPanel(), monitorPanel = new RibbonPanel(),
@@ -46,25 +46,25 @@ namespace ELSAREL.LorsaTix.WinForms
         private RibbonButton switchButton1 = new RibbonButton(), switchButton2 = new RibbonButton(), nbiButton3 = new RibbonButton(),
             viewOptionButton = new RibbonButton(), PLCEditItem = new RibbonButton(), EthercatConfigItem = new RibbonButton(),
             m2PanelButton = new RibbonButton(), m2Button = new RibbonButton(), lnUsbHid = new RibbonButton(), lntcp = new RibbonButton();
-        private RibbonButton O2yYo2I5If { get { return ribbonButton4; } }
-        private RibbonButton EVgYwGunfR { get { return ribbonButton5; } }
-        private RibbonButton BnqX1dqVrZ { get { return ribbonButton29; } }
-        private RibbonButton p4EXUtL4FP { get { return ribbonButton30; } }
-        private RibbonButton h7MXyhhM5r { get { return ribbonButton41; } }
-        private RibbonButton RM3XO9oQOV { get { return ribbonButton42; } }
-        private RibbonButton Tp8Y5Ziat6 { get { return ribbonButton43; } }
-        private RibbonButton GGcYHwslR1 { get { return ribbonButton44; } }
-        private RibbonButton w0OuBjRIcX { get { return ribbonButton55; } }
-        private RibbonButton gOrusCsKj9 { get { return ribbonButton56; } }
-        private RibbonButton EM9XShQkeV { get { return ribbonButton57; } }
-        private RibbonButton b15XoA8ITm { get { return ribbonButton58; } }
-        private RibbonButton PCyXd7RgMP { get { return ribbonButton59; } }
-        private RibbonButton uCgXEmcLOW { get { return ribbonButton60; } }
-        private RibbonButton CKqXwVoYmf { get { return ribbonButton61; } }
-        private RibbonButton HxEXgUvBjN { get { return ribbonButton63; } }
-        private RibbonButton CmJX485NqL { get { return ribbonButton64; } }
-        private RibbonButton JHpuNZOhbc { get { return ribbonButton77; } }
-        private RibbonButton oAcuRrIxTs { get { return ribbonButton78; } }
+        private RibbonButton m_Undo { get { return ribbonButton4; } }
+        private RibbonButton m_Redo { get { return ribbonButton5; } }
+        private RibbonButton m_ProgramHelp { get { return ribbonButton29; } }
+        private RibbonButton m_ShowComment { get { return ribbonButton30; } }
+        private RibbonButton m_LadMode { get { return ribbonButton41; } }
+        private RibbonButton m_InstMode { get { return ribbonButton42; } }
+        private RibbonButton m_ZoomIn { get { return ribbonButton43; } }
+        private RibbonButton m_ZoomOut { get { return ribbonButton44; } }
+        private RibbonButton m_NetLogin { get { return ribbonButton55; } }
+        private RibbonButton m_USBParameter { get { return ribbonButton56; } }
+        private RibbonButton m_NetworkParameter { get { return ribbonButton57; } }
+        private RibbonButton m_RegLogin { get { return ribbonButton58; } }
+        private RibbonButton m_ComMode { get { return ribbonButton59; } }
+        private RibbonButton m_MqttMode { get { return ribbonButton60; } }
+        private RibbonButton m_RemoteAssistance { get { return ribbonButton61; } }
+        private RibbonButton m_LadMoni { get { return ribbonButton63; } }
+        private RibbonButton m_RegMoni { get { return ribbonButton64; } }
+        private RibbonButton m_Chinese { get { return ribbonButton77; } }
+        private RibbonButton m_English { get { return ribbonButton78; } }
         private RibbonButton m_New { get { return ribbonButton32; } }
         private RibbonButton m_Open { get { return ribbonButton33; } }
         private RibbonButton m_Save { get { return ribbonButton35; } }
@@ -80,7 +80,7 @@ namespace ELSAREL.LorsaTix.WinForms
             m_REGMonitor = new RibbonButton(), m_REGRE = new RibbonButton(), m_Other = new RibbonButton(),
             m_POWERLESSSave = new RibbonButton();
         private Timer m_ObservationOperationState = new Timer();
-        private int jtLYy4wVAq;
+        private int sbarSaveTickCount;
         private int ObservationOperationStateCnt;
 
         /// <summary>

@@ -153,8 +153,8 @@ namespace ELSAREL.LorsaTix.WinForms
         {
             if (PLCProject.ActivePLC == null)
             {
-                O2yYo2I5If.Enabled = false;
-                EVgYwGunfR.Enabled = false;
+                m_Undo.Enabled = false;
+                m_Redo.Enabled = false;
             }
             else
                 if (PLCProject.ActivePLC.thisLadFrm != null)
@@ -162,19 +162,19 @@ namespace ELSAREL.LorsaTix.WinForms
                     // IsEnd() returns 1 at the tail and -1 at the head. Any other value enables
                     // both buttons.
                     if (PLCProject.ActivePLC.thisLadFrm.ReUndo.IsEnd() == 1)
-                        EVgYwGunfR.Enabled = false;  //表示指针指向队列最后面
+                        m_Redo.Enabled = false;  //表示指针指向队列最后面
                     else
-                        EVgYwGunfR.Enabled = true;
+                        m_Redo.Enabled = true;
 
                     if (PLCProject.ActivePLC.thisLadFrm.ReUndo.IsEnd() == -1)
-                        O2yYo2I5If.Enabled = false;
+                        m_Undo.Enabled = false;
                     else
-                        O2yYo2I5If.Enabled = true;
+                        m_Undo.Enabled = true;
                 }
                 else
                 {
-                    EVgYwGunfR.Enabled = false;
-                    O2yYo2I5If.Enabled = false;
+                    m_Redo.Enabled = false;
+                    m_Undo.Enabled = false;
                 } 
         }
 
@@ -268,12 +268,12 @@ namespace ELSAREL.LorsaTix.WinForms
 
             // The status text returns to Ready every 11th tick: the counter runs 1..11, and at 11
             // it exceeds 10 and is reset to 0.
-            jtLYy4wVAq++;
+            sbarSaveTickCount++;
 
-            if (jtLYy4wVAq > 10)
+            if (sbarSaveTickCount > 10)
             {
                 ShowSBarSave(Lang.Ready);
-                jtLYy4wVAq = 0;
+                sbarSaveTickCount = 0;
             }
 
             if (PLCProject.IsNeedSave())
@@ -507,18 +507,18 @@ namespace ELSAREL.LorsaTix.WinForms
         /// <param name="a"></param>
         void EditRung(Boolean a)
         {
-            Tp8Y5Ziat6.Enabled = a;
-            GGcYHwslR1.Enabled = a;
-            h7MXyhhM5r.Checked = a;
-            RM3XO9oQOV.Checked = !a;
+            m_ZoomIn.Enabled = a;
+            m_ZoomOut.Enabled = a;
+            m_LadMode.Checked = a;
+            m_InstMode.Checked = !a;
         }
         void VerifiedDevice_NetMode_Click(object a, EventArgs b)
         {
-            w0OuBjRIcX.Enabled = true;
-            EM9XShQkeV.Enabled = true;
-            gOrusCsKj9.Enabled = true;
-            b15XoA8ITm.Enabled = false;
-            CKqXwVoYmf.Enabled = false;
+            m_NetLogin.Enabled = true;
+            m_NetworkParameter.Enabled = true;
+            m_USBParameter.Enabled = true;
+            m_RegLogin.Enabled = false;
+            m_RemoteAssistance.Enabled = false;
 
 
             // The project tree is reloaded only when logged in and the mode actually changes to
@@ -535,8 +535,8 @@ namespace ELSAREL.LorsaTix.WinForms
                 ShowSBarCommMode();
             }
 
-            PCyXd7RgMP.Checked = true;
-            uCgXEmcLOW.Checked = false;
+            m_ComMode.Checked = true;
+            m_MqttMode.Checked = false;
         }
 
         public void ButtonChecked(int code)
@@ -554,23 +554,23 @@ namespace ELSAREL.LorsaTix.WinForms
                 if (code == 0)
                 {
                     Modbus.CommMode = CommModeEnum.Mqtt;
-                    EM9XShQkeV.Enabled = false;
+                    m_NetworkParameter.Enabled = false;
                 }
                 else if (code == 1)
                 {
-                    CKqXwVoYmf.Enabled = true;
+                    m_RemoteAssistance.Enabled = true;
                 }
                 else if (code == 2)
                 {
-                    CKqXwVoYmf.Enabled = false;
+                    m_RemoteAssistance.Enabled = false;
                 }
                 else if (code == 3)
                 {
-                    EM9XShQkeV.Enabled = true;
+                    m_NetworkParameter.Enabled = true;
                 }
                 else if (code == 4)
                 {
-                    EM9XShQkeV.Enabled = false;
+                    m_NetworkParameter.Enabled = false;
                 }
 
                 ShowSBarCommMode();
@@ -579,18 +579,18 @@ namespace ELSAREL.LorsaTix.WinForms
 
         void VerifiedDevice_NetCom_Click(object a, EventArgs b)
         {
-            PCyXd7RgMP.Checked = false;
-            uCgXEmcLOW.Checked = true;
-            EM9XShQkeV.Enabled = false;
-            gOrusCsKj9.Enabled = false;
-            w0OuBjRIcX.Enabled = false;
-            b15XoA8ITm.Enabled = true;
+            m_ComMode.Checked = false;
+            m_MqttMode.Checked = true;
+            m_NetworkParameter.Enabled = false;
+            m_USBParameter.Enabled = false;
+            m_NetLogin.Enabled = false;
+            m_RegLogin.Enabled = true;
 
             // The mode is compared before ButtonChecked(0) switches it, so this branch means
             // leaving Com while logged in. The tree is reloaded after the mode is already Mqtt.
             if (LoginStatus && Modbus.CommMode == CommModeEnum.Com)
             {
-                CKqXwVoYmf.Enabled = true;
+                m_RemoteAssistance.Enabled = true;
                 ButtonChecked(0);
                 PrjTreeForm.LoadTreeVPrj();
             }

@@ -121,7 +121,7 @@ namespace ELSAREL.LorsaTix.WinForms
             int rankId = 1;
             // The menu is cleared first so that calling this again rebuilds it instead of adding a
             // second copy of every path.
-            this.p2bYiBgUJk.DropDownItems.Clear();
+            this.m_RecentFiles.DropDownItems.Clear();
 
             ArrayList myRecentPrjPath = PLCProject.Config.XCPPrjPath;
 
@@ -137,7 +137,7 @@ namespace ELSAREL.LorsaTix.WinForms
                 one_Button.Click += new EventHandler(Button_Click);
                 //11.4 添加文件列表右键选择与打开文件的功能
                 one_Button.Tag = (object)tmpStr;
-                this.p2bYiBgUJk.DropDownItems.Add(one_Button);
+                this.m_RecentFiles.DropDownItems.Add(one_Button);
             }
         }
 
@@ -385,11 +385,11 @@ namespace ELSAREL.LorsaTix.WinForms
                 {
                     PLCProject.ActivePLC.thisLadFrm.Draw.IsShowComment = PLCProject.ActivePLC.Info.IsShowComment;
                 }
-                p4EXUtL4FP.Checked = PLCProject.ActivePLC.Info.IsShowComment;
+                m_ShowComment.Checked = PLCProject.ActivePLC.Info.IsShowComment;
             }
             else
             {
-                p4EXUtL4FP.Checked = false;
+                m_ShowComment.Checked = false;
             }
         }
 
@@ -543,13 +543,13 @@ namespace ELSAREL.LorsaTix.WinForms
             // monitor is active.
             if (value)
             {
-                HxEXgUvBjN.Checked = value;
+                m_LadMoni.Checked = value;
             }
             else
             {
                 if (!PLCProject.IsMonitor(MoniEnum.Lad))
                 {
-                    HxEXgUvBjN.Checked = value;
+                    m_LadMoni.Checked = value;
                 }
             }
         }
@@ -561,13 +561,13 @@ namespace ELSAREL.LorsaTix.WinForms
             // mark is cleared.
             if (value)
             {
-                CmJX485NqL.Checked = value;
+                m_RegMoni.Checked = value;
             }
             else
             {
                 if (!PLCProject.IsMonitor(MoniEnum.Reg))
                 {
-                    CmJX485NqL.Checked = value;
+                    m_RegMoni.Checked = value;
                 }
             }
         }
@@ -796,7 +796,7 @@ namespace ELSAREL.LorsaTix.WinForms
         {
             // The check mark and the help flag are flipped together. They stay in step only if
             // they start in step.
-            BnqX1dqVrZ.Checked = !BnqX1dqVrZ.Checked;
+            m_ProgramHelp.Checked = !m_ProgramHelp.Checked;
             InstructionInput.HelpEnable = !InstructionInput.HelpEnable;
         }
         #endregion

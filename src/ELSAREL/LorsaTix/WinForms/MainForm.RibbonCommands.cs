@@ -211,17 +211,17 @@ namespace ELSAREL.LorsaTix.WinForms
         /// <param name="e"></param>
         private void elementButton_MouseMove(object sender, MouseEventArgs e)
         {
-            this.irEugr07Zd.Text = ((RibbonButton)sender).ToolTip;
+            this.toolTipLabel.Text = ((RibbonButton)sender).ToolTip;
 
             Point p = e.Location;
             // Offsetting by 15 pixels in each direction keeps the tip label out from under the
             // cursor, so it does not cover what the mouse is over.
             p.X += 15;
             p.Y += 15;
-            irEugr07Zd.Location = p;
-            irEugr07Zd.Show();
+            toolTipLabel.Location = p;
+            toolTipLabel.Show();
             // BringToFront keeps the label above sibling controls that would otherwise hide it.
-            irEugr07Zd.BringToFront();
+            toolTipLabel.BringToFront();
         }
         /// <summary>
         /// 鼠标离开时隐藏帮助信息
@@ -230,11 +230,11 @@ namespace ELSAREL.LorsaTix.WinForms
         /// <param name="e"></param>
         private void elementButton_MouseLeave(object sender, MouseEventArgs e)
         {
-            this.irEugr07Zd.Visible = false;
+            this.toolTipLabel.Visible = false;
         }
         private void elementButton_MouseUp(object sender, MouseEventArgs e)
         {
-            this.irEugr07Zd.Visible = false;
+            this.toolTipLabel.Visible = false;
         }
 
         /// <summary>
@@ -266,20 +266,20 @@ namespace ELSAREL.LorsaTix.WinForms
         {
             // The two language items act as a pair: after either choice exactly one of them is
             // checked. On cancel, the state read before the prompt is put back.
-            bool bChinese = this.JHpuNZOhbc.Checked;
+            bool bChinese = this.m_Chinese.Checked;
             string strChinese = "使用简体中文界面吗？";
             DialogResult tResult = MessageBox.Show(strChinese, Lang.Prompt, MessageBoxButtons.OKCancel, MessageBoxIcon.Asterisk);
             if (tResult == DialogResult.OK)
             {
                 // The language is switched only after the user confirms.
                 MultiLanguage.SetLanguage("中文简体");               
-                this.JHpuNZOhbc.Checked = true;
-                this.oAcuRrIxTs.Checked = false;
+                this.m_Chinese.Checked = true;
+                this.m_English.Checked = false;
             }
             else
             {
-                this.JHpuNZOhbc.Checked = bChinese;
-                this.oAcuRrIxTs.Checked = bChinese == true ? false : true;
+                this.m_Chinese.Checked = bChinese;
+                this.m_English.Checked = bChinese == true ? false : true;
             }
         }
 
@@ -292,19 +292,19 @@ namespace ELSAREL.LorsaTix.WinForms
         {
             // The variable holds the English item's state despite its name; cancel restores it and
             // sets the Chinese item to its opposite.
-            bool bChinese = this.oAcuRrIxTs.Checked;
+            bool bChinese = this.m_English.Checked;
             string strChinese = "使用英文界面吗？";//You want to use English?
             DialogResult tResult = MessageBox.Show(strChinese, Lang.Prompt, MessageBoxButtons.OKCancel, MessageBoxIcon.Asterisk);
             if (tResult == DialogResult.OK)
             {
                 MultiLanguage.SetLanguage("en-US");
-                this.oAcuRrIxTs.Checked = true;
-                this.JHpuNZOhbc.Checked = false;
+                this.m_English.Checked = true;
+                this.m_Chinese.Checked = false;
             }
             else
             {
-                this.oAcuRrIxTs.Checked = bChinese;
-                this.JHpuNZOhbc.Checked = bChinese == true ? false : true;
+                this.m_English.Checked = bChinese;
+                this.m_Chinese.Checked = bChinese == true ? false : true;
             }
         }
 
