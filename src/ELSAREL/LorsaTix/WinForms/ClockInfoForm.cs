@@ -21,7 +21,7 @@ namespace ELSAREL.LorsaTix.WinForms
         System.ComponentModel.IContainer components=null;
         private Label label1;
         private Timer timer1;
-        private Button down7Bm2Gd;
+        private Button closeButton;
         private CheckBox checkBox1;
 
         //
@@ -123,7 +123,7 @@ namespace ELSAREL.LorsaTix.WinForms
         // 关闭
         //
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        void down7Bm2Gd_Click(object a, EventArgs b)
+        void closeButton_Click(object a, EventArgs b)
         {
             this.Close();
         }
@@ -169,7 +169,7 @@ namespace ELSAREL.LorsaTix.WinForms
             this.components = new System.ComponentModel.Container();
             this.label1 = new System.Windows.Forms.Label();
             this.timer1 = new System.Windows.Forms.Timer(this.components);
-            this.down7Bm2Gd = new System.Windows.Forms.Button();
+            this.closeButton = new System.Windows.Forms.Button();
             this.checkBox1 = new System.Windows.Forms.CheckBox();
             this.SuspendLayout();
             //
@@ -188,15 +188,15 @@ namespace ELSAREL.LorsaTix.WinForms
             this.timer1.Interval = 800;
             this.timer1.Tick += new System.EventHandler(this.timer1_Tick);
             //
-            // down7Bm2Gd
+            // closeButton
             //
-            this.down7Bm2Gd.Location = new System.Drawing.Point(217, 157);
-            this.down7Bm2Gd.Name = "down7Bm2Gd";
-            this.down7Bm2Gd.Size = new System.Drawing.Size(74, 23);
-            this.down7Bm2Gd.TabIndex = 1;
-            this.down7Bm2Gd.Text = "关闭";
-            this.down7Bm2Gd.UseVisualStyleBackColor = true;
-            this.down7Bm2Gd.Click += new System.EventHandler(this.down7Bm2Gd_Click);
+            this.closeButton.Location = new System.Drawing.Point(217, 157);
+            this.closeButton.Name = "down7Bm2Gd";
+            this.closeButton.Size = new System.Drawing.Size(74, 23);
+            this.closeButton.TabIndex = 1;
+            this.closeButton.Text = "关闭";
+            this.closeButton.UseVisualStyleBackColor = true;
+            this.closeButton.Click += new System.EventHandler(this.closeButton_Click);
             //
             // checkBox1
             //
@@ -215,7 +215,7 @@ namespace ELSAREL.LorsaTix.WinForms
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(340, 203);
             this.Controls.Add(this.checkBox1);
-            this.Controls.Add(this.down7Bm2Gd);
+            this.Controls.Add(this.closeButton);
             this.Controls.Add(this.label1);
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedToolWindow;
             this.MaximizeBox = false;
