@@ -20,20 +20,20 @@ namespace ELSAREL.LorsaTix.WinForms {
 			this.tQH3v9LL3X++;
 			// The list index is cast straight to the enum, so the order of items added in
 			// Init_combSelModule must match the enum order.
-			switch ((SOh8uvH3ZC7Uf8thqK)this.DXP39lA5YR.SelectedIndex) {
-			case SOh8uvH3ZC7Uf8thqK.Do8:
-			case SOh8uvH3ZC7Uf8thqK.Do16:
-			case SOh8uvH3ZC7Uf8thqK.Do16Relay:
-			case SOh8uvH3ZC7Uf8thqK.Do32R:
-			case SOh8uvH3ZC7Uf8thqK.Di32NPN:
-			case SOh8uvH3ZC7Uf8thqK.Di32PNP:
-			case SOh8uvH3ZC7Uf8thqK.Do8Relay:
-			case SOh8uvH3ZC7Uf8thqK.EDo16:
-			case SOh8uvH3ZC7Uf8thqK.EDoAndDi:
-			case SOh8uvH3ZC7Uf8thqK.EDoAndDi16K:
-			case SOh8uvH3ZC7Uf8thqK.ModbusMEnd:
-			case SOh8uvH3ZC7Uf8thqK.ModbusS:
-			case SOh8uvH3ZC7Uf8thqK.Ai8:
+			switch ((ModuleComboItemEnum)this.DXP39lA5YR.SelectedIndex) {
+			case ModuleComboItemEnum.Do8:
+			case ModuleComboItemEnum.Do16:
+			case ModuleComboItemEnum.Do16Relay:
+			case ModuleComboItemEnum.Do32R:
+			case ModuleComboItemEnum.Di32NPN:
+			case ModuleComboItemEnum.Di32PNP:
+			case ModuleComboItemEnum.Do8Relay:
+			case ModuleComboItemEnum.EDo16:
+			case ModuleComboItemEnum.EDoAndDi:
+			case ModuleComboItemEnum.EDoAndDi16K:
+			case ModuleComboItemEnum.ModbusMEnd:
+			case ModuleComboItemEnum.ModbusS:
+			case ModuleComboItemEnum.Ai8:
 			// Each group of cases writes its caption to a different panel; only the caption text
 			// differs between the branches.
 			gdg3Eh6hya.Text = "No:" + (mxt3oITjgo.SelectedNode.Index + 1) + Lang.Module + DXP39lA5YR.SelectedItem.ToString();
@@ -42,30 +42,30 @@ namespace ELSAREL.LorsaTix.WinForms {
 			lE531dXXFv[mxt3oITjgo.SelectedNode.Index]
 			.ConfModMessB[1] = (byte)(DXP39lA5YR.SelectedIndex + 1);
 			break;
-			case SOh8uvH3ZC7Uf8thqK.Do32:
-			case SOh8uvH3ZC7Uf8thqK.EDi16:
+			case ModuleComboItemEnum.Do32:
+			case ModuleComboItemEnum.EDi16:
 			VIsNALo80g.Text = "No:" + (mxt3oITjgo.SelectedNode.Index + 1) + Lang.Module + DXP39lA5YR.SelectedItem.ToString();
 			lE531dXXFv[mxt3oITjgo.SelectedNode.Index]
 			.ConfModMessB[0] = (byte)(mxt3oITjgo.SelectedNode.Index + 1);
 			lE531dXXFv[mxt3oITjgo.SelectedNode.Index]
 			.ConfModMessB[1] = (byte)(DXP39lA5YR.SelectedIndex + 1);
 			break;
-			case SOh8uvH3ZC7Uf8thqK.EDo8:
+			case ModuleComboItemEnum.EDo8:
 			pDwNsj2hMg.Text = "No:" + (mxt3oITjgo.SelectedNode.Index + 1) + Lang.Module + DXP39lA5YR.SelectedItem.ToString();
 			lE531dXXFv[mxt3oITjgo.SelectedNode.Index]
 			.ConfModMessB[0] = (byte)(mxt3oITjgo.SelectedNode.Index + 1);
 			lE531dXXFv[mxt3oITjgo.SelectedNode.Index]
 			.ConfModMessB[1] = (byte)(DXP39lA5YR.SelectedIndex + 1);
 			break;
-			case SOh8uvH3ZC7Uf8thqK.Rn4:
-			case SOh8uvH3ZC7Uf8thqK.RnGS3217:
+			case ModuleComboItemEnum.Rn4:
+			case ModuleComboItemEnum.RnGS3217:
 			plONlY0Kbv.Text = "No:" + (mxt3oITjgo.SelectedNode.Index + 1) + Lang.Module + DXP39lA5YR.SelectedItem.ToString();
 			lE531dXXFv[mxt3oITjgo.SelectedNode.Index]
 			.ConfModMessB[0] = (byte)(mxt3oITjgo.SelectedNode.Index + 1);
 			lE531dXXFv[mxt3oITjgo.SelectedNode.Index]
 			.ConfModMessB[1] = (byte)(DXP39lA5YR.SelectedIndex + 1);
 			break;
-			case SOh8uvH3ZC7Uf8thqK.Un:
+			case ModuleComboItemEnum.Un:
 				ndpR1odmCC.Text = "No:" + (mxt3oITjgo.SelectedNode.Index + 1) + Lang.Module + DXP39lA5YR.SelectedItem.ToString();
 				lE531dXXFv[mxt3oITjgo.SelectedNode.Index]
 				.ConfModMessB[0] = (byte)(mxt3oITjgo.SelectedNode.Index + 1);

@@ -4,7 +4,7 @@ namespace ELSAREL.LorsaTix.WinForms
     /// The module-type list of ConfigModuleForm, in the order of its combo items (type byte =
     /// value + 1).
     /// </summary>
-    public enum SOh8uvH3ZC7Uf8thqK
+    public enum ModuleComboItemEnum
     {
         Do8,
         Do16,
