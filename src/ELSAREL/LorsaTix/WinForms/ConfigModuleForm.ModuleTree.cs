@@ -17,7 +17,7 @@ namespace ELSAREL.LorsaTix.WinForms {
 		private void combSelModule_SelectedIndexChanged(object sender, System.EventArgs e) {
 			// The counter is raised on entry and lowered on every exit path, the early return
 			// included. Any new return must lower it too, or it stays raised.
-			this.tQH3v9LL3X++;
+			this._InUpdateForm++;
 			// The list index is cast straight to the enum, so the order of items added in
 			// Init_combSelModule must match the enum order.
 			switch ((ModuleComboItemEnum)this.DXP39lA5YR.SelectedIndex) {
@@ -37,39 +37,39 @@ namespace ELSAREL.LorsaTix.WinForms {
 			// Each group of cases writes its caption to a different panel; only the caption text
 			// differs between the branches.
 			gdg3Eh6hya.Text = "No:" + (mxt3oITjgo.SelectedNode.Index + 1) + Lang.Module + DXP39lA5YR.SelectedItem.ToString();
-			lE531dXXFv[mxt3oITjgo.SelectedNode.Index]
+			PLCExpMod[mxt3oITjgo.SelectedNode.Index]
 			.ConfModMessB[0] = (byte)(mxt3oITjgo.SelectedNode.Index + 1);
-			lE531dXXFv[mxt3oITjgo.SelectedNode.Index]
+			PLCExpMod[mxt3oITjgo.SelectedNode.Index]
 			.ConfModMessB[1] = (byte)(DXP39lA5YR.SelectedIndex + 1);
 			break;
 			case ModuleComboItemEnum.Do32:
 			case ModuleComboItemEnum.EDi16:
 			VIsNALo80g.Text = "No:" + (mxt3oITjgo.SelectedNode.Index + 1) + Lang.Module + DXP39lA5YR.SelectedItem.ToString();
-			lE531dXXFv[mxt3oITjgo.SelectedNode.Index]
+			PLCExpMod[mxt3oITjgo.SelectedNode.Index]
 			.ConfModMessB[0] = (byte)(mxt3oITjgo.SelectedNode.Index + 1);
-			lE531dXXFv[mxt3oITjgo.SelectedNode.Index]
+			PLCExpMod[mxt3oITjgo.SelectedNode.Index]
 			.ConfModMessB[1] = (byte)(DXP39lA5YR.SelectedIndex + 1);
 			break;
 			case ModuleComboItemEnum.EDo8:
 			pDwNsj2hMg.Text = "No:" + (mxt3oITjgo.SelectedNode.Index + 1) + Lang.Module + DXP39lA5YR.SelectedItem.ToString();
-			lE531dXXFv[mxt3oITjgo.SelectedNode.Index]
+			PLCExpMod[mxt3oITjgo.SelectedNode.Index]
 			.ConfModMessB[0] = (byte)(mxt3oITjgo.SelectedNode.Index + 1);
-			lE531dXXFv[mxt3oITjgo.SelectedNode.Index]
+			PLCExpMod[mxt3oITjgo.SelectedNode.Index]
 			.ConfModMessB[1] = (byte)(DXP39lA5YR.SelectedIndex + 1);
 			break;
 			case ModuleComboItemEnum.Rn4:
 			case ModuleComboItemEnum.RnGS3217:
 			plONlY0Kbv.Text = "No:" + (mxt3oITjgo.SelectedNode.Index + 1) + Lang.Module + DXP39lA5YR.SelectedItem.ToString();
-			lE531dXXFv[mxt3oITjgo.SelectedNode.Index]
+			PLCExpMod[mxt3oITjgo.SelectedNode.Index]
 			.ConfModMessB[0] = (byte)(mxt3oITjgo.SelectedNode.Index + 1);
-			lE531dXXFv[mxt3oITjgo.SelectedNode.Index]
+			PLCExpMod[mxt3oITjgo.SelectedNode.Index]
 			.ConfModMessB[1] = (byte)(DXP39lA5YR.SelectedIndex + 1);
 			break;
 			case ModuleComboItemEnum.Un:
 				ndpR1odmCC.Text = "No:" + (mxt3oITjgo.SelectedNode.Index + 1) + Lang.Module + DXP39lA5YR.SelectedItem.ToString();
-				lE531dXXFv[mxt3oITjgo.SelectedNode.Index]
+				PLCExpMod[mxt3oITjgo.SelectedNode.Index]
 				.ConfModMessB[0] = (byte)(mxt3oITjgo.SelectedNode.Index + 1);
-				lE531dXXFv[mxt3oITjgo.SelectedNode.Index]
+				PLCExpMod[mxt3oITjgo.SelectedNode.Index]
 				.ConfModMessB[1] = (byte)(DXP39lA5YR.SelectedIndex + 1);
 				break;
 			// This covers a cleared selection (index -1) and any index outside the listed cases.
@@ -77,28 +77,28 @@ namespace ELSAREL.LorsaTix.WinForms {
 			// string are updated.
 			default:
 			InitALLgb();
-			lE531dXXFv[mxt3oITjgo.SelectedNode.Index].InitStruct();
+			PLCExpMod[mxt3oITjgo.SelectedNode.Index].InitStruct();
 			mxt3oITjgo.Nodes[mxt3oITjgo.SelectedNode.Index].Text = "No:" + (mxt3oITjgo.SelectedNode.Index + 1) + Lang.Module + Lang.NoModule;
-			this.tQH3v9LL3X--;
+			this._InUpdateForm--;
 			return;
 			}
 			// The panel is shown before SetInfoStr runs, so Display_JichuModle sees the slot bytes
 			// just written but the old info string.
-			Display_JichuModle(mxt3oITjgo.SelectedNode.Index, lE531dXXFv);
-			lE531dXXFv[mxt3oITjgo.SelectedNode.Index]
+			Display_JichuModle(mxt3oITjgo.SelectedNode.Index, PLCExpMod);
+			PLCExpMod[mxt3oITjgo.SelectedNode.Index]
 			.SetInfoStr(DXP39lA5YR.SelectedItem.ToString());
 			mxt3oITjgo.Nodes[mxt3oITjgo.SelectedNode.Index].Text = "No:" + (mxt3oITjgo.SelectedNode.Index + 1) + Lang.Module + DXP39lA5YR.SelectedItem.ToString();
-			this.tQH3v9LL3X--;
+			this._InUpdateForm--;
 
 		}
 		private void treeViewModule_NodeMouseClick(object sender, TreeNodeMouseClickEventArgs e) {
-			this.tQH3v9LL3X++;
+			this._InUpdateForm++;
 			// The node is selected explicitly, because the handlers below read SelectedNode rather
 			// than the clicked node.
 			this.mxt3oITjgo.SelectedNode = e.Node;
-			Display_Module(e.Node.Index, lE531dXXFv);
-			this.d5n38LDWPp = e.Node.Index;
-			this.tQH3v9LL3X--;
+			Display_Module(e.Node.Index, PLCExpMod);
+			this._monitorModeIdx = e.Node.Index;
+			this._InUpdateForm--;
 
 		}
 		private void btnOK_Click(object sender, System.EventArgs e) {
@@ -128,16 +128,16 @@ namespace ELSAREL.LorsaTix.WinForms {
 				InitModuleControls();
 				// These structures are reset, but the controller data is copied into the other
 				// array.
-				for (int i = 0; i < lt93J34sYP.Length; i++) lt93J34sYP[i].InitStruct();
-				Copy_Moudlestru(L7i3nvLgs2.Data.PLCExpMod, lE531dXXFv);
-				EP83eV4Jbc = lE531dXXFv;
+				for (int i = 0; i < ReadExpModPLC.Length; i++) ReadExpModPLC[i].InitStruct();
+				Copy_Moudlestru(PLC.Data.PLCExpMod, PLCExpMod);
+				_editModules = PLCExpMod;
 				Init_combSelModule();
-				Init_ModuleTree(lE531dXXFv);
+				Init_ModuleTree(PLCExpMod);
 				isinit = true;
 			}
-			if (PCt3FZWdUk) {
+			if (InStaticView) {
 				
-				PCt3FZWdUk = false;
+				InStaticView = false;
 				Qjn3bgdfKo.Checked = true;
 				Qtf37wIZln.Visible = true;
 				DXP39lA5YR.Visible = true;
@@ -146,9 +146,9 @@ namespace ELSAREL.LorsaTix.WinForms {
 			}
 			// Each load recopies the controller's current modules into the same array object, so
 			// unsaved edits from an earlier opening are overwritten.
-			Copy_Moudlestru(L7i3nvLgs2.Data.PLCExpMod, EP83eV4Jbc);
-			lE531dXXFv = EP83eV4Jbc;
-			Init_ModuleTree(lE531dXXFv);
+			Copy_Moudlestru(PLC.Data.PLCExpMod, _editModules);
+			PLCExpMod = _editModules;
+			Init_ModuleTree(PLCExpMod);
 		}
 		/// <summary>
 		/// Both arrays are indexed by the source length, so desti must be at least as long as ssrc
@@ -183,115 +183,115 @@ namespace ELSAREL.LorsaTix.WinForms {
 			// redisplayed, so it must stay equal to what is stored.
 			item.Name = ss + "do8";
 			this.DXP39lA5YR.Items.Add(item);
-			QSp3TNOhox[i] = item.Value.ToString();
+			_allProductNames[i] = item.Value.ToString();
 			++i;
 
 			item.Value = ss + Lang.DO16;
 			item.Name = ss + "do16";
 			this.DXP39lA5YR.Items.Add(item);
-			QSp3TNOhox[i] = item.Value.ToString();
+			_allProductNames[i] = item.Value.ToString();
 			++i;
 
 			item.Value = ss + Lang.DO162ROUT;
 			item.Name = ss + "do16relay";
 			this.DXP39lA5YR.Items.Add(item);
-			QSp3TNOhox[i] = item.Value.ToString();
+			_allProductNames[i] = item.Value.ToString();
 			++i;
 
 			item.Value = ss + Lang.DO32;
 			item.Name = ss + "do32";
 			this.DXP39lA5YR.Items.Add(item);
-			QSp3TNOhox[i] = item.Value.ToString();
+			_allProductNames[i] = item.Value.ToString();
 			++i;
 
 			item.Value = ss + Lang.DO322ROUT;
 			item.Name = ss + "do32r";
 			this.DXP39lA5YR.Items.Add(item);
-			QSp3TNOhox[i] = item.Value.ToString();
+			_allProductNames[i] = item.Value.ToString();
 			++i;
 
 			item.Value = ss + Lang.DI32PLUS;
 			item.Name = ss + "di32NPN";
 			this.DXP39lA5YR.Items.Add(item);
-			QSp3TNOhox[i] = item.Value.ToString();
+			_allProductNames[i] = item.Value.ToString();
 			++i;
 
 			item.Value = ss + Lang.DI32MINUS;
 			item.Name = ss + "di32PNP";
 			this.DXP39lA5YR.Items.Add(item);
-			QSp3TNOhox[i] = item.Value.ToString();
+			_allProductNames[i] = item.Value.ToString();
 			++i;
 
 			item.Value = ss + Lang.DO82RELAY;
 			item.Name = ss + "do8relay";
 			this.DXP39lA5YR.Items.Add(item);
-			QSp3TNOhox[i] = item.Value.ToString();
+			_allProductNames[i] = item.Value.ToString();
 			++i;
 
 			item.Value = ss + Lang.DO82RELAYE;
 			item.Name = ss + "do8E";
 			this.DXP39lA5YR.Items.Add(item);
-			QSp3TNOhox[i] = item.Value.ToString();
+			_allProductNames[i] = item.Value.ToString();
 			++i;
 
 			item.Value = ss + Lang.EDO16PLUS;
 			item.Name = ss + "do16E";
 			this.DXP39lA5YR.Items.Add(item);
-			QSp3TNOhox[i] = item.Value.ToString();
+			_allProductNames[i] = item.Value.ToString();
 			++i;
 
 			item.Value = ss + Lang.EDI16MINUS;
 			item.Name = ss + "di16E";
 			this.DXP39lA5YR.Items.Add(item);
-			QSp3TNOhox[i] = item.Value.ToString();
+			_allProductNames[i] = item.Value.ToString();
 			++i;
 
 			item.Value = ss + Lang.EDI8DO8PLUS;
 			item.Name = ss + "DOAndDi";
 			this.DXP39lA5YR.Items.Add(item);
-			QSp3TNOhox[i] = item.Value.ToString();
+			_allProductNames[i] = item.Value.ToString();
 			++i;
 
 			item.Value = ss + Lang.EDI8DO8MINUS;
 			item.Name = ss + "DOAndDi16K";
 			this.DXP39lA5YR.Items.Add(item);
-			QSp3TNOhox[i] = item.Value.ToString();
+			_allProductNames[i] = item.Value.ToString();
 			++i;
 
 			item.Value = ss + Lang.modbusMEnd;
 			item.Name = ss + "modbusM";
 			this.DXP39lA5YR.Items.Add(item);
-			QSp3TNOhox[i] = item.Value.ToString();
+			_allProductNames[i] = item.Value.ToString();
 			++i;
 
 			item.Value = ss + Lang.modbusS;
 			item.Name = ss + "modbusS";
 			this.DXP39lA5YR.Items.Add(item);
-			QSp3TNOhox[i] = item.Value.ToString();
+			_allProductNames[i] = item.Value.ToString();
 			++i;
 
 			item.Value = ss + Lang.AI8;
 			item.Name = ss + "AI8";
 			this.DXP39lA5YR.Items.Add(item);
-			QSp3TNOhox[i] = item.Value.ToString();
+			_allProductNames[i] = item.Value.ToString();
 			++i;
 
 			item.Value = ss + Lang.RN4;
 			item.Name = ss + "RN4";
 			this.DXP39lA5YR.Items.Add(item);
-			QSp3TNOhox[i] = item.Value.ToString();
+			_allProductNames[i] = item.Value.ToString();
 			++i;
 
 			item.Value = ss + Lang.RN4PLUS;
 			item.Name = ss + "RNGS3217";
 			this.DXP39lA5YR.Items.Add(item);
-			QSp3TNOhox[i] = item.Value.ToString();
+			_allProductNames[i] = item.Value.ToString();
 			++i;
 
 			item.Value = ss + Lang.UN;
 			item.Name = ss + "UN";
 			this.DXP39lA5YR.Items.Add(item);
-			QSp3TNOhox[i] = item.Value.ToString();
+			_allProductNames[i] = item.Value.ToString();
 		}
 		private void Init_ModuleTree(PLCExpModStruct[] stru) {
 			if (stru == null)
@@ -310,7 +310,7 @@ namespace ELSAREL.LorsaTix.WinForms {
 					// When the flag is set, the tree stops at the first empty slot. If that slot
 					// is the first one, a single empty node is kept so there is something to
 					// select.
-					if (!PCt3FZWdUk) {
+					if (!InStaticView) {
 						mxt3oITjgo.Nodes.Add("No" + i, Lang.NoModule);
 						mxt3oITjgo.Nodes[i].Text = "No:" + (i + 1) + Lang.Module + Lang.NoModule;
 					} else {

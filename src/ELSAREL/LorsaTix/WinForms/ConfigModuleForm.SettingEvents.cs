@@ -21,7 +21,7 @@ namespace ELSAREL.LorsaTix.WinForms
             {
                 IsMonitor = false;
                 cU1RyZjN2d.BackColor = System.Drawing.Color.White;
-                cSs3iqAL4C.Thd.Abort();
+                _monitorThread.Thd.Abort();
             }
         }
         #endregion
@@ -33,27 +33,27 @@ namespace ELSAREL.LorsaTix.WinForms
             // ConfModMessB[1] holds the module type as the combo index plus one. The array is
             // reset only when the type really changes, so choosing the same type again keeps the
             // current settings.
-            if ((lE531dXXFv[Selidx].ConfModMessB[1] != selmodule + 1))
+            if ((PLCExpMod[Selidx].ConfModMessB[1] != selmodule + 1))
             {
                 int idx;
                 // This clears every parameter byte before defaults for the new type are applied,
                 // so no values from the previous type are left behind.
-                for (idx = 0; idx < lE531dXXFv[Selidx].ConfModMessB.Length; idx++)
-                    lE531dXXFv[Selidx].ConfModMessB[idx] = (byte)(0);
+                for (idx = 0; idx < PLCExpMod[Selidx].ConfModMessB.Length; idx++)
+                    PLCExpMod[Selidx].ConfModMessB[idx] = (byte)(0);
 
                 // The cast assumes the combo order matches the order of ModuleTypeEnum.
                 ModuleTypeEnum moduletype = (ModuleTypeEnum)selmodule;
                 if (moduletype == ModuleTypeEnum.ONE_RG_BOARD)
                 { 
                     // This sets the defaults for the new board type: bytes 34-37 are all set to 6.
-                    lE531dXXFv[Selidx].ConfModMessB[34] = 6;
-                    lE531dXXFv[Selidx].ConfModMessB[35] = 6;
-                    lE531dXXFv[Selidx].ConfModMessB[36] = 6;
-                    lE531dXXFv[Selidx].ConfModMessB[37] = 6;
+                    PLCExpMod[Selidx].ConfModMessB[34] = 6;
+                    PLCExpMod[Selidx].ConfModMessB[35] = 6;
+                    PLCExpMod[Selidx].ConfModMessB[36] = 6;
+                    PLCExpMod[Selidx].ConfModMessB[37] = 6;
                 }
                 else if (moduletype == ModuleTypeEnum.TWO_RG_BOARD)
                 {
-                     lE531dXXFv[Selidx].ConfModMessB[32] = 1;
+                     PLCExpMod[Selidx].ConfModMessB[32] = 1;
                  }
             }
      
@@ -61,28 +61,28 @@ namespace ELSAREL.LorsaTix.WinForms
 
         private void numericUpDown_ValueChanged(object sender, EventArgs e)
         {
-            // While tQH3v9LL3X is above zero these handlers return at once. This stops controls
+            // While _InUpdateForm is above zero these handlers return at once. This stops controls
             // being filled in by code from writing their values back into the bytes.
-            if (tQH3v9LL3X > 0) return;
+            if (_InUpdateForm > 0) return;
             byte idx = (byte)mxt3oITjgo.SelectedNode.Index;
             byte temp;
             temp = (byte)nV3Ngk9SQr.Value;
-            lE531dXXFv[idx].ConfModMessB[14] = temp;
+            PLCExpMod[idx].ConfModMessB[14] = temp;
             temp = (byte)zRbNhYvPK9.Value;
-            lE531dXXFv[idx].ConfModMessB[15] = temp;
+            PLCExpMod[idx].ConfModMessB[15] = temp;
             temp = (byte)LChNKxKerw.Value;
-            lE531dXXFv[idx].ConfModMessB[16] = temp;
+            PLCExpMod[idx].ConfModMessB[16] = temp;
             temp = (byte)qscNxRd4Cu.Value;
-            lE531dXXFv[idx].ConfModMessB[17] = temp;
+            PLCExpMod[idx].ConfModMessB[17] = temp;
 
             // This marks the selected module as changed.
-            nWi3UDpkyY[idx] = true;
+            _moduleChanged[idx] = true;
             // In monitor mode, each edit sends the full parameter array for the module straight
             // away.
             if (IsMonitor)
             {
-                lE531dXXFv[idx].ConfModMessB.CopyTo(wdm3VKG1Uj, 0);
-                nr0BVu1826(idx, wdm3VKG1Uj);
+                PLCExpMod[idx].ConfModMessB.CopyTo(MonitorBuffer, 0);
+                nr0BVu1826(idx, MonitorBuffer);
             }
 
         }
@@ -90,42 +90,42 @@ namespace ELSAREL.LorsaTix.WinForms
 
         private void updanpaneltextbox_ValueChanged(object sender, EventArgs e)//板子所有设定（没有皮重和零点）
         {
-            if (tQH3v9LL3X > 0) return;
+            if (_InUpdateForm > 0) return;
             byte ConfModIdx = (byte)mxt3oITjgo.SelectedNode.Index;
             byte temp;
             temp = (byte)m8gNPVXLB5.Value;
-            lE531dXXFv[ConfModIdx].ConfModMessB[26] = temp;
+            PLCExpMod[ConfModIdx].ConfModMessB[26] = temp;
             temp = (byte)f94Nrq1C5S.Value;
-            lE531dXXFv[ConfModIdx].ConfModMessB[27] = temp;
+            PLCExpMod[ConfModIdx].ConfModMessB[27] = temp;
             temp = (byte)n0KNVskw7R.Value;
-            lE531dXXFv[ConfModIdx].ConfModMessB[28] = temp;
+            PLCExpMod[ConfModIdx].ConfModMessB[28] = temp;
             temp = (byte)qqwNmkbPC1.Value;
-            lE531dXXFv[ConfModIdx].ConfModMessB[29] = temp;
+            PLCExpMod[ConfModIdx].ConfModMessB[29] = temp;
             temp = (byte)H1fNQF4iyV.Value;
-            lE531dXXFv[ConfModIdx].ConfModMessB[30] = temp;
+            PLCExpMod[ConfModIdx].ConfModMessB[30] = temp;
             temp = (byte)zZNNi1xcSf.Value;
-            lE531dXXFv[ConfModIdx].ConfModMessB[31] = temp;
+            PLCExpMod[ConfModIdx].ConfModMessB[31] = temp;
             temp = (byte)ExoNF8eXty.Value;
-            lE531dXXFv[ConfModIdx].ConfModMessB[32] = temp;
+            PLCExpMod[ConfModIdx].ConfModMessB[32] = temp;
             temp = (byte)GP9Nn1ctLJ.Value;
-            lE531dXXFv[ConfModIdx].ConfModMessB[33] = temp;
+            PLCExpMod[ConfModIdx].ConfModMessB[33] = temp;
 
             
-            nWi3UDpkyY[ConfModIdx] = true;
+            _moduleChanged[ConfModIdx] = true;
             if (IsMonitor)
             {
-                lE531dXXFv[ConfModIdx].ConfModMessB.CopyTo(wdm3VKG1Uj, 0);
-                nr0BVu1826(ConfModIdx, wdm3VKG1Uj);
+                PLCExpMod[ConfModIdx].ConfModMessB.CopyTo(MonitorBuffer, 0);
+                nr0BVu1826(ConfModIdx, MonitorBuffer);
             }
         }
         private void upanelalltextbox_ValueChanged(object sender, EventArgs e)
         {
-            if (tQH3v9LL3X > 0) return;
+            if (_InUpdateForm > 0) return;
             byte idx = (byte)mxt3oITjgo.SelectedNode.Index;
             byte[] temp;
             Int16 tempshort16;
 
-            temp = lE531dXXFv[idx].ConfModMessB;
+            temp = PLCExpMod[idx].ConfModMessB;
             tempshort16 = (Int16)NrgMXh4hjo.Value;
             // Each 16-bit field is written low byte first into a pair of bytes, 14-15 through
             // 24-25. Bytes 14-17 are also written as single bytes by numericUpDown_ValueChanged,
@@ -155,11 +155,11 @@ namespace ELSAREL.LorsaTix.WinForms
             temp[30] = (byte)TqRRvaXbPl.Value;
             temp[31] = (byte)zn8RI9DyMG.Value;
 
-            nWi3UDpkyY[idx] = true;
+            _moduleChanged[idx] = true;
             if (IsMonitor)
             {
-                lE531dXXFv[idx].ConfModMessB.CopyTo(wdm3VKG1Uj, 0);
-                nr0BVu1826(idx, wdm3VKG1Uj);
+                PLCExpMod[idx].ConfModMessB.CopyTo(MonitorBuffer, 0);
+                nr0BVu1826(idx, MonitorBuffer);
             }
         }
         private void update2panelselect_SelectedIndexChanged(object sender, EventArgs e)
@@ -167,17 +167,17 @@ namespace ELSAREL.LorsaTix.WinForms
             byte idx = (byte)mxt3oITjgo.SelectedNode.Index;
             // Byte 32 stores the combo index plus one, so the first item is stored as 1. Bytes
             // 26-33 are also written by updanpaneltextbox_ValueChanged.
-            lE531dXXFv[idx].ConfModMessB[32] = (byte)(bM8RbsmOaX.SelectedIndex + 1);
+            PLCExpMod[idx].ConfModMessB[32] = (byte)(bM8RbsmOaX.SelectedIndex + 1);
         }
         private void comboBox4_SelectedIndexChanged(object sender, EventArgs e)
         {
             byte Selectedidx = (byte)mxt3oITjgo.SelectedNode.Index;
             // Bytes 34-37 each hold the value that i9UBLHrxGe maps from its combo's selected
             // index.
-            lE531dXXFv[Selectedidx].ConfModMessB[34] = (byte)(i9UBLHrxGe(KlkRxGa2qS.SelectedIndex));
-            lE531dXXFv[Selectedidx].ConfModMessB[35] = (byte)(i9UBLHrxGe(P17Rf8iupk.SelectedIndex));
-            lE531dXXFv[Selectedidx].ConfModMessB[36] = (byte)(i9UBLHrxGe(FpLRWFkhtI.SelectedIndex));
-            lE531dXXFv[Selectedidx].ConfModMessB[37] = (byte)(i9UBLHrxGe(M7rROglEtN.SelectedIndex));
+            PLCExpMod[Selectedidx].ConfModMessB[34] = (byte)(i9UBLHrxGe(KlkRxGa2qS.SelectedIndex));
+            PLCExpMod[Selectedidx].ConfModMessB[35] = (byte)(i9UBLHrxGe(P17Rf8iupk.SelectedIndex));
+            PLCExpMod[Selectedidx].ConfModMessB[36] = (byte)(i9UBLHrxGe(FpLRWFkhtI.SelectedIndex));
+            PLCExpMod[Selectedidx].ConfModMessB[37] = (byte)(i9UBLHrxGe(M7rROglEtN.SelectedIndex));
    
         }
 
@@ -224,17 +224,17 @@ namespace ELSAREL.LorsaTix.WinForms
 
             // Clicking this button switches monitoring on or off. The flag flips only after start
             // or stop has succeeded.
-            if (IsMonitor) { cU1RyZjN2d.BackColor = System.Drawing.Color.White; cSs3iqAL4C.Stop(); }
+            if (IsMonitor) { cU1RyZjN2d.BackColor = System.Drawing.Color.White; _monitorThread.Stop(); }
             else
             {
                 bool IsOnline;
                 ErrCodeEnum errcode;
-                errcode = L7i3nvLgs2.CheckIsOnLine(out IsOnline);
+                errcode = PLC.CheckIsOnLine(out IsOnline);
                 // If the online check returns an error, monitoring is not started and IsMonitor
                 // stays false. IsOnline itself is not checked.
                 if (errcode != ErrCodeEnum.OK) return;
                 cU1RyZjN2d.BackColor = System.Drawing.Color.Green;
-                cSs3iqAL4C.Start();
+                _monitorThread.Start();
             }
             IsMonitor = !IsMonitor;
         }
@@ -452,16 +452,16 @@ namespace ELSAREL.LorsaTix.WinForms
                         // 0x1234 is stored as 0x34, 0x12.
                         buf[0] = (byte)(Num >> 8);
                         buf[1] = (byte)Num;
-                        lE531dXXFv[ConfModIdx].ConfModMessB[realnum] = buf[1];
-                        lE531dXXFv[ConfModIdx].ConfModMessB[realnum + 1] = buf[0];
+                        PLCExpMod[ConfModIdx].ConfModMessB[realnum] = buf[1];
+                        PLCExpMod[ConfModIdx].ConfModMessB[realnum + 1] = buf[0];
                         // When monitoring is on, this copies the whole local array into the send
                         // buffer so the buffer matches it. Only in that case is the buffer sent
                         // afterwards by the caller.
                         if (IsMonitor)
                         {
-                            lE531dXXFv[ConfModIdx].ConfModMessB.CopyTo(wdm3VKG1Uj, 0);
-                            wdm3VKG1Uj[realnum] = buf[1];
-                            wdm3VKG1Uj[realnum + 1] = buf[0];
+                            PLCExpMod[ConfModIdx].ConfModMessB.CopyTo(MonitorBuffer, 0);
+                            MonitorBuffer[realnum] = buf[1];
+                            MonitorBuffer[realnum + 1] = buf[0];
                         }
                     }
                     else return false;
@@ -478,17 +478,17 @@ namespace ELSAREL.LorsaTix.WinForms
                         buf[1] = (byte)(Num >> 16);
                         buf[2] = (byte)(Num >> 8);
                         buf[3] = (byte)Num;
-                        lE531dXXFv[ConfModIdx].ConfModMessB[realnum] = buf[3];
-                        lE531dXXFv[ConfModIdx].ConfModMessB[realnum + 1] = buf[2];
-                        lE531dXXFv[ConfModIdx].ConfModMessB[realnum + 2] = buf[1];
-                        lE531dXXFv[ConfModIdx].ConfModMessB[realnum + 3] = buf[0];
+                        PLCExpMod[ConfModIdx].ConfModMessB[realnum] = buf[3];
+                        PLCExpMod[ConfModIdx].ConfModMessB[realnum + 1] = buf[2];
+                        PLCExpMod[ConfModIdx].ConfModMessB[realnum + 2] = buf[1];
+                        PLCExpMod[ConfModIdx].ConfModMessB[realnum + 3] = buf[0];
                         if (IsMonitor)
                         {
-                            lE531dXXFv[ConfModIdx].ConfModMessB.CopyTo(wdm3VKG1Uj, 0);
-                            wdm3VKG1Uj[realnum] = buf[3];
-                            wdm3VKG1Uj[realnum + 1] = buf[2];
-                            wdm3VKG1Uj[realnum + 2] = buf[1];
-                            wdm3VKG1Uj[realnum + 3] = buf[0];
+                            PLCExpMod[ConfModIdx].ConfModMessB.CopyTo(MonitorBuffer, 0);
+                            MonitorBuffer[realnum] = buf[3];
+                            MonitorBuffer[realnum + 1] = buf[2];
+                            MonitorBuffer[realnum + 2] = buf[1];
+                            MonitorBuffer[realnum + 3] = buf[0];
                         }
                     }
                     else return false;
@@ -511,17 +511,17 @@ namespace ELSAREL.LorsaTix.WinForms
                         buf[1] = (byte)(temo >> 16);
                         buf[2] = (byte)(temo >> 8);
                         buf[3] = (byte)temo;
-                        lE531dXXFv[ConfModIdx].ConfModMessB[realnum] = buf[3];
-                        lE531dXXFv[ConfModIdx].ConfModMessB[realnum + 1] = buf[2];
-                        lE531dXXFv[ConfModIdx].ConfModMessB[realnum + 2] = buf[1];
-                        lE531dXXFv[ConfModIdx].ConfModMessB[realnum + 3] = buf[0];
+                        PLCExpMod[ConfModIdx].ConfModMessB[realnum] = buf[3];
+                        PLCExpMod[ConfModIdx].ConfModMessB[realnum + 1] = buf[2];
+                        PLCExpMod[ConfModIdx].ConfModMessB[realnum + 2] = buf[1];
+                        PLCExpMod[ConfModIdx].ConfModMessB[realnum + 3] = buf[0];
                         if (IsMonitor)
                         {
-                            lE531dXXFv[ConfModIdx].ConfModMessB.CopyTo(wdm3VKG1Uj, 0);
-                            wdm3VKG1Uj[realnum] = buf[3];
-                            wdm3VKG1Uj[realnum + 1] = buf[2];
-                            wdm3VKG1Uj[realnum + 2] = buf[1];
-                            wdm3VKG1Uj[realnum + 3] = buf[0];
+                            PLCExpMod[ConfModIdx].ConfModMessB.CopyTo(MonitorBuffer, 0);
+                            MonitorBuffer[realnum] = buf[3];
+                            MonitorBuffer[realnum + 1] = buf[2];
+                            MonitorBuffer[realnum + 2] = buf[1];
+                            MonitorBuffer[realnum + 3] = buf[0];
                         }
 
                     }
@@ -539,7 +539,7 @@ namespace ELSAREL.LorsaTix.WinForms
         {
             // This saves the cell's text before editing begins so that CellEndEdit can restore it
             // when validation fails. A null cell is saved as an empty string.
-            cg93cSMlsQ = (dM0NBi3a5n[e.ColumnIndex, e.RowIndex].Value == null) ? "" : dM0NBi3a5n[e.ColumnIndex, e.RowIndex].Value.ToString();//存储修改之前的值
+            _cellValueBeforeEdit = (dM0NBi3a5n[e.ColumnIndex, e.RowIndex].Value == null) ? "" : dM0NBi3a5n[e.ColumnIndex, e.RowIndex].Value.ToString();//存储修改之前的值
         }
 
         /// <summary>
@@ -560,17 +560,17 @@ namespace ELSAREL.LorsaTix.WinForms
                     SettingAnwser = IfValueChangedComobox(changemsg, e.RowIndex);   //SettingAnwser:修改本地模块参数是否成功，如果成功后，待OK后一次下发 
                     if (SettingAnwser)
                     {
-                        // The send happens only when d5n38LDWPp is zero or greater.
-                        if (IsMonitor&&d5n38LDWPp > -1) nr0BVu1826((byte)d5n38LDWPp, wdm3VKG1Uj);
+                        // The send happens only when _monitorModeIdx is zero or greater.
+                        if (IsMonitor&&_monitorModeIdx > -1) nr0BVu1826((byte)_monitorModeIdx, MonitorBuffer);
                     }
                     else
                     {
                         // If the value is rejected, the cell goes back to the text saved in
                         // CellBeginEdit, so the grid never shows a value that was not stored.
-                        dM0NBi3a5n[e.ColumnIndex, e.RowIndex].Value = cg93cSMlsQ;
+                        dM0NBi3a5n[e.ColumnIndex, e.RowIndex].Value = _cellValueBeforeEdit;
                     }
                 }
-                catch { dM0NBi3a5n[e.ColumnIndex, e.RowIndex].Value = cg93cSMlsQ; }
+                catch { dM0NBi3a5n[e.ColumnIndex, e.RowIndex].Value = _cellValueBeforeEdit; }
             }
         }
         #endregion
@@ -578,10 +578,10 @@ namespace ELSAREL.LorsaTix.WinForms
 
         protected override void Dispose(bool disposing)
         {
-            // Only QKa3rMKkui is disposed here. The base class disposes the form's own controls.
-            if (disposing && QKa3rMKkui != null)
+            // Only components is disposed here. The base class disposes the form's own controls.
+            if (disposing && components != null)
             {
-                QKa3rMKkui.Dispose();
+                components.Dispose();
             }
             base.Dispose(disposing);
         }

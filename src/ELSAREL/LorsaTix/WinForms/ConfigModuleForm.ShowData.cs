@@ -18,7 +18,7 @@ namespace ELSAREL.LorsaTix.WinForms {
 
             // The counter is raised for the whole switch and lowered at the end; keep the pair
             // balanced on every path.
-            tQH3v9LL3X++;
+            _InUpdateForm++;
 
             // The module state is checked before the group box for the selected type is filled and
             // enabled.
@@ -71,7 +71,7 @@ namespace ELSAREL.LorsaTix.WinForms {
                 break;
             }
 
-            tQH3v9LL3X--;
+            _InUpdateForm--;
         }
 
         /// <summary>
@@ -85,16 +85,16 @@ namespace ELSAREL.LorsaTix.WinForms {
             // third failure over the limit check. The count is reset, the flag cleared, the
             // indicator turned red and the timer stopped. This call still goes on to refresh the
             // controls once more.
-            if(XMU3QbPZ49 > 2) {
-                XMU3QbPZ49 = 0;
+            if(_errModCnt > 2) {
+                _errModCnt = 0;
                 IsMonitor = false;
                 cU1RyZjN2d.BackColor = Color.Red;
-                cSs3iqAL4C.Stop();
+                _monitorThread.Stop();
             }
 
             // The counter is raised before the controls are written and lowered after. Any early
             // return added between the two must also lower it, or it stays raised.
-            tQH3v9LL3X++;
+            _InUpdateForm++;
 
             switch (DXP39lA5YR.SelectedIndex) {
             case (int)ConfigModuleEnum.eApnet:        // Apnet
@@ -130,7 +130,7 @@ namespace ELSAREL.LorsaTix.WinForms {
                 break;
             }
 
-            tQH3v9LL3X--;
+            _InUpdateForm--;
         }
 
         /// <summary>
@@ -323,8 +323,8 @@ namespace ELSAREL.LorsaTix.WinForms {
             int Hiaddoutput = 100;
 
             for (int i = 0; i <= slot; i++) {
-                // The type code is read from byte 1 of lE531dXXFv, not from a Lmodules argument.
-                switch (lE531dXXFv[i].ConfModMessB[1]) {
+                // The type code is read from byte 1 of PLCExpMod, not from a Lmodules argument.
+                switch (PLCExpMod[i].ConfModMessB[1]) {
                 // An empty slot clears both texts but does not advance either base.
                 case 0:
                     szbi[0] = "";

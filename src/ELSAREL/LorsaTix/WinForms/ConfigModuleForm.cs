@@ -36,27 +36,17 @@ namespace ELSAREL.LorsaTix.WinForms
         byte[] _modMsgBuf = new byte[82];
         string _curModuleName = "";
         int _InUpdateForm = 0;
-        bool[] nWi3UDpkyY = new bool[10];
-        PLCExpModStruct[] EP83eV4Jbc;
-        string cg93cSMlsQ = "";
-        bool PCt3FZWdUk, InciltModLis, NoPowerOff;
-        static ConfigModuleForm OM43I5Dc6Q { get => instance; set => instance = value; }
-        static PLC L7i3nvLgs2 { get => PLC; set => PLC = value; }
+        bool[] _moduleChanged = new bool[10];
+        PLCExpModStruct[] _editModules;
+        string _cellValueBeforeEdit = "";
+        bool InStaticView, InciltModLis, NoPowerOff;
         PLC MainPLC => PLC;
-        PLCExpModStruct[] lE531dXXFv { get => _setModules; set => _setModules = value; }
         PLCExpModStruct[] PLCExpMod { get => _setModules; set => _setModules = value; }
-        PLCExpModStruct[] EditExpMod { get => EP83eV4Jbc; set => EP83eV4Jbc = value; }
-        PLCExpModStruct[] lt93J34sYP => _offlineModules;
+        PLCExpModStruct[] EditExpMod { get => _editModules; set => _editModules = value; }
         PLCExpModStruct[] ReadExpModPLC => _offlineModules;
         short[] PLCExportModInfo => _plcmodule;
-        int tQH3v9LL3X { get => _InUpdateForm; set => _InUpdateForm = value; }
-        byte[] wdm3VKG1Uj => _modMsgBuf;
         byte[] MonitorBuffer => _modMsgBuf;
-        string[] QSp3TNOhox => _allProductNames;
-        int XMU3QbPZ49 { get => _errModCnt; set => _errModCnt = value; }
-        MyThread cSs3iqAL4C => _monitorThread;
-        int d5n38LDWPp { get => _monitorModeIdx; set => _monitorModeIdx = value; }
-        bool[] RefreshNodModel => nWi3UDpkyY;
+        bool[] RefreshNodModel => _moduleChanged;
         #endregion
 
         #region 控件
@@ -208,7 +198,6 @@ namespace ELSAREL.LorsaTix.WinForms
         private NumericUpDown advancedNumeric12;
         private Label advancedLabel19;
         private Label advancedLabel20;
-        private System.ComponentModel.IContainer QKa3rMKkui => components;
         private Label lb_ModuleName => moduleLabel;
         private ComboBox DXP39lA5YR => moduleComboBox;
         private ComboBox CMBnmod => moduleComboBox;

@@ -18,8 +18,8 @@ namespace ELSAREL.LorsaTix.WinForms
         {
             Lang = MultiLanguage.LangConfigPLCModuleForm;
             _WeihtModulClass = null;
-            OM43I5Dc6Q = null;
-            L7i3nvLgs2 = null;
+            instance = null;
+            PLC = null;
         }
     }
 
