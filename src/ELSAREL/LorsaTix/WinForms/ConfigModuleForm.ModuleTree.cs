@@ -20,7 +20,7 @@ namespace ELSAREL.LorsaTix.WinForms {
 			this._InUpdateForm++;
 			// The list index is cast straight to the enum, so the order of items added in
 			// Init_combSelModule must match the enum order.
-			switch ((ModuleComboItemEnum)this.DXP39lA5YR.SelectedIndex) {
+			switch ((ModuleComboItemEnum)this.moduleComboBox.SelectedIndex) {
 			case ModuleComboItemEnum.Do8:
 			case ModuleComboItemEnum.Do16:
 			case ModuleComboItemEnum.Do16Relay:
@@ -36,58 +36,58 @@ namespace ELSAREL.LorsaTix.WinForms {
 			case ModuleComboItemEnum.Ai8:
 			// Each group of cases writes its caption to a different panel; only the caption text
 			// differs between the branches.
-			gdg3Eh6hya.Text = "No:" + (mxt3oITjgo.SelectedNode.Index + 1) + Lang.Module + DXP39lA5YR.SelectedItem.ToString();
-			PLCExpMod[mxt3oITjgo.SelectedNode.Index]
-			.ConfModMessB[0] = (byte)(mxt3oITjgo.SelectedNode.Index + 1);
-			PLCExpMod[mxt3oITjgo.SelectedNode.Index]
-			.ConfModMessB[1] = (byte)(DXP39lA5YR.SelectedIndex + 1);
+			singleValueGroupBox.Text = "No:" + (moduleTreeView.SelectedNode.Index + 1) + Lang.Module + moduleComboBox.SelectedItem.ToString();
+			PLCExpMod[moduleTreeView.SelectedNode.Index]
+			.ConfModMessB[0] = (byte)(moduleTreeView.SelectedNode.Index + 1);
+			PLCExpMod[moduleTreeView.SelectedNode.Index]
+			.ConfModMessB[1] = (byte)(moduleComboBox.SelectedIndex + 1);
 			break;
 			case ModuleComboItemEnum.Do32:
 			case ModuleComboItemEnum.EDi16:
-			VIsNALo80g.Text = "No:" + (mxt3oITjgo.SelectedNode.Index + 1) + Lang.Module + DXP39lA5YR.SelectedItem.ToString();
-			PLCExpMod[mxt3oITjgo.SelectedNode.Index]
-			.ConfModMessB[0] = (byte)(mxt3oITjgo.SelectedNode.Index + 1);
-			PLCExpMod[mxt3oITjgo.SelectedNode.Index]
-			.ConfModMessB[1] = (byte)(DXP39lA5YR.SelectedIndex + 1);
+			splitGroupBox.Text = "No:" + (moduleTreeView.SelectedNode.Index + 1) + Lang.Module + moduleComboBox.SelectedItem.ToString();
+			PLCExpMod[moduleTreeView.SelectedNode.Index]
+			.ConfModMessB[0] = (byte)(moduleTreeView.SelectedNode.Index + 1);
+			PLCExpMod[moduleTreeView.SelectedNode.Index]
+			.ConfModMessB[1] = (byte)(moduleComboBox.SelectedIndex + 1);
 			break;
 			case ModuleComboItemEnum.EDo8:
-			pDwNsj2hMg.Text = "No:" + (mxt3oITjgo.SelectedNode.Index + 1) + Lang.Module + DXP39lA5YR.SelectedItem.ToString();
-			PLCExpMod[mxt3oITjgo.SelectedNode.Index]
-			.ConfModMessB[0] = (byte)(mxt3oITjgo.SelectedNode.Index + 1);
-			PLCExpMod[mxt3oITjgo.SelectedNode.Index]
-			.ConfModMessB[1] = (byte)(DXP39lA5YR.SelectedIndex + 1);
+			gridGroupBox.Text = "No:" + (moduleTreeView.SelectedNode.Index + 1) + Lang.Module + moduleComboBox.SelectedItem.ToString();
+			PLCExpMod[moduleTreeView.SelectedNode.Index]
+			.ConfModMessB[0] = (byte)(moduleTreeView.SelectedNode.Index + 1);
+			PLCExpMod[moduleTreeView.SelectedNode.Index]
+			.ConfModMessB[1] = (byte)(moduleComboBox.SelectedIndex + 1);
 			break;
 			case ModuleComboItemEnum.Rn4:
 			case ModuleComboItemEnum.RnGS3217:
-			plONlY0Kbv.Text = "No:" + (mxt3oITjgo.SelectedNode.Index + 1) + Lang.Module + DXP39lA5YR.SelectedItem.ToString();
-			PLCExpMod[mxt3oITjgo.SelectedNode.Index]
-			.ConfModMessB[0] = (byte)(mxt3oITjgo.SelectedNode.Index + 1);
-			PLCExpMod[mxt3oITjgo.SelectedNode.Index]
-			.ConfModMessB[1] = (byte)(DXP39lA5YR.SelectedIndex + 1);
+			detailGroupBox.Text = "No:" + (moduleTreeView.SelectedNode.Index + 1) + Lang.Module + moduleComboBox.SelectedItem.ToString();
+			PLCExpMod[moduleTreeView.SelectedNode.Index]
+			.ConfModMessB[0] = (byte)(moduleTreeView.SelectedNode.Index + 1);
+			PLCExpMod[moduleTreeView.SelectedNode.Index]
+			.ConfModMessB[1] = (byte)(moduleComboBox.SelectedIndex + 1);
 			break;
 			case ModuleComboItemEnum.Un:
-				ndpR1odmCC.Text = "No:" + (mxt3oITjgo.SelectedNode.Index + 1) + Lang.Module + DXP39lA5YR.SelectedItem.ToString();
-				PLCExpMod[mxt3oITjgo.SelectedNode.Index]
-				.ConfModMessB[0] = (byte)(mxt3oITjgo.SelectedNode.Index + 1);
-				PLCExpMod[mxt3oITjgo.SelectedNode.Index]
-				.ConfModMessB[1] = (byte)(DXP39lA5YR.SelectedIndex + 1);
+				advancedGroupBox.Text = "No:" + (moduleTreeView.SelectedNode.Index + 1) + Lang.Module + moduleComboBox.SelectedItem.ToString();
+				PLCExpMod[moduleTreeView.SelectedNode.Index]
+				.ConfModMessB[0] = (byte)(moduleTreeView.SelectedNode.Index + 1);
+				PLCExpMod[moduleTreeView.SelectedNode.Index]
+				.ConfModMessB[1] = (byte)(moduleComboBox.SelectedIndex + 1);
 				break;
 			// This covers a cleared selection (index -1) and any index outside the listed cases.
 			// The slot is reset to empty and the handler returns before the panel display and info
 			// string are updated.
 			default:
 			InitALLgb();
-			PLCExpMod[mxt3oITjgo.SelectedNode.Index].InitStruct();
-			mxt3oITjgo.Nodes[mxt3oITjgo.SelectedNode.Index].Text = "No:" + (mxt3oITjgo.SelectedNode.Index + 1) + Lang.Module + Lang.NoModule;
+			PLCExpMod[moduleTreeView.SelectedNode.Index].InitStruct();
+			moduleTreeView.Nodes[moduleTreeView.SelectedNode.Index].Text = "No:" + (moduleTreeView.SelectedNode.Index + 1) + Lang.Module + Lang.NoModule;
 			this._InUpdateForm--;
 			return;
 			}
 			// The panel is shown before SetInfoStr runs, so Display_JichuModle sees the slot bytes
 			// just written but the old info string.
-			Display_JichuModle(mxt3oITjgo.SelectedNode.Index, PLCExpMod);
-			PLCExpMod[mxt3oITjgo.SelectedNode.Index]
-			.SetInfoStr(DXP39lA5YR.SelectedItem.ToString());
-			mxt3oITjgo.Nodes[mxt3oITjgo.SelectedNode.Index].Text = "No:" + (mxt3oITjgo.SelectedNode.Index + 1) + Lang.Module + DXP39lA5YR.SelectedItem.ToString();
+			Display_JichuModle(moduleTreeView.SelectedNode.Index, PLCExpMod);
+			PLCExpMod[moduleTreeView.SelectedNode.Index]
+			.SetInfoStr(moduleComboBox.SelectedItem.ToString());
+			moduleTreeView.Nodes[moduleTreeView.SelectedNode.Index].Text = "No:" + (moduleTreeView.SelectedNode.Index + 1) + Lang.Module + moduleComboBox.SelectedItem.ToString();
 			this._InUpdateForm--;
 
 		}
@@ -95,7 +95,7 @@ namespace ELSAREL.LorsaTix.WinForms {
 			this._InUpdateForm++;
 			// The node is selected explicitly, because the handlers below read SelectedNode rather
 			// than the clicked node.
-			this.mxt3oITjgo.SelectedNode = e.Node;
+			this.moduleTreeView.SelectedNode = e.Node;
 			Display_Module(e.Node.Index, PLCExpMod);
 			this._monitorModeIdx = e.Node.Index;
 			this._InUpdateForm--;
@@ -110,12 +110,12 @@ namespace ELSAREL.LorsaTix.WinForms {
 		/// </summary>
 		private void ConfigModuleForm_Load(object sender, System.EventArgs e) {
 
-			Controls.Add(plONlY0Kbv);
-			Controls.Add(VIsNALo80g);
-			Controls.Add(gdg3Eh6hya);
-			Controls.Add(pDwNsj2hMg);
-			Controls.Add(ndpR1odmCC);
-			lieRKZPPhE.Visible = false;
+			Controls.Add(detailGroupBox);
+			Controls.Add(splitGroupBox);
+			Controls.Add(singleValueGroupBox);
+			Controls.Add(gridGroupBox);
+			Controls.Add(advancedGroupBox);
+			tabControl.Visible = false;
 			if (_WeihtModulClass == null) {
 				_WeihtModulClass = new List<WeihtModulClass>();
 				object obj = _WeihtModulClass;
@@ -138,10 +138,10 @@ namespace ELSAREL.LorsaTix.WinForms {
 			if (InStaticView) {
 				
 				InStaticView = false;
-				Qjn3bgdfKo.Checked = true;
-				Qtf37wIZln.Visible = true;
-				DXP39lA5YR.Visible = true;
-				jS13wkSxN5.Visible = true;
+				firstModeRadioButton.Checked = true;
+				moduleLabel.Visible = true;
+				moduleComboBox.Visible = true;
+				treeButton1.Visible = true;
 				Set_ComunLevel(false);
 			}
 			// Each load recopies the controller's current modules into the same array object, so
@@ -176,159 +176,159 @@ namespace ELSAREL.LorsaTix.WinForms {
 			} else if (LorsaTixCommon.LorsaTix.Type == PLCVersionEnum.JLPLC) {
 				ss = CommonLang.Module_JlPLC;
 			}
-			DXP39lA5YR.Items.Clear();
+			moduleComboBox.Items.Clear();
 
 			item.Value = ss + Lang.DO8;
 			// Name is the key matched against a slot's info string when a saved slot is
 			// redisplayed, so it must stay equal to what is stored.
 			item.Name = ss + "do8";
-			this.DXP39lA5YR.Items.Add(item);
+			this.moduleComboBox.Items.Add(item);
 			_allProductNames[i] = item.Value.ToString();
 			++i;
 
 			item.Value = ss + Lang.DO16;
 			item.Name = ss + "do16";
-			this.DXP39lA5YR.Items.Add(item);
+			this.moduleComboBox.Items.Add(item);
 			_allProductNames[i] = item.Value.ToString();
 			++i;
 
 			item.Value = ss + Lang.DO162ROUT;
 			item.Name = ss + "do16relay";
-			this.DXP39lA5YR.Items.Add(item);
+			this.moduleComboBox.Items.Add(item);
 			_allProductNames[i] = item.Value.ToString();
 			++i;
 
 			item.Value = ss + Lang.DO32;
 			item.Name = ss + "do32";
-			this.DXP39lA5YR.Items.Add(item);
+			this.moduleComboBox.Items.Add(item);
 			_allProductNames[i] = item.Value.ToString();
 			++i;
 
 			item.Value = ss + Lang.DO322ROUT;
 			item.Name = ss + "do32r";
-			this.DXP39lA5YR.Items.Add(item);
+			this.moduleComboBox.Items.Add(item);
 			_allProductNames[i] = item.Value.ToString();
 			++i;
 
 			item.Value = ss + Lang.DI32PLUS;
 			item.Name = ss + "di32NPN";
-			this.DXP39lA5YR.Items.Add(item);
+			this.moduleComboBox.Items.Add(item);
 			_allProductNames[i] = item.Value.ToString();
 			++i;
 
 			item.Value = ss + Lang.DI32MINUS;
 			item.Name = ss + "di32PNP";
-			this.DXP39lA5YR.Items.Add(item);
+			this.moduleComboBox.Items.Add(item);
 			_allProductNames[i] = item.Value.ToString();
 			++i;
 
 			item.Value = ss + Lang.DO82RELAY;
 			item.Name = ss + "do8relay";
-			this.DXP39lA5YR.Items.Add(item);
+			this.moduleComboBox.Items.Add(item);
 			_allProductNames[i] = item.Value.ToString();
 			++i;
 
 			item.Value = ss + Lang.DO82RELAYE;
 			item.Name = ss + "do8E";
-			this.DXP39lA5YR.Items.Add(item);
+			this.moduleComboBox.Items.Add(item);
 			_allProductNames[i] = item.Value.ToString();
 			++i;
 
 			item.Value = ss + Lang.EDO16PLUS;
 			item.Name = ss + "do16E";
-			this.DXP39lA5YR.Items.Add(item);
+			this.moduleComboBox.Items.Add(item);
 			_allProductNames[i] = item.Value.ToString();
 			++i;
 
 			item.Value = ss + Lang.EDI16MINUS;
 			item.Name = ss + "di16E";
-			this.DXP39lA5YR.Items.Add(item);
+			this.moduleComboBox.Items.Add(item);
 			_allProductNames[i] = item.Value.ToString();
 			++i;
 
 			item.Value = ss + Lang.EDI8DO8PLUS;
 			item.Name = ss + "DOAndDi";
-			this.DXP39lA5YR.Items.Add(item);
+			this.moduleComboBox.Items.Add(item);
 			_allProductNames[i] = item.Value.ToString();
 			++i;
 
 			item.Value = ss + Lang.EDI8DO8MINUS;
 			item.Name = ss + "DOAndDi16K";
-			this.DXP39lA5YR.Items.Add(item);
+			this.moduleComboBox.Items.Add(item);
 			_allProductNames[i] = item.Value.ToString();
 			++i;
 
 			item.Value = ss + Lang.modbusMEnd;
 			item.Name = ss + "modbusM";
-			this.DXP39lA5YR.Items.Add(item);
+			this.moduleComboBox.Items.Add(item);
 			_allProductNames[i] = item.Value.ToString();
 			++i;
 
 			item.Value = ss + Lang.modbusS;
 			item.Name = ss + "modbusS";
-			this.DXP39lA5YR.Items.Add(item);
+			this.moduleComboBox.Items.Add(item);
 			_allProductNames[i] = item.Value.ToString();
 			++i;
 
 			item.Value = ss + Lang.AI8;
 			item.Name = ss + "AI8";
-			this.DXP39lA5YR.Items.Add(item);
+			this.moduleComboBox.Items.Add(item);
 			_allProductNames[i] = item.Value.ToString();
 			++i;
 
 			item.Value = ss + Lang.RN4;
 			item.Name = ss + "RN4";
-			this.DXP39lA5YR.Items.Add(item);
+			this.moduleComboBox.Items.Add(item);
 			_allProductNames[i] = item.Value.ToString();
 			++i;
 
 			item.Value = ss + Lang.RN4PLUS;
 			item.Name = ss + "RNGS3217";
-			this.DXP39lA5YR.Items.Add(item);
+			this.moduleComboBox.Items.Add(item);
 			_allProductNames[i] = item.Value.ToString();
 			++i;
 
 			item.Value = ss + Lang.UN;
 			item.Name = ss + "UN";
-			this.DXP39lA5YR.Items.Add(item);
+			this.moduleComboBox.Items.Add(item);
 			_allProductNames[i] = item.Value.ToString();
 		}
 		private void Init_ModuleTree(PLCExpModStruct[] stru) {
 			if (stru == null)
 				return;
 
-			mxt3oITjgo.Nodes.Clear();
+			moduleTreeView.Nodes.Clear();
 			for (int i = 0; i < stru.Length; i++) {
 				string s;
 				s = stru[i].GetInfoStr();
 				// An empty info string marks an unconfigured slot.
 				if (s != "") {
-					mxt3oITjgo.Nodes.Add("No" + i, Lang.NoModule);
-					mxt3oITjgo.Nodes[i].Text = "No:" + (i + 1) + Lang.Module + s;
+					moduleTreeView.Nodes.Add("No" + i, Lang.NoModule);
+					moduleTreeView.Nodes[i].Text = "No:" + (i + 1) + Lang.Module + s;
 
 				} else {
 					// When the flag is set, the tree stops at the first empty slot. If that slot
 					// is the first one, a single empty node is kept so there is something to
 					// select.
 					if (!InStaticView) {
-						mxt3oITjgo.Nodes.Add("No" + i, Lang.NoModule);
-						mxt3oITjgo.Nodes[i].Text = "No:" + (i + 1) + Lang.Module + Lang.NoModule;
+						moduleTreeView.Nodes.Add("No" + i, Lang.NoModule);
+						moduleTreeView.Nodes[i].Text = "No:" + (i + 1) + Lang.Module + Lang.NoModule;
 					} else {
 						if (i == 0) {
-							mxt3oITjgo.Nodes.Add("No" + i, Lang.NoModule);
-							mxt3oITjgo.Nodes[i].Text = "No:" + (i + 1) + Lang.Module + Lang.NoModule;
+							moduleTreeView.Nodes.Add("No" + i, Lang.NoModule);
+							moduleTreeView.Nodes[i].Text = "No:" + (i + 1) + Lang.Module + Lang.NoModule;
 						}
 						// This return skips selecting a node and displaying it.
 						return;
 					}
 				}
 			}
-			if (mxt3oITjgo.Nodes.Count > 0) {
-				mxt3oITjgo.SelectedNode = mxt3oITjgo.Nodes[0];
+			if (moduleTreeView.Nodes.Count > 0) {
+				moduleTreeView.SelectedNode = moduleTreeView.Nodes[0];
 			} else {
 				return;
 			}            
-			Display_Module(mxt3oITjgo.SelectedNode.Index, stru);
+			Display_Module(moduleTreeView.SelectedNode.Index, stru);
 		}
 		private void Display_Module(int index, PLCExpModStruct[] sou) {
 			InitALLgb();
@@ -336,22 +336,22 @@ namespace ELSAREL.LorsaTix.WinForms {
 			if (sou != null && index < sou.Length) {
 				string s = sou[index].GetInfoStr();
 				if (s != "") {
-					if (DXP39lA5YR.SelectedItem != null) {
+					if (moduleComboBox.SelectedItem != null) {
 						// Changing the selection raises combSelModule_SelectedIndexChanged, which
 						// shows the panel. When the item is already selected, no event fires, so
 						// the panel is shown directly.
-						if (((ItemStruct)DXP39lA5YR.SelectedItem).Name != s) {
-							CommonMethod.SelMenuItemIndex(DXP39lA5YR, s);
+						if (((ItemStruct)moduleComboBox.SelectedItem).Name != s) {
+							CommonMethod.SelMenuItemIndex(moduleComboBox, s);
 						} else {
 							Display_JichuModle(index, sou);
 						}
 					} else {
-						CommonMethod.SelMenuItemIndex(DXP39lA5YR, s);
+						CommonMethod.SelMenuItemIndex(moduleComboBox, s);
 					}
 				} else {
 					// Setting the index to -1 raises the change handler's default branch, which
 					// resets this slot to empty.
-					DXP39lA5YR.SelectedIndex = -1;
+					moduleComboBox.SelectedIndex = -1;
 				}
 			}
 

@@ -20,7 +20,7 @@ namespace ELSAREL.LorsaTix.WinForms
             if (IsMonitor)
             {
                 IsMonitor = false;
-                cU1RyZjN2d.BackColor = System.Drawing.Color.White;
+                actionButton4.BackColor = System.Drawing.Color.White;
                 _monitorThread.Thd.Abort();
             }
         }
@@ -28,8 +28,8 @@ namespace ELSAREL.LorsaTix.WinForms
 
         private void ModuleCombox_SelectedIndexChanged(object sender, EventArgs e)
         {
-            byte Selidx = (byte)mxt3oITjgo.SelectedNode.Index;
-            int selmodule = DXP39lA5YR.SelectedIndex;
+            byte Selidx = (byte)moduleTreeView.SelectedNode.Index;
+            int selmodule = moduleComboBox.SelectedIndex;
             // ConfModMessB[1] holds the module type as the combo index plus one. The array is
             // reset only when the type really changes, so choosing the same type again keeps the
             // current settings.
@@ -64,15 +64,15 @@ namespace ELSAREL.LorsaTix.WinForms
             // While _InUpdateForm is above zero these handlers return at once. This stops controls
             // being filled in by code from writing their values back into the bytes.
             if (_InUpdateForm > 0) return;
-            byte idx = (byte)mxt3oITjgo.SelectedNode.Index;
+            byte idx = (byte)moduleTreeView.SelectedNode.Index;
             byte temp;
-            temp = (byte)nV3Ngk9SQr.Value;
+            temp = (byte)QuacDeviceCode1.Value;
             PLCExpMod[idx].ConfModMessB[14] = temp;
-            temp = (byte)zRbNhYvPK9.Value;
+            temp = (byte)QuacDeviceCode2.Value;
             PLCExpMod[idx].ConfModMessB[15] = temp;
-            temp = (byte)LChNKxKerw.Value;
+            temp = (byte)QuacDeviceCode3.Value;
             PLCExpMod[idx].ConfModMessB[16] = temp;
-            temp = (byte)qscNxRd4Cu.Value;
+            temp = (byte)QuacDeviceCode4.Value;
             PLCExpMod[idx].ConfModMessB[17] = temp;
 
             // This marks the selected module as changed.
@@ -91,23 +91,23 @@ namespace ELSAREL.LorsaTix.WinForms
         private void updanpaneltextbox_ValueChanged(object sender, EventArgs e)//板子所有设定（没有皮重和零点）
         {
             if (_InUpdateForm > 0) return;
-            byte ConfModIdx = (byte)mxt3oITjgo.SelectedNode.Index;
+            byte ConfModIdx = (byte)moduleTreeView.SelectedNode.Index;
             byte temp;
-            temp = (byte)m8gNPVXLB5.Value;
+            temp = (byte)DeviceCode1.Value;
             PLCExpMod[ConfModIdx].ConfModMessB[26] = temp;
-            temp = (byte)f94Nrq1C5S.Value;
+            temp = (byte)DeviceCode2.Value;
             PLCExpMod[ConfModIdx].ConfModMessB[27] = temp;
-            temp = (byte)n0KNVskw7R.Value;
+            temp = (byte)DeviceCode3.Value;
             PLCExpMod[ConfModIdx].ConfModMessB[28] = temp;
-            temp = (byte)qqwNmkbPC1.Value;
+            temp = (byte)DeviceCode4.Value;
             PLCExpMod[ConfModIdx].ConfModMessB[29] = temp;
-            temp = (byte)H1fNQF4iyV.Value;
+            temp = (byte)DeviceCode5.Value;
             PLCExpMod[ConfModIdx].ConfModMessB[30] = temp;
-            temp = (byte)zZNNi1xcSf.Value;
+            temp = (byte)DeviceCode6.Value;
             PLCExpMod[ConfModIdx].ConfModMessB[31] = temp;
-            temp = (byte)ExoNF8eXty.Value;
+            temp = (byte)DeviceCode7.Value;
             PLCExpMod[ConfModIdx].ConfModMessB[32] = temp;
-            temp = (byte)GP9Nn1ctLJ.Value;
+            temp = (byte)DeviceCode8.Value;
             PLCExpMod[ConfModIdx].ConfModMessB[33] = temp;
 
             
@@ -121,39 +121,39 @@ namespace ELSAREL.LorsaTix.WinForms
         private void upanelalltextbox_ValueChanged(object sender, EventArgs e)
         {
             if (_InUpdateForm > 0) return;
-            byte idx = (byte)mxt3oITjgo.SelectedNode.Index;
+            byte idx = (byte)moduleTreeView.SelectedNode.Index;
             byte[] temp;
             Int16 tempshort16;
 
             temp = PLCExpMod[idx].ConfModMessB;
-            tempshort16 = (Int16)NrgMXh4hjo.Value;
+            tempshort16 = (Int16)cpuLine1.Value;
             // Each 16-bit field is written low byte first into a pair of bytes, 14-15 through
             // 24-25. Bytes 14-17 are also written as single bytes by numericUpDown_ValueChanged,
             // so whichever handler fires last decides their value.
             temp[14] = (byte)tempshort16;
             temp[15] = (byte)(tempshort16 >> 8);
-            tempshort16 = (Int16)(rgXMAiUyKo.Value);
+            tempshort16 = (Int16)(cpuLine2.Value);
             temp[16] = (byte)(tempshort16);
             temp[17] = (byte)(tempshort16 >> 8);
-            tempshort16 = (Int16)(Q3VMqCqcTX.Value);
+            tempshort16 = (Int16)(cpuLine3.Value);
             temp[18] = (byte)(tempshort16);
             temp[19] = (byte)(tempshort16 >> 8);
-            tempshort16 = (Int16)(OJYRziKGWd.Value);
+            tempshort16 = (Int16)(cpuLine4.Value);
             temp[20] = (byte)(tempshort16);
             temp[21] = (byte)(tempshort16 >> 8);
-            tempshort16 = (Int16)(GVGRLaBiMP.Value);
+            tempshort16 = (Int16)(cpuLine5.Value);
             temp[22] = (byte)(tempshort16);
             temp[23] = (byte)(tempshort16 >> 8);
-            tempshort16 = (Int16)(KCuREXdLos.Value);
+            tempshort16 = (Int16)(cpuLine6.Value);
             temp[24] = (byte)(tempshort16);
             temp[25] = (byte)(tempshort16 >> 8);
 
-            temp[26] = (byte)OyiReI86NW.Value;
-            temp[27] = (byte)bibRDludub.Value;
-            temp[28] = (byte)aZqR87JedB.Value;
-            temp[29] = (byte)djPRTlpTSC.Value;
-            temp[30] = (byte)TqRRvaXbPl.Value;
-            temp[31] = (byte)zn8RI9DyMG.Value;
+            temp[26] = (byte)cpuCode1.Value;
+            temp[27] = (byte)cpuCode2.Value;
+            temp[28] = (byte)cpuCode3.Value;
+            temp[29] = (byte)cpuCode4.Value;
+            temp[30] = (byte)cpuCode5.Value;
+            temp[31] = (byte)cpuCode6.Value;
 
             _moduleChanged[idx] = true;
             if (IsMonitor)
@@ -164,20 +164,20 @@ namespace ELSAREL.LorsaTix.WinForms
         }
         private void update2panelselect_SelectedIndexChanged(object sender, EventArgs e)
         {
-            byte idx = (byte)mxt3oITjgo.SelectedNode.Index;
+            byte idx = (byte)moduleTreeView.SelectedNode.Index;
             // Byte 32 stores the combo index plus one, so the first item is stored as 1. Bytes
             // 26-33 are also written by updanpaneltextbox_ValueChanged.
-            PLCExpMod[idx].ConfModMessB[32] = (byte)(bM8RbsmOaX.SelectedIndex + 1);
+            PLCExpMod[idx].ConfModMessB[32] = (byte)(cmbCpuMode.SelectedIndex + 1);
         }
         private void comboBox4_SelectedIndexChanged(object sender, EventArgs e)
         {
-            byte Selectedidx = (byte)mxt3oITjgo.SelectedNode.Index;
+            byte Selectedidx = (byte)moduleTreeView.SelectedNode.Index;
             // Bytes 34-37 each hold the value that i9UBLHrxGe maps from its combo's selected
             // index.
-            PLCExpMod[Selectedidx].ConfModMessB[34] = (byte)(i9UBLHrxGe(KlkRxGa2qS.SelectedIndex));
-            PLCExpMod[Selectedidx].ConfModMessB[35] = (byte)(i9UBLHrxGe(P17Rf8iupk.SelectedIndex));
-            PLCExpMod[Selectedidx].ConfModMessB[36] = (byte)(i9UBLHrxGe(FpLRWFkhtI.SelectedIndex));
-            PLCExpMod[Selectedidx].ConfModMessB[37] = (byte)(i9UBLHrxGe(M7rROglEtN.SelectedIndex));
+            PLCExpMod[Selectedidx].ConfModMessB[34] = (byte)(i9UBLHrxGe(RangeChanged1.SelectedIndex));
+            PLCExpMod[Selectedidx].ConfModMessB[35] = (byte)(i9UBLHrxGe(RangeChanged2.SelectedIndex));
+            PLCExpMod[Selectedidx].ConfModMessB[36] = (byte)(i9UBLHrxGe(RangeChanged3.SelectedIndex));
+            PLCExpMod[Selectedidx].ConfModMessB[37] = (byte)(i9UBLHrxGe(RangeChanged4.SelectedIndex));
    
         }
 
@@ -224,7 +224,7 @@ namespace ELSAREL.LorsaTix.WinForms
 
             // Clicking this button switches monitoring on or off. The flag flips only after start
             // or stop has succeeded.
-            if (IsMonitor) { cU1RyZjN2d.BackColor = System.Drawing.Color.White; _monitorThread.Stop(); }
+            if (IsMonitor) { actionButton4.BackColor = System.Drawing.Color.White; _monitorThread.Stop(); }
             else
             {
                 bool IsOnline;
@@ -233,7 +233,7 @@ namespace ELSAREL.LorsaTix.WinForms
                 // If the online check returns an error, monitoring is not started and IsMonitor
                 // stays false. IsOnline itself is not checked.
                 if (errcode != ErrCodeEnum.OK) return;
-                cU1RyZjN2d.BackColor = System.Drawing.Color.Green;
+                actionButton4.BackColor = System.Drawing.Color.Green;
                 _monitorThread.Start();
             }
             IsMonitor = !IsMonitor;
@@ -247,37 +247,37 @@ namespace ELSAREL.LorsaTix.WinForms
             #region MyRegion
             // This fills one grid row for each parameter. Columns 0, 2 and 3 are read-only, so
             // only the value column can be edited.
-            dM0NBi3a5n.RowCount = _WeihtModulClass.Count;
+            parameterGridView.RowCount = _WeihtModulClass.Count;
             for (int i = 0; i < _WeihtModulClass.Count; i++)
             {
                 WeihtModulClass Valueshow = _WeihtModulClass[i];
 
-                dM0NBi3a5n[0, i].Value = Valueshow.Number;
-                dM0NBi3a5n[3, i].Value = Valueshow.Description;
+                parameterGridView[0, i].Value = Valueshow.Number;
+                parameterGridView[3, i].Value = Valueshow.Description;
 
-                dM0NBi3a5n.Columns[0].ReadOnly = true;
-                dM0NBi3a5n.Columns[2].ReadOnly = true;
-                dM0NBi3a5n.Columns[3].ReadOnly = true;
-                dM0NBi3a5n[1, i].Style.Alignment = DataGridViewContentAlignment.MiddleCenter;//文本居中
-                dM0NBi3a5n[2, i].Style.Alignment = DataGridViewContentAlignment.MiddleCenter;//文本居中
+                parameterGridView.Columns[0].ReadOnly = true;
+                parameterGridView.Columns[2].ReadOnly = true;
+                parameterGridView.Columns[3].ReadOnly = true;
+                parameterGridView[1, i].Style.Alignment = DataGridViewContentAlignment.MiddleCenter;//文本居中
+                parameterGridView[2, i].Style.Alignment = DataGridViewContentAlignment.MiddleCenter;//文本居中
 
                 if (Valueshow.IDType == 0)
-                    dM0NBi3a5n[0, i].Style.Alignment = DataGridViewContentAlignment.MiddleCenter;//文本居中                
+                    parameterGridView[0, i].Style.Alignment = DataGridViewContentAlignment.MiddleCenter;//文本居中                
                 else if (Valueshow.IDType == 1)//可展开项
                 {
                     // A group header row starts collapsed, and the row Tag holds its expanded
                     // state.
-                    dM0NBi3a5n[0, i].Value = Lang.TextGrps + Valueshow.Number;
-                    dM0NBi3a5n[0, i].Style.Alignment = DataGridViewContentAlignment.MiddleCenter;//行列表头文本居中
+                    parameterGridView[0, i].Value = Lang.TextGrps + Valueshow.Number;
+                    parameterGridView[0, i].Style.Alignment = DataGridViewContentAlignment.MiddleCenter;//行列表头文本居中
 
-                    dM0NBi3a5n[0, i].Style.ForeColor = System.Drawing.Color.Green;
-                    dM0NBi3a5n.Rows[i].Tag = false;
+                    parameterGridView[0, i].Style.ForeColor = System.Drawing.Color.Green;
+                    parameterGridView.Rows[i].Tag = false;
                 }
                 else if (Valueshow.IDType == 2)//子级
                 {
-                    dM0NBi3a5n[0, i].Style.Alignment = DataGridViewContentAlignment.MiddleRight;//文本右对齐
+                    parameterGridView[0, i].Style.Alignment = DataGridViewContentAlignment.MiddleRight;//文本右对齐
                     // Child rows start hidden and are shown when their group header is clicked.
-                    dM0NBi3a5n.Rows[i].Visible = false;
+                    parameterGridView.Rows[i].Visible = false;
                 }
 
 
@@ -285,20 +285,20 @@ namespace ELSAREL.LorsaTix.WinForms
                 // rows are edited through the pop-up combo instead.
                 if (Valueshow.Value.ValueType == ValueTypeEnum.No)
                 {
-                    dM0NBi3a5n[1, i].Value = 0;
-                    dM0NBi3a5n[1, i].ReadOnly = true;
-                    dM0NBi3a5n[1, i].Style.BackColor = System.Drawing.Color.Silver;
+                    parameterGridView[1, i].Value = 0;
+                    parameterGridView[1, i].ReadOnly = true;
+                    parameterGridView[1, i].Style.BackColor = System.Drawing.Color.Silver;
                 }
                 else if (Valueshow.Value.ValueType == ValueTypeEnum.Txtbox) //textbox，上下限
                 {
-                    dM0NBi3a5n[1, i].Value = Valueshow.Value.DataInt[0];
+                    parameterGridView[1, i].Value = Valueshow.Value.DataInt[0];
                 }
                 else
                 {
-                    dM0NBi3a5n[1, i].Value = 0;
-                    dM0NBi3a5n[1, i].ReadOnly = true;
+                    parameterGridView[1, i].Value = 0;
+                    parameterGridView[1, i].ReadOnly = true;
                 }
-                dM0NBi3a5n[2, i].Value = GetDataType(Valueshow.DataType);
+                parameterGridView[2, i].Value = GetDataType(Valueshow.DataType);
             }
             #endregion
         }
@@ -319,24 +319,24 @@ namespace ELSAREL.LorsaTix.WinForms
 
                         // Tag is set to false for every header in Updatepanel, so the cast is
                         // valid only for header rows.
-                        if (((bool)dM0NBi3a5n.Rows[i].Tag) == false)
+                        if (((bool)parameterGridView.Rows[i].Tag) == false)
                         {
-                            dM0NBi3a5n.Rows[i].Tag = true;
-                            dM0NBi3a5n[0, i].Value = Lang.TextGrps + eventmodule.Number;
+                            parameterGridView.Rows[i].Tag = true;
+                            parameterGridView[0, i].Value = Lang.TextGrps + eventmodule.Number;
                             // This assumes every group header is followed by exactly 16 child
                             // rows. A header with fewer rows after it would index past the end of
                             // the grid.
                             for (int k = 1; k <= 16; k++)
                             {
-                                dM0NBi3a5n.Rows[i + k].Visible = true;
+                                parameterGridView.Rows[i + k].Visible = true;
                             }
                         }
                         else
                         {
-                            dM0NBi3a5n.Rows[i].Tag = false; dM0NBi3a5n[0, i].Value = Lang.TextGrps + eventmodule.Number;
+                            parameterGridView.Rows[i].Tag = false; parameterGridView[0, i].Value = Lang.TextGrps + eventmodule.Number;
                             for (int k = 1; k <= 16; k++)
                             {
-                                dM0NBi3a5n.Rows[i + k].Visible = false;
+                                parameterGridView.Rows[i + k].Visible = false;
                             }
                         }
 
@@ -358,30 +358,30 @@ namespace ELSAREL.LorsaTix.WinForms
             {
                 if (clickcur.Value.ValueType == ValueTypeEnum.Combobox)
                 {
-                    LNLN37B7Pu.Items.Clear();
+                    optionComboBox.Items.Clear();
                     for (int k = 0; k < clickcur.Value.DataStr.Length; k++)
                     {
-                        LNLN37B7Pu.Items.Add(clickcur.Value.DataStr[k]);
+                        optionComboBox.Items.Add(clickcur.Value.DataStr[k]);
                     }
                 }
                 else return;
 
-                DataGridViewCell currentCell = this.dM0NBi3a5n.CurrentCell;
+                DataGridViewCell currentCell = this.parameterGridView.CurrentCell;
                 // Cell coordinates are relative to the grid. Adding the grid's position and its
                 // parent panel's position places the pop-up combo over the clicked cell.
-                int currentCell_X = this.dM0NBi3a5n.Location.X + pDwNsj2hMg.Location.X;//父控件的位置+dgv位置
-                int currentCell_Y = this.dM0NBi3a5n.Location.Y + pDwNsj2hMg.Location.Y;
-                int cxiangdui = this.dM0NBi3a5n.GetCellDisplayRectangle(e.ColumnIndex, e.RowIndex, false).X;
-                int cyiangdui = this.dM0NBi3a5n.GetCellDisplayRectangle(e.ColumnIndex, e.RowIndex, false).Y;
+                int currentCell_X = this.parameterGridView.Location.X + gridGroupBox.Location.X;//父控件的位置+dgv位置
+                int currentCell_Y = this.parameterGridView.Location.Y + gridGroupBox.Location.Y;
+                int cxiangdui = this.parameterGridView.GetCellDisplayRectangle(e.ColumnIndex, e.RowIndex, false).X;
+                int cyiangdui = this.parameterGridView.GetCellDisplayRectangle(e.ColumnIndex, e.RowIndex, false).Y;
                 int popupComoboX = currentCell_X + cxiangdui;
                 int popupComoboY = currentCell_Y + cyiangdui;
                 //设置位置
-                LNLN37B7Pu.Left = popupComoboX;
-                LNLN37B7Pu.Top = popupComoboY;
-                LNLN37B7Pu.Width = this.dM0NBi3a5n.GetCellDisplayRectangle(e.ColumnIndex, e.RowIndex, false).Width; //设置宽
-                LNLN37B7Pu.Height = this.dM0NBi3a5n.GetCellDisplayRectangle(e.ColumnIndex, e.RowIndex, true).Height;//设置高
-                LNLN37B7Pu.Visible = true;
-                LNLN37B7Pu.DroppedDown = true;
+                optionComboBox.Left = popupComoboX;
+                optionComboBox.Top = popupComoboY;
+                optionComboBox.Width = this.parameterGridView.GetCellDisplayRectangle(e.ColumnIndex, e.RowIndex, false).Width; //设置宽
+                optionComboBox.Height = this.parameterGridView.GetCellDisplayRectangle(e.ColumnIndex, e.RowIndex, true).Height;//设置高
+                optionComboBox.Visible = true;
+                optionComboBox.DroppedDown = true;
 
             }
 
@@ -393,16 +393,16 @@ namespace ELSAREL.LorsaTix.WinForms
         {
             // The selected index becomes the cell value and is validated as a number like a typed
             // value. It is not sent to the device here.
-            if (dM0NBi3a5n.CurrentCell.ColumnIndex == 1)
+            if (parameterGridView.CurrentCell.ColumnIndex == 1)
             {
-                dM0NBi3a5n.CurrentCell.Value = LNLN37B7Pu.SelectedIndex;
-                IfValueChangedComobox(LNLN37B7Pu.SelectedIndex.ToString(), dM0NBi3a5n.CurrentCell.RowIndex);
+                parameterGridView.CurrentCell.Value = optionComboBox.SelectedIndex;
+                IfValueChangedComobox(optionComboBox.SelectedIndex.ToString(), parameterGridView.CurrentCell.RowIndex);
             }
-            LNLN37B7Pu.Visible = false;
+            optionComboBox.Visible = false;
         }
         private void combobox3_Leave(object sender, EventArgs e)
         {
-            LNLN37B7Pu.Visible = false;
+            optionComboBox.Visible = false;
         }
         /// <summary>
         /// 编辑时检索值是否正确
@@ -416,7 +416,7 @@ namespace ELSAREL.LorsaTix.WinForms
             // The parameter bytes for the grid start at offset 2; each earlier row then moves the
             // offset forward by its own size.
             int realnum = 2;      //对应字节数组参数个数   
-            byte ConfModIdx = (byte)mxt3oITjgo.SelectedNode.Index;
+            byte ConfModIdx = (byte)moduleTreeView.SelectedNode.Index;
 
             // The offset of row SelRow is the sum of the sizes of all rows above it: two bytes for
             // Bit16Unsigned, four for Bit32Signed or Float32, and nothing for any other type. For
@@ -539,7 +539,7 @@ namespace ELSAREL.LorsaTix.WinForms
         {
             // This saves the cell's text before editing begins so that CellEndEdit can restore it
             // when validation fails. A null cell is saved as an empty string.
-            _cellValueBeforeEdit = (dM0NBi3a5n[e.ColumnIndex, e.RowIndex].Value == null) ? "" : dM0NBi3a5n[e.ColumnIndex, e.RowIndex].Value.ToString();//存储修改之前的值
+            _cellValueBeforeEdit = (parameterGridView[e.ColumnIndex, e.RowIndex].Value == null) ? "" : parameterGridView[e.ColumnIndex, e.RowIndex].Value.ToString();//存储修改之前的值
         }
 
         /// <summary>
@@ -554,7 +554,7 @@ namespace ELSAREL.LorsaTix.WinForms
             {
                 try
                 {
-                    changemsg = dM0NBi3a5n[e.ColumnIndex, e.RowIndex].Value.ToString();
+                    changemsg = parameterGridView[e.ColumnIndex, e.RowIndex].Value.ToString();
                     // On success only the local bytes (and the send buffer, while monitoring) have
                     // changed. If monitoring is off, nothing is sent here.
                     SettingAnwser = IfValueChangedComobox(changemsg, e.RowIndex);   //SettingAnwser:修改本地模块参数是否成功，如果成功后，待OK后一次下发 
@@ -567,10 +567,10 @@ namespace ELSAREL.LorsaTix.WinForms
                     {
                         // If the value is rejected, the cell goes back to the text saved in
                         // CellBeginEdit, so the grid never shows a value that was not stored.
-                        dM0NBi3a5n[e.ColumnIndex, e.RowIndex].Value = _cellValueBeforeEdit;
+                        parameterGridView[e.ColumnIndex, e.RowIndex].Value = _cellValueBeforeEdit;
                     }
                 }
-                catch { dM0NBi3a5n[e.ColumnIndex, e.RowIndex].Value = _cellValueBeforeEdit; }
+                catch { parameterGridView[e.ColumnIndex, e.RowIndex].Value = _cellValueBeforeEdit; }
             }
         }
         #endregion

@@ -24,7 +24,7 @@ namespace ELSAREL.LorsaTix.WinForms {
             // enabled.
             ModuleStateChecked();
 
-            switch (DXP39lA5YR.SelectedIndex) {
+            switch (moduleComboBox.SelectedIndex) {
             case (int)ConfigModuleEnum.eApnet:        // Apnet
             case (int)ConfigModuleEnum.eMasterPd:     // MasterPd
             case (int)ConfigModuleEnum.eSlavePd:      // SlavePd
@@ -38,36 +38,36 @@ namespace ELSAREL.LorsaTix.WinForms {
             case (int)ConfigModuleEnum.eAdDa:    // AdDa
             case (int)ConfigModuleEnum.eCan:    // Can
                 // The caption shows the slot one-based and the selected type as its raw index.
-                gdg3Eh6hya.Text = "槽" + (slot + 1) +
-                    "类型配置:" + DXP39lA5YR.SelectedIndex.ToString();
+                singleValueGroupBox.Text = "槽" + (slot + 1) +
+                    "类型配置:" + moduleComboBox.SelectedIndex.ToString();
                 ShowNoneMod(slot, Lmodules);
-                GroupBoxEnable(gdg3Eh6hya);
+                GroupBoxEnable(singleValueGroupBox);
                 break;
             case (int)ConfigModuleEnum.eCanOpen:   // CANOpen
             case (int)ConfigModuleEnum.eCanOpenSlave:   // CANOpenSlave
-                VIsNALo80g.Text = "槽" + (slot + 1) +
-                    "类型配置:" + DXP39lA5YR.SelectedIndex.ToString();
+                splitGroupBox.Text = "槽" + (slot + 1) +
+                    "类型配置:" + moduleComboBox.SelectedIndex.ToString();
                 ShowServiceMod(slot, Lmodules);
-                GroupBoxEnable(VIsNALo80g);
+                GroupBoxEnable(splitGroupBox);
                 break;
             case (int)ConfigModuleEnum.ePID:	// PID
-                pDwNsj2hMg.Text = "槽" + (slot + 1) +
-                    "类型配置:" + DXP39lA5YR.SelectedIndex.ToString();
+                gridGroupBox.Text = "槽" + (slot + 1) +
+                    "类型配置:" + moduleComboBox.SelectedIndex.ToString();
                 ShowPIDMod(slot, Lmodules);
-                GroupBoxEnable(pDwNsj2hMg);
+                GroupBoxEnable(gridGroupBox);
                 break;
             case (int)ConfigModuleEnum.eSmartProbe:     // SmartProbe
             case (int)ConfigModuleEnum.eUsbMotion:		// USB运动控制器
-                plONlY0Kbv.Text = "槽" + (slot + 1) +
-                    "类型配置:" + DXP39lA5YR.SelectedIndex.ToString();
+                detailGroupBox.Text = "槽" + (slot + 1) +
+                    "类型配置:" + moduleComboBox.SelectedIndex.ToString();
                 ShowServiceMod(slot, Lmodules);
-                GroupBoxEnable(plONlY0Kbv);
+                GroupBoxEnable(detailGroupBox);
                 break;
             case (int)ConfigModuleEnum.eCamera:     // Camera
-                ndpR1odmCC.Text = "槽" + (slot + 1) +
-                    "类型配置:" + DXP39lA5YR.SelectedIndex.ToString();
+                advancedGroupBox.Text = "槽" + (slot + 1) +
+                    "类型配置:" + moduleComboBox.SelectedIndex.ToString();
                 ShowSmartMod(slot, Lmodules);
-                GroupBoxEnable(ndpR1odmCC);
+                GroupBoxEnable(advancedGroupBox);
                 break;
             }
 
@@ -88,7 +88,7 @@ namespace ELSAREL.LorsaTix.WinForms {
             if(_errModCnt > 2) {
                 _errModCnt = 0;
                 IsMonitor = false;
-                cU1RyZjN2d.BackColor = Color.Red;
+                actionButton4.BackColor = Color.Red;
                 _monitorThread.Stop();
             }
 
@@ -96,7 +96,7 @@ namespace ELSAREL.LorsaTix.WinForms {
             // return added between the two must also lower it, or it stays raised.
             _InUpdateForm++;
 
-            switch (DXP39lA5YR.SelectedIndex) {
+            switch (moduleComboBox.SelectedIndex) {
             case (int)ConfigModuleEnum.eApnet:        // Apnet
             case (int)ConfigModuleEnum.eMasterPd:    // MasterPd
             case (int)ConfigModuleEnum.eSlavePd:    // SlavePd
@@ -188,84 +188,84 @@ namespace ELSAREL.LorsaTix.WinForms {
 
             // All fields are made visible first and each type then hides what it does not use, so
             // a type switch never leaves fields hidden from the last one.
-            bJ6NSpXmIA.Visible = true;
-            Ik8Nf2ob9D.Visible = true;
-            t3JNkvNNAA.Visible = true;
-            AJeN6cV4oO.Visible = true;
-            z1n3z6IHpq.Visible = true;
-            hmS3LUtWUX.Visible = true;
-            r723ZbjAmH.Visible = true;
-            U4N32r9RbT.Visible = true;
-            switch (DXP39lA5YR.SelectedIndex) {
+            actionButton3.Visible = true;
+            singleValueNumeric.Visible = true;
+            singleValueLabel6.Visible = true;
+            singleValueLabel1.Visible = true;
+            singleValueLabel5.Visible = true;
+            singleValueLabel3.Visible = true;
+            singleValueLabel4.Visible = true;
+            singleValueLabel2.Visible = true;
+            switch (moduleComboBox.SelectedIndex) {
             case (int)ConfigModuleEnum.eApnet:    // Apnet
             case (int)ConfigModuleEnum.eEthercat:    // EtherCAT主
-                UpdateUpDown(Ik8Nf2ob9D, Lmodules[slot].ConfModMessB[2]);     /* 给控件赋初值 */
+                UpdateUpDown(singleValueNumeric, Lmodules[slot].ConfModMessB[2]);     /* 给控件赋初值 */
                 // Byte 3 is shown with only its low four bits for these types, and byte 4 with all
                 // eight in the other cases.
-                hmS3LUtWUX.Text = FormatBinString(Convert.ToString((Int16)Lmodules[slot].ConfModMessB[3], 2), 4);
-                hmS3LUtWUX.Text += " (" + RackInfoData(slot, 0);
-                U4N32r9RbT.Text = FormatBinString(Convert.ToString((int)Lmodules[slot].ConfModMessB[4], 2), 4);
-                U4N32r9RbT.Text += " (" + RackInfoData(slot, 1);
+                singleValueLabel3.Text = FormatBinString(Convert.ToString((Int16)Lmodules[slot].ConfModMessB[3], 2), 4);
+                singleValueLabel3.Text += " (" + RackInfoData(slot, 0);
+                singleValueLabel2.Text = FormatBinString(Convert.ToString((int)Lmodules[slot].ConfModMessB[4], 2), 4);
+                singleValueLabel2.Text += " (" + RackInfoData(slot, 1);
                 break;
             case (int)ConfigModuleEnum.eMasterPd:    // MasterPd
             case (int)ConfigModuleEnum.eEthercatSlave:     // EtherCAT从
-                UpdateUpDown(Ik8Nf2ob9D, Lmodules[slot].ConfModMessB[2]);     /* 给控件赋初值 */
-                hmS3LUtWUX.Text = FormatBinString(Convert.ToString((Int16)Lmodules[slot].ConfModMessB[3], 2), 8);
-                hmS3LUtWUX.Text += " (" + RackInfoData(slot, 0);
-                U4N32r9RbT.Text = FormatBinString(Convert.ToString((int)Lmodules[slot].ConfModMessB[4], 2), 8);
-                U4N32r9RbT.Text += " (" + RackInfoData(slot, 1);
+                UpdateUpDown(singleValueNumeric, Lmodules[slot].ConfModMessB[2]);     /* 给控件赋初值 */
+                singleValueLabel3.Text = FormatBinString(Convert.ToString((Int16)Lmodules[slot].ConfModMessB[3], 2), 8);
+                singleValueLabel3.Text += " (" + RackInfoData(slot, 0);
+                singleValueLabel2.Text = FormatBinString(Convert.ToString((int)Lmodules[slot].ConfModMessB[4], 2), 8);
+                singleValueLabel2.Text += " (" + RackInfoData(slot, 1);
                 break;
             case (int)ConfigModuleEnum.eSlavePd:// Profinet从
             case (int)ConfigModuleEnum.eProfibus:    // Profibus
-                UpdateUpDown(Ik8Nf2ob9D, Lmodules[slot].ConfModMessB[2]);     /* 给控件赋初值 */
-                hmS3LUtWUX.Text = FormatBinString(Convert.ToString((Int16)Lmodules[slot].ConfModMessB[3], 2), 8);
+                UpdateUpDown(singleValueNumeric, Lmodules[slot].ConfModMessB[2]);     /* 给控件赋初值 */
+                singleValueLabel3.Text = FormatBinString(Convert.ToString((Int16)Lmodules[slot].ConfModMessB[3], 2), 8);
                 // These types show two status bytes per direction, joined by the same label text.
-                hmS3LUtWUX.Text += "类型配置:" + FormatBinString(Convert.ToString((Int16)Lmodules[slot].ConfModMessB[4], 2), 8);
-                hmS3LUtWUX.Text += " (" + RackInfoData(slot, 0);
-                U4N32r9RbT.Text = FormatBinString(Convert.ToString((int)Lmodules[slot].ConfModMessB[5], 2), 8);
-                U4N32r9RbT.Text += "类型配置:" + FormatBinString(Convert.ToString((int)Lmodules[slot].ConfModMessB[6], 2), 8);
-                U4N32r9RbT.Text += " (" + RackInfoData(slot, 1);
+                singleValueLabel3.Text += "类型配置:" + FormatBinString(Convert.ToString((Int16)Lmodules[slot].ConfModMessB[4], 2), 8);
+                singleValueLabel3.Text += " (" + RackInfoData(slot, 0);
+                singleValueLabel2.Text = FormatBinString(Convert.ToString((int)Lmodules[slot].ConfModMessB[5], 2), 8);
+                singleValueLabel2.Text += "类型配置:" + FormatBinString(Convert.ToString((int)Lmodules[slot].ConfModMessB[6], 2), 8);
+                singleValueLabel2.Text += " (" + RackInfoData(slot, 1);
                 break;
             case (int)ConfigModuleEnum.eComu232:    // 232
-                UpdateUpDown(Ik8Nf2ob9D, Lmodules[slot].ConfModMessB[2]);     /* 给控件赋初值 */
-                hmS3LUtWUX.Text = FormatBinString(Convert.ToString((Int16)Lmodules[slot].ConfModMessB[3], 2), 8);
-                hmS3LUtWUX.Text += " (" + RackInfoData(slot, 0);
+                UpdateUpDown(singleValueNumeric, Lmodules[slot].ConfModMessB[2]);     /* 给控件赋初值 */
+                singleValueLabel3.Text = FormatBinString(Convert.ToString((Int16)Lmodules[slot].ConfModMessB[3], 2), 8);
+                singleValueLabel3.Text += " (" + RackInfoData(slot, 0);
                 // Serial types have only the output side, so the input row is hidden.
-                r723ZbjAmH.Visible = false;
-                U4N32r9RbT.Visible = false;
+                singleValueLabel4.Visible = false;
+                singleValueLabel2.Visible = false;
                 break;
             case (int)ConfigModuleEnum.eComu485:    // 485
-                UpdateUpDown(Ik8Nf2ob9D, Lmodules[slot].ConfModMessB[2]);     /* 给控件赋初值 */
-                hmS3LUtWUX.Text = FormatBinString(Convert.ToString((Int16)Lmodules[slot].ConfModMessB[3], 2), 8);
-                hmS3LUtWUX.Text += "类型配置:" + FormatBinString(Convert.ToString((Int16)Lmodules[slot].ConfModMessB[4], 2), 8);
-                hmS3LUtWUX.Text += " (" + RackInfoData(slot, 0);
-                r723ZbjAmH.Visible = false;
-                U4N32r9RbT.Visible = false;
+                UpdateUpDown(singleValueNumeric, Lmodules[slot].ConfModMessB[2]);     /* 给控件赋初值 */
+                singleValueLabel3.Text = FormatBinString(Convert.ToString((Int16)Lmodules[slot].ConfModMessB[3], 2), 8);
+                singleValueLabel3.Text += "类型配置:" + FormatBinString(Convert.ToString((Int16)Lmodules[slot].ConfModMessB[4], 2), 8);
+                singleValueLabel3.Text += " (" + RackInfoData(slot, 0);
+                singleValueLabel4.Visible = false;
+                singleValueLabel2.Visible = false;
                 break;
             case (int)ConfigModuleEnum.eEncoder:    // Encoder
             case (int)ConfigModuleEnum.eAdDa:    // AdDa
-                bJ6NSpXmIA.Visible = false;
-                Ik8Nf2ob9D.Visible = false;
-                t3JNkvNNAA.Visible = false;
-                AJeN6cV4oO.Visible = false;
-                z1n3z6IHpq.Visible = false;
-                hmS3LUtWUX.Visible = false;
+                actionButton3.Visible = false;
+                singleValueNumeric.Visible = false;
+                singleValueLabel6.Visible = false;
+                singleValueLabel1.Visible = false;
+                singleValueLabel5.Visible = false;
+                singleValueLabel3.Visible = false;
                 // Here byte 2 is a status byte, not the parameter, because the parameter field is
                 // hidden for these types.
-                U4N32r9RbT.Text = FormatBinString(Convert.ToString((Int16)Lmodules[slot].ConfModMessB[2], 2), 8);
-                U4N32r9RbT.Text += " (" + RackInfoData(slot, 1);
+                singleValueLabel2.Text = FormatBinString(Convert.ToString((Int16)Lmodules[slot].ConfModMessB[2], 2), 8);
+                singleValueLabel2.Text += " (" + RackInfoData(slot, 1);
                 break;
             case (int)ConfigModuleEnum.eModbusRTU:    // ModbusRTU
             case (int)ConfigModuleEnum.eCan:    // Can
-                bJ6NSpXmIA.Visible = false;
-                Ik8Nf2ob9D.Visible = false;
-                t3JNkvNNAA.Visible = false;
-                AJeN6cV4oO.Visible = false;
-                z1n3z6IHpq.Visible = false;
-                hmS3LUtWUX.Visible = false;
-                U4N32r9RbT.Text = FormatBinString(Convert.ToString((Int16)Lmodules[slot].ConfModMessB[2], 2), 8);
-                U4N32r9RbT.Text += "类型配置:" + FormatBinString(Convert.ToString((Int16)Lmodules[slot].ConfModMessB[3], 2), 8);
-                U4N32r9RbT.Text += " (" + RackInfoData(slot, 1);
+                actionButton3.Visible = false;
+                singleValueNumeric.Visible = false;
+                singleValueLabel6.Visible = false;
+                singleValueLabel1.Visible = false;
+                singleValueLabel5.Visible = false;
+                singleValueLabel3.Visible = false;
+                singleValueLabel2.Text = FormatBinString(Convert.ToString((Int16)Lmodules[slot].ConfModMessB[2], 2), 8);
+                singleValueLabel2.Text += "类型配置:" + FormatBinString(Convert.ToString((Int16)Lmodules[slot].ConfModMessB[3], 2), 8);
+                singleValueLabel2.Text += " (" + RackInfoData(slot, 1);
                 break;
             }
         }

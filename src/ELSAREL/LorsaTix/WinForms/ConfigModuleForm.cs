@@ -199,40 +199,14 @@ namespace ELSAREL.LorsaTix.WinForms
         private Label advancedLabel19;
         private Label advancedLabel20;
         private Label lb_ModuleName => moduleLabel;
-        private ComboBox DXP39lA5YR => moduleComboBox;
         private ComboBox CMBnmod => moduleComboBox;
-        private TreeView mxt3oITjgo => moduleTreeView;
         private TreeView ModuleTree => moduleTreeView;
-        private Label Qtf37wIZln => moduleLabel;
         private Label toolStripCombo => moduleLabel;
-        private Button jS13wkSxN5 => treeButton1;
         private Button GroupeditList => treeButton1;
-        private Button bJ6NSpXmIA => actionButton3;
-        private Button cU1RyZjN2d => actionButton4;
-        private RadioButton Qjn3bgdfKo => firstModeRadioButton;
         private RadioButton events2 => firstModeRadioButton;
         private RadioButton events1 => secondModeRadioButton;
-        private TabControl lieRKZPPhE => tabControl;
-        private GroupBox gdg3Eh6hya => singleValueGroupBox;
-        private GroupBox VIsNALo80g => splitGroupBox;
-        private GroupBox pDwNsj2hMg => gridGroupBox;
-        private GroupBox plONlY0Kbv => detailGroupBox;
-        private GroupBox ndpR1odmCC => advancedGroupBox;
-        private NumericUpDown Ik8Nf2ob9D => singleValueNumeric;
         private NumericUpDown txt_SENum => singleValueNumeric;
-        private Label AJeN6cV4oO => singleValueLabel1;
-        private Label U4N32r9RbT => singleValueLabel2;
-        private Label hmS3LUtWUX => singleValueLabel3;
-        private Label r723ZbjAmH => singleValueLabel4;
-        private Label z1n3z6IHpq => singleValueLabel5;
-        private Label t3JNkvNNAA => singleValueLabel6;
-        private DataGridView dM0NBi3a5n => parameterGridView;
         private DataGridView WdmkValue => parameterGridView;
-        private ComboBox LNLN37B7Pu => optionComboBox;
-        private NumericUpDown qscNxRd4Cu => splitNumeric1;
-        private NumericUpDown LChNKxKerw => splitNumeric2;
-        private NumericUpDown zRbNhYvPK9 => splitNumeric3;
-        private NumericUpDown nV3Ngk9SQr => splitNumeric4;
         private NumericUpDown QuacDeviceCode1 => splitNumeric4;
         private NumericUpDown QuacDeviceCode2 => splitNumeric3;
         private NumericUpDown QuacDeviceCode3 => splitNumeric2;
@@ -243,14 +217,6 @@ namespace ELSAREL.LorsaTix.WinForms
         private Label CMBch4Value => splitLabel4;
         private Label CMBch5Value => splitLabel5;
         private Label CMBch6Value => splitLabel6;
-        private NumericUpDown GP9Nn1ctLJ => detailNumeric1;
-        private NumericUpDown ExoNF8eXty => detailNumeric2;
-        private NumericUpDown zZNNi1xcSf => detailNumeric3;
-        private NumericUpDown H1fNQF4iyV => detailNumeric4;
-        private NumericUpDown qqwNmkbPC1 => detailNumeric5;
-        private NumericUpDown n0KNVskw7R => detailNumeric6;
-        private NumericUpDown f94Nrq1C5S => detailNumeric7;
-        private NumericUpDown m8gNPVXLB5 => detailNumeric8;
         private NumericUpDown DeviceCode1 => detailNumeric8;
         private NumericUpDown DeviceCode2 => detailNumeric7;
         private NumericUpDown DeviceCode3 => detailNumeric6;
@@ -259,10 +225,6 @@ namespace ELSAREL.LorsaTix.WinForms
         private NumericUpDown DeviceCode6 => detailNumeric3;
         private NumericUpDown DeviceCode7 => detailNumeric2;
         private NumericUpDown DeviceCode8 => detailNumeric1;
-        private ComboBox M7rROglEtN => detailComboBox1;
-        private ComboBox FpLRWFkhtI => detailComboBox2;
-        private ComboBox P17Rf8iupk => detailComboBox3;
-        private ComboBox KlkRxGa2qS => detailComboBox4;
         private ComboBox RangeChanged1 => detailComboBox4;
         private ComboBox RangeChanged2 => detailComboBox3;
         private ComboBox RangeChanged3 => detailComboBox2;
@@ -285,18 +247,6 @@ namespace ELSAREL.LorsaTix.WinForms
         private Label lblChannel4 => detailLabel13;
         private Label lblChannel5 => detailLabel14;
         private Label lblChannel6 => detailLabel15;
-        private NumericUpDown KCuREXdLos => advancedNumeric1;
-        private NumericUpDown GVGRLaBiMP => advancedNumeric2;
-        private NumericUpDown OJYRziKGWd => advancedNumeric3;
-        private NumericUpDown Q3VMqCqcTX => advancedNumeric4;
-        private NumericUpDown rgXMAiUyKo => advancedNumeric5;
-        private NumericUpDown NrgMXh4hjo => advancedNumeric6;
-        private NumericUpDown zn8RI9DyMG => advancedNumeric7;
-        private NumericUpDown TqRRvaXbPl => advancedNumeric8;
-        private NumericUpDown djPRTlpTSC => advancedNumeric9;
-        private NumericUpDown aZqR87JedB => advancedNumeric10;
-        private NumericUpDown bibRDludub => advancedNumeric11;
-        private NumericUpDown OyiReI86NW => advancedNumeric12;
         private NumericUpDown cpuLine1 => advancedNumeric6;
         private NumericUpDown cpuLine2 => advancedNumeric5;
         private NumericUpDown cpuLine3 => advancedNumeric4;
@@ -315,7 +265,6 @@ namespace ELSAREL.LorsaTix.WinForms
         private TextBox txtCpu4 => advancedTextBox4;
         private TextBox txtCpu5 => advancedTextBox5;
         private TextBox txtCpu6 => advancedTextBox6;
-        private ComboBox bM8RbsmOaX => advancedComboBox;
         private ComboBox cmbCpuMode => advancedComboBox;
         /// <summary>Controls of the other layout that this designer has no place for; never shown.</summary>
         private readonly Control Grpshowlist = new Control(), StaticshowList = new Control(), staticList = new Control(), Wdmk_value = new Control(), StaticshowPanel = new Control(), cmd_scan = new Control(), cmd_frame = new Control();
@@ -708,7 +657,7 @@ namespace ELSAREL.LorsaTix.WinForms
         /// </summary>
         void ModuleStateChecked()
         {
-            cU1RyZjN2d.BackColor = IsMonitor ? System.Drawing.Color.Green : System.Drawing.Color.White;
+            actionButton4.BackColor = IsMonitor ? System.Drawing.Color.Green : System.Drawing.Color.White;
         }
 
         /// <summary>
@@ -716,7 +665,7 @@ namespace ELSAREL.LorsaTix.WinForms
         /// </summary>
         string ModuleKey(byte code)
         {
-            return (code > 0 && code <= DXP39lA5YR.Items.Count) ? ((ItemStruct)DXP39lA5YR.Items[code - 1]).Name : "";
+            return (code > 0 && code <= moduleComboBox.Items.Count) ? ((ItemStruct)moduleComboBox.Items[code - 1]).Name : "";
         }
 
         /// <summary>
