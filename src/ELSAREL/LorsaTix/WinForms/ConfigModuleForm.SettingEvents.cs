@@ -82,7 +82,7 @@ namespace ELSAREL.LorsaTix.WinForms
             if (IsMonitor)
             {
                 PLCExpMod[idx].ConfModMessB.CopyTo(MonitorBuffer, 0);
-                nr0BVu1826(idx, MonitorBuffer);
+                SendMonitorConfig(idx, MonitorBuffer);
             }
 
         }
@@ -115,7 +115,7 @@ namespace ELSAREL.LorsaTix.WinForms
             if (IsMonitor)
             {
                 PLCExpMod[ConfModIdx].ConfModMessB.CopyTo(MonitorBuffer, 0);
-                nr0BVu1826(ConfModIdx, MonitorBuffer);
+                SendMonitorConfig(ConfModIdx, MonitorBuffer);
             }
         }
         private void upanelalltextbox_ValueChanged(object sender, EventArgs e)
@@ -159,7 +159,7 @@ namespace ELSAREL.LorsaTix.WinForms
             if (IsMonitor)
             {
                 PLCExpMod[idx].ConfModMessB.CopyTo(MonitorBuffer, 0);
-                nr0BVu1826(idx, MonitorBuffer);
+                SendMonitorConfig(idx, MonitorBuffer);
             }
         }
         private void update2panelselect_SelectedIndexChanged(object sender, EventArgs e)
@@ -172,12 +172,12 @@ namespace ELSAREL.LorsaTix.WinForms
         private void comboBox4_SelectedIndexChanged(object sender, EventArgs e)
         {
             byte Selectedidx = (byte)moduleTreeView.SelectedNode.Index;
-            // Bytes 34-37 each hold the value that i9UBLHrxGe maps from its combo's selected
+            // Bytes 34-37 each hold the value that AD4_Code maps from its combo's selected
             // index.
-            PLCExpMod[Selectedidx].ConfModMessB[34] = (byte)(i9UBLHrxGe(RangeChanged1.SelectedIndex));
-            PLCExpMod[Selectedidx].ConfModMessB[35] = (byte)(i9UBLHrxGe(RangeChanged2.SelectedIndex));
-            PLCExpMod[Selectedidx].ConfModMessB[36] = (byte)(i9UBLHrxGe(RangeChanged3.SelectedIndex));
-            PLCExpMod[Selectedidx].ConfModMessB[37] = (byte)(i9UBLHrxGe(RangeChanged4.SelectedIndex));
+            PLCExpMod[Selectedidx].ConfModMessB[34] = (byte)(AD4_Code(RangeChanged1.SelectedIndex));
+            PLCExpMod[Selectedidx].ConfModMessB[35] = (byte)(AD4_Code(RangeChanged2.SelectedIndex));
+            PLCExpMod[Selectedidx].ConfModMessB[36] = (byte)(AD4_Code(RangeChanged3.SelectedIndex));
+            PLCExpMod[Selectedidx].ConfModMessB[37] = (byte)(AD4_Code(RangeChanged4.SelectedIndex));
    
         }
 
@@ -561,7 +561,7 @@ namespace ELSAREL.LorsaTix.WinForms
                     if (SettingAnwser)
                     {
                         // The send happens only when _monitorModeIdx is zero or greater.
-                        if (IsMonitor&&_monitorModeIdx > -1) nr0BVu1826((byte)_monitorModeIdx, MonitorBuffer);
+                        if (IsMonitor&&_monitorModeIdx > -1) SendMonitorConfig((byte)_monitorModeIdx, MonitorBuffer);
                     }
                     else
                     {

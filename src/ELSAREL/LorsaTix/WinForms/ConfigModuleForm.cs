@@ -632,7 +632,6 @@ namespace ELSAREL.LorsaTix.WinForms
         }
         ErrCodeEnum WriteModelConfDT(byte modNo) => wrtConfigModule(modNo);
         ErrCodeEnum SendMonitorConfig(byte modNo, byte[] comMsg) => wrtModule(modNo, comMsg);
-        ErrCodeEnum nr0BVu1826(byte modNo, byte[] comMsg) => wrtModule(modNo, comMsg);
         #endregion
 
         #region 界面
@@ -648,7 +647,6 @@ namespace ELSAREL.LorsaTix.WinForms
         void GroupBoxEnable(GroupBox gb) => showGB(gb);
         void Set_weightMoudle() => Updatepanel();
         void Set_ComunLevel(bool fg) => SetStaticView(fg);
-        byte i9UBLHrxGe(int ind) => AD4_Code(ind);
         void ShowDeviceCode(NumericUpDown ctrl, byte code) => UpdateUpDown(ctrl, code);
         void SetLine(NumericUpDown ctrl, short value) => UpdateUpDown(ctrl, (int)value);
 
