@@ -7,15 +7,15 @@ namespace ELSAREL.LorsaTix.Common
         /// <summary>
         /// Backing fields of the texts below: null until first read.
         /// </summary>
-        static string R7GqGraXf7b, AnsqG7Bfmr4, LYLqG9fwE0M, muBqGoLCDGQ, dCSqGwnWuGi, KDXqG58YRsi,
-            yRDqGH9N6sw, MQ9qGpmkbVV, FgeqG0imAiA, gdcqGbiudLT, PLrqGdD3K4j, auiqGEdW15S,
-            bbSqG2KmB28, kCjqGLEoJw1, h4yqGZkGexM, V6jqGzWYMK7, j2yqCkIw13T, DedqCq1QRSp,
-            xwdqC6lqEsr, yHiqCAs3UZ5, qe5qCYacYMC, Bg0qCX73p6o, RJ4qCuKeFfY, kUNqCjj6oGY,
-            BZ9qCGcC8XG, DiyqCCYLpNC, un7qCy00cmj, qOMqCOaiqHL, glMqCW1q1ZV, eFqqCfG0Wma,
-            rc8qCxheeCL, FBFqCKeZDiu, qCqqChm3jZ6, ExcqCgLmnWA, HSAqC4FUfCM, Pi7qCSwEtIl,
-            Jh0qCshEAvk, vbCqCB05lEU, LhLqC3SxWvo, LboqCNafy0J, VpJqCRcyHpY, WW0qCMDYf9b,
-            QuFqCay3e6F, ThnqClm7wIt, ObfqCPJ3qcS, jdVqCUEZwnJ, YITqC1uCrKN, GIgqCeL1Uey,
-            nHJqCJGXYBK;
+        static string errStrNumOverSpecRange, errStrUnknowErr, errStrConstantNoNum, errStrInterFileDestroy, errStrAddrFileOpenFail, errStrAddrGreatNum,
+            errStrExtAddrGreatNum, errStrFunAddrGreatArrNum, errStrFunAddrGreat100, errStrTTableNoInstCode, errStrParamGreatTotal, errStrNotExistLabel,
+            errStrXYNotOctLetter, errStrUserCodeOverFlow, errStrNoInstTempl, errStrNoIndirectFuncAddr, errStrReadIniFile, errStrInstTempl,
+            errStrNoFuncAddr, errStrNoDirectAddr, errStrCantOpenInterFile, errStrCantOpenConfigFile, errStrCantOpenTerFile, errStrCantOpenProjFile,
+            errStrInteruptSign, errStrSTLFollowEnd, errStrCantOpenInteruptFile, errStrNoMatchForNext, errStrCantUseSpec, errStrNoMatchSTL_STLE,
+            errStrForNextOverFlow, errStrSTL_STLEOverFlow, errStrCantSupportInterVer, errStrSpecFunc, errStrModelNoSupportFunc, errStrModelNoReg,
+            errStrNoMatchI_IRET, errStrNoMatchP_SRET, errBeforeINeedFEND, errBeforePNeedFEND, errStrApp_Copy, errStrApp_Paste,
+            err_App_File_Folder, errClipBoard, errFileReadWrite, err_ComPort_Timeout, errComPort_NotOpen, errComPort_HasOpened,
+            errComPort_NotExist;
         #region 属性
 
         /// <summary>
@@ -32,11 +32,11 @@ namespace ELSAREL.LorsaTix.Common
                 // The test is against null, not empty. If ReadLangStrValue returns null for a key,
                 // the field stays null and every later get calls ReadLangStrValue again. If it
                 // returns an empty string, that empty value is stored and returned from then on.
-                if (R7GqGraXf7b == null) R7GqGraXf7b = uuqqjJsRtTC.ReadLangStrValue("err", "ErrStrNumOverSpecRange");
+                if (errStrNumOverSpecRange == null) errStrNumOverSpecRange = uuqqjJsRtTC.ReadLangStrValue("err", "ErrStrNumOverSpecRange");
                 // The read and the store take no lock. Two threads making the first request at
                 // once can both call ReadLangStrValue, and the last assignment wins. This only
                 // stays harmless while every call for the same key returns the same text.
-                return R7GqGraXf7b;
+                return errStrNumOverSpecRange;
             }
         }
 
@@ -48,8 +48,8 @@ namespace ELSAREL.LorsaTix.Common
         {
             get
             {
-                if (AnsqG7Bfmr4 == null) AnsqG7Bfmr4 = uuqqjJsRtTC.ReadLangStrValue("err", "ErrStrUnknowErr");
-                return AnsqG7Bfmr4;
+                if (errStrUnknowErr == null) errStrUnknowErr = uuqqjJsRtTC.ReadLangStrValue("err", "ErrStrUnknowErr");
+                return errStrUnknowErr;
             }
         }
 
@@ -57,8 +57,8 @@ namespace ELSAREL.LorsaTix.Common
         {
             get
             {
-                if (LYLqG9fwE0M == null) LYLqG9fwE0M = uuqqjJsRtTC.ReadLangStrValue("err", "ErrStrConstantNoNum");
-                return LYLqG9fwE0M;
+                if (errStrConstantNoNum == null) errStrConstantNoNum = uuqqjJsRtTC.ReadLangStrValue("err", "ErrStrConstantNoNum");
+                return errStrConstantNoNum;
             }
         }
 
@@ -66,8 +66,8 @@ namespace ELSAREL.LorsaTix.Common
         {
             get
             {
-                if (muBqGoLCDGQ == null) muBqGoLCDGQ = uuqqjJsRtTC.ReadLangStrValue("err", "ErrStrInterFileDestroy");
-                return muBqGoLCDGQ;
+                if (errStrInterFileDestroy == null) errStrInterFileDestroy = uuqqjJsRtTC.ReadLangStrValue("err", "ErrStrInterFileDestroy");
+                return errStrInterFileDestroy;
             }
         }
 
@@ -75,8 +75,8 @@ namespace ELSAREL.LorsaTix.Common
         {
             get
             {
-                if (dCSqGwnWuGi == null) dCSqGwnWuGi = uuqqjJsRtTC.ReadLangStrValue("err", "ErrStrAddrFileOpenFail");
-                return dCSqGwnWuGi;
+                if (errStrAddrFileOpenFail == null) errStrAddrFileOpenFail = uuqqjJsRtTC.ReadLangStrValue("err", "ErrStrAddrFileOpenFail");
+                return errStrAddrFileOpenFail;
             }
         }
 
@@ -84,8 +84,8 @@ namespace ELSAREL.LorsaTix.Common
         {
             get
             {
-                if (KDXqG58YRsi == null) KDXqG58YRsi = uuqqjJsRtTC.ReadLangStrValue("err", "ErrStrAddrGreatNum");
-                return KDXqG58YRsi;
+                if (errStrAddrGreatNum == null) errStrAddrGreatNum = uuqqjJsRtTC.ReadLangStrValue("err", "ErrStrAddrGreatNum");
+                return errStrAddrGreatNum;
             }
         }
 
@@ -93,8 +93,8 @@ namespace ELSAREL.LorsaTix.Common
         {
             get
             {
-                if (yRDqGH9N6sw == null) yRDqGH9N6sw = uuqqjJsRtTC.ReadLangStrValue("err", "ErrStrExtAddrGreatNum");
-                return yRDqGH9N6sw;
+                if (errStrExtAddrGreatNum == null) errStrExtAddrGreatNum = uuqqjJsRtTC.ReadLangStrValue("err", "ErrStrExtAddrGreatNum");
+                return errStrExtAddrGreatNum;
             }
         }
 
@@ -102,8 +102,8 @@ namespace ELSAREL.LorsaTix.Common
         {
             get
             {
-                if (MQ9qGpmkbVV == null) MQ9qGpmkbVV = uuqqjJsRtTC.ReadLangStrValue("err", "ErrStrFunAddrGreatArrNum");
-                return MQ9qGpmkbVV;
+                if (errStrFunAddrGreatArrNum == null) errStrFunAddrGreatArrNum = uuqqjJsRtTC.ReadLangStrValue("err", "ErrStrFunAddrGreatArrNum");
+                return errStrFunAddrGreatArrNum;
             }
         }
 
@@ -115,8 +115,8 @@ namespace ELSAREL.LorsaTix.Common
         {
             get
             {
-                if (FgeqG0imAiA == null) FgeqG0imAiA = uuqqjJsRtTC.ReadLangStrValue("err", "ErrStrFunAddrGreat100");
-                return FgeqG0imAiA;
+                if (errStrFunAddrGreat100 == null) errStrFunAddrGreat100 = uuqqjJsRtTC.ReadLangStrValue("err", "ErrStrFunAddrGreat100");
+                return errStrFunAddrGreat100;
             }
         }
 
@@ -124,8 +124,8 @@ namespace ELSAREL.LorsaTix.Common
         {
             get
             {
-                if (gdcqGbiudLT == null) gdcqGbiudLT = uuqqjJsRtTC.ReadLangStrValue("err", "ErrStrTTableNoInstCode");
-                return gdcqGbiudLT;
+                if (errStrTTableNoInstCode == null) errStrTTableNoInstCode = uuqqjJsRtTC.ReadLangStrValue("err", "ErrStrTTableNoInstCode");
+                return errStrTTableNoInstCode;
             }
         }
 
@@ -133,8 +133,8 @@ namespace ELSAREL.LorsaTix.Common
         {
             get
             {
-                if (PLrqGdD3K4j == null) PLrqGdD3K4j = uuqqjJsRtTC.ReadLangStrValue("err", "ErrStrParamGreatTotal");
-                return PLrqGdD3K4j;
+                if (errStrParamGreatTotal == null) errStrParamGreatTotal = uuqqjJsRtTC.ReadLangStrValue("err", "ErrStrParamGreatTotal");
+                return errStrParamGreatTotal;
             }
         }
 
@@ -142,8 +142,8 @@ namespace ELSAREL.LorsaTix.Common
         {
             get
             {
-                if (auiqGEdW15S == null) auiqGEdW15S = uuqqjJsRtTC.ReadLangStrValue("err", "ErrStrNotExistLabel");
-                return auiqGEdW15S;
+                if (errStrNotExistLabel == null) errStrNotExistLabel = uuqqjJsRtTC.ReadLangStrValue("err", "ErrStrNotExistLabel");
+                return errStrNotExistLabel;
             }
         }
 
@@ -151,8 +151,8 @@ namespace ELSAREL.LorsaTix.Common
         {
             get
             {
-                if (bbSqG2KmB28 == null) bbSqG2KmB28 = uuqqjJsRtTC.ReadLangStrValue("err", "ErrStrXYNotOctLetter");
-                return bbSqG2KmB28;
+                if (errStrXYNotOctLetter == null) errStrXYNotOctLetter = uuqqjJsRtTC.ReadLangStrValue("err", "ErrStrXYNotOctLetter");
+                return errStrXYNotOctLetter;
             }
         }
 
@@ -160,8 +160,8 @@ namespace ELSAREL.LorsaTix.Common
         {
             get
             {
-                if (kCjqGLEoJw1 == null) kCjqGLEoJw1 = uuqqjJsRtTC.ReadLangStrValue("err", "ErrStrUserCodeOverFlow");
-                return kCjqGLEoJw1;
+                if (errStrUserCodeOverFlow == null) errStrUserCodeOverFlow = uuqqjJsRtTC.ReadLangStrValue("err", "ErrStrUserCodeOverFlow");
+                return errStrUserCodeOverFlow;
             }
         }
 
@@ -169,8 +169,8 @@ namespace ELSAREL.LorsaTix.Common
         {
             get
             {
-                if (h4yqGZkGexM == null) h4yqGZkGexM = uuqqjJsRtTC.ReadLangStrValue("err", "ErrStrNoInstTempl");
-                return h4yqGZkGexM;
+                if (errStrNoInstTempl == null) errStrNoInstTempl = uuqqjJsRtTC.ReadLangStrValue("err", "ErrStrNoInstTempl");
+                return errStrNoInstTempl;
             }
         }
 
@@ -178,8 +178,8 @@ namespace ELSAREL.LorsaTix.Common
         {
             get
             {
-                if (V6jqGzWYMK7 == null) V6jqGzWYMK7 = uuqqjJsRtTC.ReadLangStrValue("err", "ErrStrNoIndirectFuncAddr");
-                return V6jqGzWYMK7;
+                if (errStrNoIndirectFuncAddr == null) errStrNoIndirectFuncAddr = uuqqjJsRtTC.ReadLangStrValue("err", "ErrStrNoIndirectFuncAddr");
+                return errStrNoIndirectFuncAddr;
             }
         }
 
@@ -187,8 +187,8 @@ namespace ELSAREL.LorsaTix.Common
         {
             get
             {
-                if (j2yqCkIw13T == null) j2yqCkIw13T = uuqqjJsRtTC.ReadLangStrValue("err", "ErrStrReadIniFile");
-                return j2yqCkIw13T;
+                if (errStrReadIniFile == null) errStrReadIniFile = uuqqjJsRtTC.ReadLangStrValue("err", "ErrStrReadIniFile");
+                return errStrReadIniFile;
             }
         }
 
@@ -196,8 +196,8 @@ namespace ELSAREL.LorsaTix.Common
         {
             get
             {
-                if (DedqCq1QRSp == null) DedqCq1QRSp = uuqqjJsRtTC.ReadLangStrValue("err", "ErrStrInstTempl");
-                return DedqCq1QRSp;
+                if (errStrInstTempl == null) errStrInstTempl = uuqqjJsRtTC.ReadLangStrValue("err", "ErrStrInstTempl");
+                return errStrInstTempl;
             }
         }
 
@@ -205,8 +205,8 @@ namespace ELSAREL.LorsaTix.Common
         {
             get
             {
-                if (xwdqC6lqEsr == null) xwdqC6lqEsr = uuqqjJsRtTC.ReadLangStrValue("err", "ErrStrNoFuncAddr");
-                return xwdqC6lqEsr;
+                if (errStrNoFuncAddr == null) errStrNoFuncAddr = uuqqjJsRtTC.ReadLangStrValue("err", "ErrStrNoFuncAddr");
+                return errStrNoFuncAddr;
             }
         }
 
@@ -214,8 +214,8 @@ namespace ELSAREL.LorsaTix.Common
         {
             get
             {
-                if (yHiqCAs3UZ5 == null) yHiqCAs3UZ5 = uuqqjJsRtTC.ReadLangStrValue("err", "ErrStrNoDirectAddr");
-                return yHiqCAs3UZ5;
+                if (errStrNoDirectAddr == null) errStrNoDirectAddr = uuqqjJsRtTC.ReadLangStrValue("err", "ErrStrNoDirectAddr");
+                return errStrNoDirectAddr;
             }
         }
 
@@ -223,8 +223,8 @@ namespace ELSAREL.LorsaTix.Common
         {
             get
             {
-                if (qe5qCYacYMC == null) qe5qCYacYMC = uuqqjJsRtTC.ReadLangStrValue("err", "ErrStrCantOpenInterFile");
-                return qe5qCYacYMC;
+                if (errStrCantOpenInterFile == null) errStrCantOpenInterFile = uuqqjJsRtTC.ReadLangStrValue("err", "ErrStrCantOpenInterFile");
+                return errStrCantOpenInterFile;
             }
         }
 
@@ -232,8 +232,8 @@ namespace ELSAREL.LorsaTix.Common
         {
             get
             {
-                if (Bg0qCX73p6o == null) Bg0qCX73p6o = uuqqjJsRtTC.ReadLangStrValue("err", "ErrStrCantOpenConfigFile");
-                return Bg0qCX73p6o;
+                if (errStrCantOpenConfigFile == null) errStrCantOpenConfigFile = uuqqjJsRtTC.ReadLangStrValue("err", "ErrStrCantOpenConfigFile");
+                return errStrCantOpenConfigFile;
             }
         }
 
@@ -241,8 +241,8 @@ namespace ELSAREL.LorsaTix.Common
         {
             get
             {
-                if (RJ4qCuKeFfY == null) RJ4qCuKeFfY = uuqqjJsRtTC.ReadLangStrValue("err", "ErrStrCantOpenTerFile");
-                return RJ4qCuKeFfY;
+                if (errStrCantOpenTerFile == null) errStrCantOpenTerFile = uuqqjJsRtTC.ReadLangStrValue("err", "ErrStrCantOpenTerFile");
+                return errStrCantOpenTerFile;
             }
         }
 
@@ -250,8 +250,8 @@ namespace ELSAREL.LorsaTix.Common
         {
             get
             {
-                if (kUNqCjj6oGY == null) kUNqCjj6oGY = uuqqjJsRtTC.ReadLangStrValue("err", "ErrStrCantOpenProjFile");
-                return kUNqCjj6oGY;
+                if (errStrCantOpenProjFile == null) errStrCantOpenProjFile = uuqqjJsRtTC.ReadLangStrValue("err", "ErrStrCantOpenProjFile");
+                return errStrCantOpenProjFile;
             }
         }
 
@@ -263,8 +263,8 @@ namespace ELSAREL.LorsaTix.Common
         {
             get
             {
-                if (BZ9qCGcC8XG == null) BZ9qCGcC8XG = uuqqjJsRtTC.ReadLangStrValue("err", "ErrStrInteruptSign");
-                return BZ9qCGcC8XG;
+                if (errStrInteruptSign == null) errStrInteruptSign = uuqqjJsRtTC.ReadLangStrValue("err", "ErrStrInteruptSign");
+                return errStrInteruptSign;
             }
         }
 
@@ -272,8 +272,8 @@ namespace ELSAREL.LorsaTix.Common
         {
             get
             {
-                if (DiyqCCYLpNC == null) DiyqCCYLpNC = uuqqjJsRtTC.ReadLangStrValue("err", "ErrStrSTLFollowEnd");
-                return DiyqCCYLpNC;
+                if (errStrSTLFollowEnd == null) errStrSTLFollowEnd = uuqqjJsRtTC.ReadLangStrValue("err", "ErrStrSTLFollowEnd");
+                return errStrSTLFollowEnd;
             }
         }
 
@@ -284,8 +284,8 @@ namespace ELSAREL.LorsaTix.Common
         {
             get
             {
-                if (un7qCy00cmj == null) un7qCy00cmj = uuqqjJsRtTC.ReadLangStrValue("err", "ErrStrCantOpenInteruptFile");
-                return un7qCy00cmj;
+                if (errStrCantOpenInteruptFile == null) errStrCantOpenInteruptFile = uuqqjJsRtTC.ReadLangStrValue("err", "ErrStrCantOpenInteruptFile");
+                return errStrCantOpenInteruptFile;
             }
         }
 
@@ -293,8 +293,8 @@ namespace ELSAREL.LorsaTix.Common
         {
             get
             {
-                if (qOMqCOaiqHL == null) qOMqCOaiqHL = uuqqjJsRtTC.ReadLangStrValue("err", "ErrStrNoMatchForNext");
-                return qOMqCOaiqHL;
+                if (errStrNoMatchForNext == null) errStrNoMatchForNext = uuqqjJsRtTC.ReadLangStrValue("err", "ErrStrNoMatchForNext");
+                return errStrNoMatchForNext;
             }
         }
 
@@ -302,8 +302,8 @@ namespace ELSAREL.LorsaTix.Common
         {
             get
             {
-                if (glMqCW1q1ZV == null) glMqCW1q1ZV = uuqqjJsRtTC.ReadLangStrValue("err", "ErrStrCantUseSpec");
-                return glMqCW1q1ZV;
+                if (errStrCantUseSpec == null) errStrCantUseSpec = uuqqjJsRtTC.ReadLangStrValue("err", "ErrStrCantUseSpec");
+                return errStrCantUseSpec;
             }
         }
 
@@ -315,8 +315,8 @@ namespace ELSAREL.LorsaTix.Common
         {
             get
             {
-                if (eFqqCfG0Wma == null) eFqqCfG0Wma = uuqqjJsRtTC.ReadLangStrValue("err", "ErrStrNoMatchSTL_STLE");
-                return eFqqCfG0Wma;
+                if (errStrNoMatchSTL_STLE == null) errStrNoMatchSTL_STLE = uuqqjJsRtTC.ReadLangStrValue("err", "ErrStrNoMatchSTL_STLE");
+                return errStrNoMatchSTL_STLE;
             }
         }
 
@@ -324,8 +324,8 @@ namespace ELSAREL.LorsaTix.Common
         {
             get
             {
-                if (rc8qCxheeCL == null) rc8qCxheeCL = uuqqjJsRtTC.ReadLangStrValue("err", "ErrStrForNextOverFlow");
-                return rc8qCxheeCL;
+                if (errStrForNextOverFlow == null) errStrForNextOverFlow = uuqqjJsRtTC.ReadLangStrValue("err", "ErrStrForNextOverFlow");
+                return errStrForNextOverFlow;
             }
         }
 
@@ -333,8 +333,8 @@ namespace ELSAREL.LorsaTix.Common
         {
             get
             {
-                if (FBFqCKeZDiu == null) FBFqCKeZDiu = uuqqjJsRtTC.ReadLangStrValue("err", "ErrStrSTL_STLEOverFlow");
-                return FBFqCKeZDiu;
+                if (errStrSTL_STLEOverFlow == null) errStrSTL_STLEOverFlow = uuqqjJsRtTC.ReadLangStrValue("err", "ErrStrSTL_STLEOverFlow");
+                return errStrSTL_STLEOverFlow;
             }
         }
 
@@ -342,8 +342,8 @@ namespace ELSAREL.LorsaTix.Common
         {
             get
             {
-                if (qCqqChm3jZ6 == null) qCqqChm3jZ6 = uuqqjJsRtTC.ReadLangStrValue("err", "ErrStrCantSupportInterVer");
-                return qCqqChm3jZ6;
+                if (errStrCantSupportInterVer == null) errStrCantSupportInterVer = uuqqjJsRtTC.ReadLangStrValue("err", "ErrStrCantSupportInterVer");
+                return errStrCantSupportInterVer;
             }
         }
 
@@ -351,8 +351,8 @@ namespace ELSAREL.LorsaTix.Common
         {
             get
             {
-                if (ExcqCgLmnWA == null) ExcqCgLmnWA = uuqqjJsRtTC.ReadLangStrValue("err", "ErrStrSpecFunc");
-                return ExcqCgLmnWA;
+                if (errStrSpecFunc == null) errStrSpecFunc = uuqqjJsRtTC.ReadLangStrValue("err", "ErrStrSpecFunc");
+                return errStrSpecFunc;
             }
         }
 
@@ -360,8 +360,8 @@ namespace ELSAREL.LorsaTix.Common
         {
             get
             {
-                if (HSAqC4FUfCM == null) HSAqC4FUfCM = uuqqjJsRtTC.ReadLangStrValue("err", "ErrStrModelNoSupportFunc");
-                return HSAqC4FUfCM;
+                if (errStrModelNoSupportFunc == null) errStrModelNoSupportFunc = uuqqjJsRtTC.ReadLangStrValue("err", "ErrStrModelNoSupportFunc");
+                return errStrModelNoSupportFunc;
             }
         }
 
@@ -369,8 +369,8 @@ namespace ELSAREL.LorsaTix.Common
         {
             get
             {
-                if (Pi7qCSwEtIl == null) Pi7qCSwEtIl = uuqqjJsRtTC.ReadLangStrValue("err", "ErrStrModelNoReg");
-                return Pi7qCSwEtIl;
+                if (errStrModelNoReg == null) errStrModelNoReg = uuqqjJsRtTC.ReadLangStrValue("err", "ErrStrModelNoReg");
+                return errStrModelNoReg;
             }
         }
 
@@ -378,8 +378,8 @@ namespace ELSAREL.LorsaTix.Common
         {
             get
             {
-                if (Jh0qCshEAvk == null) Jh0qCshEAvk = uuqqjJsRtTC.ReadLangStrValue("err", "ErrStrNoMatchI_IRET");
-                return Jh0qCshEAvk;
+                if (errStrNoMatchI_IRET == null) errStrNoMatchI_IRET = uuqqjJsRtTC.ReadLangStrValue("err", "ErrStrNoMatchI_IRET");
+                return errStrNoMatchI_IRET;
             }
         }
 
@@ -387,8 +387,8 @@ namespace ELSAREL.LorsaTix.Common
         {
             get
             {
-                if (vbCqCB05lEU == null) vbCqCB05lEU = uuqqjJsRtTC.ReadLangStrValue("err", "ErrStrNoMatchP_SRET");
-                return vbCqCB05lEU;
+                if (errStrNoMatchP_SRET == null) errStrNoMatchP_SRET = uuqqjJsRtTC.ReadLangStrValue("err", "ErrStrNoMatchP_SRET");
+                return errStrNoMatchP_SRET;
             }
         }
 
@@ -400,8 +400,8 @@ namespace ELSAREL.LorsaTix.Common
         {
             get
             {
-                if (LhLqC3SxWvo == null) LhLqC3SxWvo = uuqqjJsRtTC.ReadLangStrValue("err", "ErrBeforeINeedFEND");
-                return LhLqC3SxWvo;
+                if (errBeforeINeedFEND == null) errBeforeINeedFEND = uuqqjJsRtTC.ReadLangStrValue("err", "ErrBeforeINeedFEND");
+                return errBeforeINeedFEND;
             }
         }
 
@@ -412,33 +412,33 @@ namespace ELSAREL.LorsaTix.Common
         {
             get
             {
-                if (LboqCNafy0J == null) LboqCNafy0J = uuqqjJsRtTC.ReadLangStrValue("err", "ErrBeforePNeedFEND");
+                if (errBeforePNeedFEND == null) errBeforePNeedFEND = uuqqjJsRtTC.ReadLangStrValue("err", "ErrBeforePNeedFEND");
                 // The properties above all read from the "err" section. The ones that follow read
                 // from "formMain", so an entry placed under the wrong section will not be found
                 // even when its key is correct.
-                return LboqCNafy0J;
+                return errBeforePNeedFEND;
             }
         }
 
         //======================== IDE界面语言 ================================= //
         //复制
-        public static string ErrStrApp_Copy { get { if (VpJqCRcyHpY == null) VpJqCRcyHpY = uuqqjJsRtTC.ReadLangStrValue("formMain", "ErrStrApp_Copy"); return VpJqCRcyHpY; } }
+        public static string ErrStrApp_Copy { get { if (errStrApp_Copy == null) errStrApp_Copy = uuqqjJsRtTC.ReadLangStrValue("formMain", "ErrStrApp_Copy"); return errStrApp_Copy; } }
         //粘贴
-        public static string ErrStrApp_Paste { get { if (WW0qCMDYf9b == null) WW0qCMDYf9b = uuqqjJsRtTC.ReadLangStrValue("formMain", "ErrStrApp_Paste"); return WW0qCMDYf9b; } }
+        public static string ErrStrApp_Paste { get { if (errStrApp_Paste == null) errStrApp_Paste = uuqqjJsRtTC.ReadLangStrValue("formMain", "ErrStrApp_Paste"); return errStrApp_Paste; } }
         //文件
-        public static string Err_App_File_Folder { get { if (QuFqCay3e6F == null) QuFqCay3e6F = uuqqjJsRtTC.ReadLangStrValue("formMain", "Err_App_File_Folder"); return QuFqCay3e6F; } }
+        public static string Err_App_File_Folder { get { if (err_App_File_Folder == null) err_App_File_Folder = uuqqjJsRtTC.ReadLangStrValue("formMain", "Err_App_File_Folder"); return err_App_File_Folder; } }
         //粘贴板
-        public static string ErrClipBoard { get { if (ThnqClm7wIt == null) ThnqClm7wIt = uuqqjJsRtTC.ReadLangStrValue("formMain", "ErrClipBoard"); return ThnqClm7wIt; } }
+        public static string ErrClipBoard { get { if (errClipBoard == null) errClipBoard = uuqqjJsRtTC.ReadLangStrValue("formMain", "ErrClipBoard"); return errClipBoard; } }
         //读写失败
-        public static string ErrFileReadWrite { get { if (ObfqCPJ3qcS == null) ObfqCPJ3qcS = uuqqjJsRtTC.ReadLangStrValue("formMain", "ErrFileReadWrite"); return ObfqCPJ3qcS; } }
+        public static string ErrFileReadWrite { get { if (errFileReadWrite == null) errFileReadWrite = uuqqjJsRtTC.ReadLangStrValue("formMain", "ErrFileReadWrite"); return errFileReadWrite; } }
         //超时
-        public static string Err_ComPort_Timeout { get { if (jdVqCUEZwnJ == null) jdVqCUEZwnJ = uuqqjJsRtTC.ReadLangStrValue("formMain", "Err_ComPort_Timeout"); return jdVqCUEZwnJ; } }
+        public static string Err_ComPort_Timeout { get { if (err_ComPort_Timeout == null) err_ComPort_Timeout = uuqqjJsRtTC.ReadLangStrValue("formMain", "Err_ComPort_Timeout"); return err_ComPort_Timeout; } }
         //串口未打开
-        public static string ErrComPort_NotOpen { get { if (YITqC1uCrKN == null) YITqC1uCrKN = uuqqjJsRtTC.ReadLangStrValue("formMain", "ErrComPort_NotOpen"); return YITqC1uCrKN; } }
+        public static string ErrComPort_NotOpen { get { if (errComPort_NotOpen == null) errComPort_NotOpen = uuqqjJsRtTC.ReadLangStrValue("formMain", "ErrComPort_NotOpen"); return errComPort_NotOpen; } }
         //串口已被占用
-        public static string ErrComPort_HasOpened { get { if (GIgqCeL1Uey == null) GIgqCeL1Uey = uuqqjJsRtTC.ReadLangStrValue("formMain", "ErrComPort_HasOpened"); return GIgqCeL1Uey; } }
+        public static string ErrComPort_HasOpened { get { if (errComPort_HasOpened == null) errComPort_HasOpened = uuqqjJsRtTC.ReadLangStrValue("formMain", "ErrComPort_HasOpened"); return errComPort_HasOpened; } }
         //串口不存在
-        public static string ErrComPort_NotExist { get { if (nHJqCJGXYBK == null) nHJqCJGXYBK = uuqqjJsRtTC.ReadLangStrValue("formMain", "ErrComPort_NotExist"); return nHJqCJGXYBK; } }
+        public static string ErrComPort_NotExist { get { if (errComPort_NotExist == null) errComPort_NotExist = uuqqjJsRtTC.ReadLangStrValue("formMain", "ErrComPort_NotExist"); return errComPort_NotExist; } }
 
         #endregion 属性
     }

@@ -3,13 +3,13 @@ namespace ELSAREL.LorsaTix.Common {
         /// <summary>
         /// Backing fields of the texts below: null until first read.
         /// </summary>
-        static string E2cqyB1FnPE, qfeqy3jdEZ0, ANoqyNjluHv, KWdqyRxS40x, boEqyM1GS04, tWmqyaMk7ND,
-            PgVqylDT3K3, H2VqyPfXMvA, jloqyU2PSM0, OXiqy1n40I1, lDlqyeTXMmj, EIVqyJQu1AM,
-            RxNqyIKeglF, bmdqynHpRfL, fQZqyv0TP2E, RbNqyFvokSA, SAkqyTyX8vr, VN7qyiDYYGO,
-            iUIqy8nyfNZ, qViqyQC2bk5, HBpqyDgfsQe, y5BqymrKc7d, sZlqytC3usp, DybqyVOUhPl,
-            WS0qycjH1PI, DviqyrMpCo3, HLwqy7fcL15, OfTqy94cg00, Jj8qyoTUaES, LByqywBcF87,
-            DsRqy5SqBvy, t1NqyH0Za6s, LsKqypoqMhX, QGTqy03QvbD, Aolqyb2Xk1t, MuCqydWEmGA,
-            rbWqyEjEoAG, vnsqy2PXdww, NdYqyLOgwym, K2wqyZuxOpX;
+        static string errOpenLadDataExtend, errFileFormatOld, errFileFormatNew, errCfgFileFormatOld, errCfgFileFormatNew, errSavePrjInfo,
+            errSaveBackup, errOpenPrjInfo, errOpenXCPConfigFile, errOpenIPDevices, errOpenOldXCPFile, errUDPTimeout,
+            errUDPBroadcast, errRemoteHostClose, errLoginServer1, errLoginServer2, errRegisterNetworkType, errGetDeviceInfoFromServer,
+            errTransmitCmd, errHeartCmdToServer, errPunchHole, errNATTraversing, errConnectGPRS, errDisconnectGPRS,
+            errGetNextServerInfo, errWakeUp, errNotSupportFuncB, errFuncBCompile, errFuncBLink, errExpand_Collapse,
+            noCAMFUN, errDownloadFileMissing, errFuncFileMissing, uSB_Timeout, uSB_NotOpen, checkCoil,
+            automaticallySwitchModels, errNoSupport_F, ladInstLocationErr, codeCheckErr;
 
         /// <summary>
         /// Message for a failed open of extended ladder data. Like every property in this class, it
@@ -23,15 +23,15 @@ namespace ELSAREL.LorsaTix.Common {
                 // The field doubles as the "already loaded" flag. A null result from
                 // ReadLangStrValue leaves it null, so the next access reads the language file
                 // again instead of caching the miss.
-                if ((E2cqyB1FnPE == null)) {
+                if ((errOpenLadDataExtend == null)) {
                     // The first argument is the same for every message in this block and picks the
                     // shared group. The second argument is unique per property and picks the
                     // entry. Two properties that share both arguments would return the same text.
-                    E2cqyB1FnPE = uuqqjJsRtTC.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(73156), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(75364));
+                    errOpenLadDataExtend = uuqqjJsRtTC.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(73156), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(75364));
                 }
                 // Returns the cached string, or null when the lookup produced nothing. Callers
                 // that format or display the value must handle null.
-                return E2cqyB1FnPE;
+                return errOpenLadDataExtend;
             }
         }
 
@@ -42,10 +42,10 @@ namespace ELSAREL.LorsaTix.Common {
         public static string ErrFileFormatOld {
             [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                if ((qfeqy3jdEZ0 == null)) {
-                    qfeqy3jdEZ0 = uuqqjJsRtTC.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(73156), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(75408));
+                if ((errFileFormatOld == null)) {
+                    errFileFormatOld = uuqqjJsRtTC.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(73156), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(75408));
                 }
-                return qfeqy3jdEZ0;
+                return errFileFormatOld;
             }
         }
 
@@ -56,10 +56,10 @@ namespace ELSAREL.LorsaTix.Common {
         public static string ErrFileFormatNew {
             [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                if ((ANoqyNjluHv == null)) {
-                    ANoqyNjluHv = uuqqjJsRtTC.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(73156), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(75444));
+                if ((errFileFormatNew == null)) {
+                    errFileFormatNew = uuqqjJsRtTC.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(73156), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(75444));
                 }
-                return ANoqyNjluHv;
+                return errFileFormatNew;
             }
         }
 
@@ -78,20 +78,20 @@ namespace ELSAREL.LorsaTix.Common {
         public static string ErrCfgFileFormatOld {
             [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                if ((KWdqyRxS40x == null)) {
-                    KWdqyRxS40x = uuqqjJsRtTC.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(73156), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(75480));
+                if ((errCfgFileFormatOld == null)) {
+                    errCfgFileFormatOld = uuqqjJsRtTC.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(73156), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(75480));
                 }
-                return KWdqyRxS40x;
+                return errCfgFileFormatOld;
             }
         }
 
         public static string ErrCfgFileFormatNew {
             [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                if ((boEqyM1GS04 == null)) {
-                    boEqyM1GS04 = uuqqjJsRtTC.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(73156), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(75522));
+                if ((errCfgFileFormatNew == null)) {
+                    errCfgFileFormatNew = uuqqjJsRtTC.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(73156), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(75522));
                 }
-                return boEqyM1GS04;
+                return errCfgFileFormatNew;
             }
         }
 
@@ -102,60 +102,60 @@ namespace ELSAREL.LorsaTix.Common {
         public static string ErrSavePrjInfo {
             [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                if ((tWmqyaMk7ND == null)) {
-                    tWmqyaMk7ND = uuqqjJsRtTC.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(73156), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(75564));
+                if ((errSavePrjInfo == null)) {
+                    errSavePrjInfo = uuqqjJsRtTC.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(73156), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(75564));
                 }
-                return tWmqyaMk7ND;
+                return errSavePrjInfo;
             }
         }
 
         public static string ErrSaveBackup {
             [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                if ((PgVqylDT3K3 == null)) {
-                    PgVqylDT3K3 = uuqqjJsRtTC.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(73156), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(75596));
+                if ((errSaveBackup == null)) {
+                    errSaveBackup = uuqqjJsRtTC.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(73156), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(75596));
                 }
-                return PgVqylDT3K3;
+                return errSaveBackup;
             }
         }
 
         public static string ErrOpenPrjInfo {
             [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                if ((H2VqyPfXMvA == null)) {
-                    H2VqyPfXMvA = uuqqjJsRtTC.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(73156), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(75626));
+                if ((errOpenPrjInfo == null)) {
+                    errOpenPrjInfo = uuqqjJsRtTC.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(73156), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(75626));
                 }
-                return H2VqyPfXMvA;
+                return errOpenPrjInfo;
             }
         }
 
         public static string ErrOpenXCPConfigFile {
             [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                if ((jloqyU2PSM0 == null)) {
-                    jloqyU2PSM0 = uuqqjJsRtTC.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(73156), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(75658));
+                if ((errOpenXCPConfigFile == null)) {
+                    errOpenXCPConfigFile = uuqqjJsRtTC.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(73156), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(75658));
                 }
-                return jloqyU2PSM0;
+                return errOpenXCPConfigFile;
             }
         }
 
         public static string ErrOpenIPDevices {
             [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                if ((OXiqy1n40I1 == null)) {
-                    OXiqy1n40I1 = uuqqjJsRtTC.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(73156), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(75702));
+                if ((errOpenIPDevices == null)) {
+                    errOpenIPDevices = uuqqjJsRtTC.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(73156), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(75702));
                 }
-                return OXiqy1n40I1;
+                return errOpenIPDevices;
             }
         }
 
         public static string ErrOpenOldXCPFile {
             [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                if ((lDlqyeTXMmj == null)) {
-                    lDlqyeTXMmj = uuqqjJsRtTC.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(73156), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(75738));
+                if ((errOpenOldXCPFile == null)) {
+                    errOpenOldXCPFile = uuqqjJsRtTC.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(73156), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(75738));
                 }
-                return lDlqyeTXMmj;
+                return errOpenOldXCPFile;
             }
         }
 
@@ -166,30 +166,30 @@ namespace ELSAREL.LorsaTix.Common {
         public static string ErrUDPTimeout {
             [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                if ((EIVqyJQu1AM == null)) {
-                    EIVqyJQu1AM = uuqqjJsRtTC.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(73156), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(75776));
+                if ((errUDPTimeout == null)) {
+                    errUDPTimeout = uuqqjJsRtTC.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(73156), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(75776));
                 }
-                return EIVqyJQu1AM;
+                return errUDPTimeout;
             }
         }
 
         public static string ErrUDPBroadcast {
             [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                if ((RxNqyIKeglF == null)) {
-                    RxNqyIKeglF = uuqqjJsRtTC.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(73156), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(75806));
+                if ((errUDPBroadcast == null)) {
+                    errUDPBroadcast = uuqqjJsRtTC.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(73156), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(75806));
                 }
-                return RxNqyIKeglF;
+                return errUDPBroadcast;
             }
         }
 
         public static string ErrRemoteHostClose {
             [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                if ((bmdqynHpRfL == null)) {
-                    bmdqynHpRfL = uuqqjJsRtTC.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(73156), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(75840));
+                if ((errRemoteHostClose == null)) {
+                    errRemoteHostClose = uuqqjJsRtTC.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(73156), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(75840));
                 }
-                return bmdqynHpRfL;
+                return errRemoteHostClose;
             }
         }
 
@@ -200,60 +200,60 @@ namespace ELSAREL.LorsaTix.Common {
         public static string ErrLoginServer1 {
             [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                if ((fQZqyv0TP2E == null)) {
-                    fQZqyv0TP2E = uuqqjJsRtTC.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(73156), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(75880));
+                if ((errLoginServer1 == null)) {
+                    errLoginServer1 = uuqqjJsRtTC.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(73156), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(75880));
                 }
-                return fQZqyv0TP2E;
+                return errLoginServer1;
             }
         }
 
         public static string ErrLoginServer2 {
             [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                if ((RbNqyFvokSA == null)) {
-                    RbNqyFvokSA = uuqqjJsRtTC.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(73156), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(75914));
+                if ((errLoginServer2 == null)) {
+                    errLoginServer2 = uuqqjJsRtTC.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(73156), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(75914));
                 }
-                return RbNqyFvokSA;
+                return errLoginServer2;
             }
         }
 
         public static string ErrRegisterNetworkType {
             [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                if ((SAkqyTyX8vr == null)) {
-                    SAkqyTyX8vr = uuqqjJsRtTC.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(73156), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(75948));
+                if ((errRegisterNetworkType == null)) {
+                    errRegisterNetworkType = uuqqjJsRtTC.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(73156), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(75948));
                 }
-                return SAkqyTyX8vr;
+                return errRegisterNetworkType;
             }
         }
 
         public static string ErrGetDeviceInfoFromServer {
             [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                if ((VN7qyiDYYGO == null)) {
-                    VN7qyiDYYGO = uuqqjJsRtTC.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(73156), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(75996));
+                if ((errGetDeviceInfoFromServer == null)) {
+                    errGetDeviceInfoFromServer = uuqqjJsRtTC.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(73156), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(75996));
                 }
-                return VN7qyiDYYGO;
+                return errGetDeviceInfoFromServer;
             }
         }
 
         public static string ErrTransmitCmd {
             [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                if ((iUIqy8nyfNZ == null)) {
-                    iUIqy8nyfNZ = uuqqjJsRtTC.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(73156), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(76052));
+                if ((errTransmitCmd == null)) {
+                    errTransmitCmd = uuqqjJsRtTC.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(73156), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(76052));
                 }
-                return iUIqy8nyfNZ;
+                return errTransmitCmd;
             }
         }
 
         public static string ErrHeartCmdToServer {
             [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                if ((qViqyQC2bk5 == null)) {
-                    qViqyQC2bk5 = uuqqjJsRtTC.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(73156), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(76084));
+                if ((errHeartCmdToServer == null)) {
+                    errHeartCmdToServer = uuqqjJsRtTC.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(73156), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(76084));
                 }
-                return qViqyQC2bk5;
+                return errHeartCmdToServer;
             }
         }
 
@@ -264,100 +264,100 @@ namespace ELSAREL.LorsaTix.Common {
         public static string ErrPunchHole {
             [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                if ((HBpqyDgfsQe == null)) {
-                    HBpqyDgfsQe = uuqqjJsRtTC.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(73156), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(76126));
+                if ((errPunchHole == null)) {
+                    errPunchHole = uuqqjJsRtTC.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(73156), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(76126));
                 }
-                return HBpqyDgfsQe;
+                return errPunchHole;
             }
         }
 
         public static string ErrNATTraversing {
             [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                if ((y5BqymrKc7d == null)) {
-                    y5BqymrKc7d = uuqqjJsRtTC.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(73156), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(76154));
+                if ((errNATTraversing == null)) {
+                    errNATTraversing = uuqqjJsRtTC.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(73156), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(76154));
                 }
-                return y5BqymrKc7d;
+                return errNATTraversing;
             }
         }
 
         public static string ErrConnectGPRS {
             [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                if ((sZlqytC3usp == null)) {
-                    sZlqytC3usp = uuqqjJsRtTC.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(73156), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(76190));
+                if ((errConnectGPRS == null)) {
+                    errConnectGPRS = uuqqjJsRtTC.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(73156), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(76190));
                 }
-                return sZlqytC3usp;
+                return errConnectGPRS;
             }
         }
 
         public static string ErrDisconnectGPRS {
             [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                if ((DybqyVOUhPl == null)) {
-                    DybqyVOUhPl = uuqqjJsRtTC.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(73156), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(76222));
+                if ((errDisconnectGPRS == null)) {
+                    errDisconnectGPRS = uuqqjJsRtTC.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(73156), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(76222));
                 }
-                return DybqyVOUhPl;
+                return errDisconnectGPRS;
             }
         }
 
         public static string ErrGetNextServerInfo {
             [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                if ((WS0qycjH1PI == null)) {
-                    WS0qycjH1PI = uuqqjJsRtTC.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(73156), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(76260));
+                if ((errGetNextServerInfo == null)) {
+                    errGetNextServerInfo = uuqqjJsRtTC.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(73156), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(76260));
                 }
-                return WS0qycjH1PI;
+                return errGetNextServerInfo;
             }
         }
 
         public static string ErrWakeUp {
             [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                if ((DviqyrMpCo3 == null)) {
-                    DviqyrMpCo3 = uuqqjJsRtTC.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(73156), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(76304));
+                if ((errWakeUp == null)) {
+                    errWakeUp = uuqqjJsRtTC.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(73156), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(76304));
                 }
-                return DviqyrMpCo3;
+                return errWakeUp;
             }
         }
 
         public static string ErrNotSupportFuncB {
             [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                if ((HLwqy7fcL15 == null)) {
-                    HLwqy7fcL15 = uuqqjJsRtTC.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(73156), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(76326));
+                if ((errNotSupportFuncB == null)) {
+                    errNotSupportFuncB = uuqqjJsRtTC.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(73156), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(76326));
                 }
-                return HLwqy7fcL15;
+                return errNotSupportFuncB;
             }
         }
 
         public static string ErrFuncBCompile {
             [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                if ((OfTqy94cg00 == null)) {
-                    OfTqy94cg00 = uuqqjJsRtTC.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(73156), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(76366));
+                if ((errFuncBCompile == null)) {
+                    errFuncBCompile = uuqqjJsRtTC.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(73156), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(76366));
                 }
-                return OfTqy94cg00;
+                return errFuncBCompile;
             }
         }
 
         public static string ErrFuncBLink {
             [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                if ((Jj8qyoTUaES == null)) {
-                    Jj8qyoTUaES = uuqqjJsRtTC.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(73156), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(76400));
+                if ((errFuncBLink == null)) {
+                    errFuncBLink = uuqqjJsRtTC.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(73156), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(76400));
                 }
-                return Jj8qyoTUaES;
+                return errFuncBLink;
             }
         }
 
         public static string ErrExpand_Collapse {
             [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                if ((LByqywBcF87 == null)) {
-                    LByqywBcF87 = uuqqjJsRtTC.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(73156), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(76428));
+                if ((errExpand_Collapse == null)) {
+                    errExpand_Collapse = uuqqjJsRtTC.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(73156), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(76428));
                 }
-                return LByqywBcF87;
+                return errExpand_Collapse;
             }
         }
 
@@ -368,12 +368,12 @@ namespace ELSAREL.LorsaTix.Common {
         public static string NoCAMFUN {
             [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                if ((DsRqy5SqBvy == null)) {
-                    // Same lazy pattern as above. A failed lookup leaves DsRqy5SqBvy null, so the
+                if ((noCAMFUN == null)) {
+                    // Same lazy pattern as above. A failed lookup leaves noCAMFUN null, so the
                     // next access tries again.
-                    DsRqy5SqBvy = uuqqjJsRtTC.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(76468), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(76482));
+                    noCAMFUN = uuqqjJsRtTC.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(76468), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(76482));
                 }
-                return DsRqy5SqBvy;
+                return noCAMFUN;
             }
         }
 
@@ -383,20 +383,20 @@ namespace ELSAREL.LorsaTix.Common {
         public static string ErrDownloadFileMissing {
             [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                if ((t1NqyH0Za6s == null)) {
-                    t1NqyH0Za6s = uuqqjJsRtTC.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(76468), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(76502));
+                if ((errDownloadFileMissing == null)) {
+                    errDownloadFileMissing = uuqqjJsRtTC.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(76468), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(76502));
                 }
-                return t1NqyH0Za6s;
+                return errDownloadFileMissing;
             }
         }
 
         public static string ErrFuncFileMissing {
             [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                if ((LsKqypoqMhX == null)) {
-                    LsKqypoqMhX = uuqqjJsRtTC.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(76468), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(76550));
+                if ((errFuncFileMissing == null)) {
+                    errFuncFileMissing = uuqqjJsRtTC.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(76468), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(76550));
                 }
-                return LsKqypoqMhX;
+                return errFuncFileMissing;
             }
         }
 
@@ -407,30 +407,30 @@ namespace ELSAREL.LorsaTix.Common {
         public static string USB_Timeout {
             [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                if ((QGTqy03QvbD == null)) {
-                    QGTqy03QvbD = uuqqjJsRtTC.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(76468), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(76590));
+                if ((uSB_Timeout == null)) {
+                    uSB_Timeout = uuqqjJsRtTC.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(76468), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(76590));
                 }
-                return QGTqy03QvbD;
+                return uSB_Timeout;
             }
         }
 
         public static string USB_NotOpen {
             [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                if ((Aolqyb2Xk1t == null)) {
-                    Aolqyb2Xk1t = uuqqjJsRtTC.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(76468), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(76616));
+                if ((uSB_NotOpen == null)) {
+                    uSB_NotOpen = uuqqjJsRtTC.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(76468), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(76616));
                 }
-                return Aolqyb2Xk1t;
+                return uSB_NotOpen;
             }
         }
 
         public static string CheckCoil {
             [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                if ((MuCqydWEmGA == null)) {
-                    MuCqydWEmGA = uuqqjJsRtTC.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(76468), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(76642));
+                if ((checkCoil == null)) {
+                    checkCoil = uuqqjJsRtTC.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(76468), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(76642));
                 }
-                return MuCqydWEmGA;
+                return checkCoil;
             }
         }
 
@@ -441,10 +441,10 @@ namespace ELSAREL.LorsaTix.Common {
         public static string AutomaticallySwitchModels {
             [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                if ((rbWqyEjEoAG == null)) {
-                    rbWqyEjEoAG = uuqqjJsRtTC.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(76468), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(76664));
+                if ((automaticallySwitchModels == null)) {
+                    automaticallySwitchModels = uuqqjJsRtTC.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(76468), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(76664));
                 }
-                return rbWqyEjEoAG;
+                return automaticallySwitchModels;
             }
         }
 
@@ -455,22 +455,22 @@ namespace ELSAREL.LorsaTix.Common {
         public static string ErrNoSupport_F {
             [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                if ((vnsqy2PXdww == null)) {
+                if ((errNoSupport_F == null)) {
                     // The first argument here differs from both earlier groups. Copying a property
                     // from above without updating it would look up the entry in the wrong group.
-                    vnsqy2PXdww = uuqqjJsRtTC.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(67988), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(76718));
+                    errNoSupport_F = uuqqjJsRtTC.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(67988), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(76718));
                 }
-                return vnsqy2PXdww;
+                return errNoSupport_F;
             }
         }
 
         public static string LadInstLocationErr {
             [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                if ((NdYqyLOgwym == null)) {
-                    NdYqyLOgwym = uuqqjJsRtTC.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(67988), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(76750));
+                if ((ladInstLocationErr == null)) {
+                    ladInstLocationErr = uuqqjJsRtTC.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(67988), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(76750));
                 }
-                return NdYqyLOgwym;
+                return ladInstLocationErr;
             }
         }
 
@@ -481,10 +481,10 @@ namespace ELSAREL.LorsaTix.Common {
         public static string CodeCheckErr {
             [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                if ((K2wqyZuxOpX == null)) {
-                    K2wqyZuxOpX = uuqqjJsRtTC.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(67988), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(76790));
+                if ((codeCheckErr == null)) {
+                    codeCheckErr = uuqqjJsRtTC.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(67988), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(76790));
                 }
-                return K2wqyZuxOpX;
+                return codeCheckErr;
             }
         }
     }
