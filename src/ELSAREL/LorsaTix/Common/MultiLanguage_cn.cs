@@ -7,9 +7,9 @@ namespace ELSAREL.LorsaTix.Common
             /// <summary>
             /// Backing fields of the texts below: null until first read.
             /// </summary>
-            private string PypqKxTT7xI, EHCqKKDTkCY, Rc9qKhXgMKs, tc1qKgRj1x8, BbyqK4QVMnt,
-                exMqKS2flLU, HLhqKslIA2u, TZoqKBDFWJr, WLpqK3lCHcj, atUqKNtYSpS, xkxqKRWj5og,
-                nn9qKM3B3WV, OxlqKaiwU9a, SOVqKlk6M2p, JgCqKP87ITU, MhJqKUH6J13;
+            private string instEdit, ladEdit, showRegComment, cut, copy,
+                paste, search, replace, expandCurrent, collapseCurrent, expandAll,
+                collapseAll, insert, delete, addDataMon, insertStatement;
             /// <summary>
             /// Each property of this struct reads one text from the "LangLadForm" section under a
             /// key equal to its own name and stores it in a private field. Renaming a property does
@@ -23,8 +23,8 @@ namespace ELSAREL.LorsaTix.Common
                     // consulted on first access only. If the reader itself returns null, nothing
                     // is cached and every later access reads the file again. A non-null result,
                     // including an empty one, is kept and never re-read by this getter.
-                    if (PypqKxTT7xI == null) PypqKxTT7xI = MultiLanguage.LangReader.ReadLangStrValue("LangLadForm", "InstEdit");
-                    return PypqKxTT7xI;
+                    if (instEdit == null) instEdit = MultiLanguage.LangReader.ReadLangStrValue("LangLadForm", "InstEdit");
+                    return instEdit;
                 }
             }
             public string LadEdit
@@ -35,120 +35,120 @@ namespace ELSAREL.LorsaTix.Common
                     // runs on the stored instance. Called on a copy (a value returned by a
                     // property, or a readonly field), the write lands in the copy and the next
                     // access reads the file again.
-                    if (EHCqKKDTkCY == null) EHCqKKDTkCY = MultiLanguage.LangReader.ReadLangStrValue("LangLadForm", "LadEdit");
-                    return EHCqKKDTkCY;
+                    if (ladEdit == null) ladEdit = MultiLanguage.LangReader.ReadLangStrValue("LangLadForm", "LadEdit");
+                    return ladEdit;
                 }
             }
             public string ShowRegComment
             {
                 get
                 {
-                    if (Rc9qKhXgMKs == null) Rc9qKhXgMKs = MultiLanguage.LangReader.ReadLangStrValue("LangLadForm", "ShowRegComment");
-                    return Rc9qKhXgMKs;
+                    if (showRegComment == null) showRegComment = MultiLanguage.LangReader.ReadLangStrValue("LangLadForm", "ShowRegComment");
+                    return showRegComment;
                 }
             }
             public string Cut
             {
                 get
                 {
-                    if (tc1qKgRj1x8 == null) tc1qKgRj1x8 = MultiLanguage.LangReader.ReadLangStrValue("LangLadForm", "Cut");
-                    return tc1qKgRj1x8;
+                    if (cut == null) cut = MultiLanguage.LangReader.ReadLangStrValue("LangLadForm", "Cut");
+                    return cut;
                 }
             }
             public string Copy
             {
                 get
                 {
-                    if (BbyqK4QVMnt == null) BbyqK4QVMnt = MultiLanguage.LangReader.ReadLangStrValue("LangLadForm", "Copy");
-                    return BbyqK4QVMnt;
+                    if (copy == null) copy = MultiLanguage.LangReader.ReadLangStrValue("LangLadForm", "Copy");
+                    return copy;
                 }
             }
             public string Paste
             {
                 get
                 {
-                    if (exMqKS2flLU == null) exMqKS2flLU = MultiLanguage.LangReader.ReadLangStrValue("LangLadForm", "Paste");
-                    return exMqKS2flLU;
+                    if (paste == null) paste = MultiLanguage.LangReader.ReadLangStrValue("LangLadForm", "Paste");
+                    return paste;
                 }
             }
             public string Search
             {
                 get
                 {
-                    if (HLhqKslIA2u == null) HLhqKslIA2u = MultiLanguage.LangReader.ReadLangStrValue("LangLadForm", "Search");
-                    return HLhqKslIA2u;
+                    if (search == null) search = MultiLanguage.LangReader.ReadLangStrValue("LangLadForm", "Search");
+                    return search;
                 }
             }
             public string Replace
             {
                 get
                 {
-                    if (TZoqKBDFWJr == null) TZoqKBDFWJr = MultiLanguage.LangReader.ReadLangStrValue("LangLadForm", "Replace");
-                    return TZoqKBDFWJr;
+                    if (replace == null) replace = MultiLanguage.LangReader.ReadLangStrValue("LangLadForm", "Replace");
+                    return replace;
                 }
             }
             public string ExpandCurrent
             {
                 get
                 {
-                    if (WLpqK3lCHcj == null) WLpqK3lCHcj = MultiLanguage.LangReader.ReadLangStrValue("LangLadForm", "ExpandCurrent");
-                    return WLpqK3lCHcj;
+                    if (expandCurrent == null) expandCurrent = MultiLanguage.LangReader.ReadLangStrValue("LangLadForm", "ExpandCurrent");
+                    return expandCurrent;
                 }
             }
             public string CollapseCurrent
             {
                 get
                 {
-                    if (atUqKNtYSpS == null) atUqKNtYSpS = MultiLanguage.LangReader.ReadLangStrValue("LangLadForm", "CollapseCurrent");
-                    return atUqKNtYSpS;
+                    if (collapseCurrent == null) collapseCurrent = MultiLanguage.LangReader.ReadLangStrValue("LangLadForm", "CollapseCurrent");
+                    return collapseCurrent;
                 }
             }
             public string ExpandAll
             {
                 get
                 {
-                    if (xkxqKRWj5og == null) xkxqKRWj5og = MultiLanguage.LangReader.ReadLangStrValue("LangLadForm", "ExpandAll");
-                    return xkxqKRWj5og;
+                    if (expandAll == null) expandAll = MultiLanguage.LangReader.ReadLangStrValue("LangLadForm", "ExpandAll");
+                    return expandAll;
                 }
             }
             public string CollapseAll
             {
                 get
                 {
-                    if (nn9qKM3B3WV == null) nn9qKM3B3WV = MultiLanguage.LangReader.ReadLangStrValue("LangLadForm", "CollapseAll");
-                    return nn9qKM3B3WV;
+                    if (collapseAll == null) collapseAll = MultiLanguage.LangReader.ReadLangStrValue("LangLadForm", "CollapseAll");
+                    return collapseAll;
                 }
             }
             public string Insert
             {
                 get
                 {
-                    if (OxlqKaiwU9a == null) OxlqKaiwU9a = MultiLanguage.LangReader.ReadLangStrValue("LangLadForm", "Insert");
-                    return OxlqKaiwU9a;
+                    if (insert == null) insert = MultiLanguage.LangReader.ReadLangStrValue("LangLadForm", "Insert");
+                    return insert;
                 }
             }
             public string Delete
             {
                 get
                 {
-                    if (SOVqKlk6M2p == null) SOVqKlk6M2p = MultiLanguage.LangReader.ReadLangStrValue("LangLadForm", "Delete");
-                    return SOVqKlk6M2p;
+                    if (delete == null) delete = MultiLanguage.LangReader.ReadLangStrValue("LangLadForm", "Delete");
+                    return delete;
                 }
             }
             public string AddDataMon
             {
                 get
                 {
-                    if (JgCqKP87ITU == null) JgCqKP87ITU = MultiLanguage.LangReader.ReadLangStrValue("LangLadForm", "AddDataMon");
-                    return JgCqKP87ITU;
+                    if (addDataMon == null) addDataMon = MultiLanguage.LangReader.ReadLangStrValue("LangLadForm", "AddDataMon");
+                    return addDataMon;
                 }
             }
             public string InsertStatement
             {
                 get
                 {
-                    if (MhJqKUH6J13 == null) MhJqKUH6J13 = MultiLanguage.LangReader.ReadLangStrValue("LangLadForm", "InsertStatement");
-                    return MhJqKUH6J13;
+                    if (insertStatement == null) insertStatement = MultiLanguage.LangReader.ReadLangStrValue("LangLadForm", "InsertStatement");
+                    return insertStatement;
                 }
             }
             private string _funLockedLadderText;
