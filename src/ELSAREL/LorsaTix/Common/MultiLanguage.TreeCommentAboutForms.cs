@@ -22,10 +22,10 @@ namespace ELSAREL.LorsaTix.Common
                     // match the language file. Only null counts as not loaded. If ReadLangStrValue
                     // returns null, the next get reads again, while any non-null text is kept for
                     // the life of this instance.
-                    if (UQ5qKLF0C4J == null) UQ5qKLF0C4J = MultiLanguage.uuqqjJsRtTC.ReadLangStrValue("strLangPrjTree", "strLang_RemoteFile");
+                    if (remoteFile == null) remoteFile = MultiLanguage.uuqqjJsRtTC.ReadLangStrValue("strLangPrjTree", "strLang_RemoteFile");
                     // This getter never clears the field, so text already read stays as it is
                     // until a new instance of the struct is used.
-                    return UQ5qKLF0C4J;
+                    return remoteFile;
                 }
             }
             public string AddDataMon
@@ -34,8 +34,8 @@ namespace ELSAREL.LorsaTix.Common
                 {
                     // There is no lock here. Two threads that find the field null at the same
                     // moment may both call ReadLangStrValue, and the later store is the one kept.
-                    if (AjIqKZ5A8Hp == null) AjIqKZ5A8Hp = MultiLanguage.uuqqjJsRtTC.ReadLangStrValue("strLangPrjTree", "strLang_AddDataMon");
-                    return AjIqKZ5A8Hp;
+                    if (addDataMon == null) addDataMon = MultiLanguage.uuqqjJsRtTC.ReadLangStrValue("strLangPrjTree", "strLang_AddDataMon");
+                    return addDataMon;
                 }
             }
 
@@ -43,80 +43,80 @@ namespace ELSAREL.LorsaTix.Common
             {
                 get
                 {
-                    if (bWDqKzDy6Hx == null) bWDqKzDy6Hx = MultiLanguage.uuqqjJsRtTC.ReadLangStrValue("strLangPrjTree", "strLang_DltDataMon");
-                    return bWDqKzDy6Hx;
+                    if (dltDataMon == null) dltDataMon = MultiLanguage.uuqqjJsRtTC.ReadLangStrValue("strLangPrjTree", "strLang_DltDataMon");
+                    return dltDataMon;
                 }
             }
             public string ConnecRemotePLC
             {
                 get
                 {
-                    if (blMqhky2HAc == null) blMqhky2HAc = MultiLanguage.uuqqjJsRtTC.ReadLangStrValue("strLangPrjTree", "strLang_ConnecRemotePLC");
-                    return blMqhky2HAc;
+                    if (connecRemotePLC == null) connecRemotePLC = MultiLanguage.uuqqjJsRtTC.ReadLangStrValue("strLangPrjTree", "strLang_ConnecRemotePLC");
+                    return connecRemotePLC;
                 }
             }
             public string DataQuery
             {
                 get
                 {
-                    if (TZpqhq7OYHI == null) TZpqhq7OYHI = MultiLanguage.uuqqjJsRtTC.ReadLangStrValue("strLangPrjTree", "strLang_DataQuery");
-                    return TZpqhq7OYHI;
+                    if (dataQuery == null) dataQuery = MultiLanguage.uuqqjJsRtTC.ReadLangStrValue("strLangPrjTree", "strLang_DataQuery");
+                    return dataQuery;
                 }
             }
             public string UserRights
             {
                 get
                 {
-                    if (CFyqh6hPo5e == null) CFyqh6hPo5e = MultiLanguage.uuqqjJsRtTC.ReadLangStrValue("strLangPrjTree", "strLang_UserRights");
-                    return CFyqh6hPo5e;
+                    if (userRights == null) userRights = MultiLanguage.uuqqjJsRtTC.ReadLangStrValue("strLangPrjTree", "strLang_UserRights");
+                    return userRights;
                 }
             }
             public string ModifyName
             {
                 get
                 {
-                    if (m0CqhAxUPve == null) m0CqhAxUPve = MultiLanguage.uuqqjJsRtTC.ReadLangStrValue("strLangPrjTree", "strLang_ModifyName");
-                    return m0CqhAxUPve;
+                    if (modifyName == null) modifyName = MultiLanguage.uuqqjJsRtTC.ReadLangStrValue("strLangPrjTree", "strLang_ModifyName");
+                    return modifyName;
                 }
             }
             public string Open
             {
                 get
                 {
-                    if (iODqhYJNuXh == null) iODqhYJNuXh = MultiLanguage.uuqqjJsRtTC.ReadLangStrValue("strLangPrjTree", "strLang_Open");
-                    return iODqhYJNuXh;
+                    if (open == null) open = MultiLanguage.uuqqjJsRtTC.ReadLangStrValue("strLangPrjTree", "strLang_Open");
+                    return open;
                 }
             }
             public string Download
             {
                 get
                 {
-                    if (IuDqhXscKMf == null) IuDqhXscKMf = MultiLanguage.uuqqjJsRtTC.ReadLangStrValue("strLangPrjTree", "strLang_Download");
-                    return IuDqhXscKMf;
+                    if (download == null) download = MultiLanguage.uuqqjJsRtTC.ReadLangStrValue("strLangPrjTree", "strLang_Download");
+                    return download;
                 }
             }
             public string Delete
             {
                 get
                 {
-                    if (xYvqhuheqod == null) xYvqhuheqod = MultiLanguage.uuqqjJsRtTC.ReadLangStrValue("strLangPrjTree", "strLang_Delete");
-                    return xYvqhuheqod;
+                    if (delete == null) delete = MultiLanguage.uuqqjJsRtTC.ReadLangStrValue("strLangPrjTree", "strLang_Delete");
+                    return delete;
                 }
             }
             public string Filter
             {
                 get
                 {
-                    if (qKkqhjO9yuF == null) qKkqhjO9yuF = MultiLanguage.uuqqjJsRtTC.ReadLangStrValue("strLangPrjTree", "strLang_Filter");
-                    return qKkqhjO9yuF;
+                    if (filter == null) filter = MultiLanguage.uuqqjJsRtTC.ReadLangStrValue("strLangPrjTree", "strLang_Filter");
+                    return filter;
                 }
             }
             public string Add
             {
                 get
                 {
-                    if (uEGqhGuIZ64 == null) uEGqhGuIZ64 = MultiLanguage.uuqqjJsRtTC.ReadLangStrValue("strLangPrjTree", "strLang_Add");
-                    return uEGqhGuIZ64;
+                    if (add == null) add = MultiLanguage.uuqqjJsRtTC.ReadLangStrValue("strLangPrjTree", "strLang_Add");
+                    return add;
                 }
             }
 
@@ -124,8 +124,8 @@ namespace ELSAREL.LorsaTix.Common
             {
                 get
                 {
-                    if (CWQqhClwpdy == null) CWQqhClwpdy = MultiLanguage.uuqqjJsRtTC.ReadLangStrValue("strLangPrjTree", "strLang_GCode");
-                    return CWQqhClwpdy;
+                    if (gCode == null) gCode = MultiLanguage.uuqqjJsRtTC.ReadLangStrValue("strLangPrjTree", "strLang_GCode");
+                    return gCode;
                 }
             }
 
@@ -133,136 +133,136 @@ namespace ELSAREL.LorsaTix.Common
             {
                 get
                 {
-                    if (usyqhy1j8co == null) usyqhy1j8co = MultiLanguage.uuqqjJsRtTC.ReadLangStrValue("strLangPrjTree", "strLang_DataMonitor2");
-                    return usyqhy1j8co;
+                    if (dataMonitor2 == null) dataMonitor2 = MultiLanguage.uuqqjJsRtTC.ReadLangStrValue("strLangPrjTree", "strLang_DataMonitor2");
+                    return dataMonitor2;
                 }
             }
             public string CFuncModule
             {
                 get
                 {
-                    if (Q8yqhO5XVYo == null) Q8yqhO5XVYo = MultiLanguage.uuqqjJsRtTC.ReadLangStrValue("strLangPrjTree", "strLang_CFuncModule");
-                    return Q8yqhO5XVYo;
+                    if (cFuncModule == null) cFuncModule = MultiLanguage.uuqqjJsRtTC.ReadLangStrValue("strLangPrjTree", "strLang_CFuncModule");
+                    return cFuncModule;
                 }
             }
             public string IndustryApplicationCase
             {
                 get
                 {
-                    if (jxCqhWEBZCo == null) jxCqhWEBZCo = MultiLanguage.uuqqjJsRtTC.ReadLangStrValue("strLangPrjTree", "strLang_IndustryApplicationCase");
-                    return jxCqhWEBZCo;
+                    if (industryApplicationCase == null) industryApplicationCase = MultiLanguage.uuqqjJsRtTC.ReadLangStrValue("strLangPrjTree", "strLang_IndustryApplicationCase");
+                    return industryApplicationCase;
                 }
             }
             public string InstructionSample
             {
                 get
                 {
-                    if (Sc7qhfQ5Sdt == null) Sc7qhfQ5Sdt = MultiLanguage.uuqqjJsRtTC.ReadLangStrValue("strLangPrjTree", "strLang_InstructionSample");
-                    return Sc7qhfQ5Sdt;
+                    if (instructionSample == null) instructionSample = MultiLanguage.uuqqjJsRtTC.ReadLangStrValue("strLangPrjTree", "strLang_InstructionSample");
+                    return instructionSample;
                 }
             }
             public string NoteDocument
             {
                 get
                 {
-                    if (nAyqhxqJNkC == null) nAyqhxqJNkC = MultiLanguage.uuqqjJsRtTC.ReadLangStrValue("strLangPrjTree", "strLang_NoteDocument");
-                    return nAyqhxqJNkC;
+                    if (noteDocument == null) noteDocument = MultiLanguage.uuqqjJsRtTC.ReadLangStrValue("strLangPrjTree", "strLang_NoteDocument");
+                    return noteDocument;
                 }
             }
             public string DesignExamples
             {
                 get
                 {
-                    if (C1IqhKcGSOE == null) C1IqhKcGSOE = MultiLanguage.uuqqjJsRtTC.ReadLangStrValue("strLangPrjTree", "strLang_DesignExamples");
-                    return C1IqhKcGSOE;
+                    if (designExamples == null) designExamples = MultiLanguage.uuqqjJsRtTC.ReadLangStrValue("strLangPrjTree", "strLang_DesignExamples");
+                    return designExamples;
                 }
             }
             public string RemotePLC
             {
                 get
                 {
-                    if (h2DqhhNpI01 == null) h2DqhhNpI01 = MultiLanguage.uuqqjJsRtTC.ReadLangStrValue("strLangPrjTree", "strLang_RemotePLC");
-                    return h2DqhhNpI01;
+                    if (remotePLC == null) remotePLC = MultiLanguage.uuqqjJsRtTC.ReadLangStrValue("strLangPrjTree", "strLang_RemotePLC");
+                    return remotePLC;
                 }
             }
             public string Online
             {
                 get
                 {
-                    if (Un3qhgt6JR6 == null) Un3qhgt6JR6 = MultiLanguage.uuqqjJsRtTC.ReadLangStrValue("strLangPrjTree", "strLang_Online");
-                    return Un3qhgt6JR6;
+                    if (online == null) online = MultiLanguage.uuqqjJsRtTC.ReadLangStrValue("strLangPrjTree", "strLang_Online");
+                    return online;
                 }
             }
             public string Offline
             {
                 get
                 {
-                    if (xZ0qh4LxwvI == null) xZ0qh4LxwvI = MultiLanguage.uuqqjJsRtTC.ReadLangStrValue("strLangPrjTree", "strLang_Offline");
-                    return xZ0qh4LxwvI;
+                    if (offline == null) offline = MultiLanguage.uuqqjJsRtTC.ReadLangStrValue("strLangPrjTree", "strLang_Offline");
+                    return offline;
                 }
             }
             public string Group
             {
                 get
                 {
-                    if (pY2qhSTtLZD == null) pY2qhSTtLZD = MultiLanguage.uuqqjJsRtTC.ReadLangStrValue("strLangPrjTree", "strLang_Group");
-                    return pY2qhSTtLZD;
+                    if (group == null) group = MultiLanguage.uuqqjJsRtTC.ReadLangStrValue("strLangPrjTree", "strLang_Group");
+                    return group;
                 }
             }
             public string Unnamed
             {
                 get
                 {
-                    if (pYPqhsfPiqW == null) pYPqhsfPiqW = MultiLanguage.uuqqjJsRtTC.ReadLangStrValue("strLangPrjTree", "strLang_Unnamed");
-                    return pYPqhsfPiqW;
+                    if (unnamed == null) unnamed = MultiLanguage.uuqqjJsRtTC.ReadLangStrValue("strLangPrjTree", "strLang_Unnamed");
+                    return unnamed;
                 }
             }
             public string SuccConnPLC
             {
                 get
                 {
-                    if (AT1qhBmYHeD == null) AT1qhBmYHeD = MultiLanguage.uuqqjJsRtTC.ReadLangStrValue("strLangPrjTree", "strLang_SuccConnPLC");
-                    return AT1qhBmYHeD;
+                    if (succConnPLC == null) succConnPLC = MultiLanguage.uuqqjJsRtTC.ReadLangStrValue("strLangPrjTree", "strLang_SuccConnPLC");
+                    return succConnPLC;
                 }
             }
             public string FailConnPLC
             {
                 get
                 {
-                    if (zj6qh313lFB == null) zj6qh313lFB = MultiLanguage.uuqqjJsRtTC.ReadLangStrValue("strLangPrjTree", "strLang_FailConnPLC");
-                    return zj6qh313lFB;
+                    if (failConnPLC == null) failConnPLC = MultiLanguage.uuqqjJsRtTC.ReadLangStrValue("strLangPrjTree", "strLang_FailConnPLC");
+                    return failConnPLC;
                 }
             }
             public string ConnectionFail
             {
                 get
                 {
-                    if (Ue6qhNGmkGK == null) Ue6qhNGmkGK = MultiLanguage.uuqqjJsRtTC.ReadLangStrValue("strLangPrjTree", "strLang_ConnectionFail");
-                    return Ue6qhNGmkGK;
+                    if (connectionFail == null) connectionFail = MultiLanguage.uuqqjJsRtTC.ReadLangStrValue("strLangPrjTree", "strLang_ConnectionFail");
+                    return connectionFail;
                 }
             }
             public string DownloadCompleted
             {
                 get
                 {
-                    if (FYDqhR5dmxe == null) FYDqhR5dmxe = MultiLanguage.uuqqjJsRtTC.ReadLangStrValue("strLangPrjTree", "strLang_DownloadCompleted");
-                    return FYDqhR5dmxe;
+                    if (downloadCompleted == null) downloadCompleted = MultiLanguage.uuqqjJsRtTC.ReadLangStrValue("strLangPrjTree", "strLang_DownloadCompleted");
+                    return downloadCompleted;
                 }
             }
             public string DownloadFail
             {
                 get
                 {
-                    if (Y0hqhMthugd == null) Y0hqhMthugd = MultiLanguage.uuqqjJsRtTC.ReadLangStrValue("strLangPrjTree", "strLang_DownloadFail");
-                    return Y0hqhMthugd;
+                    if (downloadFail == null) downloadFail = MultiLanguage.uuqqjJsRtTC.ReadLangStrValue("strLangPrjTree", "strLang_DownloadFail");
+                    return downloadFail;
                 }
             }
             public string OpenFail
             {
                 get
                 {
-                    if (zRSqhaoxkr1 == null) zRSqhaoxkr1 = MultiLanguage.uuqqjJsRtTC.ReadLangStrValue("strLangPrjTree", "strLang_OpenFail");
-                    return zRSqhaoxkr1;
+                    if (openFail == null) openFail = MultiLanguage.uuqqjJsRtTC.ReadLangStrValue("strLangPrjTree", "strLang_OpenFail");
+                    return openFail;
                 }
             }
 
@@ -270,8 +270,8 @@ namespace ELSAREL.LorsaTix.Common
             {
                 get
                 {
-                    if (POlqhlV5Iwt == null) POlqhlV5Iwt = MultiLanguage.uuqqjJsRtTC.ReadLangStrValue("strLangPrjTree", "strLang_NoOpenPDF");
-                    return POlqhlV5Iwt;
+                    if (noOpenPDF == null) noOpenPDF = MultiLanguage.uuqqjJsRtTC.ReadLangStrValue("strLangPrjTree", "strLang_NoOpenPDF");
+                    return noOpenPDF;
                 }
             }
 
@@ -279,16 +279,16 @@ namespace ELSAREL.LorsaTix.Common
             {
                 get
                 {
-                    if (daRqhPHQ5Fq == null) daRqhPHQ5Fq = MultiLanguage.uuqqjJsRtTC.ReadLangStrValue("strLangPrjTree", "strLang_StatementLine");
-                    return daRqhPHQ5Fq;
+                    if (statementLine == null) statementLine = MultiLanguage.uuqqjJsRtTC.ReadLangStrValue("strLangPrjTree", "strLang_StatementLine");
+                    return statementLine;
                 }
             }
             public string GCodeConfigure
             {
                 get
                 {
-                    if (j7fqhUmd9qT == null) j7fqhUmd9qT = MultiLanguage.uuqqjJsRtTC.ReadLangStrValue("strLangPrjTree", "strLang_GCodeConfigure");
-                    return j7fqhUmd9qT;
+                    if (gCodeConfigure == null) gCodeConfigure = MultiLanguage.uuqqjJsRtTC.ReadLangStrValue("strLangPrjTree", "strLang_GCodeConfigure");
+                    return gCodeConfigure;
                 }
             }
 
@@ -296,8 +296,8 @@ namespace ELSAREL.LorsaTix.Common
             {
                 get
                 {
-                    if (Uyrqh1ruaxN == null) Uyrqh1ruaxN = MultiLanguage.uuqqjJsRtTC.ReadLangStrValue("strLangPrjTree", "strLang_AxisConfigure");
-                    return Uyrqh1ruaxN;
+                    if (axisConfigure == null) axisConfigure = MultiLanguage.uuqqjJsRtTC.ReadLangStrValue("strLangPrjTree", "strLang_AxisConfigure");
+                    return axisConfigure;
                 }
             }
         }
