@@ -24,14 +24,14 @@ namespace ELSAREL.LorsaTix.Common
 					// Null is the only "not yet loaded" marker. An empty string from the read is
 					// kept as is, while a null result leaves the field unset, so the next access
 					// reads again.
-					if (this.kkxqhVPRyIX == null)
+					if (this.about == null)
 					{
 						// The text comes from whichever language file is active at the first read.
 						// Switching languages later does not refresh a value already cached here
 						// unless the struct is reset or replaced.
-						this.kkxqhVPRyIX = MultiLanguage.uuqqjJsRtTC.ReadLangStrValue("", "");
+						this.about = MultiLanguage.uuqqjJsRtTC.ReadLangStrValue("", "");
 					}
-					return this.kkxqhVPRyIX;
+					return this.about;
 				}
 			}
 
@@ -40,11 +40,11 @@ namespace ELSAREL.LorsaTix.Common
 				[MethodImpl(MethodImplOptions.NoInlining)]
 				get
 				{
-					if (this.LVwqhcNLI8t == null)
+					if (this.productName == null)
 					{
-						this.LVwqhcNLI8t = MultiLanguage.uuqqjJsRtTC.ReadLangStrValue("", "");
+						this.productName = MultiLanguage.uuqqjJsRtTC.ReadLangStrValue("", "");
 					}
-					return this.LVwqhcNLI8t;
+					return this.productName;
 				}
 			}
 
@@ -53,11 +53,11 @@ namespace ELSAREL.LorsaTix.Common
 				[MethodImpl(MethodImplOptions.NoInlining)]
 				get
 				{
-					if (this.MUaqhrwNqau == null)
+					if (this.copyright == null)
 					{
-						this.MUaqhrwNqau = MultiLanguage.uuqqjJsRtTC.ReadLangStrValue("", "");
+						this.copyright = MultiLanguage.uuqqjJsRtTC.ReadLangStrValue("", "");
 					}
-					return this.MUaqhrwNqau;
+					return this.copyright;
 				}
 			}
 
@@ -66,11 +66,11 @@ namespace ELSAREL.LorsaTix.Common
 				[MethodImpl(MethodImplOptions.NoInlining)]
 				get
 				{
-					if (this.OoEqh7QAecb == null)
+					if (this.companyName == null)
 					{
-						this.OoEqh7QAecb = MultiLanguage.uuqqjJsRtTC.ReadLangStrValue("", "");
+						this.companyName = MultiLanguage.uuqqjJsRtTC.ReadLangStrValue("", "");
 					}
-					return this.OoEqh7QAecb;
+					return this.companyName;
 				}
 			}
 
@@ -79,11 +79,11 @@ namespace ELSAREL.LorsaTix.Common
 				[MethodImpl(MethodImplOptions.NoInlining)]
 				get
 				{
-					if (this.Yalqh9VxRSW == null)
+					if (this.description == null)
 					{
-						this.Yalqh9VxRSW = MultiLanguage.uuqqjJsRtTC.ReadLangStrValue("", "");
+						this.description = MultiLanguage.uuqqjJsRtTC.ReadLangStrValue("", "");
 					}
-					return this.Yalqh9VxRSW;
+					return this.description;
 				}
 			}
 		}

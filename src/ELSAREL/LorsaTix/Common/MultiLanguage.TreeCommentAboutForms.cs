@@ -461,22 +461,22 @@ namespace ELSAREL.LorsaTix.Common
 
         public partial struct LangAboutFormStruct
         {
-            string OZiqhtlFerT;
+            string version;
             public string Version
             {
                 get
                 {
                     // Only the label text comes from the language file, from section
                     // "strLangAboutForm". It is cached in this instance like the texts above.
-                    if (OZiqhtlFerT == null) OZiqhtlFerT = MultiLanguage.uuqqjJsRtTC.ReadLangStrValue("strLangAboutForm", "strLang_Version");
-                    return OZiqhtlFerT;
+                    if (version == null) version = MultiLanguage.uuqqjJsRtTC.ReadLangStrValue("strLangAboutForm", "strLang_Version");
+                    return version;
                 }
             }
-            string kkxqhVPRyIX;
-            string LVwqhcNLI8t;
-            string MUaqhrwNqau;
-            string OoEqh7QAecb;
-            string Yalqh9VxRSW;
+            string about;
+            string productName;
+            string copyright;
+            string companyName;
+            string description;
         }
     }
 }
