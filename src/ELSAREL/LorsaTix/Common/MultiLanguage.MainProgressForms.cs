@@ -22,11 +22,11 @@ namespace ELSAREL.LorsaTix.Common
                     // Only a non-null result is cached, so a label with no entry is looked up
                     // again on each read. An empty string is not null, so it is kept after the
                     // first read like any other text.
-                    if (H6gq4ylHPfm == null) H6gq4ylHPfm = MultiLanguage.DealWithLangFile.ReadLangStrValue(StringTable.Get(19992), StringTable.Get(88304));
+                    if (_holdMemConfig == null) _holdMemConfig = MultiLanguage.DealWithLangFile.ReadLangStrValue(StringTable.Get(19992), StringTable.Get(88304));
                     // These getters never reset the field. Once a text is read, the same text is
                     // returned even if the language file changes, until other code sets the field
                     // back to null.
-                    return H6gq4ylHPfm;
+                    return _holdMemConfig;
                 }
             }
             /// <summary>
@@ -40,8 +40,8 @@ namespace ELSAREL.LorsaTix.Common
                     // struct, and only the second key selects the label. A new label needs its own
                     // second key and its own cache field. If two labels shared a field, both would
                     // return whichever text was read first.
-                    if (dmLq4ODYUKR == null) dmLq4ODYUKR = MultiLanguage.DealWithLangFile.ReadLangStrValue(StringTable.Get(19992), StringTable.Get(88334));
-                    return dmLq4ODYUKR;
+                    if (_cANConfig == null) _cANConfig = MultiLanguage.DealWithLangFile.ReadLangStrValue(StringTable.Get(19992), StringTable.Get(88334));
+                    return _cANConfig;
                 }
             }
             /// <summary>
@@ -53,8 +53,8 @@ namespace ELSAREL.LorsaTix.Common
                 {
                     // No lock is taken. Two threads reading an unset label at the same time can
                     // both read the language file, and the last assignment wins.
-                    if (YKdq4Wstgoj == null) YKdq4Wstgoj = MultiLanguage.DealWithLangFile.ReadLangStrValue(StringTable.Get(19992), StringTable.Get(88356));
-                    return YKdq4Wstgoj;
+                    if (_bDConfig == null) _bDConfig = MultiLanguage.DealWithLangFile.ReadLangStrValue(StringTable.Get(19992), StringTable.Get(88356));
+                    return _bDConfig;
                 }
             }
             /// <summary>
@@ -66,8 +66,8 @@ namespace ELSAREL.LorsaTix.Common
                 {
                     // Each label has its own field, so a failed or null lookup for one label never
                     // affects the cached text of another.
-                    if (gu9q4fAa70F == null) gu9q4fAa70F = MultiLanguage.DealWithLangFile.ReadLangStrValue(StringTable.Get(19992), StringTable.Get(88376));
-                    return gu9q4fAa70F;
+                    if (_pswConfig == null) _pswConfig = MultiLanguage.DealWithLangFile.ReadLangStrValue(StringTable.Get(19992), StringTable.Get(88376));
+                    return _pswConfig;
                 }
             }
             /// <summary>
@@ -77,8 +77,8 @@ namespace ELSAREL.LorsaTix.Common
             {
                 get
                 {
-                    if (ovJq4xUimgw == null) ovJq4xUimgw = MultiLanguage.DealWithLangFile.ReadLangStrValue(StringTable.Get(19992), StringTable.Get(88398));
-                    return ovJq4xUimgw;
+                    if (_comPortConfig == null) _comPortConfig = MultiLanguage.DealWithLangFile.ReadLangStrValue(StringTable.Get(19992), StringTable.Get(88398));
+                    return _comPortConfig;
                 }
             }
             /// <summary>
@@ -88,8 +88,8 @@ namespace ELSAREL.LorsaTix.Common
             {
                 get
                 {
-                    if (fXgq4KvCoOy == null) fXgq4KvCoOy = MultiLanguage.DealWithLangFile.ReadLangStrValue(StringTable.Get(19992), StringTable.Get(88428));
-                    return fXgq4KvCoOy;
+                    if (_cleanHoldMem == null) _cleanHoldMem = MultiLanguage.DealWithLangFile.ReadLangStrValue(StringTable.Get(19992), StringTable.Get(88428));
+                    return _cleanHoldMem;
                 }
             }
             /// <summary>
@@ -99,8 +99,8 @@ namespace ELSAREL.LorsaTix.Common
             {
                 get
                 {
-                    if (wQiq4h2oOTt == null) wQiq4h2oOTt = MultiLanguage.DealWithLangFile.ReadLangStrValue(StringTable.Get(19992), StringTable.Get(88456));
-                    return wQiq4h2oOTt;
+                    if (_closePSW == null) _closePSW = MultiLanguage.DealWithLangFile.ReadLangStrValue(StringTable.Get(19992), StringTable.Get(88456));
+                    return _closePSW;
                 }
             }
             /// <summary>
@@ -110,8 +110,8 @@ namespace ELSAREL.LorsaTix.Common
             {
                 get
                 {
-                    if (VPaq4gE4fI6 == null) VPaq4gE4fI6 = MultiLanguage.DealWithLangFile.ReadLangStrValue(StringTable.Get(19992), StringTable.Get(88476));
-                    return VPaq4gE4fI6;
+                    if (_openPSW == null) _openPSW = MultiLanguage.DealWithLangFile.ReadLangStrValue(StringTable.Get(19992), StringTable.Get(88476));
+                    return _openPSW;
                 }
             }
             /// <summary>
@@ -121,8 +121,8 @@ namespace ELSAREL.LorsaTix.Common
             {
                 get
                 {
-                    if (E28q442j6Fh == null) E28q442j6Fh = MultiLanguage.DealWithLangFile.ReadLangStrValue(StringTable.Get(19992), StringTable.Get(88494));
-                    return E28q442j6Fh;
+                    if (_forbidAllOutput == null) _forbidAllOutput = MultiLanguage.DealWithLangFile.ReadLangStrValue(StringTable.Get(19992), StringTable.Get(88494));
+                    return _forbidAllOutput;
                 }
             }
             /// <summary>
@@ -132,8 +132,8 @@ namespace ELSAREL.LorsaTix.Common
             {
                 get
                 {
-                    if (D8hq4SX8Gu2 == null) D8hq4SX8Gu2 = MultiLanguage.DealWithLangFile.ReadLangStrValue(StringTable.Get(19992), StringTable.Get(88528));
-                    return D8hq4SX8Gu2;
+                    if (_processFreeMonitor == null) _processFreeMonitor = MultiLanguage.DealWithLangFile.ReadLangStrValue(StringTable.Get(19992), StringTable.Get(88528));
+                    return _processFreeMonitor;
                 }
             }
             /// <summary>
@@ -143,8 +143,8 @@ namespace ELSAREL.LorsaTix.Common
             {
                 get
                 {
-                    if (Pxhq4sTyQDj == null) Pxhq4sTyQDj = MultiLanguage.DealWithLangFile.ReadLangStrValue(StringTable.Get(19992), StringTable.Get(88568));
-                    return Pxhq4sTyQDj;
+                    if (_processRegMonitor == null) _processRegMonitor = MultiLanguage.DealWithLangFile.ReadLangStrValue(StringTable.Get(19992), StringTable.Get(88568));
+                    return _processRegMonitor;
                 }
             }
             /// <summary>
@@ -154,8 +154,8 @@ namespace ELSAREL.LorsaTix.Common
             {
                 get
                 {
-                    if (rYqq4BBWQxV == null) rYqq4BBWQxV = MultiLanguage.DealWithLangFile.ReadLangStrValue(StringTable.Get(19992), StringTable.Get(88606));
-                    return rYqq4BBWQxV;
+                    if (_processLadMonitor == null) _processLadMonitor = MultiLanguage.DealWithLangFile.ReadLangStrValue(StringTable.Get(19992), StringTable.Get(88606));
+                    return _processLadMonitor;
                 }
             }
             /// <summary>
@@ -165,8 +165,8 @@ namespace ELSAREL.LorsaTix.Common
             {
                 get
                 {
-                    if (nUtq43w1QUT == null) nUtq43w1QUT = MultiLanguage.DealWithLangFile.ReadLangStrValue(StringTable.Get(19992), StringTable.Get(88644));
-                    return nUtq43w1QUT;
+                    if (_downloadCode_Data == null) _downloadCode_Data = MultiLanguage.DealWithLangFile.ReadLangStrValue(StringTable.Get(19992), StringTable.Get(88644));
+                    return _downloadCode_Data;
                 }
             }
             /// <summary>
@@ -176,8 +176,8 @@ namespace ELSAREL.LorsaTix.Common
             {
                 get
                 {
-                    if (m9Eq4Nv37bX == null) m9Eq4Nv37bX = MultiLanguage.DealWithLangFile.ReadLangStrValue(StringTable.Get(19992), StringTable.Get(88682));
-                    return m9Eq4Nv37bX;
+                    if (_uploadDCode == null) _uploadDCode = MultiLanguage.DealWithLangFile.ReadLangStrValue(StringTable.Get(19992), StringTable.Get(88682));
+                    return _uploadDCode;
                 }
             }
             /// <summary>
@@ -187,8 +187,8 @@ namespace ELSAREL.LorsaTix.Common
             {
                 get
                 {
-                    if (VoYq4RUBrW1 == null) VoYq4RUBrW1 = MultiLanguage.DealWithLangFile.ReadLangStrValue(StringTable.Get(19992), StringTable.Get(88708));
-                    return VoYq4RUBrW1;
+                    if (_secretDownloadCode == null) _secretDownloadCode = MultiLanguage.DealWithLangFile.ReadLangStrValue(StringTable.Get(19992), StringTable.Get(88708));
+                    return _secretDownloadCode;
                 }
             }
             /// <summary>
@@ -200,8 +200,8 @@ namespace ELSAREL.LorsaTix.Common
                 {
                     // This second key is far from its neighbours' keys. Each label is found only
                     // by its own key, so the keys need not follow the order of the properties.
-                    if (c7Gq4MXOxEk == null) c7Gq4MXOxEk = MultiLanguage.DealWithLangFile.ReadLangStrValue(StringTable.Get(19992), StringTable.Get(77970));
-                    return c7Gq4MXOxEk;
+                    if (_downloadCode == null) _downloadCode = MultiLanguage.DealWithLangFile.ReadLangStrValue(StringTable.Get(19992), StringTable.Get(77970));
+                    return _downloadCode;
                 }
             }
             /// <summary>
@@ -211,8 +211,8 @@ namespace ELSAREL.LorsaTix.Common
             {
                 get
                 {
-                    if (s6Rq4aMjZTN == null) s6Rq4aMjZTN = MultiLanguage.DealWithLangFile.ReadLangStrValue(StringTable.Get(19992), StringTable.Get(88748));
-                    return s6Rq4aMjZTN;
+                    if (_secretDownloadCode_Data == null) _secretDownloadCode_Data = MultiLanguage.DealWithLangFile.ReadLangStrValue(StringTable.Get(19992), StringTable.Get(88748));
+                    return _secretDownloadCode_Data;
                 }
             }
             /// <summary>
@@ -222,8 +222,8 @@ namespace ELSAREL.LorsaTix.Common
             {
                 get
                 {
-                    if (fw7q4lkCsJh == null) fw7q4lkCsJh = MultiLanguage.DealWithLangFile.ReadLangStrValue(StringTable.Get(19992), StringTable.Get(88798));
-                    return fw7q4lkCsJh;
+                    if (_uploadCode_Data == null) _uploadCode_Data = MultiLanguage.DealWithLangFile.ReadLangStrValue(StringTable.Get(19992), StringTable.Get(88798));
+                    return _uploadCode_Data;
                 }
             }
             /// <summary>
@@ -233,8 +233,8 @@ namespace ELSAREL.LorsaTix.Common
             {
                 get
                 {
-                    if (RCCq4PnB781 == null) RCCq4PnB781 = MultiLanguage.DealWithLangFile.ReadLangStrValue(StringTable.Get(19992), StringTable.Get(88832));
-                    return RCCq4PnB781;
+                    if (_readUserData == null) _readUserData = MultiLanguage.DealWithLangFile.ReadLangStrValue(StringTable.Get(19992), StringTable.Get(88832));
+                    return _readUserData;
                 }
             }
             /// <summary>
@@ -244,8 +244,8 @@ namespace ELSAREL.LorsaTix.Common
             {
                 get
                 {
-                    if (UCAq4UX73Dk == null) UCAq4UX73Dk = MultiLanguage.DealWithLangFile.ReadLangStrValue(StringTable.Get(19992), StringTable.Get(88860));
-                    return UCAq4UX73Dk;
+                    if (_writeUserData == null) _writeUserData = MultiLanguage.DealWithLangFile.ReadLangStrValue(StringTable.Get(19992), StringTable.Get(88860));
+                    return _writeUserData;
                 }
             }
             /// <summary>
@@ -255,8 +255,8 @@ namespace ELSAREL.LorsaTix.Common
             {
                 get
                 {
-                    if (a2Bq41tHc1P == null) a2Bq41tHc1P = MultiLanguage.DealWithLangFile.ReadLangStrValue(StringTable.Get(19992), StringTable.Get(88890));
-                    return a2Bq41tHc1P;
+                    if (_showPLCInfo == null) _showPLCInfo = MultiLanguage.DealWithLangFile.ReadLangStrValue(StringTable.Get(19992), StringTable.Get(88890));
+                    return _showPLCInfo;
                 }
             }
             /// <summary>
@@ -266,8 +266,8 @@ namespace ELSAREL.LorsaTix.Common
             {
                 get
                 {
-                    if (gTRq4eIbAjy == null) gTRq4eIbAjy = MultiLanguage.DealWithLangFile.ReadLangStrValue(StringTable.Get(19992), StringTable.Get(79254));
-                    return gTRq4eIbAjy;
+                    if (_freeMonitor == null) _freeMonitor = MultiLanguage.DealWithLangFile.ReadLangStrValue(StringTable.Get(19992), StringTable.Get(79254));
+                    return _freeMonitor;
                 }
             }
             /// <summary>
@@ -277,8 +277,8 @@ namespace ELSAREL.LorsaTix.Common
             {
                 get
                 {
-                    if (ko3q4JFCAKs == null) ko3q4JFCAKs = MultiLanguage.DealWithLangFile.ReadLangStrValue(StringTable.Get(19992), StringTable.Get(85844));
-                    return ko3q4JFCAKs;
+                    if (_regMonitor == null) _regMonitor = MultiLanguage.DealWithLangFile.ReadLangStrValue(StringTable.Get(19992), StringTable.Get(85844));
+                    return _regMonitor;
                 }
             }
             /// <summary>
@@ -288,16 +288,16 @@ namespace ELSAREL.LorsaTix.Common
             {
                 get
                 {
-                    if (DNTq4IWyt69 == null) DNTq4IWyt69 = MultiLanguage.DealWithLangFile.ReadLangStrValue(StringTable.Get(19992), StringTable.Get(79630));
-                    return DNTq4IWyt69;
+                    if (_hint == null) _hint = MultiLanguage.DealWithLangFile.ReadLangStrValue(StringTable.Get(19992), StringTable.Get(79630));
+                    return _hint;
                 }
             }
             public string NeedDel
             {
                 get
                 {
-                    if (fNkq4nYR3NY == null) fNkq4nYR3NY = MultiLanguage.DealWithLangFile.ReadLangStrValue(StringTable.Get(19992), StringTable.Get(88916));
-                    return fNkq4nYR3NY;
+                    if (_needDel == null) _needDel = MultiLanguage.DealWithLangFile.ReadLangStrValue(StringTable.Get(19992), StringTable.Get(88916));
+                    return _needDel;
                 }
             }
             /// <summary>
@@ -307,8 +307,8 @@ namespace ELSAREL.LorsaTix.Common
             {
                 get
                 {
-                    if (hQvq4v4HaCZ == null) hQvq4v4HaCZ = MultiLanguage.DealWithLangFile.ReadLangStrValue(StringTable.Get(19992), StringTable.Get(77418));
-                    return hQvq4v4HaCZ;
+                    if (_row == null) _row = MultiLanguage.DealWithLangFile.ReadLangStrValue(StringTable.Get(19992), StringTable.Get(77418));
+                    return _row;
                 }
             }
             /// <summary>
@@ -318,8 +318,8 @@ namespace ELSAREL.LorsaTix.Common
             {
                 get
                 {
-                    if (z3Mq4F30OoM == null) z3Mq4F30OoM = MultiLanguage.DealWithLangFile.ReadLangStrValue(StringTable.Get(19992), StringTable.Get(77428));
-                    return z3Mq4F30OoM;
+                    if (_col == null) _col = MultiLanguage.DealWithLangFile.ReadLangStrValue(StringTable.Get(19992), StringTable.Get(77428));
+                    return _col;
                 }
             }
             /// <summary>
@@ -329,8 +329,8 @@ namespace ELSAREL.LorsaTix.Common
             {
                 get
                 {
-                    if (S5Wq4TawJk7 == null) S5Wq4TawJk7 = MultiLanguage.DealWithLangFile.ReadLangStrValue(StringTable.Get(19992), StringTable.Get(88934));
-                    return S5Wq4TawJk7;
+                    if (_steps == null) _steps = MultiLanguage.DealWithLangFile.ReadLangStrValue(StringTable.Get(19992), StringTable.Get(88934));
+                    return _steps;
                 }
             }
             /// <summary>
@@ -340,24 +340,24 @@ namespace ELSAREL.LorsaTix.Common
             {
                 get
                 {
-                    if (CJdq4ipay7q == null) CJdq4ipay7q = MultiLanguage.DealWithLangFile.ReadLangStrValue(StringTable.Get(19992), StringTable.Get(88948));
-                    return CJdq4ipay7q;
+                    if (_convComplete == null) _convComplete = MultiLanguage.DealWithLangFile.ReadLangStrValue(StringTable.Get(19992), StringTable.Get(88948));
+                    return _convComplete;
                 }
             }
             public string OVR
             {
                 get
                 {
-                    if (Pfsq48raGys == null) Pfsq48raGys = MultiLanguage.DealWithLangFile.ReadLangStrValue(StringTable.Get(19992), StringTable.Get(88976));
-                    return Pfsq48raGys;
+                    if (_oVR == null) _oVR = MultiLanguage.DealWithLangFile.ReadLangStrValue(StringTable.Get(19992), StringTable.Get(88976));
+                    return _oVR;
                 }
             }
             public string Ins
             {
                 get
                 {
-                    if (NIDq4QTa6Vm == null) NIDq4QTa6Vm = MultiLanguage.DealWithLangFile.ReadLangStrValue(StringTable.Get(19992), StringTable.Get(88986));
-                    return NIDq4QTa6Vm;
+                    if (_ins == null) _ins = MultiLanguage.DealWithLangFile.ReadLangStrValue(StringTable.Get(19992), StringTable.Get(88986));
+                    return _ins;
                 }
             }
             /// <summary>
@@ -367,8 +367,8 @@ namespace ELSAREL.LorsaTix.Common
             {
                 get
                 {
-                    if (tcGq4DOP1hx == null) tcGq4DOP1hx = MultiLanguage.DealWithLangFile.ReadLangStrValue(StringTable.Get(19992), StringTable.Get(88996));
-                    return tcGq4DOP1hx;
+                    if (_ready == null) _ready = MultiLanguage.DealWithLangFile.ReadLangStrValue(StringTable.Get(19992), StringTable.Get(88996));
+                    return _ready;
                 }
             }
             /// <summary>
@@ -378,8 +378,8 @@ namespace ELSAREL.LorsaTix.Common
             {
                 get
                 {
-                    if (Xcwq4mhoZiR == null) Xcwq4mhoZiR = MultiLanguage.DealWithLangFile.ReadLangStrValue(StringTable.Get(19992), StringTable.Get(89010));
-                    return Xcwq4mhoZiR;
+                    if (_loginPrompt == null) _loginPrompt = MultiLanguage.DealWithLangFile.ReadLangStrValue(StringTable.Get(19992), StringTable.Get(89010));
+                    return _loginPrompt;
                 }
             }
             /// <summary>
@@ -389,8 +389,8 @@ namespace ELSAREL.LorsaTix.Common
             {
                 get
                 {
-                    if (UO7q4tbGVb3 == null) UO7q4tbGVb3 = MultiLanguage.DealWithLangFile.ReadLangStrValue(StringTable.Get(19992), StringTable.Get(89036));
-                    return UO7q4tbGVb3;
+                    if (_checkFailed == null) _checkFailed = MultiLanguage.DealWithLangFile.ReadLangStrValue(StringTable.Get(19992), StringTable.Get(89036));
+                    return _checkFailed;
                 }
             }
             /// <summary>
@@ -400,8 +400,8 @@ namespace ELSAREL.LorsaTix.Common
             {
                 get
                 {
-                    if (Cnsq4VpKd6f == null) Cnsq4VpKd6f = MultiLanguage.DealWithLangFile.ReadLangStrValue(StringTable.Get(19992), StringTable.Get(89062));
-                    return Cnsq4VpKd6f;
+                    if (_isNewestVer == null) _isNewestVer = MultiLanguage.DealWithLangFile.ReadLangStrValue(StringTable.Get(19992), StringTable.Get(89062));
+                    return _isNewestVer;
                 }
             }
             /// <summary>
@@ -411,8 +411,8 @@ namespace ELSAREL.LorsaTix.Common
             {
                 get
                 {
-                    if (FGdq4cgx9rV == null) FGdq4cgx9rV = MultiLanguage.DealWithLangFile.ReadLangStrValue(StringTable.Get(19992), StringTable.Get(89088));
-                    return FGdq4cgx9rV;
+                    if (_remoteConn == null) _remoteConn = MultiLanguage.DealWithLangFile.ReadLangStrValue(StringTable.Get(19992), StringTable.Get(89088));
+                    return _remoteConn;
                 }
             }
             /// <summary>
@@ -424,16 +424,16 @@ namespace ELSAREL.LorsaTix.Common
             {
                 get
                 {
-                    if (te6q4rfX5D3 == null) te6q4rfX5D3 = MultiLanguage.DealWithLangFile.ReadLangStrValue(StringTable.Get(19992), StringTable.Get(89112));
-                    return te6q4rfX5D3;
+                    if (_remoteConnM == null) _remoteConnM = MultiLanguage.DealWithLangFile.ReadLangStrValue(StringTable.Get(19992), StringTable.Get(89112));
+                    return _remoteConnM;
                 }
             }
             public string RemoteConnS
             {
                 get
                 {
-                    if (iLjq47ZcxM0 == null) iLjq47ZcxM0 = MultiLanguage.DealWithLangFile.ReadLangStrValue(StringTable.Get(19992), StringTable.Get(89138));
-                    return iLjq47ZcxM0;
+                    if (_remoteConnS == null) _remoteConnS = MultiLanguage.DealWithLangFile.ReadLangStrValue(StringTable.Get(19992), StringTable.Get(89138));
+                    return _remoteConnS;
                 }
             }
             /// <summary>
@@ -443,8 +443,8 @@ namespace ELSAREL.LorsaTix.Common
             {
                 get
                 {
-                    if (xWmq49glMO4 == null) xWmq49glMO4 = MultiLanguage.DealWithLangFile.ReadLangStrValue(StringTable.Get(19992), StringTable.Get(78514));
-                    return xWmq49glMO4;
+                    if (_prompt == null) _prompt = MultiLanguage.DealWithLangFile.ReadLangStrValue(StringTable.Get(19992), StringTable.Get(78514));
+                    return _prompt;
                 }
             }
             /// <summary>
@@ -454,8 +454,8 @@ namespace ELSAREL.LorsaTix.Common
             {
                 get
                 {
-                    if (vwXq4op0fZN == null) vwXq4op0fZN = MultiLanguage.DealWithLangFile.ReadLangStrValue(StringTable.Get(19992), StringTable.Get(89164));
-                    return vwXq4op0fZN;
+                    if (_initialization_PLC == null) _initialization_PLC = MultiLanguage.DealWithLangFile.ReadLangStrValue(StringTable.Get(19992), StringTable.Get(89164));
+                    return _initialization_PLC;
                 }
             }
             /// <summary>
@@ -465,8 +465,8 @@ namespace ELSAREL.LorsaTix.Common
             {
                 get
                 {
-                    if (LtBq4wVGMtp == null) LtBq4wVGMtp = MultiLanguage.DealWithLangFile.ReadLangStrValue(StringTable.Get(19992), StringTable.Get(89204));
-                    return LtBq4wVGMtp;
+                    if (_initialization_PLC_Succ == null) _initialization_PLC_Succ = MultiLanguage.DealWithLangFile.ReadLangStrValue(StringTable.Get(19992), StringTable.Get(89204));
+                    return _initialization_PLC_Succ;
                 }
             }
             /// <summary>
@@ -476,16 +476,16 @@ namespace ELSAREL.LorsaTix.Common
             {
                 get
                 {
-                    if (GPuq45q9qgg == null) GPuq45q9qgg = MultiLanguage.DealWithLangFile.ReadLangStrValue(StringTable.Get(19992), StringTable.Get(89254));
-                    return GPuq45q9qgg;
+                    if (_initialization_PLC_Fail == null) _initialization_PLC_Fail = MultiLanguage.DealWithLangFile.ReadLangStrValue(StringTable.Get(19992), StringTable.Get(89254));
+                    return _initialization_PLC_Fail;
                 }
             }
             public string Power_PLC_Again
             {
                 get
                 {
-                    if (cR2q4HF9jNP == null) cR2q4HF9jNP = MultiLanguage.DealWithLangFile.ReadLangStrValue(StringTable.Get(19992), StringTable.Get(89304));
-                    return cR2q4HF9jNP;
+                    if (_power_PLC_Again == null) _power_PLC_Again = MultiLanguage.DealWithLangFile.ReadLangStrValue(StringTable.Get(19992), StringTable.Get(89304));
+                    return _power_PLC_Again;
                 }
             }
             /// <summary>
@@ -498,8 +498,8 @@ namespace ELSAREL.LorsaTix.Common
                     // The language-switch labels are cached the same way as the rest. Switching
                     // language does not by itself refresh texts already read through this struct
                     // value, because every field stays set until it is cleared.
-                    if (ar2q4pJtIit == null) ar2q4pJtIit = MultiLanguage.DealWithLangFile.ReadLangStrValue(StringTable.Get(19992), StringTable.Get(89338));
-                    return ar2q4pJtIit;
+                    if (_switchChinese == null) _switchChinese = MultiLanguage.DealWithLangFile.ReadLangStrValue(StringTable.Get(19992), StringTable.Get(89338));
+                    return _switchChinese;
                 }
             }
             /// <summary>
@@ -509,8 +509,8 @@ namespace ELSAREL.LorsaTix.Common
             {
                 get
                 {
-                    if (jcqq40UJ0yf == null) jcqq40UJ0yf = MultiLanguage.DealWithLangFile.ReadLangStrValue(StringTable.Get(19992), StringTable.Get(89368));
-                    return jcqq40UJ0yf;
+                    if (_switchEnglish == null) _switchEnglish = MultiLanguage.DealWithLangFile.ReadLangStrValue(StringTable.Get(19992), StringTable.Get(89368));
+                    return _switchEnglish;
                 }
             }
         }
