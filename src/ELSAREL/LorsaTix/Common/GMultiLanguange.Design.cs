@@ -726,53 +726,53 @@ namespace ELSAREL.LorsaTix.Common
 
 			private string stopBitSelErr;
 
-			private string uxmqglftwgR;
+			private string dataBitSelErr;
 
-			private string lCyqgPJ2qc5;
+			private string baudrateSelErr;
 
-			private string oH6qgUH32ZP;
+			private string pswLen;
 
-			private string AlIqg1hayUA;
+			private string userNameLen;
 
-			private string JssqgewUSqa;
+			private string server2PortInputErr;
 
-			private string tHjqgJBXZBP;
+			private string server1PortInputErr;
 
-			private string slFqgIZZfD0;
+			private string portInputErr;
 
-			private string j9Vqgnh5Av3;
+			private string dNSInputErr;
 
-			private string negqgv1InWN;
+			private string gateWayInputErr;
 
-			private string dpeqgFltQc6;
+			private string maskInputErr;
 
-			private string nYkqgTdH9t2;
+			private string server2IPInputErr;
 
-			private string wRwqgi2Pxo9;
+			private string server1IPInputErr;
 
-			private string T7hqg8UvUe7;
+			private string iPInputErr;
 
-			private string rHcqgQV0HaY;
+			private string readDevInfoSuccess;
 
-			private string zSUqgD7jlmx;
+			private string useThisAddrRead;
 
-			private string hepqgmQMGqb;
+			private string cantReadInfoFromDefaultAddr;
 
-			private string ItrqgtSh3f7;
+			private string fromAddr;
 
-			private string KSRqgV55qor;
+			private string stationNum;
 
-			private string HIkqgcGgcYc;
+			private string otherProtocal;
 
-			private string PLTqgrNx345;
+			private string modbusProtocal;
 
-			private string aKhqg7aWj2S;
+			private string even;
 
-			private string J4Rqg95dFqS;
+			private string odd;
 
-			private string SZaqgoPm4VB;
+			private string none;
 
-			private string W3Vqgwm6v3a;
+			private string bit;
 		}
 	}
 }

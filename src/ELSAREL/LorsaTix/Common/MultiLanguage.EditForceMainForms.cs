@@ -22,14 +22,14 @@ namespace ELSAREL.LorsaTix.Common
                     // Null means "not read yet". Any non-null result is kept for the life of this
                     // value. If the reader returns null, the next access reads the file again
                     // instead of storing the miss.
-                    if (uxmqglftwgR == null)
+                    if (dataBitSelErr == null)
                     {
                         // There is no lock around the check and the store, so two threads hitting
                         // the same value at once may both call ReadLangStrValue; whichever
                         // assignment runs last is the one kept.
-                        uxmqglftwgR = uuqqjJsRtTC.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(86432), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(87234));
+                        dataBitSelErr = uuqqjJsRtTC.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(86432), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(87234));
                     }
-                    return uxmqglftwgR;
+                    return dataBitSelErr;
                 }
             }
 
@@ -37,11 +37,11 @@ namespace ELSAREL.LorsaTix.Common
             {
                 get
                 {
-                    if (lCyqgPJ2qc5 == null)
+                    if (baudrateSelErr == null)
                     {
-                        lCyqgPJ2qc5 = uuqqjJsRtTC.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(86432), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(87264));
+                        baudrateSelErr = uuqqjJsRtTC.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(86432), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(87264));
                     }
-                    return lCyqgPJ2qc5;
+                    return baudrateSelErr;
                 }
             }
 
@@ -49,11 +49,11 @@ namespace ELSAREL.LorsaTix.Common
             {
                 get
                 {
-                    if (oH6qgUH32ZP == null)
+                    if (pswLen == null)
                     {
-                        oH6qgUH32ZP = uuqqjJsRtTC.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(86432), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(87296));
+                        pswLen = uuqqjJsRtTC.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(86432), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(87296));
                     }
-                    return oH6qgUH32ZP;
+                    return pswLen;
                 }
 
             }
@@ -61,110 +61,110 @@ namespace ELSAREL.LorsaTix.Common
             {
                 get
                 {
-                    if (AlIqg1hayUA == null)
+                    if (userNameLen == null)
                     {
-                        AlIqg1hayUA = uuqqjJsRtTC.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(86432), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(87312));
+                        userNameLen = uuqqjJsRtTC.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(86432), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(87312));
                     }
-                    return AlIqg1hayUA;
+                    return userNameLen;
                 }
             }
             public string Server2PortInputErr
             {
                 get
                 {
-                    if (JssqgewUSqa == null)
+                    if (server2PortInputErr == null)
                     {
-                        JssqgewUSqa = uuqqjJsRtTC.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(86432), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(87338));
+                        server2PortInputErr = uuqqjJsRtTC.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(86432), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(87338));
                     }
-                    return JssqgewUSqa;
+                    return server2PortInputErr;
                 }
             }
             public string Server1PortInputErr
             {
                 get
                 {
-                    if (tHjqgJBXZBP == null)
+                    if (server1PortInputErr == null)
                     {
-                        tHjqgJBXZBP = uuqqjJsRtTC.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(86432), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(87380));
+                        server1PortInputErr = uuqqjJsRtTC.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(86432), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(87380));
                     }
-                    return tHjqgJBXZBP;
+                    return server1PortInputErr;
                 }
             }
             public string PortInputErr
             {
                 get
                 {
-                    if (slFqgIZZfD0 == null)
+                    if (portInputErr == null)
                     {
-                        slFqgIZZfD0 = uuqqjJsRtTC.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(86432), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(87422));
+                        portInputErr = uuqqjJsRtTC.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(86432), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(87422));
                     }
-                    return slFqgIZZfD0;
+                    return portInputErr;
                 }
             }
             public string DNSInputErr
             {
                 get
                 {
-                    if (j9Vqgnh5Av3 == null)
+                    if (dNSInputErr == null)
                     {
-                        j9Vqgnh5Av3 = uuqqjJsRtTC.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(86432), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(87450));
+                        dNSInputErr = uuqqjJsRtTC.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(86432), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(87450));
                     }
-                    return j9Vqgnh5Av3;
+                    return dNSInputErr;
                 }
             }
             public string GateWayInputErr
             {
                 get
                 {
-                    if (negqgv1InWN == null)
+                    if (gateWayInputErr == null)
                     {
-                        negqgv1InWN = uuqqjJsRtTC.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(86432), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(87476));
+                        gateWayInputErr = uuqqjJsRtTC.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(86432), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(87476));
                     }
-                    return negqgv1InWN;
+                    return gateWayInputErr;
                 }
             }
             public string MaskInputErr
             {
                 get
                 {
-                    if (dpeqgFltQc6 == null)
+                    if (maskInputErr == null)
                     {
-                        dpeqgFltQc6 = uuqqjJsRtTC.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(86432), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(87510));
+                        maskInputErr = uuqqjJsRtTC.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(86432), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(87510));
                     }
-                    return dpeqgFltQc6;
+                    return maskInputErr;
                 }
             }
             public string Server2IPInputErr
             {
                 get
                 {
-                    if (nYkqgTdH9t2 == null)
+                    if (server2IPInputErr == null)
                     {
-                        nYkqgTdH9t2 = uuqqjJsRtTC.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(86432), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(87538));
+                        server2IPInputErr = uuqqjJsRtTC.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(86432), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(87538));
                     }
-                    return nYkqgTdH9t2;
+                    return server2IPInputErr;
                 }
             }
             public string Server1IPInputErr
             {
                 get
                 {
-                    if (wRwqgi2Pxo9 == null)
+                    if (server1IPInputErr == null)
                     {
-                        wRwqgi2Pxo9 = uuqqjJsRtTC.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(86432), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(87576));
+                        server1IPInputErr = uuqqjJsRtTC.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(86432), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(87576));
                     }
-                    return wRwqgi2Pxo9;
+                    return server1IPInputErr;
                 }
             }
             public string IPInputErr
             {
                 get
                 {
-                    if (T7hqg8UvUe7 == null)
+                    if (iPInputErr == null)
                     {
-                        T7hqg8UvUe7 = uuqqjJsRtTC.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(86432), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(87614));
+                        iPInputErr = uuqqjJsRtTC.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(86432), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(87614));
                     }
-                    return T7hqg8UvUe7;
+                    return iPInputErr;
                 }
             }
 
@@ -172,22 +172,22 @@ namespace ELSAREL.LorsaTix.Common
             {
                 get
                 {
-                    if (rHcqgQV0HaY == null)
+                    if (readDevInfoSuccess == null)
                     {
-                        rHcqgQV0HaY = uuqqjJsRtTC.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(86432), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(87638));
+                        readDevInfoSuccess = uuqqjJsRtTC.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(86432), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(87638));
                     }
-                    return rHcqgQV0HaY;
+                    return readDevInfoSuccess;
                 }
             }
             public string UseThisAddrRead
             {
                 get
                 {
-                    if (zSUqgD7jlmx == null)
+                    if (useThisAddrRead == null)
                     {
-                        zSUqgD7jlmx = uuqqjJsRtTC.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(86432), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(87678));
+                        useThisAddrRead = uuqqjJsRtTC.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(86432), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(87678));
                     }
-                    return zSUqgD7jlmx;
+                    return useThisAddrRead;
                 }
             }
 
@@ -195,11 +195,11 @@ namespace ELSAREL.LorsaTix.Common
             {
                 get
                 {
-                    if (hepqgmQMGqb == null)
+                    if (cantReadInfoFromDefaultAddr == null)
                     {
-                        hepqgmQMGqb = uuqqjJsRtTC.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(86432), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(87712));
+                        cantReadInfoFromDefaultAddr = uuqqjJsRtTC.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(86432), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(87712));
                     }
-                    return hepqgmQMGqb;
+                    return cantReadInfoFromDefaultAddr;
                 }
             }
 
@@ -207,11 +207,11 @@ namespace ELSAREL.LorsaTix.Common
             {
                 get
                 {
-                    if (ItrqgtSh3f7 == null)
+                    if (fromAddr == null)
                     {
-                        ItrqgtSh3f7 = uuqqjJsRtTC.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(86432), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(87770));
+                        fromAddr = uuqqjJsRtTC.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(86432), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(87770));
                     }
-                    return ItrqgtSh3f7;
+                    return fromAddr;
                 }
             }
 
@@ -219,11 +219,11 @@ namespace ELSAREL.LorsaTix.Common
             {
                 get
                 {
-                    if (KSRqgV55qor == null)
+                    if (stationNum == null)
                     {
-                        KSRqgV55qor = uuqqjJsRtTC.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(86432), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(87790));
+                        stationNum = uuqqjJsRtTC.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(86432), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(87790));
                     }
-                    return KSRqgV55qor;
+                    return stationNum;
                 }
             }
 
@@ -231,22 +231,22 @@ namespace ELSAREL.LorsaTix.Common
             {
                 get
                 {
-                    if (HIkqgcGgcYc == null)
+                    if (otherProtocal == null)
                     {
-                        HIkqgcGgcYc = uuqqjJsRtTC.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(86432), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(87814));
+                        otherProtocal = uuqqjJsRtTC.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(86432), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(87814));
                     }
-                    return HIkqgcGgcYc;
+                    return otherProtocal;
                 }
             }
             public string ModbusProtocal
             {
                 get
                 {
-                    if (PLTqgrNx345 == null)
+                    if (modbusProtocal == null)
                     {
-                        PLTqgrNx345 = uuqqjJsRtTC.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(86432), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(87844));
+                        modbusProtocal = uuqqjJsRtTC.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(86432), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(87844));
                     }
-                    return PLTqgrNx345;
+                    return modbusProtocal;
                 }
             }
 
@@ -260,22 +260,22 @@ namespace ELSAREL.LorsaTix.Common
             {
                 get
                 {
-                    if (aKhqg7aWj2S == null)
+                    if (even == null)
                     {
-                        aKhqg7aWj2S = uuqqjJsRtTC.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(86432), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(81314));
+                        even = uuqqjJsRtTC.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(86432), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(81314));
                     }
-                    return aKhqg7aWj2S;
+                    return even;
                 }
             }
             public string Odd
             {
                 get
                 {
-                    if (J4Rqg95dFqS == null)
+                    if (odd == null)
                     {
-                        J4Rqg95dFqS = uuqqjJsRtTC.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(86432), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(81326));
+                        odd = uuqqjJsRtTC.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(86432), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(81326));
                     }
-                    return J4Rqg95dFqS;
+                    return odd;
                 }
             }
 
@@ -283,11 +283,11 @@ namespace ELSAREL.LorsaTix.Common
             {
                 get
                 {
-                    if (SZaqgoPm4VB == null)
+                    if (none == null)
                     {
-                        SZaqgoPm4VB = uuqqjJsRtTC.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(86432), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(81336));
+                        none = uuqqjJsRtTC.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(86432), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(81336));
                     }
-                    return SZaqgoPm4VB;
+                    return none;
                 }
             }
 
@@ -295,11 +295,11 @@ namespace ELSAREL.LorsaTix.Common
             {
                 get
                 {
-                    if (W3Vqgwm6v3a == null)
+                    if (bit == null)
                     {
-                        W3Vqgwm6v3a = uuqqjJsRtTC.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(86432), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(81010));
+                        bit = uuqqjJsRtTC.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(86432), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(81010));
                     }
-                    return W3Vqgwm6v3a;
+                    return bit;
                 }
             }
 
