@@ -527,52 +527,52 @@ namespace ELSAREL.LorsaTix.Common {
 
         public  partial struct LangPLCProjectStruct
         {
-            private string h6JqWKujN6u;
-            private string PPTqWhj7wC1;
-            private string HhMqWgkefL0;
-            private string jFxqW4FKnMl;
-            private string zJ9qWSeSiCG;
-            private string qv6qWsYogxr;
-            private string BWkqWBAlbLj;
-            private string e4VqW3Uu35i;
-            private string yATqWN9Xody;
-            private string NQyqWR2jtIk;
-            private string STjqWMqd3Jm;
-            private string RFKqWafDTJx;
-            private string sHmqWlLYP57;
-            private string HflqWPoVg2Z;
-            private string LGDqWUnyiAZ;
-            private string T75qW1XA9MO;
-            private string QrjqWegns4L;
-            private string IvUqWJLiPmy;
-            private string xW5qWIvNkq2;
-            private string fhOqWnLeXkb;
-            private string P7MqWvQCMDO;
-            private string SLlqWFKlWfH;
-            private string H8xqWTv6dFG;
-            private string RZDqWiSfXtu;
+            private string cantOpen;
+            private string hintOldVersion;
+            private string fileNotExist;
+            private string hint;
+            private string ask;
+            private string curAppSaveFileVer;
+            private string openSaveFileVer;
+            private string askNeedSave;
+            private string saveError;
+            private string savePrjFailure;
+            private string commModeChanged;
+            private string iPDevLstChanged;
+            private string prjChanged;
+            private string pLCModelChanged;
+            private string pLCConfigChanged;
+            private string freeMonitorChanged;
+            private string pLCRecordChanged;
+            private string regInitValueChanged;
+            private string regCommentChanged;
+            private string codeChanged;
+            private string needRestore;
+            private string save;
+            private string saving;
+            private string saveFailed;
 
             public string CantOpen
             {
                 [global::System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
                 get
                 {
-                    if ((h6JqWKujN6u == null))
+                    if ((cantOpen == null))
                     {
-                        h6JqWKujN6u =  HxLang.ReadLangStrValue(MinMultiLangStruct.STR_LorsaTixProjectEditor, MinMultiLangStruct.LorsaTixProject_CantOpen);
+                        cantOpen =  HxLang.ReadLangStrValue(MinMultiLangStruct.STR_LorsaTixProjectEditor, MinMultiLangStruct.LorsaTixProject_CantOpen);
                     }
-                    return h6JqWKujN6u;
+                    return cantOpen;
                 }
             }
 
             public string HintOldVersion {
                 [global::System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
                 get {
-                    if ((PPTqWhj7wC1 == null))
+                    if ((hintOldVersion == null))
                     {
-                        PPTqWhj7wC1 = HxLang.ReadLangStrValue(MinMultiLangStruct.STR_LorsaTixProjectEditor, MinMultiLangStruct.LorsaTixProject_HintOldVersion);
+                        hintOldVersion = HxLang.ReadLangStrValue(MinMultiLangStruct.STR_LorsaTixProjectEditor, MinMultiLangStruct.LorsaTixProject_HintOldVersion);
                     }
-                    return PPTqWhj7wC1;
+                    return hintOldVersion;
                 }
             }
         }

@@ -25,12 +25,12 @@ namespace ELSAREL.LorsaTix.Common
                     // cached later. A struct reached through a property returns a copy, so caching
                     // there is lost when the copy is discarded; reading through a variable or
                     // field keeps it.
-                    if (HhMqWgkefL0 == null)
-                        HhMqWgkefL0 = uuqqjJsRtTC.ReadLangStrValue("\u004C\u0061\u006E\u0067\u0050\u004C\u0043\u0050\u0072\u006F\u006A\u0065\u0063\u0074", "\u0046\u0069\u006C\u0065\u004E\u006F\u0074\u0045\u0078\u0069\u0073\u0074");
+                    if (fileNotExist == null)
+                        fileNotExist = uuqqjJsRtTC.ReadLangStrValue("\u004C\u0061\u006E\u0067\u0050\u004C\u0043\u0050\u0072\u006F\u006A\u0065\u0063\u0074", "\u0046\u0069\u006C\u0065\u004E\u006F\u0074\u0045\u0078\u0069\u0073\u0074");
                     // The value returned is whatever the reader gave on the call that filled the
                     // field. It is not refreshed if the language file or the selected language
                     // changes later in the same instance.
-                    return HhMqWgkefL0;
+                    return fileNotExist;
                 }
             }
 
@@ -43,9 +43,9 @@ namespace ELSAREL.LorsaTix.Common
             {
                 get
                 {
-                    if (jFxqW4FKnMl == null)
-                        jFxqW4FKnMl = uuqqjJsRtTC.ReadLangStrValue("\u004C\u0061\u006E\u0067\u0050\u004C\u0043\u0050\u0072\u006F\u006A\u0065\u0063\u0074", "\u0048\u0069\u006E\u0074");
-                    return jFxqW4FKnMl;
+                    if (hint == null)
+                        hint = uuqqjJsRtTC.ReadLangStrValue("\u004C\u0061\u006E\u0067\u0050\u004C\u0043\u0050\u0072\u006F\u006A\u0065\u0063\u0074", "\u0048\u0069\u006E\u0074");
+                    return hint;
                 }
             }
 
@@ -56,9 +56,9 @@ namespace ELSAREL.LorsaTix.Common
                     // Two threads reading an unread property at the same time may both call the
                     // reader. Each stores its own result, and the field ends up holding the one
                     // written last.
-                    if (zJ9qWSeSiCG == null)
-                        zJ9qWSeSiCG = uuqqjJsRtTC.ReadLangStrValue("\u004C\u0061\u006E\u0067\u0050\u004C\u0043\u0050\u0072\u006F\u006A\u0065\u0063\u0074", "\u0041\u0073\u006B");
-                    return zJ9qWSeSiCG;
+                    if (ask == null)
+                        ask = uuqqjJsRtTC.ReadLangStrValue("\u004C\u0061\u006E\u0067\u0050\u004C\u0043\u0050\u0072\u006F\u006A\u0065\u0063\u0074", "\u0041\u0073\u006B");
+                    return ask;
                 }
             }
 
@@ -68,9 +68,9 @@ namespace ELSAREL.LorsaTix.Common
                 {
                     // The section and entry names are written as escaped literals. They must match
                     // the language file exactly, because the reader looks them up by these names.
-                    if (qv6qWsYogxr == null)
-                        qv6qWsYogxr = uuqqjJsRtTC.ReadLangStrValue("\u004C\u0061\u006E\u0067\u0050\u004C\u0043\u0050\u0072\u006F\u006A\u0065\u0063\u0074", "\u0043\u0075\u0072\u0041\u0070\u0070\u0053\u0061\u0076\u0065\u0046\u0069\u006C\u0065\u0056\u0065\u0072");
-                    return qv6qWsYogxr;
+                    if (curAppSaveFileVer == null)
+                        curAppSaveFileVer = uuqqjJsRtTC.ReadLangStrValue("\u004C\u0061\u006E\u0067\u0050\u004C\u0043\u0050\u0072\u006F\u006A\u0065\u0063\u0074", "\u0043\u0075\u0072\u0041\u0070\u0070\u0053\u0061\u0076\u0065\u0046\u0069\u006C\u0065\u0056\u0065\u0072");
+                    return curAppSaveFileVer;
                 }
             }
 
@@ -78,9 +78,9 @@ namespace ELSAREL.LorsaTix.Common
             {
                 get
                 {
-                    if (BWkqWBAlbLj == null)
-                        BWkqWBAlbLj = uuqqjJsRtTC.ReadLangStrValue("\u004C\u0061\u006E\u0067\u0050\u004C\u0043\u0050\u0072\u006F\u006A\u0065\u0063\u0074", "\u004F\u0070\u0065\u006E\u0053\u0061\u0076\u0065\u0046\u0069\u006C\u0065\u0056\u0065\u0072");
-                    return BWkqWBAlbLj;
+                    if (openSaveFileVer == null)
+                        openSaveFileVer = uuqqjJsRtTC.ReadLangStrValue("\u004C\u0061\u006E\u0067\u0050\u004C\u0043\u0050\u0072\u006F\u006A\u0065\u0063\u0074", "\u004F\u0070\u0065\u006E\u0053\u0061\u0076\u0065\u0046\u0069\u006C\u0065\u0056\u0065\u0072");
+                    return openSaveFileVer;
                 }
             }
 
@@ -90,9 +90,9 @@ namespace ELSAREL.LorsaTix.Common
                 {
                     // The value is kept as read. Any placeholders or line breaks in the text are
                     // left for the caller to fill in or show.
-                    if (e4VqW3Uu35i == null)
-                        e4VqW3Uu35i = uuqqjJsRtTC.ReadLangStrValue("\u004C\u0061\u006E\u0067\u0050\u004C\u0043\u0050\u0072\u006F\u006A\u0065\u0063\u0074", "\u0041\u0073\u006B\u004E\u0065\u0065\u0064\u0053\u0061\u0076\u0065");
-                    return e4VqW3Uu35i;
+                    if (askNeedSave == null)
+                        askNeedSave = uuqqjJsRtTC.ReadLangStrValue("\u004C\u0061\u006E\u0067\u0050\u004C\u0043\u0050\u0072\u006F\u006A\u0065\u0063\u0074", "\u0041\u0073\u006B\u004E\u0065\u0065\u0064\u0053\u0061\u0076\u0065");
+                    return askNeedSave;
                 }
             }
 
@@ -102,12 +102,12 @@ namespace ELSAREL.LorsaTix.Common
                 {
                     // This call is written over several lines. It passes the same section as the
                     // other getters in this struct.
-                    if (yATqWN9Xody == null)
-                        yATqWN9Xody = uuqqjJsRtTC.ReadLangStrValue(
+                    if (saveError == null)
+                        saveError = uuqqjJsRtTC.ReadLangStrValue(
                             "\u004C\u0061\u006E\u0067\u0050\u004C\u0043\u0050\u0072\u006F\u006A\u0065\u0063\u0074",
                             "\u0053\u0061\u0076\u0065\u0045\u0072\u0072\u006F\u0072"
                         );
-                    return yATqWN9Xody;
+                    return saveError;
                 }
             }
 
@@ -115,9 +115,9 @@ namespace ELSAREL.LorsaTix.Common
             {
                 get
                 {
-                    if (NQyqWR2jtIk == null)
-                        NQyqWR2jtIk = uuqqjJsRtTC.ReadLangStrValue("\u004C\u0061\u006E\u0067\u0050\u004C\u0043\u0050\u0072\u006F\u006A\u0065\u0063\u0074", "\u0053\u0061\u0076\u0065\u0050\u0072\u006A\u0046\u0061\u0069\u006C\u0075\u0072\u0065");
-                    return NQyqWR2jtIk;
+                    if (savePrjFailure == null)
+                        savePrjFailure = uuqqjJsRtTC.ReadLangStrValue("\u004C\u0061\u006E\u0067\u0050\u004C\u0043\u0050\u0072\u006F\u006A\u0065\u0063\u0074", "\u0053\u0061\u0076\u0065\u0050\u0072\u006A\u0046\u0061\u0069\u006C\u0075\u0072\u0065");
+                    return savePrjFailure;
                 }
             }
 
@@ -125,9 +125,9 @@ namespace ELSAREL.LorsaTix.Common
             {
                 get
                 {
-                    if (STjqWMqd3Jm == null)
-                        STjqWMqd3Jm = uuqqjJsRtTC.ReadLangStrValue("\u004C\u0061\u006E\u0067\u0050\u004C\u0043\u0050\u0072\u006F\u006A\u0065\u0063\u0074", "\u0043\u006F\u006D\u006D\u004D\u006F\u0064\u0065\u0043\u0068\u0061\u006E\u0067\u0065\u0064");
-                    return STjqWMqd3Jm;
+                    if (commModeChanged == null)
+                        commModeChanged = uuqqjJsRtTC.ReadLangStrValue("\u004C\u0061\u006E\u0067\u0050\u004C\u0043\u0050\u0072\u006F\u006A\u0065\u0063\u0074", "\u0043\u006F\u006D\u006D\u004D\u006F\u0064\u0065\u0043\u0068\u0061\u006E\u0067\u0065\u0064");
+                    return commModeChanged;
                 }
             }
 
@@ -135,9 +135,9 @@ namespace ELSAREL.LorsaTix.Common
             {
                 get
                 {
-                    if (RFKqWafDTJx == null)
-                        RFKqWafDTJx = uuqqjJsRtTC.ReadLangStrValue("\u004C\u0061\u006E\u0067\u0050\u004C\u0043\u0050\u0072\u006F\u006A\u0065\u0063\u0074", "\u0049\u0050\u0044\u0065\u0076\u004C\u0073\u0074\u0043\u0068\u0061\u006E\u0067\u0065\u0064");
-                    return RFKqWafDTJx;
+                    if (iPDevLstChanged == null)
+                        iPDevLstChanged = uuqqjJsRtTC.ReadLangStrValue("\u004C\u0061\u006E\u0067\u0050\u004C\u0043\u0050\u0072\u006F\u006A\u0065\u0063\u0074", "\u0049\u0050\u0044\u0065\u0076\u004C\u0073\u0074\u0043\u0068\u0061\u006E\u0067\u0065\u0064");
+                    return iPDevLstChanged;
                 }
             }
 
@@ -145,9 +145,9 @@ namespace ELSAREL.LorsaTix.Common
             {
                 get
                 {
-                    if (sHmqWlLYP57 == null)
-                        sHmqWlLYP57 = uuqqjJsRtTC.ReadLangStrValue("\u004C\u0061\u006E\u0067\u0050\u004C\u0043\u0050\u0072\u006F\u006A\u0065\u0063\u0074", "\u0050\u0072\u006A\u0043\u0068\u0061\u006E\u0067\u0065\u0064");
-                    return sHmqWlLYP57;
+                    if (prjChanged == null)
+                        prjChanged = uuqqjJsRtTC.ReadLangStrValue("\u004C\u0061\u006E\u0067\u0050\u004C\u0043\u0050\u0072\u006F\u006A\u0065\u0063\u0074", "\u0050\u0072\u006A\u0043\u0068\u0061\u006E\u0067\u0065\u0064");
+                    return prjChanged;
                 }
             }
 
@@ -155,9 +155,9 @@ namespace ELSAREL.LorsaTix.Common
             {
                 get
                 {
-                    if (HflqWPoVg2Z == null)
-                        HflqWPoVg2Z = uuqqjJsRtTC.ReadLangStrValue("\u004C\u0061\u006E\u0067\u0050\u004C\u0043\u0050\u0072\u006F\u006A\u0065\u0063\u0074", "\u0050\u004C\u0043\u004D\u006F\u0064\u0065\u006C\u0043\u0068\u0061\u006E\u0067\u0065\u0064");
-                    return HflqWPoVg2Z;
+                    if (pLCModelChanged == null)
+                        pLCModelChanged = uuqqjJsRtTC.ReadLangStrValue("\u004C\u0061\u006E\u0067\u0050\u004C\u0043\u0050\u0072\u006F\u006A\u0065\u0063\u0074", "\u0050\u004C\u0043\u004D\u006F\u0064\u0065\u006C\u0043\u0068\u0061\u006E\u0067\u0065\u0064");
+                    return pLCModelChanged;
                 }
             }
 
@@ -165,9 +165,9 @@ namespace ELSAREL.LorsaTix.Common
             {
                 get
                 {
-                    if (LGDqWUnyiAZ == null)
-                        LGDqWUnyiAZ = uuqqjJsRtTC.ReadLangStrValue("\u004C\u0061\u006E\u0067\u0050\u004C\u0043\u0050\u0072\u006F\u006A\u0065\u0063\u0074", "\u0050\u004C\u0043\u0043\u006F\u006E\u0066\u0069\u0067\u0043\u0068\u0061\u006E\u0067\u0065\u0064");
-                    return LGDqWUnyiAZ;
+                    if (pLCConfigChanged == null)
+                        pLCConfigChanged = uuqqjJsRtTC.ReadLangStrValue("\u004C\u0061\u006E\u0067\u0050\u004C\u0043\u0050\u0072\u006F\u006A\u0065\u0063\u0074", "\u0050\u004C\u0043\u0043\u006F\u006E\u0066\u0069\u0067\u0043\u0068\u0061\u006E\u0067\u0065\u0064");
+                    return pLCConfigChanged;
                 }
             }
 
@@ -175,9 +175,9 @@ namespace ELSAREL.LorsaTix.Common
             {
                 get
                 {
-                    if (T75qW1XA9MO == null)
-                        T75qW1XA9MO = uuqqjJsRtTC.ReadLangStrValue("\u004C\u0061\u006E\u0067\u0050\u004C\u0043\u0050\u0072\u006F\u006A\u0065\u0063\u0074", "\u0046\u0072\u0065\u0065\u004D\u006F\u006E\u0069\u0074\u006F\u0072\u0043\u0068\u0061\u006E\u0067\u0065\u0064");
-                    return T75qW1XA9MO;
+                    if (freeMonitorChanged == null)
+                        freeMonitorChanged = uuqqjJsRtTC.ReadLangStrValue("\u004C\u0061\u006E\u0067\u0050\u004C\u0043\u0050\u0072\u006F\u006A\u0065\u0063\u0074", "\u0046\u0072\u0065\u0065\u004D\u006F\u006E\u0069\u0074\u006F\u0072\u0043\u0068\u0061\u006E\u0067\u0065\u0064");
+                    return freeMonitorChanged;
                 }
             }
 
@@ -185,9 +185,9 @@ namespace ELSAREL.LorsaTix.Common
             {
                 get
                 {
-                    if (QrjqWegns4L == null)
-                        QrjqWegns4L = uuqqjJsRtTC.ReadLangStrValue("\u004C\u0061\u006E\u0067\u0050\u004C\u0043\u0050\u0072\u006F\u006A\u0065\u0063\u0074", "\u0050\u004C\u0043\u0052\u0065\u0063\u006F\u0072\u0064\u0043\u0068\u0061\u006E\u0067\u0065\u0064");
-                    return QrjqWegns4L;
+                    if (pLCRecordChanged == null)
+                        pLCRecordChanged = uuqqjJsRtTC.ReadLangStrValue("\u004C\u0061\u006E\u0067\u0050\u004C\u0043\u0050\u0072\u006F\u006A\u0065\u0063\u0074", "\u0050\u004C\u0043\u0052\u0065\u0063\u006F\u0072\u0064\u0043\u0068\u0061\u006E\u0067\u0065\u0064");
+                    return pLCRecordChanged;
                 }
             }
 
@@ -195,9 +195,9 @@ namespace ELSAREL.LorsaTix.Common
             {
                 get
                 {
-                    if (IvUqWJLiPmy == null)
-                        IvUqWJLiPmy = uuqqjJsRtTC.ReadLangStrValue("\u004C\u0061\u006E\u0067\u0050\u004C\u0043\u0050\u0072\u006F\u006A\u0065\u0063\u0074", "\u0052\u0065\u0067\u0049\u006E\u0069\u0074\u0056\u0061\u006C\u0075\u0065\u0043\u0068\u0061\u006E\u0067\u0065\u0064");
-                    return IvUqWJLiPmy;
+                    if (regInitValueChanged == null)
+                        regInitValueChanged = uuqqjJsRtTC.ReadLangStrValue("\u004C\u0061\u006E\u0067\u0050\u004C\u0043\u0050\u0072\u006F\u006A\u0065\u0063\u0074", "\u0052\u0065\u0067\u0049\u006E\u0069\u0074\u0056\u0061\u006C\u0075\u0065\u0043\u0068\u0061\u006E\u0067\u0065\u0064");
+                    return regInitValueChanged;
                 }
             }
 
@@ -205,9 +205,9 @@ namespace ELSAREL.LorsaTix.Common
             {
                 get
                 {
-                    if (xW5qWIvNkq2 == null)
-                        xW5qWIvNkq2 = uuqqjJsRtTC.ReadLangStrValue("\u004C\u0061\u006E\u0067\u0050\u004C\u0043\u0050\u0072\u006F\u006A\u0065\u0063\u0074", "\u0052\u0065\u0067\u0043\u006F\u006D\u006D\u0065\u006E\u0074\u0043\u0068\u0061\u006E\u0067\u0065\u0064");
-                    return xW5qWIvNkq2;
+                    if (regCommentChanged == null)
+                        regCommentChanged = uuqqjJsRtTC.ReadLangStrValue("\u004C\u0061\u006E\u0067\u0050\u004C\u0043\u0050\u0072\u006F\u006A\u0065\u0063\u0074", "\u0052\u0065\u0067\u0043\u006F\u006D\u006D\u0065\u006E\u0074\u0043\u0068\u0061\u006E\u0067\u0065\u0064");
+                    return regCommentChanged;
                 }
             }
 
@@ -215,9 +215,9 @@ namespace ELSAREL.LorsaTix.Common
             {
                 get
                 {
-                    if (fhOqWnLeXkb == null)
-                        fhOqWnLeXkb = uuqqjJsRtTC.ReadLangStrValue("\u004C\u0061\u006E\u0067\u0050\u004C\u0043\u0050\u0072\u006F\u006A\u0065\u0063\u0074", "\u0043\u006F\u0064\u0065\u0043\u0068\u0061\u006E\u0067\u0065\u0064");
-                    return fhOqWnLeXkb;
+                    if (codeChanged == null)
+                        codeChanged = uuqqjJsRtTC.ReadLangStrValue("\u004C\u0061\u006E\u0067\u0050\u004C\u0043\u0050\u0072\u006F\u006A\u0065\u0063\u0074", "\u0043\u006F\u0064\u0065\u0043\u0068\u0061\u006E\u0067\u0065\u0064");
+                    return codeChanged;
                 }
             }
 
@@ -227,12 +227,12 @@ namespace ELSAREL.LorsaTix.Common
                 {
                     // The section argument here matches the one used by the other members of the
                     // same struct. Only the entry argument differs.
-                    if (P7MqWvQCMDO == null)
-                        P7MqWvQCMDO = uuqqjJsRtTC.ReadLangStrValue(
+                    if (needRestore == null)
+                        needRestore = uuqqjJsRtTC.ReadLangStrValue(
                             "\u004C\u0061\u006E\u0067\u0050\u004C\u0043\u0050\u0072\u006F\u006A\u0065\u0063\u0074",
                             "\u004E\u0065\u0065\u0064\u0052\u0065\u0073\u0074\u006F\u0072\u0065"
                         );
-                    return P7MqWvQCMDO;
+                    return needRestore;
                 }
             }
 
@@ -240,9 +240,9 @@ namespace ELSAREL.LorsaTix.Common
             {
                 get
                 {
-                    if (SLlqWFKlWfH == null)
-                        SLlqWFKlWfH = uuqqjJsRtTC.ReadLangStrValue("\u004C\u0061\u006E\u0067\u0050\u004C\u0043\u0050\u0072\u006F\u006A\u0065\u0063\u0074", "\u0053\u0061\u0076\u0065");
-                    return SLlqWFKlWfH;
+                    if (save == null)
+                        save = uuqqjJsRtTC.ReadLangStrValue("\u004C\u0061\u006E\u0067\u0050\u004C\u0043\u0050\u0072\u006F\u006A\u0065\u0063\u0074", "\u0053\u0061\u0076\u0065");
+                    return save;
                 }
             }
 
@@ -250,9 +250,9 @@ namespace ELSAREL.LorsaTix.Common
             {
                 get
                 {
-                    if (H8xqWTv6dFG == null)
-                        H8xqWTv6dFG = uuqqjJsRtTC.ReadLangStrValue("\u004C\u0061\u006E\u0067\u0050\u004C\u0043\u0050\u0072\u006F\u006A\u0065\u0063\u0074", "\u0053\u0061\u0076\u0069\u006E\u0067");
-                    return H8xqWTv6dFG;
+                    if (saving == null)
+                        saving = uuqqjJsRtTC.ReadLangStrValue("\u004C\u0061\u006E\u0067\u0050\u004C\u0043\u0050\u0072\u006F\u006A\u0065\u0063\u0074", "\u0053\u0061\u0076\u0069\u006E\u0067");
+                    return saving;
                 }
             }
 
@@ -260,9 +260,9 @@ namespace ELSAREL.LorsaTix.Common
             {
                 get
                 {
-                    if (RZDqWiSfXtu == null)
-                        RZDqWiSfXtu = uuqqjJsRtTC.ReadLangStrValue("\u004C\u0061\u006E\u0067\u0050\u004C\u0043\u0050\u0072\u006F\u006A\u0065\u0063\u0074", "\u0053\u0061\u0076\u0065\u0046\u0061\u0069\u006C\u0065\u0064");
-                    return RZDqWiSfXtu;
+                    if (saveFailed == null)
+                        saveFailed = uuqqjJsRtTC.ReadLangStrValue("\u004C\u0061\u006E\u0067\u0050\u004C\u0043\u0050\u0072\u006F\u006A\u0065\u0063\u0074", "\u0053\u0061\u0076\u0065\u0046\u0061\u0069\u006C\u0065\u0064");
+                    return saveFailed;
                 }
             }
         }
