@@ -5,111 +5,111 @@ namespace ELSAREL.LorsaTix.Common {
             public string NotCanopen {
                 [global::System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
                 get {
-                    if ((nkhqOnLGBXa == null))
+                    if ((notCanopenString == null))
                     {
-                        nkhqOnLGBXa =HxLang.ReadLangStrValue(MinMultiLangStruct.STR_LorsaTixCommsControl, MinMultiLangStruct.LorsaTixComm_NotCanopen);
+                        notCanopenString =HxLang.ReadLangStrValue(MinMultiLangStruct.STR_LorsaTixCommsControl, MinMultiLangStruct.LorsaTixComm_NotCanopen);
                     }
-                    return nkhqOnLGBXa;
+                    return notCanopenString;
                 }
             }
             public string DownloadCancel {
                 [global::System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
                 get {
-                    if ((k9KqOvb9494 == null))
+                    if ((downloadCancelString == null))
                     {
-                        k9KqOvb9494 =HxLang.ReadLangStrValue(MinMultiLangStruct.STR_LorsaTixCommsControl, MinMultiLangStruct.LorsaTixComm_DownCancel);
+                        downloadCancelString =HxLang.ReadLangStrValue(MinMultiLangStruct.STR_LorsaTixCommsControl, MinMultiLangStruct.LorsaTixComm_DownCancel);
                     }
-                    return k9KqOvb9494;
+                    return downloadCancelString;
                 }
             }
             public string PLC_MemorySize {
                 [global::System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
                 get {
-                    if ((HUiqOF4Igg1 == null))
+                    if ((pLC_MemorySizeString == null))
                     {
-                        HUiqOF4Igg1 =HxLang.ReadLangStrValue(MinMultiLangStruct.STR_LorsaTixCommsControl, MinMultiLangStruct.LorsaTixComm_PLCMemorySize);
+                        pLC_MemorySizeString =HxLang.ReadLangStrValue(MinMultiLangStruct.STR_LorsaTixCommsControl, MinMultiLangStruct.LorsaTixComm_PLCMemorySize);
                     }
-                    return HUiqOF4Igg1;
+                    return pLC_MemorySizeString;
                 }
             }
             public string CurrentProgram {
                 [global::System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
                 get {
-                    if ((JPMqOTZawQJ == null))
+                    if ((currentProgramString == null))
                     {
-                        JPMqOTZawQJ =HxLang.ReadLangStrValue(MinMultiLangStruct.STR_LorsaTixCommsControl, MinMultiLangStruct.LorsaTixComm_CurrProg);
+                        currentProgramString =HxLang.ReadLangStrValue(MinMultiLangStruct.STR_LorsaTixCommsControl, MinMultiLangStruct.LorsaTixComm_CurrProg);
                     }
-                    return JPMqOTZawQJ;
+                    return currentProgramString;
                 }
             }
             public string ProjectFiles {
                 [global::System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
                 get {
-                    if ((RUlqOiXPSBr == null))
+                    if ((projectFilesString == null))
                     {
-                        RUlqOiXPSBr =HxLang.ReadLangStrValue(MinMultiLangStruct.STR_LorsaTixCommsControl, MinMultiLangStruct.LorsaTixComm_Objects);
+                        projectFilesString =HxLang.ReadLangStrValue(MinMultiLangStruct.STR_LorsaTixCommsControl, MinMultiLangStruct.LorsaTixComm_Objects);
                     }
-                    return RUlqOiXPSBr;
+                    return projectFilesString;
                 }
             }
             public string Prompt {
                 [global::System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
                 get {
-                    if ((JsAqO8FiYvc == null))
+                    if ((promptString == null))
                     {
-                        JsAqO8FiYvc =HxLang.ReadLangStrValue(MinMultiLangStruct.STR_LorsaTixCommsControl, MinMultiLangStruct.LorsaTixComm_Prompt);
+                        promptString =HxLang.ReadLangStrValue(MinMultiLangStruct.STR_LorsaTixCommsControl, MinMultiLangStruct.LorsaTixComm_Prompt);
                     }
-                    return JsAqO8FiYvc;
+                    return promptString;
                 }
             }
             public string DownloadCutover {
                 [global::System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
                 get {
-                    if ((jHXqOQym0LH == null))
+                    if ((downloadCutoverString == null))
                     {
-                        jHXqOQym0LH =HxLang.ReadLangStrValue(MinMultiLangStruct.STR_LorsaTixCommsControl, MinMultiLangStruct.LorsaTixComm_DownCutover);
+                        downloadCutoverString =HxLang.ReadLangStrValue(MinMultiLangStruct.STR_LorsaTixCommsControl, MinMultiLangStruct.LorsaTixComm_DownCutover);
                     }
-                    return jHXqOQym0LH;
+                    return downloadCutoverString;
                 }
             }
             public string DownCancel {
                 [global::System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
                 get {
-                    if ((eIIqODvAMEB == null))
+                    if ((downCancelString == null))
                     {
-                        eIIqODvAMEB =HxLang.ReadLangStrValue(MinMultiLangStruct.STR_LorsaTixCommsControl, MinMultiLangStruct.LorsaTixComm_DownCancel);
+                        downCancelString =HxLang.ReadLangStrValue(MinMultiLangStruct.STR_LorsaTixCommsControl, MinMultiLangStruct.LorsaTixComm_DownCancel);
                     }
-                    return eIIqODvAMEB;
+                    return downCancelString;
                 }
             }
             public string Program {
                 [global::System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
                 get {
-                    if ((gb2qOmOtV6E == null))
+                    if ((programString == null))
                     {
-                        gb2qOmOtV6E =HxLang.ReadLangStrValue(MinMultiLangStruct.STR_LorsaTixCommsControl, MinMultiLangStruct.LorsaTixComm_Prog);
+                        programString =HxLang.ReadLangStrValue(MinMultiLangStruct.STR_LorsaTixCommsControl, MinMultiLangStruct.LorsaTixComm_Prog);
                     }
-                    return gb2qOmOtV6E;
+                    return programString;
                 }
             }
             public string Reg {
                 [global::System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
                 get {
-                    if ((X19qOt4POcK == null))
+                    if ((regString == null))
                     {
-                        X19qOt4POcK =HxLang.ReadLangStrValue(MinMultiLangStruct.STR_LorsaTixCommsControl, MinMultiLangStruct.LorsaTixComm_Reg);
+                        regString =HxLang.ReadLangStrValue(MinMultiLangStruct.STR_LorsaTixCommsControl, MinMultiLangStruct.LorsaTixComm_Reg);
                     }
-                    return X19qOt4POcK;
+                    return regString;
                 }
             }
             public string NoDownload {
                 [global::System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
                 get {
-                    if ((EiOqOVTYtrk == null))
+                    if ((noDownloadString == null))
                     {
-                        EiOqOVTYtrk =HxLang.ReadLangStrValue(MinMultiLangStruct.STR_LorsaTixCommsControl, MinMultiLangStruct.LorsaTixComm_NotDown);
+                        noDownloadString =HxLang.ReadLangStrValue(MinMultiLangStruct.STR_LorsaTixCommsControl, MinMultiLangStruct.LorsaTixComm_NotDown);
                     }
-                    return EiOqOVTYtrk;
+                    return noDownloadString;
                 }
             }
             public string NoSetDown
@@ -117,11 +117,11 @@ namespace ELSAREL.LorsaTix.Common {
                 [global::System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
                 get
                 {
-                    if ((uQFqOc0bmGj == null))
+                    if ((noSetDownString == null))
                     {
-                        uQFqOc0bmGj = HxLang.ReadLangStrValue(MinMultiLangStruct.STR_LorsaTixCommsControl, MinMultiLangStruct.LorsaTixComm_DownAtST);
+                        noSetDownString = HxLang.ReadLangStrValue(MinMultiLangStruct.STR_LorsaTixCommsControl, MinMultiLangStruct.LorsaTixComm_DownAtST);
                     }
-                    return uQFqOc0bmGj;
+                    return noSetDownString;
                 }
             }
         }

@@ -95,18 +95,18 @@ namespace ELSAREL.LorsaTix.Common
             private string generateCfunString;
             private string generateExeString;
             private string notDownloadString;
-            private string nkhqOnLGBXa;
-            private string k9KqOvb9494;
-            private string HUiqOF4Igg1;
-            private string JPMqOTZawQJ;
-            private string RUlqOiXPSBr;
-            private string JsAqO8FiYvc;
-            private string jHXqOQym0LH;
-            private string eIIqODvAMEB;
-            private string gb2qOmOtV6E;
-            private string X19qOt4POcK;
-            private string EiOqOVTYtrk;
-            private string uQFqOc0bmGj;
+            private string notCanopenString;
+            private string downloadCancelString;
+            private string pLC_MemorySizeString;
+            private string currentProgramString;
+            private string projectFilesString;
+            private string promptString;
+            private string downloadCutoverString;
+            private string downCancelString;
+            private string programString;
+            private string regString;
+            private string noDownloadString;
+            private string noSetDownString;
 
             /// <summary>
             /// Same lazy pattern against the "PLCComms" section. Values cached here are not
