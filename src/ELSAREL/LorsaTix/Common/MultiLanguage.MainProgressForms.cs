@@ -521,16 +521,16 @@ namespace ELSAREL.LorsaTix.Common
 
         public partial struct LangProgressFormStruct
         {
-            private string wMaq42hIpMW;
-            private string Cggq4LKcYIN;
-            private string FRjq4ZQFZsi;
-            private string G9Fq4zXXybx;
-            private string g3VqSkijB7e;
-            private string btPqSq8OkRr;
-            private string bwBqS6jLKKC;
-            private string HytqSAhHpFG;
-            private string vZfqSYkWvW5;
-            private string hutqSX5LNGe;
+            private string _SecretDownloadCode_DataNow;
+            private string _SecretDownloadCode;
+            private string _DownloadCode_DataNow;
+            private string _DownloadDataNow;
+            private string _DownloadCodeNow;
+            private string _Error;
+            private string _PLC_SelfUpdate;
+            private string _UploadNow;
+            private string _DownloadNow;
+            private string _PLCStopHint;
             /// <summary>
             /// 正在上传程序
             /// </summary>

@@ -16,29 +16,29 @@ namespace ELSAREL.LorsaTix.Common
             /// on a stored variable or field. Calling it on a copy reads the file again, and the
             /// copy's cached value is then thrown away.
             /// </summary>
-            public string SecretDownloadCode_DataNow {  get { if (this.wMaq42hIpMW == null) this.wMaq42hIpMW = MultiLanguage.langINI.ReadLangStrValue("ProgressBarForm", "SecretDownloadCode_DataNow"); return this.wMaq42hIpMW; } }
+            public string SecretDownloadCode_DataNow {  get { if (this._SecretDownloadCode_DataNow == null) this._SecretDownloadCode_DataNow = MultiLanguage.langINI.ReadLangStrValue("ProgressBarForm", "SecretDownloadCode_DataNow"); return this._SecretDownloadCode_DataNow; } }
 
             /// <summary>
             /// No lock guards the null check and the store. Two threads that reach an empty field
             /// together will both read the file, and the last store wins.
             /// </summary>
-            public string SecretDownloadCode {  get { if (this.Cggq4LKcYIN == null) this.Cggq4LKcYIN = MultiLanguage.langINI.ReadLangStrValue("ProgressBarForm", "SecretDownloadCode"); return this.Cggq4LKcYIN; } }
+            public string SecretDownloadCode {  get { if (this._SecretDownloadCode == null) this._SecretDownloadCode = MultiLanguage.langINI.ReadLangStrValue("ProgressBarForm", "SecretDownloadCode"); return this._SecretDownloadCode; } }
 
-            public string DownloadCode_DataNow { get { if (this.FRjq4ZQFZsi == null) this.FRjq4ZQFZsi = MultiLanguage.langINI.ReadLangStrValue("ProgressBarForm", "DownloadCode_DataNow"); return this.FRjq4ZQFZsi; } }
+            public string DownloadCode_DataNow { get { if (this._DownloadCode_DataNow == null) this._DownloadCode_DataNow = MultiLanguage.langINI.ReadLangStrValue("ProgressBarForm", "DownloadCode_DataNow"); return this._DownloadCode_DataNow; } }
 
-            public string DownloadDataNow { get { if (this.G9Fq4zXXybx == null) this.G9Fq4zXXybx = MultiLanguage.langINI.ReadLangStrValue("ProgressBarForm", "DownloadDataNow"); return this.G9Fq4zXXybx; } }
+            public string DownloadDataNow { get { if (this._DownloadDataNow == null) this._DownloadDataNow = MultiLanguage.langINI.ReadLangStrValue("ProgressBarForm", "DownloadDataNow"); return this._DownloadDataNow; } }
 
-            public string DownloadCodeNow { get { if (this.g3VqSkijB7e == null) this.g3VqSkijB7e = MultiLanguage.langINI.ReadLangStrValue("ProgressBarForm", "DownloadCodeNow"); return this.g3VqSkijB7e; } }
+            public string DownloadCodeNow { get { if (this._DownloadCodeNow == null) this._DownloadCodeNow = MultiLanguage.langINI.ReadLangStrValue("ProgressBarForm", "DownloadCodeNow"); return this._DownloadCodeNow; } }
 
-            public string Error { get { if (this.btPqSq8OkRr == null) this.btPqSq8OkRr = MultiLanguage.langINI.ReadLangStrValue("ProgressBarForm", "Error"); return this.btPqSq8OkRr; } }
+            public string Error { get { if (this._Error == null) this._Error = MultiLanguage.langINI.ReadLangStrValue("ProgressBarForm", "Error"); return this._Error; } }
 
-            public string PLC_SelfUpdate { get { if (this.bwBqS6jLKKC == null) this.bwBqS6jLKKC = MultiLanguage.langINI.ReadLangStrValue("ProgressBarForm", "PLC_SelfUpdate"); return this.bwBqS6jLKKC; } }
+            public string PLC_SelfUpdate { get { if (this._PLC_SelfUpdate == null) this._PLC_SelfUpdate = MultiLanguage.langINI.ReadLangStrValue("ProgressBarForm", "PLC_SelfUpdate"); return this._PLC_SelfUpdate; } }
 
-            public string UploadNow { get { if (this.HytqSAhHpFG == null) this.HytqSAhHpFG = MultiLanguage.langINI.ReadLangStrValue("ProgressBarForm", "UploadNow"); return this.HytqSAhHpFG; } }
+            public string UploadNow { get { if (this._UploadNow == null) this._UploadNow = MultiLanguage.langINI.ReadLangStrValue("ProgressBarForm", "UploadNow"); return this._UploadNow; } }
 
-            public string DownloadNow { get { if (this.vZfqSYkWvW5 == null) this.vZfqSYkWvW5 = MultiLanguage.langINI.ReadLangStrValue("ProgressBarForm", "DownloadNow"); return this.vZfqSYkWvW5; } }
+            public string DownloadNow { get { if (this._DownloadNow == null) this._DownloadNow = MultiLanguage.langINI.ReadLangStrValue("ProgressBarForm", "DownloadNow"); return this._DownloadNow; } }
 
-            public string PLCStopHint { get { if (this.hutqSX5LNGe == null) this.hutqSX5LNGe = MultiLanguage.langINI.ReadLangStrValue("ProgressBarForm", "PLCStopHint"); return this.hutqSX5LNGe; } }
+            public string PLCStopHint { get { if (this._PLCStopHint == null) this._PLCStopHint = MultiLanguage.langINI.ReadLangStrValue("ProgressBarForm", "PLCStopHint"); return this._PLCStopHint; } }
             
         }
 
