@@ -35,9 +35,9 @@ namespace ELSAREL.LorsaTix.Common
                     // copy, such as a value returned by a property or a struct held in a readonly
                     // field, the assignment goes to the copy and the next access reads the
                     // language file again.
-                    if (Vm5qf7pNn9r == null)
-                        Vm5qf7pNn9r = MultiLanguage.LangReader.ReadLangStrValue("ELSAREL.LorsaTix.UI.PLCConfigBaseForm", "strtext_No");
-                    return Vm5qf7pNn9r;
+                    if (no == null)
+                        no = MultiLanguage.LangReader.ReadLangStrValue("ELSAREL.LorsaTix.UI.PLCConfigBaseForm", "strtext_No");
+                    return no;
                 }
             }
 
@@ -53,9 +53,9 @@ namespace ELSAREL.LorsaTix.Common
                     // The null check and the assignment are not guarded against concurrent
                     // callers. Two threads that reach this point at once may both call the reader,
                     // and the later assignment wins.
-                    if (Mo8qf9e3Jl7 == null)
-                        Mo8qf9e3Jl7 = MultiLanguage.LangReader.ReadLangStrValue("ELSAREL.LorsaTix.UI.PLCConfigBaseForm", "strtext_Filter");
-                    return Mo8qf9e3Jl7;
+                    if (filter == null)
+                        filter = MultiLanguage.LangReader.ReadLangStrValue("ELSAREL.LorsaTix.UI.PLCConfigBaseForm", "strtext_Filter");
+                    return filter;
                 }
             }
 
@@ -64,9 +64,9 @@ namespace ELSAREL.LorsaTix.Common
                 [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
                 get
                 {
-                    if (sPMqfoDHSQv == null)
-                        sPMqfoDHSQv = MultiLanguage.LangReader.ReadLangStrValue("ELSAREL.LorsaTix.UI.PLCConfigBaseForm", "strtext_Elec");
-                    return sPMqfoDHSQv;
+                    if (elec == null)
+                        elec = MultiLanguage.LangReader.ReadLangStrValue("ELSAREL.LorsaTix.UI.PLCConfigBaseForm", "strtext_Elec");
+                    return elec;
                 }
             }
 
@@ -75,9 +75,9 @@ namespace ELSAREL.LorsaTix.Common
                 [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
                 get
                 {
-                    if (tBTqfw1FaBM == null)
-                        tBTqfw1FaBM = MultiLanguage.LangReader.ReadLangStrValue("ELSAREL.LorsaTix.UI.PLCConfigBaseForm", "strtext_Voltage");
-                    return tBTqfw1FaBM;
+                    if (voltage == null)
+                        voltage = MultiLanguage.LangReader.ReadLangStrValue("ELSAREL.LorsaTix.UI.PLCConfigBaseForm", "strtext_Voltage");
+                    return voltage;
                 }
             }
 
@@ -86,9 +86,9 @@ namespace ELSAREL.LorsaTix.Common
                 [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
                 get
                 {
-                    if (qdIqf5Way3x == null)
-                        qdIqf5Way3x = MultiLanguage.LangReader.ReadLangStrValue("ELSAREL.LorsaTix.UI.PLCConfigBaseForm", "strtext_Set");
-                    return qdIqf5Way3x;
+                    if (set == null)
+                        set = MultiLanguage.LangReader.ReadLangStrValue("ELSAREL.LorsaTix.UI.PLCConfigBaseForm", "strtext_Set");
+                    return set;
                 }
             }
 
@@ -102,9 +102,9 @@ namespace ELSAREL.LorsaTix.Common
                 [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
                 get
                 {
-                    if (FskqfHYhCTM == null)
-                        FskqfHYhCTM = MultiLanguage.LangReader.ReadLangStrValue("ELSAREL.LorsaTix.UI.PLCConfigBaseForm", "strtext_PLCConfig");
-                    return FskqfHYhCTM;
+                    if (pLCConfig == null)
+                        pLCConfig = MultiLanguage.LangReader.ReadLangStrValue("ELSAREL.LorsaTix.UI.PLCConfigBaseForm", "strtext_PLCConfig");
+                    return pLCConfig;
                 }
             }
 
@@ -113,9 +113,9 @@ namespace ELSAREL.LorsaTix.Common
                 [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
                 get
                 {
-                    if (oYnqfpZwcJo == null)
-                        oYnqfpZwcJo = MultiLanguage.LangReader.ReadLangStrValue("ELSAREL.LorsaTix.UI.PLCConfigBaseForm", "strtext_Module");
-                    return oYnqfpZwcJo;
+                    if (module == null)
+                        module = MultiLanguage.LangReader.ReadLangStrValue("ELSAREL.LorsaTix.UI.PLCConfigBaseForm", "strtext_Module");
+                    return module;
                 }
             }
 
@@ -124,9 +124,9 @@ namespace ELSAREL.LorsaTix.Common
                 [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
                 get
                 {
-                    if (GQ8qf0nUehm == null)
-                        GQ8qf0nUehm = MultiLanguage.LangReader.ReadLangStrValue("ELSAREL.LorsaTix.UI.PLCConfigBaseForm", "strtext_HoldMem");
-                    return GQ8qf0nUehm;
+                    if (holdMem == null)
+                        holdMem = MultiLanguage.LangReader.ReadLangStrValue("ELSAREL.LorsaTix.UI.PLCConfigBaseForm", "strtext_HoldMem");
+                    return holdMem;
                 }
             }
 
@@ -135,9 +135,9 @@ namespace ELSAREL.LorsaTix.Common
                 [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
                 get
                 {
-                    if (dIAqfbCRNYT == null)
-                        dIAqfbCRNYT = MultiLanguage.LangReader.ReadLangStrValue("ELSAREL.LorsaTix.UI.PLCConfigBaseForm", "strtext_ComPort");
-                    return dIAqfbCRNYT;
+                    if (comPort == null)
+                        comPort = MultiLanguage.LangReader.ReadLangStrValue("ELSAREL.LorsaTix.UI.PLCConfigBaseForm", "strtext_ComPort");
+                    return comPort;
                 }
             }
 
@@ -146,9 +146,9 @@ namespace ELSAREL.LorsaTix.Common
                 [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
                 get
                 {
-                    if (f5SqfdYw70I == null)
-                        f5SqfdYw70I = MultiLanguage.LangReader.ReadLangStrValue("ELSAREL.LorsaTix.UI.PLCConfigBaseForm", "strtext_Psw");
-                    return f5SqfdYw70I;
+                    if (psw == null)
+                        psw = MultiLanguage.LangReader.ReadLangStrValue("ELSAREL.LorsaTix.UI.PLCConfigBaseForm", "strtext_Psw");
+                    return psw;
                 }
             }
 
@@ -157,9 +157,9 @@ namespace ELSAREL.LorsaTix.Common
                 [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
                 get
                 {
-                    if (Vs0qfEtPoA1 == null)
-                        Vs0qfEtPoA1 = MultiLanguage.LangReader.ReadLangStrValue("ELSAREL.LorsaTix.UI.PLCConfigBaseForm", "strtext_InfoReporting");
-                    return Vs0qfEtPoA1;
+                    if (infoReporting == null)
+                        infoReporting = MultiLanguage.LangReader.ReadLangStrValue("ELSAREL.LorsaTix.UI.PLCConfigBaseForm", "strtext_InfoReporting");
+                    return infoReporting;
                 }
             }
 
@@ -168,9 +168,9 @@ namespace ELSAREL.LorsaTix.Common
                 [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
                 get
                 {
-                    if (tu9qf2Nsaa5 == null)
-                        tu9qf2Nsaa5 = MultiLanguage.LangReader.ReadLangStrValue("ELSAREL.LorsaTix.UI.PLCConfigBaseForm", "strtext_WifiModule");
-                    return tu9qf2Nsaa5;
+                    if (wifiModule == null)
+                        wifiModule = MultiLanguage.LangReader.ReadLangStrValue("ELSAREL.LorsaTix.UI.PLCConfigBaseForm", "strtext_WifiModule");
+                    return wifiModule;
                 }
             }
 
@@ -179,9 +179,9 @@ namespace ELSAREL.LorsaTix.Common
                 [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
                 get
                 {
-                    if (g2RqfLYoUos == null)
-                        g2RqfLYoUos = MultiLanguage.LangReader.ReadLangStrValue("ELSAREL.LorsaTix.UI.PLCConfigBaseForm", "strtext_Ethernet");
-                    return g2RqfLYoUos;
+                    if (ethernet == null)
+                        ethernet = MultiLanguage.LangReader.ReadLangStrValue("ELSAREL.LorsaTix.UI.PLCConfigBaseForm", "strtext_Ethernet");
+                    return ethernet;
                 }
             }
         }
@@ -632,11 +632,11 @@ namespace ELSAREL.LorsaTix.Common
         /// </summary>
         public partial struct LangPLCInfoBaseFormStruct
         {
-            private string w5LqxeHtbjP;
-            private string GEoqxJOFABF;
-            private string z8UqxIhdtVR;
-            private string LKlqxnT26nw;
-            private string qPMqxvMFcOL;
+            private string str_ClockInfo;
+            private string str_ModuleInfo;
+            private string str_BDInfo;
+            private string str_PLCSelfInfo;
+            private string str_PLCInfo;
 
             /// <summary>
             /// Keys for this struct come from the "ELSAREL.LorsaTix.UI.PLCInfoBaseForm" section.

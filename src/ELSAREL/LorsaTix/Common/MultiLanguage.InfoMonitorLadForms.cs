@@ -25,45 +25,45 @@ namespace ELSAREL.LorsaTix.Common
                     // Only null counts as not yet loaded. Once a non-null text is stored it is
                     // returned on every later call, so a later change of language file does not
                     // reach text this instance already holds.
-                    if (w5LqxeHtbjP == null)
-                        w5LqxeHtbjP = MultiLanguage.langIniFile.ReadLangStrValue("PLCInfoBaseForm", "ClockInfo");
-                    return w5LqxeHtbjP;
+                    if (str_ClockInfo == null)
+                        str_ClockInfo = MultiLanguage.langIniFile.ReadLangStrValue("PLCInfoBaseForm", "ClockInfo");
+                    return str_ClockInfo;
                 }
             }
             public string ModuleInfo
             {
                 get
                 {
-                    if (GEoqxJOFABF == null)
-                        GEoqxJOFABF = MultiLanguage.langIniFile.ReadLangStrValue("PLCInfoBaseForm", "ModuleInfo");
-                    return GEoqxJOFABF;
+                    if (str_ModuleInfo == null)
+                        str_ModuleInfo = MultiLanguage.langIniFile.ReadLangStrValue("PLCInfoBaseForm", "ModuleInfo");
+                    return str_ModuleInfo;
                 }
             }
             public string BDInfo
             {
                 get
                 {
-                    if (z8UqxIhdtVR == null)
-                        z8UqxIhdtVR = MultiLanguage.langIniFile.ReadLangStrValue("PLCInfoBaseForm", "BDInfo");
-                    return z8UqxIhdtVR;
+                    if (str_BDInfo == null)
+                        str_BDInfo = MultiLanguage.langIniFile.ReadLangStrValue("PLCInfoBaseForm", "BDInfo");
+                    return str_BDInfo;
                 }
             }
             public string PLCSelfInfo
             {
                 get
                 {
-                    if (LKlqxnT26nw == null)
-                        LKlqxnT26nw = MultiLanguage.langIniFile.ReadLangStrValue("PLCInfoBaseForm", "PLCSelfInfo");
-                    return LKlqxnT26nw;
+                    if (str_PLCSelfInfo == null)
+                        str_PLCSelfInfo = MultiLanguage.langIniFile.ReadLangStrValue("PLCInfoBaseForm", "PLCSelfInfo");
+                    return str_PLCSelfInfo;
                 }
             }
             public string PLCInfo
             {
                 get
                 {
-                    if (qPMqxvMFcOL == null)
-                        qPMqxvMFcOL = MultiLanguage.langIniFile.ReadLangStrValue("PLCInfoBaseForm", "PLCInfo");
-                    return qPMqxvMFcOL;
+                    if (str_PLCInfo == null)
+                        str_PLCInfo = MultiLanguage.langIniFile.ReadLangStrValue("PLCInfoBaseForm", "PLCInfo");
+                    return str_PLCInfo;
                 }
             }
         }

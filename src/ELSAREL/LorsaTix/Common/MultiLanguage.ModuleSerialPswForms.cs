@@ -736,30 +736,30 @@ public static partial class MultiLanguage
 			}
 		}
 
-		private string Vm5qf7pNn9r;
+		private string no;
 
-		private string Mo8qf9e3Jl7;
+		private string filter;
 
-		private string sPMqfoDHSQv;
+		private string elec;
 
-		private string tBTqfw1FaBM;
+		private string voltage;
 
-		private string qdIqf5Way3x;
+		private string set;
 
-		private string FskqfHYhCTM;
+		private string pLCConfig;
 
-		private string oYnqfpZwcJo;
+		private string module;
 
-		private string GQ8qf0nUehm;
+		private string holdMem;
 
-		private string dIAqfbCRNYT;
+		private string comPort;
 
-		private string f5SqfdYw70I;
+		private string psw;
 
-		private string Vs0qfEtPoA1;
+		private string infoReporting;
 
-		private string tu9qf2Nsaa5;
+		private string wifiModule;
 
-		private string g2RqfLYoUos;
+		private string ethernet;
 	}
 }
