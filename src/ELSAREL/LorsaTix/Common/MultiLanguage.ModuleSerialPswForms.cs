@@ -22,14 +22,14 @@ public static partial class MultiLanguage
 				// Only null triggers a lookup. If ReadLangStrValue returns null, nothing is cached
 				// and the file is read again on the next access. An empty string is cached like
 				// any other text.
-				if (ORjqfqD77oi == null)
+				if (_writeFailedText == null)
 				{
 					// The entry argument 80882 is also used by the serial struct's WriteFailed.
 					// There it is read under another section, so the two texts are separate
 					// entries.
-					ORjqfqD77oi = MultiLanguage.uuqqjJsRtTC.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(80728), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(80882));
+					_writeFailedText = MultiLanguage.uuqqjJsRtTC.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(80728), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(80882));
 				}
-				return ORjqfqD77oi;
+				return _writeFailedText;
 			}
 		}
 
@@ -38,11 +38,11 @@ public static partial class MultiLanguage
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
-				if (lObqf6aedTY == null)
+				if (_readInfoFailedText == null)
 				{
-					lObqf6aedTY = MultiLanguage.uuqqjJsRtTC.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(80728), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(80908));
+					_readInfoFailedText = MultiLanguage.uuqqjJsRtTC.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(80728), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(80908));
 				}
-				return lObqf6aedTY;
+				return _readInfoFailedText;
 			}
 		}
 
@@ -51,11 +51,11 @@ public static partial class MultiLanguage
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
-				if (PBMqfAr63p4 == null)
+				if (_schemesNotMatchText == null)
 				{
-					PBMqfAr63p4 = MultiLanguage.uuqqjJsRtTC.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(80728), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(80940));
+					_schemesNotMatchText = MultiLanguage.uuqqjJsRtTC.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(80728), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(80940));
 				}
-				return PBMqfAr63p4;
+				return _schemesNotMatchText;
 			}
 		}
 
@@ -64,13 +64,13 @@ public static partial class MultiLanguage
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
-				if (dNZqfYuwc7J == null)
+				if (_moduleText == null)
 				{
 					// The entry argument 48560 breaks the 80xxx run of its neighbours. It is still
 					// read under this struct's section 80728.
-					dNZqfYuwc7J = MultiLanguage.uuqqjJsRtTC.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(80728), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(48560));
+					_moduleText = MultiLanguage.uuqqjJsRtTC.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(80728), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(48560));
 				}
-				return dNZqfYuwc7J;
+				return _moduleText;
 			}
 		}
 
@@ -79,11 +79,11 @@ public static partial class MultiLanguage
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
-				if (s3nqfXvQ8QH == null)
+				if (_connectionFailedText == null)
 				{
-					s3nqfXvQ8QH = MultiLanguage.uuqqjJsRtTC.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(80728), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(80974));
+					_connectionFailedText = MultiLanguage.uuqqjJsRtTC.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(80728), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(80974));
 				}
-				return s3nqfXvQ8QH;
+				return _connectionFailedText;
 			}
 		}
 
@@ -92,13 +92,13 @@ public static partial class MultiLanguage
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
-				if (EnhqfulVXpD == null)
+				if (_bitText == null)
 				{
 					// The entry argument 81010 is shared with the serial struct's Bit, which reads
 					// it under section 81162.
-					EnhqfulVXpD = MultiLanguage.uuqqjJsRtTC.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(80728), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(81010));
+					_bitText = MultiLanguage.uuqqjJsRtTC.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(80728), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(81010));
 				}
-				return EnhqfulVXpD;
+				return _bitText;
 			}
 		}
 
@@ -107,11 +107,11 @@ public static partial class MultiLanguage
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
-				if (dk7qfjugFeT == null)
+				if (_bit16SignedText == null)
 				{
-					dk7qfjugFeT = MultiLanguage.uuqqjJsRtTC.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(80728), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(81020));
+					_bit16SignedText = MultiLanguage.uuqqjJsRtTC.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(80728), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(81020));
 				}
-				return dk7qfjugFeT;
+				return _bit16SignedText;
 			}
 		}
 
@@ -120,11 +120,11 @@ public static partial class MultiLanguage
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
-				if (ktLqfGOxFQ3 == null)
+				if (_bit16UnsignedText == null)
 				{
-					ktLqfGOxFQ3 = MultiLanguage.uuqqjJsRtTC.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(80728), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(81046));
+					_bit16UnsignedText = MultiLanguage.uuqqjJsRtTC.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(80728), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(81046));
 				}
-				return ktLqfGOxFQ3;
+				return _bit16UnsignedText;
 			}
 		}
 
@@ -133,11 +133,11 @@ public static partial class MultiLanguage
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
-				if (xEHqfC96i0X == null)
+				if (_bit32SignedText == null)
 				{
-					xEHqfC96i0X = MultiLanguage.uuqqjJsRtTC.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(80728), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(81076));
+					_bit32SignedText = MultiLanguage.uuqqjJsRtTC.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(80728), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(81076));
 				}
-				return xEHqfC96i0X;
+				return _bit32SignedText;
 			}
 		}
 
@@ -146,11 +146,11 @@ public static partial class MultiLanguage
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
-				if (qo3qfymrjhc == null)
+				if (_bit32UnsignedText == null)
 				{
-					qo3qfymrjhc = MultiLanguage.uuqqjJsRtTC.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(80728), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(81102));
+					_bit32UnsignedText = MultiLanguage.uuqqjJsRtTC.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(80728), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(81102));
 				}
-				return qo3qfymrjhc;
+				return _bit32UnsignedText;
 			}
 		}
 
@@ -159,11 +159,11 @@ public static partial class MultiLanguage
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
-				if (hyAqfOy4ZtH == null)
+				if (_float32Text == null)
 				{
-					hyAqfOy4ZtH = MultiLanguage.uuqqjJsRtTC.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(80728), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(81132));
+					_float32Text = MultiLanguage.uuqqjJsRtTC.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(80728), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(81132));
 				}
-				return hyAqfOy4ZtH;
+				return _float32Text;
 			}
 		}
 
@@ -172,11 +172,11 @@ public static partial class MultiLanguage
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
-				if (MysqfWSW38Z == null)
+				if (_aDVIText == null)
 				{
-					MysqfWSW38Z = MultiLanguage.uuqqjJsRtTC.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(80728), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(81150));
+					_aDVIText = MultiLanguage.uuqqjJsRtTC.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(80728), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(81150));
 				}
-				return MysqfWSW38Z;
+				return _aDVIText;
 			}
 		}
 	}

@@ -558,18 +558,18 @@ namespace ELSAREL.LorsaTix.Common
             private string _noModule;
             private string _configModuleErr;
             private string _writeSuccess;
-            private string ORjqfqD77oi;
-            private string lObqf6aedTY;
-            private string PBMqfAr63p4;
-            private string dNZqfYuwc7J;
-            private string s3nqfXvQ8QH;
-            private string EnhqfulVXpD;
-            private string dk7qfjugFeT;
-            private string ktLqfGOxFQ3;
-            private string xEHqfC96i0X;
-            private string qo3qfymrjhc;
-            private string hyAqfOy4ZtH;
-            private string MysqfWSW38Z;
+            private string _writeFailedText;
+            private string _readInfoFailedText;
+            private string _schemesNotMatchText;
+            private string _moduleText;
+            private string _connectionFailedText;
+            private string _bitText;
+            private string _bit16SignedText;
+            private string _bit16UnsignedText;
+            private string _bit32SignedText;
+            private string _bit32UnsignedText;
+            private string _float32Text;
+            private string _aDVIText;
 
             public string ReadModuleErr
             {
