@@ -15,22 +15,22 @@ namespace ELSAREL.LorsaTix.Common
                     // Because this is a struct, the cache lives in the value itself. A copied
                     // struct keeps its own cache, and a read made through a copy is not stored in
                     // the original.
-                    if (F4iqBb1hcQP == null) F4iqBb1hcQP = MultiLanguage.Instence.ReadLangStrValue("AxisConfigForm", "Num");
-                    return F4iqBb1hcQP;
+                    if (m_Num == null) m_Num = MultiLanguage.Instence.ReadLangStrValue("AxisConfigForm", "Num");
+                    return m_Num;
                 }
             }
             public string Config
             {
                 get { 
-                    if (FXlqBdePx2G == null) FXlqBdePx2G = MultiLanguage.Instence.ReadLangStrValue("AxisConfigForm", "Config");
-                    return FXlqBdePx2G;
+                    if (m_Config == null) m_Config = MultiLanguage.Instence.ReadLangStrValue("AxisConfigForm", "Config");
+                    return m_Config;
                 }
             }
             public string Current
             {
                 get { 
-                    if (avPqBEDjfrH == null) avPqBEDjfrH = MultiLanguage.Instence.ReadLangStrValue("AxisConfigForm", "Current");
-                    return avPqBEDjfrH;
+                    if (m_Current == null) m_Current = MultiLanguage.Instence.ReadLangStrValue("AxisConfigForm", "Current");
+                    return m_Current;
                 }
             }
             public string All
@@ -40,99 +40,99 @@ namespace ELSAREL.LorsaTix.Common
                     // Used as the caption of the "select all" entry. The text is loaded once and
                     // then kept, so a language change made after first access does not appear
                     // until the struct is recreated.
-                    if (cfKqB2rMl9x == null) cfKqB2rMl9x = MultiLanguage.Instence.ReadLangStrValue("AxisConfigForm", "All");
-                    return cfKqB2rMl9x;
+                    if (m_All == null) m_All = MultiLanguage.Instence.ReadLangStrValue("AxisConfigForm", "All");
+                    return m_All;
                 }
             }
             public string WriteSucess
             {
                 get { 
-                    if (U9XqBLe7OE2 == null) U9XqBLe7OE2 = MultiLanguage.Instence.ReadLangStrValue("AxisConfigForm", "WriteSucess");
-                    return U9XqBLe7OE2;
+                    if (m_WriteSucess == null) m_WriteSucess = MultiLanguage.Instence.ReadLangStrValue("AxisConfigForm", "WriteSucess");
+                    return m_WriteSucess;
                 }
             }
             public string WriteFailed
             {
                 get { 
-                    if (VrLqBZDBOtT == null) VrLqBZDBOtT = MultiLanguage.Instence.ReadLangStrValue("AxisConfigForm", "WriteFailed");
-                    return VrLqBZDBOtT;
+                    if (m_WriteFailed == null) m_WriteFailed = MultiLanguage.Instence.ReadLangStrValue("AxisConfigForm", "WriteFailed");
+                    return m_WriteFailed;
                 }
             }
             public string ReadFail
             {
                 get { 
-                    if (C06qBz4wRU1 == null) C06qBz4wRU1 = MultiLanguage.Instence.ReadLangStrValue("AxisConfigForm", "ReadFail");
-                    return C06qBz4wRU1;
+                    if (m_ReadFail == null) m_ReadFail = MultiLanguage.Instence.ReadLangStrValue("AxisConfigForm", "ReadFail");
+                    return m_ReadFail;
                 }
             }
             public string ReadSucess
             {
                 get { 
-                    if (PTWq3k9bCiM == null) PTWq3k9bCiM = MultiLanguage.Instence.ReadLangStrValue("AxisConfigForm", "ReadSucess");
-                    return PTWq3k9bCiM;
+                    if (m_ReadSucess == null) m_ReadSucess = MultiLanguage.Instence.ReadLangStrValue("AxisConfigForm", "ReadSucess");
+                    return m_ReadSucess;
                 }
             }
             public string Finish
             {
                 get { 
-                    if (Qv1q3qT9Psu == null) Qv1q3qT9Psu = MultiLanguage.Instence.ReadLangStrValue("AxisConfigForm", "Finish");
-                    return Qv1q3qT9Psu;
+                    if (m_Finish == null) m_Finish = MultiLanguage.Instence.ReadLangStrValue("AxisConfigForm", "Finish");
+                    return m_Finish;
                 }
             }
             public string OfflineCannotMoni
             {
                 get { 
-                    if (iNpq36lWT55 == null) iNpq36lWT55 = MultiLanguage.Instence.ReadLangStrValue("AxisConfigForm", "OfflineCannotMoni");
-                    return iNpq36lWT55;
+                    if (m_OfflineCannotMoni == null) m_OfflineCannotMoni = MultiLanguage.Instence.ReadLangStrValue("AxisConfigForm", "OfflineCannotMoni");
+                    return m_OfflineCannotMoni;
                 }
             }
             public string Alarm
             {
                 get { 
-                    if (nFHq3ANLLCY == null) nFHq3ANLLCY = MultiLanguage.Instence.ReadLangStrValue("AxisConfigForm", "Alarm");
-                    return nFHq3ANLLCY;
+                    if (m_Alarm == null) m_Alarm = MultiLanguage.Instence.ReadLangStrValue("AxisConfigForm", "Alarm");
+                    return m_Alarm;
                 }
             }
             public string DownloadSucess
             {
                 get { 
-                    if (gwhq3YRsrKf == null) gwhq3YRsrKf = MultiLanguage.Instence.ReadLangStrValue("AxisConfigForm", "DownloadSucess");
-                    return gwhq3YRsrKf;
+                    if (m_DownloadSucess == null) m_DownloadSucess = MultiLanguage.Instence.ReadLangStrValue("AxisConfigForm", "DownloadSucess");
+                    return m_DownloadSucess;
                 }
             }
             public string DownloadFailed
             {
                 get { 
-                    if (fJZq3Xtdgj4 == null) fJZq3Xtdgj4 = MultiLanguage.Instence.ReadLangStrValue("AxisConfigForm", "DownloadFailed");
-                    return fJZq3Xtdgj4;
+                    if (m_DownloadFailed == null) m_DownloadFailed = MultiLanguage.Instence.ReadLangStrValue("AxisConfigForm", "DownloadFailed");
+                    return m_DownloadFailed;
                 }
             }
             public string TextFile
             {
                 get { 
-                    if (c1gq3u0FTMk == null) c1gq3u0FTMk = MultiLanguage.Instence.ReadLangStrValue("AxisConfigForm", "TextFile");
-                    return c1gq3u0FTMk;
+                    if (m_TextFile == null) m_TextFile = MultiLanguage.Instence.ReadLangStrValue("AxisConfigForm", "TextFile");
+                    return m_TextFile;
                 }
             }
             public string SaveToGcode
             {
                 get { 
-                    if (Ge5q3jlsIgi == null) Ge5q3jlsIgi = MultiLanguage.Instence.ReadLangStrValue("AxisConfigForm", "SaveToGcode");
-                    return Ge5q3jlsIgi;
+                    if (m_SaveToGcode == null) m_SaveToGcode = MultiLanguage.Instence.ReadLangStrValue("AxisConfigForm", "SaveToGcode");
+                    return m_SaveToGcode;
                 }
             }
             public string ClearFile
             {
                 get { 
-                    if (tMHq3Gy4pFU == null) tMHq3Gy4pFU = MultiLanguage.Instence.ReadLangStrValue("AxisConfigForm", "ClearFile");
-                    return tMHq3Gy4pFU;
+                    if (m_ClearFile == null) m_ClearFile = MultiLanguage.Instence.ReadLangStrValue("AxisConfigForm", "ClearFile");
+                    return m_ClearFile;
                 }
             }
             public string SaveTo
             {
                 get { 
-                    if (cKqq3CtrSx7 == null) cKqq3CtrSx7 = MultiLanguage.Instence.ReadLangStrValue("AxisConfigForm", "SaveTo");
-                    return cKqq3CtrSx7;
+                    if (m_SaveTo == null) m_SaveTo = MultiLanguage.Instence.ReadLangStrValue("AxisConfigForm", "SaveTo");
+                    return m_SaveTo;
                 }
             }
             private string _textText;

@@ -23,10 +23,10 @@ namespace ELSAREL.LorsaTix.Common
                     // the lookup is repeated on every read. Any non-null result is kept, and
                     // ReadLangStrValue is never called again for it on this instance. A change to
                     // UICultureInfo after the first read is therefore not reflected here.
-                    if (ICqqByZPYBf == null)
-                        ICqqByZPYBf = MultiLanguage.UICultureInfo.ReadLangStrValue
+                    if (xCoordinateOffsetText == null)
+                        xCoordinateOffsetText = MultiLanguage.UICultureInfo.ReadLangStrValue
                             (GStaticStrings.SStringsCAMForm, GStaticStrings.SStringsXCoordinateOffset);
-                    return ICqqByZPYBf;
+                    return xCoordinateOffsetText;
                 } 
             }
             public string YCoordinateOffset 
@@ -36,20 +36,20 @@ namespace ELSAREL.LorsaTix.Common
                     // Each getter must test, assign and return the same field. If a getter uses
                     // another property's field, one label shows the other's text, depending on
                     // which property was read first.
-                    if (geyqBOK2CZH == null)
-                        geyqBOK2CZH = MultiLanguage.UICultureInfo.ReadLangStrValue
+                    if (yCoordinateOffsetText == null)
+                        yCoordinateOffsetText = MultiLanguage.UICultureInfo.ReadLangStrValue
                             (GStaticStrings.SStringsCAMForm, GStaticStrings.SStringsYCoordinateOffset);
-                    return geyqBOK2CZH;
+                    return yCoordinateOffsetText;
                 } 
             }
             public string XCoordinate 
             {
                 get
                 {
-                    if (e7yqBWgjIuh == null)
-                        e7yqBWgjIuh = MultiLanguage.UICultureInfo.ReadLangStrValue
+                    if (xCoordinateText == null)
+                        xCoordinateText = MultiLanguage.UICultureInfo.ReadLangStrValue
                             (GStaticStrings.SStringsCAMForm, GStaticStrings.SStringsXCoordinate);
-                    return e7yqBWgjIuh;
+                    return xCoordinateText;
                 }
             }
         }
@@ -635,23 +635,23 @@ namespace ELSAREL.LorsaTix.Common
 
             private string m_Axis;
             private string m_AxisGroup;
-            private string F4iqBb1hcQP;
-            private string FXlqBdePx2G;
-            private string avPqBEDjfrH;
-            private string cfKqB2rMl9x;
-            private string U9XqBLe7OE2;
-            private string VrLqBZDBOtT;
-            private string C06qBz4wRU1;
-            private string PTWq3k9bCiM;
-            private string Qv1q3qT9Psu;
-            private string iNpq36lWT55;
-            private string nFHq3ANLLCY;
-            private string gwhq3YRsrKf;
-            private string fJZq3Xtdgj4;
-            private string c1gq3u0FTMk;
-            private string Ge5q3jlsIgi;
-            private string tMHq3Gy4pFU;
-            private string cKqq3CtrSx7;
+            private string m_Num;
+            private string m_Config;
+            private string m_Current;
+            private string m_All;
+            private string m_WriteSucess;
+            private string m_WriteFailed;
+            private string m_ReadFail;
+            private string m_ReadSucess;
+            private string m_Finish;
+            private string m_OfflineCannotMoni;
+            private string m_Alarm;
+            private string m_DownloadSucess;
+            private string m_DownloadFailed;
+            private string m_TextFile;
+            private string m_SaveToGcode;
+            private string m_ClearFile;
+            private string m_SaveTo;
         }
     }
 }

@@ -693,11 +693,11 @@ namespace ELSAREL.LorsaTix.Common
 
             private string segmentText;
 
-            private string ICqqByZPYBf;
+            private string xCoordinateOffsetText;
 
-            private string geyqBOK2CZH;
+            private string yCoordinateOffsetText;
 
-            private string e7yqBWgjIuh;
+            private string xCoordinateText;
 
             /// <summary>
             /// Cam motion texts all pass 65534 as the first argument. Only the second argument
