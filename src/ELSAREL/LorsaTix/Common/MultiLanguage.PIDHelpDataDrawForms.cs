@@ -11,37 +11,37 @@ namespace ELSAREL.LorsaTix.Common
             /// is on null, so a key whose lookup yields null is read again on every access, while
             /// an empty string is cached like any other text.
             /// </summary>
-            public string PLSRS { get { if (Un5qSD56AZ9 == null) Un5qSD56AZ9 = LangReader.ReadLangStrValue(@"PLSR", @"PLSRS"); return Un5qSD56AZ9; } }
+            public string PLSRS { get { if (pLSRS == null) pLSRS = LangReader.ReadLangStrValue(@"PLSR", @"PLSRS"); return pLSRS; } }
 
-            public string PLSRC { get { if (R7rqSmEwvMW == null) R7rqSmEwvMW = LangReader.ReadLangStrValue(@"PLSR", @"PLSRC"); return R7rqSmEwvMW; } }
+            public string PLSRC { get { if (pLSRC == null) pLSRC = LangReader.ReadLangStrValue(@"PLSR", @"PLSRC"); return pLSRC; } }
 
-            public string DPLSRC { get { if (aU9qStdadLF == null) aU9qStdadLF = LangReader.ReadLangStrValue(@"PLSR", @"DPLSRC"); return aU9qStdadLF; } }
+            public string DPLSRC { get { if (dPLSRC == null) dPLSRC = LangReader.ReadLangStrValue(@"PLSR", @"DPLSRC"); return dPLSRC; } }
 
-            public string ZRN { get { if (IsyqSVVVbnU == null) IsyqSVVVbnU = LangReader.ReadLangStrValue(@"PLSR", @"ZRN"); return IsyqSVVVbnU; } }
+            public string ZRN { get { if (zRN == null) zRN = LangReader.ReadLangStrValue(@"PLSR", @"ZRN"); return zRN; } }
 
-            public string DRVI { get { if (AaoqScqmb27 == null) AaoqScqmb27 = LangReader.ReadLangStrValue(@"PLSR", @"DRVI"); return AaoqScqmb27; } }
+            public string DRVI { get { if (dRVI == null) dRVI = LangReader.ReadLangStrValue(@"PLSR", @"DRVI"); return dRVI; } }
 
-            public string DRVA { get { if (fxCqSrP7r5u == null) fxCqSrP7r5u = LangReader.ReadLangStrValue(@"PLSR", @"DRVA"); return fxCqSrP7r5u; } }
+            public string DRVA { get { if (dRVA == null) dRVA = LangReader.ReadLangStrValue(@"PLSR", @"DRVA"); return dRVA; } }
 
-            public string FOLLOW { get { if (inLqS7levbu == null) inLqS7levbu = LangReader.ReadLangStrValue(@"PLSR", @"FOLLOW"); return inLqS7levbu; } }
+            public string FOLLOW { get { if (fOLLOW == null) fOLLOW = LangReader.ReadLangStrValue(@"PLSR", @"FOLLOW"); return fOLLOW; } }
 
-            public string LINE { get { if (JxEqS9D9fyk == null) JxEqS9D9fyk = LangReader.ReadLangStrValue(@"PLSR", @"LINE"); return JxEqS9D9fyk; } }
+            public string LINE { get { if (lINE == null) lINE = LangReader.ReadLangStrValue(@"PLSR", @"LINE"); return lINE; } }
 
-            public string Direction { get { if (LPWqSocqfJa == null) LPWqSocqfJa = LangReader.ReadLangStrValue(@"PLSR", @"Direction"); return LPWqSocqfJa; } }
+            public string Direction { get { if (direction == null) direction = LangReader.ReadLangStrValue(@"PLSR", @"Direction"); return direction; } }
 
-            public string OutputPulse { get { if (pAmqSwM8lse == null) pAmqSwM8lse = LangReader.ReadLangStrValue(@"PLSR", @"OutputPulse"); return pAmqSwM8lse; } }
+            public string OutputPulse { get { if (outputPulse == null) outputPulse = LangReader.ReadLangStrValue(@"PLSR", @"OutputPulse"); return outputPulse; } }
 
-            public string WithAccelDecel { get { if (lI8qS59VaOv == null) lI8qS59VaOv = LangReader.ReadLangStrValue(@"PLSR", @"WithAccelDecel"); return lI8qS59VaOv; } }
+            public string WithAccelDecel { get { if (withAccelDecel == null) withAccelDecel = LangReader.ReadLangStrValue(@"PLSR", @"WithAccelDecel"); return withAccelDecel; } }
 
-            public string WithoutAccelDecel { get { if (SlWqSHOXf5e == null) SlWqSHOXf5e = LangReader.ReadLangStrValue(@"PLSR", @"WithoutAccelDecel"); return SlWqSHOXf5e; } }
+            public string WithoutAccelDecel { get { if (withoutAccelDecel == null) withoutAccelDecel = LangReader.ReadLangStrValue(@"PLSR", @"WithoutAccelDecel"); return withoutAccelDecel; } }
 
-            public string Continuous { get { if (ACrqSphYRp8 == null) ACrqSphYRp8 = LangReader.ReadLangStrValue(@"PLSR", @"Continuous"); return ACrqSphYRp8; } }
+            public string Continuous { get { if (continuous == null) continuous = LangReader.ReadLangStrValue(@"PLSR", @"Continuous"); return continuous; } }
 
-            public string Single { get { if (yspqS0IU2nZ == null) yspqS0IU2nZ = LangReader.ReadLangStrValue(@"PLSR", @"Single"); return yspqS0IU2nZ; } }
+            public string Single { get { if (single == null) single = LangReader.ReadLangStrValue(@"PLSR", @"Single"); return single; } }
 
-            public string RelativePosition { get { if (eUyqSbJiQbD == null) eUyqSbJiQbD = LangReader.ReadLangStrValue(@"PLSR", @"RelativePosition"); return eUyqSbJiQbD; } }
+            public string RelativePosition { get { if (relativePosition == null) relativePosition = LangReader.ReadLangStrValue(@"PLSR", @"RelativePosition"); return relativePosition; } }
 
-            public string AbsolutePosition { get { if (bfGqSdLAUSq == null) bfGqSdLAUSq = LangReader.ReadLangStrValue(@"PLSR", @"AbsolutePosition"); return bfGqSdLAUSq; } }
+            public string AbsolutePosition { get { if (absolutePosition == null) absolutePosition = LangReader.ReadLangStrValue(@"PLSR", @"AbsolutePosition"); return absolutePosition; } }
         }
 
         /// <summary>
@@ -163,12 +163,12 @@ namespace ELSAREL.LorsaTix.Common
             private string YCoordinateOffset_Content;
             private string XCoordinate_Content;
             private string Figure1_Channel_Content;
-            private string yKpqsaTRLt0;
-            private string bGNqslSsnYC;
-            private string HnvqsPiyfgj;
-            private string ISlqsU7BAXE;
-            private string HNnqs1Dh0va;
-            private string xcAqsecKkaL;
+            private string Figure2_Channel_Content;
+            private string SinglePointMonitor_Content;
+            private string MultipoinDisplay_Content;
+            private string BitShaping_Content;
+            private string BitFloat_Content;
+            private string OscilloscopeMonitor_Content;
 
             /// <summary>
             /// This getter shares the pattern of the others. The section name "DataDrawForm" must

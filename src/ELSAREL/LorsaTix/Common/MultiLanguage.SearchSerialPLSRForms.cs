@@ -203,22 +203,22 @@ namespace ELSAREL.LorsaTix.Common
             private string pLSY;
             private string pLSR;
             private string pWM;
-            private string Un5qSD56AZ9;
-            private string R7rqSmEwvMW;
-            private string aU9qStdadLF;
-            private string IsyqSVVVbnU;
-            private string AaoqScqmb27;
-            private string fxCqSrP7r5u;
-            private string inLqS7levbu;
-            private string JxEqS9D9fyk;
-            private string LPWqSocqfJa;
-            private string pAmqSwM8lse;
-            private string lI8qS59VaOv;
-            private string SlWqSHOXf5e;
-            private string ACrqSphYRp8;
-            private string yspqS0IU2nZ;
-            private string eUyqSbJiQbD;
-            private string bfGqSdLAUSq;
+            private string pLSRS;
+            private string pLSRC;
+            private string dPLSRC;
+            private string zRN;
+            private string dRVI;
+            private string dRVA;
+            private string fOLLOW;
+            private string lINE;
+            private string direction;
+            private string outputPulse;
+            private string withAccelDecel;
+            private string withoutAccelDecel;
+            private string continuous;
+            private string single;
+            private string relativePosition;
+            private string absolutePosition;
 
             /// <summary>
             /// These four getters read from section "PLSRConfigForm". Each one stores its text in

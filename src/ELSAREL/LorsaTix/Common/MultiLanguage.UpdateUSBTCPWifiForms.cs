@@ -22,17 +22,17 @@ namespace ELSAREL.LorsaTix.Common
                     // A null field means the text hasn't been read yet. If the reader returns
                     // null, nothing is kept, so the next access reads again. Any non-null result
                     // stays for the life of this struct value.
-                    if (this.yKpqsaTRLt0 == null)
+                    if (this.Figure2_Channel_Content == null)
                     {
                         // Every getter in this struct passes the same first argument and differs
                         // only in the second. Changing the second argument moves just this one
                         // text to another entry.
-                        this.yKpqsaTRLt0 = MultiLanguage.uuqqjJsRtTC.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(91294), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(91458));
+                        this.Figure2_Channel_Content = MultiLanguage.uuqqjJsRtTC.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(91294), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(91458));
                     }
                     // This is a value type, so the stored text belongs to the copy whose getter
                     // ran. A copy taken before the first access still holds null and does its own
                     // read.
-                    return this.yKpqsaTRLt0;
+                    return this.Figure2_Channel_Content;
                 }
             }
 
@@ -41,13 +41,13 @@ namespace ELSAREL.LorsaTix.Common
                 [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
                 get
                 {
-                    if (this.bGNqslSsnYC == null)
+                    if (this.SinglePointMonitor_Content == null)
                     {
                         // Same lookup pattern as Figure2_Channel: shared first argument, its own
                         // second argument and its own cache field.
-                        this.bGNqslSsnYC = MultiLanguage.uuqqjJsRtTC.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(91294), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(91492));
+                        this.SinglePointMonitor_Content = MultiLanguage.uuqqjJsRtTC.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(91294), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(91492));
                     }
-                    return this.bGNqslSsnYC;
+                    return this.SinglePointMonitor_Content;
                 }
             }
 
@@ -56,13 +56,13 @@ namespace ELSAREL.LorsaTix.Common
                 [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
                 get
                 {
-                    if (this.HnvqsPiyfgj == null)
+                    if (this.MultipoinDisplay_Content == null)
                     {
                         // This text is cached apart from SinglePointMonitor. Reading one never
                         // fills the other.
-                        this.HnvqsPiyfgj = MultiLanguage.uuqqjJsRtTC.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(91294), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(91532));
+                        this.MultipoinDisplay_Content = MultiLanguage.uuqqjJsRtTC.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(91294), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(91532));
                     }
-                    return this.HnvqsPiyfgj;
+                    return this.MultipoinDisplay_Content;
                 }
             }
 
@@ -71,11 +71,11 @@ namespace ELSAREL.LorsaTix.Common
                 [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
                 get
                 {
-                    if (this.ISlqsU7BAXE == null)
+                    if (this.BitShaping_Content == null)
                     {
-                        this.ISlqsU7BAXE = MultiLanguage.uuqqjJsRtTC.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(91294), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(91568));
+                        this.BitShaping_Content = MultiLanguage.uuqqjJsRtTC.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(91294), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(91568));
                     }
-                    return this.ISlqsU7BAXE;
+                    return this.BitShaping_Content;
                 }
             }
 
@@ -84,11 +84,11 @@ namespace ELSAREL.LorsaTix.Common
                 [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
                 get
                 {
-                    if (this.HNnqs1Dh0va == null)
+                    if (this.BitFloat_Content == null)
                     {
-                        this.HNnqs1Dh0va = MultiLanguage.uuqqjJsRtTC.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(91294), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(91592));
+                        this.BitFloat_Content = MultiLanguage.uuqqjJsRtTC.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(91294), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(91592));
                     }
-                    return this.HNnqs1Dh0va;
+                    return this.BitFloat_Content;
                 }
             }
 
@@ -97,11 +97,11 @@ namespace ELSAREL.LorsaTix.Common
                 [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
                 get
                 {
-                    if (this.xcAqsecKkaL == null)
+                    if (this.OscilloscopeMonitor_Content == null)
                     {
-                        this.xcAqsecKkaL = MultiLanguage.uuqqjJsRtTC.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(91294), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(91612));
+                        this.OscilloscopeMonitor_Content = MultiLanguage.uuqqjJsRtTC.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(91294), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(91612));
                     }
-                    return this.xcAqsecKkaL;
+                    return this.OscilloscopeMonitor_Content;
                 }
             }
         }
