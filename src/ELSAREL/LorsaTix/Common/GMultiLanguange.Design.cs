@@ -29,7 +29,7 @@ namespace ELSAREL.LorsaTix.Common
 						// The text comes from whichever language file is active at the first read.
 						// Switching languages later does not refresh a value already cached here
 						// unless the struct is reset or replaced.
-						this.about = MultiLanguage.uuqqjJsRtTC.ReadLangStrValue("", "");
+						this.about = MultiLanguage.LangFileReader.ReadLangStrValue("", "");
 					}
 					return this.about;
 				}
@@ -42,7 +42,7 @@ namespace ELSAREL.LorsaTix.Common
 				{
 					if (this.productName == null)
 					{
-						this.productName = MultiLanguage.uuqqjJsRtTC.ReadLangStrValue("", "");
+						this.productName = MultiLanguage.LangFileReader.ReadLangStrValue("", "");
 					}
 					return this.productName;
 				}
@@ -55,7 +55,7 @@ namespace ELSAREL.LorsaTix.Common
 				{
 					if (this.copyright == null)
 					{
-						this.copyright = MultiLanguage.uuqqjJsRtTC.ReadLangStrValue("", "");
+						this.copyright = MultiLanguage.LangFileReader.ReadLangStrValue("", "");
 					}
 					return this.copyright;
 				}
@@ -68,7 +68,7 @@ namespace ELSAREL.LorsaTix.Common
 				{
 					if (this.companyName == null)
 					{
-						this.companyName = MultiLanguage.uuqqjJsRtTC.ReadLangStrValue("", "");
+						this.companyName = MultiLanguage.LangFileReader.ReadLangStrValue("", "");
 					}
 					return this.companyName;
 				}
@@ -81,7 +81,7 @@ namespace ELSAREL.LorsaTix.Common
 				{
 					if (this.description == null)
 					{
-						this.description = MultiLanguage.uuqqjJsRtTC.ReadLangStrValue("", "");
+						this.description = MultiLanguage.LangFileReader.ReadLangStrValue("", "");
 					}
 					return this.description;
 				}
@@ -106,7 +106,7 @@ namespace ELSAREL.LorsaTix.Common
 					// with no further call.
 					if (this.num == null)
 					{
-						this.num = MultiLanguage.uuqqjJsRtTC.ReadLangStrValue("", "");
+						this.num = MultiLanguage.LangFileReader.ReadLangStrValue("", "");
 					}
 					return this.num;
 				}
@@ -119,7 +119,7 @@ namespace ELSAREL.LorsaTix.Common
 				{
 					if (this.monitorBit == null)
 					{
-						this.monitorBit = MultiLanguage.uuqqjJsRtTC.ReadLangStrValue("", "");
+						this.monitorBit = MultiLanguage.LangFileReader.ReadLangStrValue("", "");
 					}
 					return this.monitorBit;
 				}
@@ -132,7 +132,7 @@ namespace ELSAREL.LorsaTix.Common
 				{
 					if (this.monitorNumNeedNum == null)
 					{
-						this.monitorNumNeedNum = MultiLanguage.uuqqjJsRtTC.ReadLangStrValue("", "");
+						this.monitorNumNeedNum = MultiLanguage.LangFileReader.ReadLangStrValue("", "");
 					}
 					return this.monitorNumNeedNum;
 				}
@@ -145,7 +145,7 @@ namespace ELSAREL.LorsaTix.Common
 				{
 					if (this.inputErr == null)
 					{
-						this.inputErr = MultiLanguage.uuqqjJsRtTC.ReadLangStrValue("", "");
+						this.inputErr = MultiLanguage.LangFileReader.ReadLangStrValue("", "");
 					}
 					return this.inputErr;
 				}
@@ -158,7 +158,7 @@ namespace ELSAREL.LorsaTix.Common
 				{
 					if (this.noSign == null)
 					{
-						this.noSign = MultiLanguage.uuqqjJsRtTC.ReadLangStrValue("", "");
+						this.noSign = MultiLanguage.LangFileReader.ReadLangStrValue("", "");
 					}
 					return this.noSign;
 				}
@@ -171,7 +171,7 @@ namespace ELSAREL.LorsaTix.Common
 				{
 					if (this.bin == null)
 					{
-						this.bin = MultiLanguage.uuqqjJsRtTC.ReadLangStrValue("", "");
+						this.bin = MultiLanguage.LangFileReader.ReadLangStrValue("", "");
 					}
 					return this.bin;
 				}
@@ -184,7 +184,7 @@ namespace ELSAREL.LorsaTix.Common
 				{
 					if (this.dec == null)
 					{
-						this.dec = MultiLanguage.uuqqjJsRtTC.ReadLangStrValue("", "");
+						this.dec = MultiLanguage.LangFileReader.ReadLangStrValue("", "");
 					}
 					return this.dec;
 				}
@@ -197,7 +197,7 @@ namespace ELSAREL.LorsaTix.Common
 				{
 					if (this.hex == null)
 					{
-						this.hex = MultiLanguage.uuqqjJsRtTC.ReadLangStrValue("", "");
+						this.hex = MultiLanguage.LangFileReader.ReadLangStrValue("", "");
 					}
 					return this.hex;
 				}
@@ -234,7 +234,7 @@ namespace ELSAREL.LorsaTix.Common
 				{
 					if (this.err == null)
 					{
-						this.err = MultiLanguage.uuqqjJsRtTC.ReadLangStrValue("", "");
+						this.err = MultiLanguage.LangFileReader.ReadLangStrValue("", "");
 					}
 					return this.err;
 				}
@@ -247,7 +247,7 @@ namespace ELSAREL.LorsaTix.Common
 				{
 					if (this.ask == null)
 					{
-						this.ask = MultiLanguage.uuqqjJsRtTC.ReadLangStrValue("", "");
+						this.ask = MultiLanguage.LangFileReader.ReadLangStrValue("", "");
 					}
 					return this.ask;
 				}
@@ -260,7 +260,7 @@ namespace ELSAREL.LorsaTix.Common
 				{
 					if (this.isReplaceFile == null)
 					{
-						this.isReplaceFile = MultiLanguage.uuqqjJsRtTC.ReadLangStrValue("", "");
+						this.isReplaceFile = MultiLanguage.LangFileReader.ReadLangStrValue("", "");
 					}
 					return this.isReplaceFile;
 				}
@@ -273,7 +273,7 @@ namespace ELSAREL.LorsaTix.Common
 				{
 					if (this.hintWhenSameName == null)
 					{
-						this.hintWhenSameName = MultiLanguage.uuqqjJsRtTC.ReadLangStrValue("", "");
+						this.hintWhenSameName = MultiLanguage.LangFileReader.ReadLangStrValue("", "");
 					}
 					return this.hintWhenSameName;
 				}
@@ -286,7 +286,7 @@ namespace ELSAREL.LorsaTix.Common
 				{
 					if (this.hintFuncBName == null)
 					{
-						this.hintFuncBName = MultiLanguage.uuqqjJsRtTC.ReadLangStrValue("", "");
+						this.hintFuncBName = MultiLanguage.LangFileReader.ReadLangStrValue("", "");
 					}
 					return this.hintFuncBName;
 				}
@@ -299,7 +299,7 @@ namespace ELSAREL.LorsaTix.Common
 				{
 					if (this.funcNameCantBlank == null)
 					{
-						this.funcNameCantBlank = MultiLanguage.uuqqjJsRtTC.ReadLangStrValue("", "");
+						this.funcNameCantBlank = MultiLanguage.LangFileReader.ReadLangStrValue("", "");
 					}
 					return this.funcNameCantBlank;
 				}
@@ -331,7 +331,7 @@ namespace ELSAREL.LorsaTix.Common
 				{
 					if (this.range == null)
 					{
-						this.range = MultiLanguage.uuqqjJsRtTC.ReadLangStrValue("", "");
+						this.range = MultiLanguage.LangFileReader.ReadLangStrValue("", "");
 					}
 					return this.range;
 				}
@@ -344,7 +344,7 @@ namespace ELSAREL.LorsaTix.Common
 				{
 					if (this.overflowRange == null)
 					{
-						this.overflowRange = MultiLanguage.uuqqjJsRtTC.ReadLangStrValue("", "");
+						this.overflowRange = MultiLanguage.LangFileReader.ReadLangStrValue("", "");
 					}
 					return this.overflowRange;
 				}
@@ -357,7 +357,7 @@ namespace ELSAREL.LorsaTix.Common
 				{
 					if (this.editRegInitValRange == null)
 					{
-						this.editRegInitValRange = MultiLanguage.uuqqjJsRtTC.ReadLangStrValue("", "");
+						this.editRegInitValRange = MultiLanguage.LangFileReader.ReadLangStrValue("", "");
 					}
 					return this.editRegInitValRange;
 				}
@@ -370,7 +370,7 @@ namespace ELSAREL.LorsaTix.Common
 				{
 					if (this.addRegInitValRange == null)
 					{
-						this.addRegInitValRange = MultiLanguage.uuqqjJsRtTC.ReadLangStrValue("", "");
+						this.addRegInitValRange = MultiLanguage.LangFileReader.ReadLangStrValue("", "");
 					}
 					return this.addRegInitValRange;
 				}
@@ -399,7 +399,7 @@ namespace ELSAREL.LorsaTix.Common
 				{
 					if (this.deviceType == null)
 					{
-						this.deviceType = MultiLanguage.uuqqjJsRtTC.ReadLangStrValue("", "");
+						this.deviceType = MultiLanguage.LangFileReader.ReadLangStrValue("", "");
 					}
 					return this.deviceType;
 				}
@@ -412,7 +412,7 @@ namespace ELSAREL.LorsaTix.Common
 				{
 					if (this.tboxDefaultNeedEdit == null)
 					{
-						this.tboxDefaultNeedEdit = MultiLanguage.uuqqjJsRtTC.ReadLangStrValue("", "");
+						this.tboxDefaultNeedEdit = MultiLanguage.LangFileReader.ReadLangStrValue("", "");
 					}
 					return this.tboxDefaultNeedEdit;
 				}
@@ -425,7 +425,7 @@ namespace ELSAREL.LorsaTix.Common
 				{
 					if (this.tboxDefault == null)
 					{
-						this.tboxDefault = MultiLanguage.uuqqjJsRtTC.ReadLangStrValue("", "");
+						this.tboxDefault = MultiLanguage.LangFileReader.ReadLangStrValue("", "");
 					}
 					return this.tboxDefault;
 				}
@@ -438,7 +438,7 @@ namespace ELSAREL.LorsaTix.Common
 				{
 					if (this.ipDevCantFindInNetwork == null)
 					{
-						this.ipDevCantFindInNetwork = MultiLanguage.uuqqjJsRtTC.ReadLangStrValue("", "");
+						this.ipDevCantFindInNetwork = MultiLanguage.LangFileReader.ReadLangStrValue("", "");
 					}
 					return this.ipDevCantFindInNetwork;
 				}
@@ -451,7 +451,7 @@ namespace ELSAREL.LorsaTix.Common
 				{
 					if (this.writeIPDevSuccess == null)
 					{
-						this.writeIPDevSuccess = MultiLanguage.uuqqjJsRtTC.ReadLangStrValue("", "");
+						this.writeIPDevSuccess = MultiLanguage.LangFileReader.ReadLangStrValue("", "");
 					}
 					return this.writeIPDevSuccess;
 				}
@@ -464,7 +464,7 @@ namespace ELSAREL.LorsaTix.Common
 				{
 					if (this.writeIPDevFailure == null)
 					{
-						this.writeIPDevFailure = MultiLanguage.uuqqjJsRtTC.ReadLangStrValue("", "");
+						this.writeIPDevFailure = MultiLanguage.LangFileReader.ReadLangStrValue("", "");
 					}
 					return this.writeIPDevFailure;
 				}
@@ -477,7 +477,7 @@ namespace ELSAREL.LorsaTix.Common
 				{
 					if (this.useAddrWhenIPDevExist == null)
 					{
-						this.useAddrWhenIPDevExist = MultiLanguage.uuqqjJsRtTC.ReadLangStrValue("", "");
+						this.useAddrWhenIPDevExist = MultiLanguage.LangFileReader.ReadLangStrValue("", "");
 					}
 					return this.useAddrWhenIPDevExist;
 				}
@@ -490,7 +490,7 @@ namespace ELSAREL.LorsaTix.Common
 				{
 					if (this.noExistIPDev == null)
 					{
-						this.noExistIPDev = MultiLanguage.uuqqjJsRtTC.ReadLangStrValue("", "");
+						this.noExistIPDev = MultiLanguage.LangFileReader.ReadLangStrValue("", "");
 					}
 					return this.noExistIPDev;
 				}
@@ -503,7 +503,7 @@ namespace ELSAREL.LorsaTix.Common
 				{
 					if (this.addr == null)
 					{
-						this.addr = MultiLanguage.uuqqjJsRtTC.ReadLangStrValue("", "");
+						this.addr = MultiLanguage.LangFileReader.ReadLangStrValue("", "");
 					}
 					return this.addr;
 				}
@@ -516,7 +516,7 @@ namespace ELSAREL.LorsaTix.Common
 				{
 					if (this.recNum == null)
 					{
-						this.recNum = MultiLanguage.uuqqjJsRtTC.ReadLangStrValue("", "");
+						this.recNum = MultiLanguage.LangFileReader.ReadLangStrValue("", "");
 					}
 					return this.recNum;
 				}
@@ -531,7 +531,7 @@ namespace ELSAREL.LorsaTix.Common
 					{
 						// The property name and the field name are spelled differently here. Keep
 						// the check, the assignment and the return on this one field.
-						this.stationIPRecNum = MultiLanguage.uuqqjJsRtTC.ReadLangStrValue("", "");
+						this.stationIPRecNum = MultiLanguage.LangFileReader.ReadLangStrValue("", "");
 					}
 					return this.stationIPRecNum;
 				}
@@ -544,7 +544,7 @@ namespace ELSAREL.LorsaTix.Common
 				{
 					if (this.stationNeedNum == null)
 					{
-						this.stationNeedNum = MultiLanguage.uuqqjJsRtTC.ReadLangStrValue("", "");
+						this.stationNeedNum = MultiLanguage.LangFileReader.ReadLangStrValue("", "");
 					}
 					return this.stationNeedNum;
 				}
@@ -557,7 +557,7 @@ namespace ELSAREL.LorsaTix.Common
 				{
 					if (this.stationRange == null)
 					{
-						this.stationRange = MultiLanguage.uuqqjJsRtTC.ReadLangStrValue("", "");
+						this.stationRange = MultiLanguage.LangFileReader.ReadLangStrValue("", "");
 					}
 					return this.stationRange;
 				}
@@ -570,7 +570,7 @@ namespace ELSAREL.LorsaTix.Common
 				{
 					if (this.existStation == null)
 					{
-						this.existStation = MultiLanguage.uuqqjJsRtTC.ReadLangStrValue("", "");
+						this.existStation = MultiLanguage.LangFileReader.ReadLangStrValue("", "");
 					}
 					return this.existStation;
 				}
@@ -583,7 +583,7 @@ namespace ELSAREL.LorsaTix.Common
 				{
 					if (this.inputModeShieldTblErr == null)
 					{
-						this.inputModeShieldTblErr = MultiLanguage.uuqqjJsRtTC.ReadLangStrValue("", "");
+						this.inputModeShieldTblErr = MultiLanguage.LangFileReader.ReadLangStrValue("", "");
 					}
 					return this.inputModeShieldTblErr;
 				}
@@ -596,7 +596,7 @@ namespace ELSAREL.LorsaTix.Common
 				{
 					if (this.mainShieldTblInputErr == null)
 					{
-						this.mainShieldTblInputErr = MultiLanguage.uuqqjJsRtTC.ReadLangStrValue("", "");
+						this.mainShieldTblInputErr = MultiLanguage.LangFileReader.ReadLangStrValue("", "");
 					}
 					return this.mainShieldTblInputErr;
 				}
@@ -611,7 +611,7 @@ namespace ELSAREL.LorsaTix.Common
 					{
 						// The same pairing applies to this property and its differently spelled
 						// field; all three uses must name the same field.
-						this.stationIPTblInputErr = MultiLanguage.uuqqjJsRtTC.ReadLangStrValue("", "");
+						this.stationIPTblInputErr = MultiLanguage.LangFileReader.ReadLangStrValue("", "");
 					}
 					return this.stationIPTblInputErr;
 				}
@@ -624,7 +624,7 @@ namespace ELSAREL.LorsaTix.Common
 				{
 					if (this.sendDelayTimeErr == null)
 					{
-						this.sendDelayTimeErr = MultiLanguage.uuqqjJsRtTC.ReadLangStrValue("", "");
+						this.sendDelayTimeErr = MultiLanguage.LangFileReader.ReadLangStrValue("", "");
 					}
 					return this.sendDelayTimeErr;
 				}
@@ -637,7 +637,7 @@ namespace ELSAREL.LorsaTix.Common
 				{
 					if (this.mainModeProtocalSelErr == null)
 					{
-						this.mainModeProtocalSelErr = MultiLanguage.uuqqjJsRtTC.ReadLangStrValue("", "");
+						this.mainModeProtocalSelErr = MultiLanguage.LangFileReader.ReadLangStrValue("", "");
 					}
 					return this.mainModeProtocalSelErr;
 				}
@@ -650,7 +650,7 @@ namespace ELSAREL.LorsaTix.Common
 				{
 					if (this.comportProtocalSelErr == null)
 					{
-						this.comportProtocalSelErr = MultiLanguage.uuqqjJsRtTC.ReadLangStrValue("", "");
+						this.comportProtocalSelErr = MultiLanguage.LangFileReader.ReadLangStrValue("", "");
 					}
 					return this.comportProtocalSelErr;
 				}
@@ -663,7 +663,7 @@ namespace ELSAREL.LorsaTix.Common
 				{
 					if (this.checkSelErr == null)
 					{
-						this.checkSelErr = MultiLanguage.uuqqjJsRtTC.ReadLangStrValue("", "");
+						this.checkSelErr = MultiLanguage.LangFileReader.ReadLangStrValue("", "");
 					}
 					return this.checkSelErr;
 				}
@@ -676,7 +676,7 @@ namespace ELSAREL.LorsaTix.Common
 				{
 					if (this.stopBitSelErr == null)
 					{
-						this.stopBitSelErr = MultiLanguage.uuqqjJsRtTC.ReadLangStrValue("", "");
+						this.stopBitSelErr = MultiLanguage.LangFileReader.ReadLangStrValue("", "");
 					}
 					return this.stopBitSelErr;
 				}

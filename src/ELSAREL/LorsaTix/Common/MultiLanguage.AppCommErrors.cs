@@ -32,7 +32,7 @@ namespace ELSAREL.LorsaTix.Common
                 // The test is against null, not empty. If ReadLangStrValue returns null for a key,
                 // the field stays null and every later get calls ReadLangStrValue again. If it
                 // returns an empty string, that empty value is stored and returned from then on.
-                if (errStrNumOverSpecRange == null) errStrNumOverSpecRange = uuqqjJsRtTC.ReadLangStrValue("err", "ErrStrNumOverSpecRange");
+                if (errStrNumOverSpecRange == null) errStrNumOverSpecRange = LangFileReader.ReadLangStrValue("err", "ErrStrNumOverSpecRange");
                 // The read and the store take no lock. Two threads making the first request at
                 // once can both call ReadLangStrValue, and the last assignment wins. This only
                 // stays harmless while every call for the same key returns the same text.
@@ -48,7 +48,7 @@ namespace ELSAREL.LorsaTix.Common
         {
             get
             {
-                if (errStrUnknowErr == null) errStrUnknowErr = uuqqjJsRtTC.ReadLangStrValue("err", "ErrStrUnknowErr");
+                if (errStrUnknowErr == null) errStrUnknowErr = LangFileReader.ReadLangStrValue("err", "ErrStrUnknowErr");
                 return errStrUnknowErr;
             }
         }
@@ -57,7 +57,7 @@ namespace ELSAREL.LorsaTix.Common
         {
             get
             {
-                if (errStrConstantNoNum == null) errStrConstantNoNum = uuqqjJsRtTC.ReadLangStrValue("err", "ErrStrConstantNoNum");
+                if (errStrConstantNoNum == null) errStrConstantNoNum = LangFileReader.ReadLangStrValue("err", "ErrStrConstantNoNum");
                 return errStrConstantNoNum;
             }
         }
@@ -66,7 +66,7 @@ namespace ELSAREL.LorsaTix.Common
         {
             get
             {
-                if (errStrInterFileDestroy == null) errStrInterFileDestroy = uuqqjJsRtTC.ReadLangStrValue("err", "ErrStrInterFileDestroy");
+                if (errStrInterFileDestroy == null) errStrInterFileDestroy = LangFileReader.ReadLangStrValue("err", "ErrStrInterFileDestroy");
                 return errStrInterFileDestroy;
             }
         }
@@ -75,7 +75,7 @@ namespace ELSAREL.LorsaTix.Common
         {
             get
             {
-                if (errStrAddrFileOpenFail == null) errStrAddrFileOpenFail = uuqqjJsRtTC.ReadLangStrValue("err", "ErrStrAddrFileOpenFail");
+                if (errStrAddrFileOpenFail == null) errStrAddrFileOpenFail = LangFileReader.ReadLangStrValue("err", "ErrStrAddrFileOpenFail");
                 return errStrAddrFileOpenFail;
             }
         }
@@ -84,7 +84,7 @@ namespace ELSAREL.LorsaTix.Common
         {
             get
             {
-                if (errStrAddrGreatNum == null) errStrAddrGreatNum = uuqqjJsRtTC.ReadLangStrValue("err", "ErrStrAddrGreatNum");
+                if (errStrAddrGreatNum == null) errStrAddrGreatNum = LangFileReader.ReadLangStrValue("err", "ErrStrAddrGreatNum");
                 return errStrAddrGreatNum;
             }
         }
@@ -93,7 +93,7 @@ namespace ELSAREL.LorsaTix.Common
         {
             get
             {
-                if (errStrExtAddrGreatNum == null) errStrExtAddrGreatNum = uuqqjJsRtTC.ReadLangStrValue("err", "ErrStrExtAddrGreatNum");
+                if (errStrExtAddrGreatNum == null) errStrExtAddrGreatNum = LangFileReader.ReadLangStrValue("err", "ErrStrExtAddrGreatNum");
                 return errStrExtAddrGreatNum;
             }
         }
@@ -102,7 +102,7 @@ namespace ELSAREL.LorsaTix.Common
         {
             get
             {
-                if (errStrFunAddrGreatArrNum == null) errStrFunAddrGreatArrNum = uuqqjJsRtTC.ReadLangStrValue("err", "ErrStrFunAddrGreatArrNum");
+                if (errStrFunAddrGreatArrNum == null) errStrFunAddrGreatArrNum = LangFileReader.ReadLangStrValue("err", "ErrStrFunAddrGreatArrNum");
                 return errStrFunAddrGreatArrNum;
             }
         }
@@ -115,7 +115,7 @@ namespace ELSAREL.LorsaTix.Common
         {
             get
             {
-                if (errStrFunAddrGreat100 == null) errStrFunAddrGreat100 = uuqqjJsRtTC.ReadLangStrValue("err", "ErrStrFunAddrGreat100");
+                if (errStrFunAddrGreat100 == null) errStrFunAddrGreat100 = LangFileReader.ReadLangStrValue("err", "ErrStrFunAddrGreat100");
                 return errStrFunAddrGreat100;
             }
         }
@@ -124,7 +124,7 @@ namespace ELSAREL.LorsaTix.Common
         {
             get
             {
-                if (errStrTTableNoInstCode == null) errStrTTableNoInstCode = uuqqjJsRtTC.ReadLangStrValue("err", "ErrStrTTableNoInstCode");
+                if (errStrTTableNoInstCode == null) errStrTTableNoInstCode = LangFileReader.ReadLangStrValue("err", "ErrStrTTableNoInstCode");
                 return errStrTTableNoInstCode;
             }
         }
@@ -133,7 +133,7 @@ namespace ELSAREL.LorsaTix.Common
         {
             get
             {
-                if (errStrParamGreatTotal == null) errStrParamGreatTotal = uuqqjJsRtTC.ReadLangStrValue("err", "ErrStrParamGreatTotal");
+                if (errStrParamGreatTotal == null) errStrParamGreatTotal = LangFileReader.ReadLangStrValue("err", "ErrStrParamGreatTotal");
                 return errStrParamGreatTotal;
             }
         }
@@ -142,7 +142,7 @@ namespace ELSAREL.LorsaTix.Common
         {
             get
             {
-                if (errStrNotExistLabel == null) errStrNotExistLabel = uuqqjJsRtTC.ReadLangStrValue("err", "ErrStrNotExistLabel");
+                if (errStrNotExistLabel == null) errStrNotExistLabel = LangFileReader.ReadLangStrValue("err", "ErrStrNotExistLabel");
                 return errStrNotExistLabel;
             }
         }
@@ -151,7 +151,7 @@ namespace ELSAREL.LorsaTix.Common
         {
             get
             {
-                if (errStrXYNotOctLetter == null) errStrXYNotOctLetter = uuqqjJsRtTC.ReadLangStrValue("err", "ErrStrXYNotOctLetter");
+                if (errStrXYNotOctLetter == null) errStrXYNotOctLetter = LangFileReader.ReadLangStrValue("err", "ErrStrXYNotOctLetter");
                 return errStrXYNotOctLetter;
             }
         }
@@ -160,7 +160,7 @@ namespace ELSAREL.LorsaTix.Common
         {
             get
             {
-                if (errStrUserCodeOverFlow == null) errStrUserCodeOverFlow = uuqqjJsRtTC.ReadLangStrValue("err", "ErrStrUserCodeOverFlow");
+                if (errStrUserCodeOverFlow == null) errStrUserCodeOverFlow = LangFileReader.ReadLangStrValue("err", "ErrStrUserCodeOverFlow");
                 return errStrUserCodeOverFlow;
             }
         }
@@ -169,7 +169,7 @@ namespace ELSAREL.LorsaTix.Common
         {
             get
             {
-                if (errStrNoInstTempl == null) errStrNoInstTempl = uuqqjJsRtTC.ReadLangStrValue("err", "ErrStrNoInstTempl");
+                if (errStrNoInstTempl == null) errStrNoInstTempl = LangFileReader.ReadLangStrValue("err", "ErrStrNoInstTempl");
                 return errStrNoInstTempl;
             }
         }
@@ -178,7 +178,7 @@ namespace ELSAREL.LorsaTix.Common
         {
             get
             {
-                if (errStrNoIndirectFuncAddr == null) errStrNoIndirectFuncAddr = uuqqjJsRtTC.ReadLangStrValue("err", "ErrStrNoIndirectFuncAddr");
+                if (errStrNoIndirectFuncAddr == null) errStrNoIndirectFuncAddr = LangFileReader.ReadLangStrValue("err", "ErrStrNoIndirectFuncAddr");
                 return errStrNoIndirectFuncAddr;
             }
         }
@@ -187,7 +187,7 @@ namespace ELSAREL.LorsaTix.Common
         {
             get
             {
-                if (errStrReadIniFile == null) errStrReadIniFile = uuqqjJsRtTC.ReadLangStrValue("err", "ErrStrReadIniFile");
+                if (errStrReadIniFile == null) errStrReadIniFile = LangFileReader.ReadLangStrValue("err", "ErrStrReadIniFile");
                 return errStrReadIniFile;
             }
         }
@@ -196,7 +196,7 @@ namespace ELSAREL.LorsaTix.Common
         {
             get
             {
-                if (errStrInstTempl == null) errStrInstTempl = uuqqjJsRtTC.ReadLangStrValue("err", "ErrStrInstTempl");
+                if (errStrInstTempl == null) errStrInstTempl = LangFileReader.ReadLangStrValue("err", "ErrStrInstTempl");
                 return errStrInstTempl;
             }
         }
@@ -205,7 +205,7 @@ namespace ELSAREL.LorsaTix.Common
         {
             get
             {
-                if (errStrNoFuncAddr == null) errStrNoFuncAddr = uuqqjJsRtTC.ReadLangStrValue("err", "ErrStrNoFuncAddr");
+                if (errStrNoFuncAddr == null) errStrNoFuncAddr = LangFileReader.ReadLangStrValue("err", "ErrStrNoFuncAddr");
                 return errStrNoFuncAddr;
             }
         }
@@ -214,7 +214,7 @@ namespace ELSAREL.LorsaTix.Common
         {
             get
             {
-                if (errStrNoDirectAddr == null) errStrNoDirectAddr = uuqqjJsRtTC.ReadLangStrValue("err", "ErrStrNoDirectAddr");
+                if (errStrNoDirectAddr == null) errStrNoDirectAddr = LangFileReader.ReadLangStrValue("err", "ErrStrNoDirectAddr");
                 return errStrNoDirectAddr;
             }
         }
@@ -223,7 +223,7 @@ namespace ELSAREL.LorsaTix.Common
         {
             get
             {
-                if (errStrCantOpenInterFile == null) errStrCantOpenInterFile = uuqqjJsRtTC.ReadLangStrValue("err", "ErrStrCantOpenInterFile");
+                if (errStrCantOpenInterFile == null) errStrCantOpenInterFile = LangFileReader.ReadLangStrValue("err", "ErrStrCantOpenInterFile");
                 return errStrCantOpenInterFile;
             }
         }
@@ -232,7 +232,7 @@ namespace ELSAREL.LorsaTix.Common
         {
             get
             {
-                if (errStrCantOpenConfigFile == null) errStrCantOpenConfigFile = uuqqjJsRtTC.ReadLangStrValue("err", "ErrStrCantOpenConfigFile");
+                if (errStrCantOpenConfigFile == null) errStrCantOpenConfigFile = LangFileReader.ReadLangStrValue("err", "ErrStrCantOpenConfigFile");
                 return errStrCantOpenConfigFile;
             }
         }
@@ -241,7 +241,7 @@ namespace ELSAREL.LorsaTix.Common
         {
             get
             {
-                if (errStrCantOpenTerFile == null) errStrCantOpenTerFile = uuqqjJsRtTC.ReadLangStrValue("err", "ErrStrCantOpenTerFile");
+                if (errStrCantOpenTerFile == null) errStrCantOpenTerFile = LangFileReader.ReadLangStrValue("err", "ErrStrCantOpenTerFile");
                 return errStrCantOpenTerFile;
             }
         }
@@ -250,7 +250,7 @@ namespace ELSAREL.LorsaTix.Common
         {
             get
             {
-                if (errStrCantOpenProjFile == null) errStrCantOpenProjFile = uuqqjJsRtTC.ReadLangStrValue("err", "ErrStrCantOpenProjFile");
+                if (errStrCantOpenProjFile == null) errStrCantOpenProjFile = LangFileReader.ReadLangStrValue("err", "ErrStrCantOpenProjFile");
                 return errStrCantOpenProjFile;
             }
         }
@@ -263,7 +263,7 @@ namespace ELSAREL.LorsaTix.Common
         {
             get
             {
-                if (errStrInteruptSign == null) errStrInteruptSign = uuqqjJsRtTC.ReadLangStrValue("err", "ErrStrInteruptSign");
+                if (errStrInteruptSign == null) errStrInteruptSign = LangFileReader.ReadLangStrValue("err", "ErrStrInteruptSign");
                 return errStrInteruptSign;
             }
         }
@@ -272,7 +272,7 @@ namespace ELSAREL.LorsaTix.Common
         {
             get
             {
-                if (errStrSTLFollowEnd == null) errStrSTLFollowEnd = uuqqjJsRtTC.ReadLangStrValue("err", "ErrStrSTLFollowEnd");
+                if (errStrSTLFollowEnd == null) errStrSTLFollowEnd = LangFileReader.ReadLangStrValue("err", "ErrStrSTLFollowEnd");
                 return errStrSTLFollowEnd;
             }
         }
@@ -284,7 +284,7 @@ namespace ELSAREL.LorsaTix.Common
         {
             get
             {
-                if (errStrCantOpenInteruptFile == null) errStrCantOpenInteruptFile = uuqqjJsRtTC.ReadLangStrValue("err", "ErrStrCantOpenInteruptFile");
+                if (errStrCantOpenInteruptFile == null) errStrCantOpenInteruptFile = LangFileReader.ReadLangStrValue("err", "ErrStrCantOpenInteruptFile");
                 return errStrCantOpenInteruptFile;
             }
         }
@@ -293,7 +293,7 @@ namespace ELSAREL.LorsaTix.Common
         {
             get
             {
-                if (errStrNoMatchForNext == null) errStrNoMatchForNext = uuqqjJsRtTC.ReadLangStrValue("err", "ErrStrNoMatchForNext");
+                if (errStrNoMatchForNext == null) errStrNoMatchForNext = LangFileReader.ReadLangStrValue("err", "ErrStrNoMatchForNext");
                 return errStrNoMatchForNext;
             }
         }
@@ -302,7 +302,7 @@ namespace ELSAREL.LorsaTix.Common
         {
             get
             {
-                if (errStrCantUseSpec == null) errStrCantUseSpec = uuqqjJsRtTC.ReadLangStrValue("err", "ErrStrCantUseSpec");
+                if (errStrCantUseSpec == null) errStrCantUseSpec = LangFileReader.ReadLangStrValue("err", "ErrStrCantUseSpec");
                 return errStrCantUseSpec;
             }
         }
@@ -315,7 +315,7 @@ namespace ELSAREL.LorsaTix.Common
         {
             get
             {
-                if (errStrNoMatchSTL_STLE == null) errStrNoMatchSTL_STLE = uuqqjJsRtTC.ReadLangStrValue("err", "ErrStrNoMatchSTL_STLE");
+                if (errStrNoMatchSTL_STLE == null) errStrNoMatchSTL_STLE = LangFileReader.ReadLangStrValue("err", "ErrStrNoMatchSTL_STLE");
                 return errStrNoMatchSTL_STLE;
             }
         }
@@ -324,7 +324,7 @@ namespace ELSAREL.LorsaTix.Common
         {
             get
             {
-                if (errStrForNextOverFlow == null) errStrForNextOverFlow = uuqqjJsRtTC.ReadLangStrValue("err", "ErrStrForNextOverFlow");
+                if (errStrForNextOverFlow == null) errStrForNextOverFlow = LangFileReader.ReadLangStrValue("err", "ErrStrForNextOverFlow");
                 return errStrForNextOverFlow;
             }
         }
@@ -333,7 +333,7 @@ namespace ELSAREL.LorsaTix.Common
         {
             get
             {
-                if (errStrSTL_STLEOverFlow == null) errStrSTL_STLEOverFlow = uuqqjJsRtTC.ReadLangStrValue("err", "ErrStrSTL_STLEOverFlow");
+                if (errStrSTL_STLEOverFlow == null) errStrSTL_STLEOverFlow = LangFileReader.ReadLangStrValue("err", "ErrStrSTL_STLEOverFlow");
                 return errStrSTL_STLEOverFlow;
             }
         }
@@ -342,7 +342,7 @@ namespace ELSAREL.LorsaTix.Common
         {
             get
             {
-                if (errStrCantSupportInterVer == null) errStrCantSupportInterVer = uuqqjJsRtTC.ReadLangStrValue("err", "ErrStrCantSupportInterVer");
+                if (errStrCantSupportInterVer == null) errStrCantSupportInterVer = LangFileReader.ReadLangStrValue("err", "ErrStrCantSupportInterVer");
                 return errStrCantSupportInterVer;
             }
         }
@@ -351,7 +351,7 @@ namespace ELSAREL.LorsaTix.Common
         {
             get
             {
-                if (errStrSpecFunc == null) errStrSpecFunc = uuqqjJsRtTC.ReadLangStrValue("err", "ErrStrSpecFunc");
+                if (errStrSpecFunc == null) errStrSpecFunc = LangFileReader.ReadLangStrValue("err", "ErrStrSpecFunc");
                 return errStrSpecFunc;
             }
         }
@@ -360,7 +360,7 @@ namespace ELSAREL.LorsaTix.Common
         {
             get
             {
-                if (errStrModelNoSupportFunc == null) errStrModelNoSupportFunc = uuqqjJsRtTC.ReadLangStrValue("err", "ErrStrModelNoSupportFunc");
+                if (errStrModelNoSupportFunc == null) errStrModelNoSupportFunc = LangFileReader.ReadLangStrValue("err", "ErrStrModelNoSupportFunc");
                 return errStrModelNoSupportFunc;
             }
         }
@@ -369,7 +369,7 @@ namespace ELSAREL.LorsaTix.Common
         {
             get
             {
-                if (errStrModelNoReg == null) errStrModelNoReg = uuqqjJsRtTC.ReadLangStrValue("err", "ErrStrModelNoReg");
+                if (errStrModelNoReg == null) errStrModelNoReg = LangFileReader.ReadLangStrValue("err", "ErrStrModelNoReg");
                 return errStrModelNoReg;
             }
         }
@@ -378,7 +378,7 @@ namespace ELSAREL.LorsaTix.Common
         {
             get
             {
-                if (errStrNoMatchI_IRET == null) errStrNoMatchI_IRET = uuqqjJsRtTC.ReadLangStrValue("err", "ErrStrNoMatchI_IRET");
+                if (errStrNoMatchI_IRET == null) errStrNoMatchI_IRET = LangFileReader.ReadLangStrValue("err", "ErrStrNoMatchI_IRET");
                 return errStrNoMatchI_IRET;
             }
         }
@@ -387,7 +387,7 @@ namespace ELSAREL.LorsaTix.Common
         {
             get
             {
-                if (errStrNoMatchP_SRET == null) errStrNoMatchP_SRET = uuqqjJsRtTC.ReadLangStrValue("err", "ErrStrNoMatchP_SRET");
+                if (errStrNoMatchP_SRET == null) errStrNoMatchP_SRET = LangFileReader.ReadLangStrValue("err", "ErrStrNoMatchP_SRET");
                 return errStrNoMatchP_SRET;
             }
         }
@@ -400,7 +400,7 @@ namespace ELSAREL.LorsaTix.Common
         {
             get
             {
-                if (errBeforeINeedFEND == null) errBeforeINeedFEND = uuqqjJsRtTC.ReadLangStrValue("err", "ErrBeforeINeedFEND");
+                if (errBeforeINeedFEND == null) errBeforeINeedFEND = LangFileReader.ReadLangStrValue("err", "ErrBeforeINeedFEND");
                 return errBeforeINeedFEND;
             }
         }
@@ -412,7 +412,7 @@ namespace ELSAREL.LorsaTix.Common
         {
             get
             {
-                if (errBeforePNeedFEND == null) errBeforePNeedFEND = uuqqjJsRtTC.ReadLangStrValue("err", "ErrBeforePNeedFEND");
+                if (errBeforePNeedFEND == null) errBeforePNeedFEND = LangFileReader.ReadLangStrValue("err", "ErrBeforePNeedFEND");
                 // The properties above all read from the "err" section. The ones that follow read
                 // from "formMain", so an entry placed under the wrong section will not be found
                 // even when its key is correct.
@@ -422,23 +422,23 @@ namespace ELSAREL.LorsaTix.Common
 
         //======================== IDE界面语言 ================================= //
         //复制
-        public static string ErrStrApp_Copy { get { if (errStrApp_Copy == null) errStrApp_Copy = uuqqjJsRtTC.ReadLangStrValue("formMain", "ErrStrApp_Copy"); return errStrApp_Copy; } }
+        public static string ErrStrApp_Copy { get { if (errStrApp_Copy == null) errStrApp_Copy = LangFileReader.ReadLangStrValue("formMain", "ErrStrApp_Copy"); return errStrApp_Copy; } }
         //粘贴
-        public static string ErrStrApp_Paste { get { if (errStrApp_Paste == null) errStrApp_Paste = uuqqjJsRtTC.ReadLangStrValue("formMain", "ErrStrApp_Paste"); return errStrApp_Paste; } }
+        public static string ErrStrApp_Paste { get { if (errStrApp_Paste == null) errStrApp_Paste = LangFileReader.ReadLangStrValue("formMain", "ErrStrApp_Paste"); return errStrApp_Paste; } }
         //文件
-        public static string Err_App_File_Folder { get { if (err_App_File_Folder == null) err_App_File_Folder = uuqqjJsRtTC.ReadLangStrValue("formMain", "Err_App_File_Folder"); return err_App_File_Folder; } }
+        public static string Err_App_File_Folder { get { if (err_App_File_Folder == null) err_App_File_Folder = LangFileReader.ReadLangStrValue("formMain", "Err_App_File_Folder"); return err_App_File_Folder; } }
         //粘贴板
-        public static string ErrClipBoard { get { if (errClipBoard == null) errClipBoard = uuqqjJsRtTC.ReadLangStrValue("formMain", "ErrClipBoard"); return errClipBoard; } }
+        public static string ErrClipBoard { get { if (errClipBoard == null) errClipBoard = LangFileReader.ReadLangStrValue("formMain", "ErrClipBoard"); return errClipBoard; } }
         //读写失败
-        public static string ErrFileReadWrite { get { if (errFileReadWrite == null) errFileReadWrite = uuqqjJsRtTC.ReadLangStrValue("formMain", "ErrFileReadWrite"); return errFileReadWrite; } }
+        public static string ErrFileReadWrite { get { if (errFileReadWrite == null) errFileReadWrite = LangFileReader.ReadLangStrValue("formMain", "ErrFileReadWrite"); return errFileReadWrite; } }
         //超时
-        public static string Err_ComPort_Timeout { get { if (err_ComPort_Timeout == null) err_ComPort_Timeout = uuqqjJsRtTC.ReadLangStrValue("formMain", "Err_ComPort_Timeout"); return err_ComPort_Timeout; } }
+        public static string Err_ComPort_Timeout { get { if (err_ComPort_Timeout == null) err_ComPort_Timeout = LangFileReader.ReadLangStrValue("formMain", "Err_ComPort_Timeout"); return err_ComPort_Timeout; } }
         //串口未打开
-        public static string ErrComPort_NotOpen { get { if (errComPort_NotOpen == null) errComPort_NotOpen = uuqqjJsRtTC.ReadLangStrValue("formMain", "ErrComPort_NotOpen"); return errComPort_NotOpen; } }
+        public static string ErrComPort_NotOpen { get { if (errComPort_NotOpen == null) errComPort_NotOpen = LangFileReader.ReadLangStrValue("formMain", "ErrComPort_NotOpen"); return errComPort_NotOpen; } }
         //串口已被占用
-        public static string ErrComPort_HasOpened { get { if (errComPort_HasOpened == null) errComPort_HasOpened = uuqqjJsRtTC.ReadLangStrValue("formMain", "ErrComPort_HasOpened"); return errComPort_HasOpened; } }
+        public static string ErrComPort_HasOpened { get { if (errComPort_HasOpened == null) errComPort_HasOpened = LangFileReader.ReadLangStrValue("formMain", "ErrComPort_HasOpened"); return errComPort_HasOpened; } }
         //串口不存在
-        public static string ErrComPort_NotExist { get { if (errComPort_NotExist == null) errComPort_NotExist = uuqqjJsRtTC.ReadLangStrValue("formMain", "ErrComPort_NotExist"); return errComPort_NotExist; } }
+        public static string ErrComPort_NotExist { get { if (errComPort_NotExist == null) errComPort_NotExist = LangFileReader.ReadLangStrValue("formMain", "ErrComPort_NotExist"); return errComPort_NotExist; } }
 
         #endregion 属性
     }

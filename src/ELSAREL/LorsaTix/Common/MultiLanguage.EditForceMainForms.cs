@@ -27,7 +27,7 @@ namespace ELSAREL.LorsaTix.Common
                         // There is no lock around the check and the store, so two threads hitting
                         // the same value at once may both call ReadLangStrValue; whichever
                         // assignment runs last is the one kept.
-                        dataBitSelErr = uuqqjJsRtTC.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(86432), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(87234));
+                        dataBitSelErr = LangFileReader.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(86432), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(87234));
                     }
                     return dataBitSelErr;
                 }
@@ -39,7 +39,7 @@ namespace ELSAREL.LorsaTix.Common
                 {
                     if (baudrateSelErr == null)
                     {
-                        baudrateSelErr = uuqqjJsRtTC.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(86432), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(87264));
+                        baudrateSelErr = LangFileReader.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(86432), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(87264));
                     }
                     return baudrateSelErr;
                 }
@@ -51,7 +51,7 @@ namespace ELSAREL.LorsaTix.Common
                 {
                     if (pswLen == null)
                     {
-                        pswLen = uuqqjJsRtTC.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(86432), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(87296));
+                        pswLen = LangFileReader.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(86432), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(87296));
                     }
                     return pswLen;
                 }
@@ -63,7 +63,7 @@ namespace ELSAREL.LorsaTix.Common
                 {
                     if (userNameLen == null)
                     {
-                        userNameLen = uuqqjJsRtTC.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(86432), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(87312));
+                        userNameLen = LangFileReader.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(86432), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(87312));
                     }
                     return userNameLen;
                 }
@@ -74,7 +74,7 @@ namespace ELSAREL.LorsaTix.Common
                 {
                     if (server2PortInputErr == null)
                     {
-                        server2PortInputErr = uuqqjJsRtTC.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(86432), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(87338));
+                        server2PortInputErr = LangFileReader.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(86432), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(87338));
                     }
                     return server2PortInputErr;
                 }
@@ -85,7 +85,7 @@ namespace ELSAREL.LorsaTix.Common
                 {
                     if (server1PortInputErr == null)
                     {
-                        server1PortInputErr = uuqqjJsRtTC.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(86432), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(87380));
+                        server1PortInputErr = LangFileReader.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(86432), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(87380));
                     }
                     return server1PortInputErr;
                 }
@@ -96,7 +96,7 @@ namespace ELSAREL.LorsaTix.Common
                 {
                     if (portInputErr == null)
                     {
-                        portInputErr = uuqqjJsRtTC.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(86432), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(87422));
+                        portInputErr = LangFileReader.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(86432), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(87422));
                     }
                     return portInputErr;
                 }
@@ -107,7 +107,7 @@ namespace ELSAREL.LorsaTix.Common
                 {
                     if (dNSInputErr == null)
                     {
-                        dNSInputErr = uuqqjJsRtTC.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(86432), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(87450));
+                        dNSInputErr = LangFileReader.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(86432), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(87450));
                     }
                     return dNSInputErr;
                 }
@@ -118,7 +118,7 @@ namespace ELSAREL.LorsaTix.Common
                 {
                     if (gateWayInputErr == null)
                     {
-                        gateWayInputErr = uuqqjJsRtTC.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(86432), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(87476));
+                        gateWayInputErr = LangFileReader.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(86432), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(87476));
                     }
                     return gateWayInputErr;
                 }
@@ -129,7 +129,7 @@ namespace ELSAREL.LorsaTix.Common
                 {
                     if (maskInputErr == null)
                     {
-                        maskInputErr = uuqqjJsRtTC.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(86432), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(87510));
+                        maskInputErr = LangFileReader.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(86432), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(87510));
                     }
                     return maskInputErr;
                 }
@@ -140,7 +140,7 @@ namespace ELSAREL.LorsaTix.Common
                 {
                     if (server2IPInputErr == null)
                     {
-                        server2IPInputErr = uuqqjJsRtTC.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(86432), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(87538));
+                        server2IPInputErr = LangFileReader.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(86432), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(87538));
                     }
                     return server2IPInputErr;
                 }
@@ -151,7 +151,7 @@ namespace ELSAREL.LorsaTix.Common
                 {
                     if (server1IPInputErr == null)
                     {
-                        server1IPInputErr = uuqqjJsRtTC.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(86432), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(87576));
+                        server1IPInputErr = LangFileReader.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(86432), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(87576));
                     }
                     return server1IPInputErr;
                 }
@@ -162,7 +162,7 @@ namespace ELSAREL.LorsaTix.Common
                 {
                     if (iPInputErr == null)
                     {
-                        iPInputErr = uuqqjJsRtTC.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(86432), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(87614));
+                        iPInputErr = LangFileReader.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(86432), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(87614));
                     }
                     return iPInputErr;
                 }
@@ -174,7 +174,7 @@ namespace ELSAREL.LorsaTix.Common
                 {
                     if (readDevInfoSuccess == null)
                     {
-                        readDevInfoSuccess = uuqqjJsRtTC.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(86432), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(87638));
+                        readDevInfoSuccess = LangFileReader.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(86432), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(87638));
                     }
                     return readDevInfoSuccess;
                 }
@@ -185,7 +185,7 @@ namespace ELSAREL.LorsaTix.Common
                 {
                     if (useThisAddrRead == null)
                     {
-                        useThisAddrRead = uuqqjJsRtTC.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(86432), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(87678));
+                        useThisAddrRead = LangFileReader.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(86432), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(87678));
                     }
                     return useThisAddrRead;
                 }
@@ -197,7 +197,7 @@ namespace ELSAREL.LorsaTix.Common
                 {
                     if (cantReadInfoFromDefaultAddr == null)
                     {
-                        cantReadInfoFromDefaultAddr = uuqqjJsRtTC.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(86432), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(87712));
+                        cantReadInfoFromDefaultAddr = LangFileReader.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(86432), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(87712));
                     }
                     return cantReadInfoFromDefaultAddr;
                 }
@@ -209,7 +209,7 @@ namespace ELSAREL.LorsaTix.Common
                 {
                     if (fromAddr == null)
                     {
-                        fromAddr = uuqqjJsRtTC.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(86432), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(87770));
+                        fromAddr = LangFileReader.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(86432), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(87770));
                     }
                     return fromAddr;
                 }
@@ -221,7 +221,7 @@ namespace ELSAREL.LorsaTix.Common
                 {
                     if (stationNum == null)
                     {
-                        stationNum = uuqqjJsRtTC.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(86432), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(87790));
+                        stationNum = LangFileReader.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(86432), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(87790));
                     }
                     return stationNum;
                 }
@@ -233,7 +233,7 @@ namespace ELSAREL.LorsaTix.Common
                 {
                     if (otherProtocal == null)
                     {
-                        otherProtocal = uuqqjJsRtTC.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(86432), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(87814));
+                        otherProtocal = LangFileReader.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(86432), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(87814));
                     }
                     return otherProtocal;
                 }
@@ -244,7 +244,7 @@ namespace ELSAREL.LorsaTix.Common
                 {
                     if (modbusProtocal == null)
                     {
-                        modbusProtocal = uuqqjJsRtTC.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(86432), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(87844));
+                        modbusProtocal = LangFileReader.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(86432), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(87844));
                     }
                     return modbusProtocal;
                 }
@@ -262,7 +262,7 @@ namespace ELSAREL.LorsaTix.Common
                 {
                     if (even == null)
                     {
-                        even = uuqqjJsRtTC.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(86432), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(81314));
+                        even = LangFileReader.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(86432), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(81314));
                     }
                     return even;
                 }
@@ -273,7 +273,7 @@ namespace ELSAREL.LorsaTix.Common
                 {
                     if (odd == null)
                     {
-                        odd = uuqqjJsRtTC.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(86432), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(81326));
+                        odd = LangFileReader.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(86432), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(81326));
                     }
                     return odd;
                 }
@@ -285,7 +285,7 @@ namespace ELSAREL.LorsaTix.Common
                 {
                     if (none == null)
                     {
-                        none = uuqqjJsRtTC.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(86432), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(81336));
+                        none = LangFileReader.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(86432), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(81336));
                     }
                     return none;
                 }
@@ -297,7 +297,7 @@ namespace ELSAREL.LorsaTix.Common
                 {
                     if (bit == null)
                     {
-                        bit = uuqqjJsRtTC.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(86432), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(81010));
+                        bit = LangFileReader.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(86432), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(81010));
                     }
                     return bit;
                 }
@@ -326,7 +326,7 @@ namespace ELSAREL.LorsaTix.Common
                     // text to another section means changing only that call.
                     if (_cheCkInputRange == null)
                     {
-                        _cheCkInputRange = uuqqjJsRtTC.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(53634), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(87876));
+                        _cheCkInputRange = LangFileReader.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(53634), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(87876));
                     }
                     return _cheCkInputRange;
                 }
@@ -339,7 +339,7 @@ namespace ELSAREL.LorsaTix.Common
                 {
                     if (_to == null)
                     {
-                        _to = uuqqjJsRtTC.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(53634), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(87910));
+                        _to = LangFileReader.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(53634), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(87910));
                     }
                     return _to;
                 }
@@ -351,7 +351,7 @@ namespace ELSAREL.LorsaTix.Common
                 {
                     if (_editDWordReg == null)
                     {
-                        _editDWordReg = uuqqjJsRtTC.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(53634), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(87918));
+                        _editDWordReg = LangFileReader.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(53634), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(87918));
                     }
                     return _editDWordReg;
                 }
@@ -364,7 +364,7 @@ namespace ELSAREL.LorsaTix.Common
                 {
                     if (_editSWordReg == null)
                     {
-                        _editSWordReg = uuqqjJsRtTC.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(53634), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(87946));
+                        _editSWordReg = LangFileReader.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(53634), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(87946));
                     }
                     return _editSWordReg;
                 }
@@ -376,7 +376,7 @@ namespace ELSAREL.LorsaTix.Common
                 {
                     if (_editDWordRegOfBit == null)
                     {
-                        _editDWordRegOfBit = uuqqjJsRtTC.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(53634), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(87974));
+                        _editDWordRegOfBit = LangFileReader.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(53634), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(87974));
                     }
                     return _editDWordRegOfBit;
                 }
@@ -388,7 +388,7 @@ namespace ELSAREL.LorsaTix.Common
                 {
                     if (_editSWordRegOfBit == null)
                     {
-                        _editSWordRegOfBit = uuqqjJsRtTC.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(53634), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(88012));
+                        _editSWordRegOfBit = LangFileReader.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(53634), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(88012));
                     }
                     return _editSWordRegOfBit;
                 }
@@ -413,7 +413,7 @@ namespace ELSAREL.LorsaTix.Common
                     // returned from then on without touching the language file.
                     if (_info == null)
                     {
-                        _info = uuqqjJsRtTC.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(45290), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(44844));
+                        _info = LangFileReader.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(45290), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(44844));
                     }
                     return _info;
                 }
@@ -425,7 +425,7 @@ namespace ELSAREL.LorsaTix.Common
                 {
                     if (_successStop == null)
                     {
-                        _successStop = uuqqjJsRtTC.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(45290), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(88050));
+                        _successStop = LangFileReader.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(45290), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(88050));
                     }
                     return _successStop;
                 }
@@ -497,7 +497,7 @@ namespace ELSAREL.LorsaTix.Common
                     // the main window's language struct repeats the file read on every such copy.
                     if (_cantWhenOffline == null)
                     {
-                        _cantWhenOffline = uuqqjJsRtTC.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(19992), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(88076));
+                        _cantWhenOffline = LangFileReader.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(19992), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(88076));
                     }
                     return _cantWhenOffline;
                 }
@@ -509,7 +509,7 @@ namespace ELSAREL.LorsaTix.Common
                 {
                     if (_offlineNow == null)
                     {
-                        _offlineNow = uuqqjJsRtTC.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(19992), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(88110));
+                        _offlineNow = LangFileReader.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(19992), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(88110));
                     }
                     return _offlineNow;
                 }
@@ -521,7 +521,7 @@ namespace ELSAREL.LorsaTix.Common
                 {
                     if (_stop == null)
                     {
-                        _stop = uuqqjJsRtTC.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(19992), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(88134));
+                        _stop = LangFileReader.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(19992), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(88134));
                     }
                     return _stop;
                 }
@@ -533,7 +533,7 @@ namespace ELSAREL.LorsaTix.Common
                 {
                     if (_run == null)
                     {
-                        _run = uuqqjJsRtTC.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(19992), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(88146));
+                        _run = LangFileReader.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(19992), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(88146));
                     }
                     return _run;
                 }
@@ -545,7 +545,7 @@ namespace ELSAREL.LorsaTix.Common
                 {
                     if (_offline == null)
                     {
-                        _offline = uuqqjJsRtTC.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(19992), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(85386));
+                        _offline = LangFileReader.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(19992), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(85386));
                     }
                     return _offline;
                 }
@@ -557,7 +557,7 @@ namespace ELSAREL.LorsaTix.Common
                 {
                     if (_scanCyc == null)
                     {
-                        _scanCyc = uuqqjJsRtTC.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(19992), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(88156));
+                        _scanCyc = LangFileReader.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(19992), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(88156));
                     }
                     return _scanCyc;
                 }
@@ -569,7 +569,7 @@ namespace ELSAREL.LorsaTix.Common
                 {
                     if (_station == null)
                     {
-                        _station = uuqqjJsRtTC.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(19992), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(84308));
+                        _station = LangFileReader.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(19992), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(84308));
                     }
                     return _station;
                 }
@@ -581,7 +581,7 @@ namespace ELSAREL.LorsaTix.Common
                 {
                     if (_commMode == null)
                     {
-                        _commMode = uuqqjJsRtTC.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(19992), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(81348));
+                        _commMode = LangFileReader.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(19992), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(81348));
                     }
                     return _commMode;
                 }
@@ -593,7 +593,7 @@ namespace ELSAREL.LorsaTix.Common
                 {
                     if (_noSelPLC == null)
                     {
-                        _noSelPLC = uuqqjJsRtTC.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(19992), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(88174));
+                        _noSelPLC = LangFileReader.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(19992), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(88174));
                     }
                     return _noSelPLC;
                 }
@@ -605,7 +605,7 @@ namespace ELSAREL.LorsaTix.Common
                 {
                     if (_pLCInit == null)
                     {
-                        _pLCInit = uuqqjJsRtTC.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(19992), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(88194));
+                        _pLCInit = LangFileReader.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(19992), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(88194));
                     }
                     return _pLCInit;
                 }
@@ -617,7 +617,7 @@ namespace ELSAREL.LorsaTix.Common
                 {
                     if (_pLCInitFailure == null)
                     {
-                        _pLCInitFailure = uuqqjJsRtTC.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(19992), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(88212));
+                        _pLCInitFailure = LangFileReader.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(19992), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(88212));
                     }
                     return _pLCInitFailure;
                 }
@@ -629,7 +629,7 @@ namespace ELSAREL.LorsaTix.Common
                 {
                     if (_pLCInitSuccess == null)
                     {
-                        _pLCInitSuccess = uuqqjJsRtTC.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(19992), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(88244));
+                        _pLCInitSuccess = LangFileReader.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(19992), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(88244));
                     }
                     return _pLCInitSuccess;
                 }
@@ -641,26 +641,26 @@ namespace ELSAREL.LorsaTix.Common
                 {
                     if (_moduleConfig == null)
                     {
-                        _moduleConfig = uuqqjJsRtTC.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(19992), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(88276));
+                        _moduleConfig = LangFileReader.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(19992), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(88276));
                     }
                     return _moduleConfig;
                 }
             }
         
             private string _convErrorText;
-            public string ConvError { get { return _convErrorText ?? (_convErrorText = MultiLanguage.uuqqjJsRtTC.ReadLangStrValue("LangMainForm", "ConvError")); } }
+            public string ConvError { get { return _convErrorText ?? (_convErrorText = MultiLanguage.LangFileReader.ReadLangStrValue("LangMainForm", "ConvError")); } }
             private string _minimumText;
-            public string minimum { get { return _minimumText ?? (_minimumText = MultiLanguage.uuqqjJsRtTC.ReadLangStrValue("LangMainForm", "minimum")); } }
+            public string minimum { get { return _minimumText ?? (_minimumText = MultiLanguage.LangFileReader.ReadLangStrValue("LangMainForm", "minimum")); } }
             private string _c_RegText;
-            public string C_Reg { get { return _c_RegText ?? (_c_RegText = MultiLanguage.uuqqjJsRtTC.ReadLangStrValue("LangMainForm", "C_Reg")); } }
+            public string C_Reg { get { return _c_RegText ?? (_c_RegText = MultiLanguage.LangFileReader.ReadLangStrValue("LangMainForm", "C_Reg")); } }
             private string _d_RegText;
-            public string D_Reg { get { return _d_RegText ?? (_d_RegText = MultiLanguage.uuqqjJsRtTC.ReadLangStrValue("LangMainForm", "D_Reg")); } }
+            public string D_Reg { get { return _d_RegText ?? (_d_RegText = MultiLanguage.LangFileReader.ReadLangStrValue("LangMainForm", "D_Reg")); } }
             private string _m_RegText;
-            public string M_Reg { get { return _m_RegText ?? (_m_RegText = MultiLanguage.uuqqjJsRtTC.ReadLangStrValue("LangMainForm", "M_Reg")); } }
+            public string M_Reg { get { return _m_RegText ?? (_m_RegText = MultiLanguage.LangFileReader.ReadLangStrValue("LangMainForm", "M_Reg")); } }
             private string _s_RegText;
-            public string S_Reg { get { return _s_RegText ?? (_s_RegText = MultiLanguage.uuqqjJsRtTC.ReadLangStrValue("LangMainForm", "S_Reg")); } }
+            public string S_Reg { get { return _s_RegText ?? (_s_RegText = MultiLanguage.LangFileReader.ReadLangStrValue("LangMainForm", "S_Reg")); } }
             private string _t_RegText;
-            public string T_Reg { get { return _t_RegText ?? (_t_RegText = MultiLanguage.uuqqjJsRtTC.ReadLangStrValue("LangMainForm", "T_Reg")); } }
+            public string T_Reg { get { return _t_RegText ?? (_t_RegText = MultiLanguage.LangFileReader.ReadLangStrValue("LangMainForm", "T_Reg")); } }
         }
     }
 }

@@ -27,7 +27,7 @@ public static partial class MultiLanguage
 					// The entry argument 80882 is also used by the serial struct's WriteFailed.
 					// There it is read under another section, so the two texts are separate
 					// entries.
-					_writeFailedText = MultiLanguage.uuqqjJsRtTC.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(80728), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(80882));
+					_writeFailedText = MultiLanguage.LangFileReader.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(80728), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(80882));
 				}
 				return _writeFailedText;
 			}
@@ -40,7 +40,7 @@ public static partial class MultiLanguage
 			{
 				if (_readInfoFailedText == null)
 				{
-					_readInfoFailedText = MultiLanguage.uuqqjJsRtTC.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(80728), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(80908));
+					_readInfoFailedText = MultiLanguage.LangFileReader.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(80728), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(80908));
 				}
 				return _readInfoFailedText;
 			}
@@ -53,7 +53,7 @@ public static partial class MultiLanguage
 			{
 				if (_schemesNotMatchText == null)
 				{
-					_schemesNotMatchText = MultiLanguage.uuqqjJsRtTC.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(80728), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(80940));
+					_schemesNotMatchText = MultiLanguage.LangFileReader.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(80728), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(80940));
 				}
 				return _schemesNotMatchText;
 			}
@@ -68,7 +68,7 @@ public static partial class MultiLanguage
 				{
 					// The entry argument 48560 breaks the 80xxx run of its neighbours. It is still
 					// read under this struct's section 80728.
-					_moduleText = MultiLanguage.uuqqjJsRtTC.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(80728), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(48560));
+					_moduleText = MultiLanguage.LangFileReader.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(80728), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(48560));
 				}
 				return _moduleText;
 			}
@@ -81,7 +81,7 @@ public static partial class MultiLanguage
 			{
 				if (_connectionFailedText == null)
 				{
-					_connectionFailedText = MultiLanguage.uuqqjJsRtTC.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(80728), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(80974));
+					_connectionFailedText = MultiLanguage.LangFileReader.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(80728), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(80974));
 				}
 				return _connectionFailedText;
 			}
@@ -96,7 +96,7 @@ public static partial class MultiLanguage
 				{
 					// The entry argument 81010 is shared with the serial struct's Bit, which reads
 					// it under section 81162.
-					_bitText = MultiLanguage.uuqqjJsRtTC.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(80728), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(81010));
+					_bitText = MultiLanguage.LangFileReader.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(80728), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(81010));
 				}
 				return _bitText;
 			}
@@ -109,7 +109,7 @@ public static partial class MultiLanguage
 			{
 				if (_bit16SignedText == null)
 				{
-					_bit16SignedText = MultiLanguage.uuqqjJsRtTC.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(80728), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(81020));
+					_bit16SignedText = MultiLanguage.LangFileReader.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(80728), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(81020));
 				}
 				return _bit16SignedText;
 			}
@@ -122,7 +122,7 @@ public static partial class MultiLanguage
 			{
 				if (_bit16UnsignedText == null)
 				{
-					_bit16UnsignedText = MultiLanguage.uuqqjJsRtTC.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(80728), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(81046));
+					_bit16UnsignedText = MultiLanguage.LangFileReader.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(80728), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(81046));
 				}
 				return _bit16UnsignedText;
 			}
@@ -135,7 +135,7 @@ public static partial class MultiLanguage
 			{
 				if (_bit32SignedText == null)
 				{
-					_bit32SignedText = MultiLanguage.uuqqjJsRtTC.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(80728), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(81076));
+					_bit32SignedText = MultiLanguage.LangFileReader.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(80728), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(81076));
 				}
 				return _bit32SignedText;
 			}
@@ -148,7 +148,7 @@ public static partial class MultiLanguage
 			{
 				if (_bit32UnsignedText == null)
 				{
-					_bit32UnsignedText = MultiLanguage.uuqqjJsRtTC.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(80728), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(81102));
+					_bit32UnsignedText = MultiLanguage.LangFileReader.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(80728), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(81102));
 				}
 				return _bit32UnsignedText;
 			}
@@ -161,7 +161,7 @@ public static partial class MultiLanguage
 			{
 				if (_float32Text == null)
 				{
-					_float32Text = MultiLanguage.uuqqjJsRtTC.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(80728), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(81132));
+					_float32Text = MultiLanguage.LangFileReader.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(80728), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(81132));
 				}
 				return _float32Text;
 			}
@@ -174,7 +174,7 @@ public static partial class MultiLanguage
 			{
 				if (_aDVIText == null)
 				{
-					_aDVIText = MultiLanguage.uuqqjJsRtTC.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(80728), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(81150));
+					_aDVIText = MultiLanguage.LangFileReader.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(80728), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(81150));
 				}
 				return _aDVIText;
 			}
@@ -204,7 +204,7 @@ public static partial class MultiLanguage
 				// reader sees either null or a complete string.
 				if (endCharErr == null)
 				{
-					endCharErr = MultiLanguage.uuqqjJsRtTC.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(81162), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(81204));
+					endCharErr = MultiLanguage.LangFileReader.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(81162), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(81204));
 				}
 				return endCharErr;
 			}
@@ -219,7 +219,7 @@ public static partial class MultiLanguage
 			{
 				if (beginCharErr == null)
 				{
-					beginCharErr = MultiLanguage.uuqqjJsRtTC.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(81162), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(81228));
+					beginCharErr = MultiLanguage.LangFileReader.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(81162), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(81228));
 				}
 				return beginCharErr;
 			}
@@ -234,7 +234,7 @@ public static partial class MultiLanguage
 			{
 				if (replyOverTime == null)
 				{
-					replyOverTime = MultiLanguage.uuqqjJsRtTC.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(81162), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(81256));
+					replyOverTime = MultiLanguage.LangFileReader.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(81162), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(81256));
 				}
 				return replyOverTime;
 			}
@@ -249,7 +249,7 @@ public static partial class MultiLanguage
 			{
 				if (charOverTime == null)
 				{
-					charOverTime = MultiLanguage.uuqqjJsRtTC.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(81162), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(81286));
+					charOverTime = MultiLanguage.LangFileReader.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(81162), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(81286));
 				}
 				return charOverTime;
 			}
@@ -264,7 +264,7 @@ public static partial class MultiLanguage
 			{
 				if (even == null)
 				{
-					even = MultiLanguage.uuqqjJsRtTC.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(81162), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(81314));
+					even = MultiLanguage.LangFileReader.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(81162), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(81314));
 				}
 				return even;
 			}
@@ -279,7 +279,7 @@ public static partial class MultiLanguage
 			{
 				if (odd == null)
 				{
-					odd = MultiLanguage.uuqqjJsRtTC.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(81162), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(81326));
+					odd = MultiLanguage.LangFileReader.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(81162), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(81326));
 				}
 				return odd;
 			}
@@ -294,7 +294,7 @@ public static partial class MultiLanguage
 			{
 				if (none == null)
 				{
-					none = MultiLanguage.uuqqjJsRtTC.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(81162), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(81336));
+					none = MultiLanguage.LangFileReader.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(81162), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(81336));
 				}
 				return none;
 			}
@@ -311,7 +311,7 @@ public static partial class MultiLanguage
 				{
 					// The Bit backing field is separate from the module struct's Bit, so the two
 					// can hold different texts.
-					bit = MultiLanguage.uuqqjJsRtTC.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(81162), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(81010));
+					bit = MultiLanguage.LangFileReader.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(81162), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(81010));
 				}
 				return bit;
 			}
@@ -326,7 +326,7 @@ public static partial class MultiLanguage
 			{
 				if (commMode == null)
 				{
-					commMode = MultiLanguage.uuqqjJsRtTC.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(81162), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(81348));
+					commMode = MultiLanguage.LangFileReader.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(81162), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(81348));
 				}
 				return commMode;
 			}
@@ -341,7 +341,7 @@ public static partial class MultiLanguage
 			{
 				if (packetDTSI == null)
 				{
-					packetDTSI = MultiLanguage.uuqqjJsRtTC.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(81162), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(81368));
+					packetDTSI = MultiLanguage.LangFileReader.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(81162), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(81368));
 				}
 				return packetDTSI;
 			}
@@ -356,7 +356,7 @@ public static partial class MultiLanguage
 			{
 				if (writeSucess == null)
 				{
-					writeSucess = MultiLanguage.uuqqjJsRtTC.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(81162), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(81392));
+					writeSucess = MultiLanguage.LangFileReader.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(81162), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(81392));
 				}
 				return writeSucess;
 			}
@@ -373,7 +373,7 @@ public static partial class MultiLanguage
 				{
 					// The entry argument is the same as the module struct's WriteFailed, but the
 					// section differs, so the texts can differ per form.
-					writeFailed = MultiLanguage.uuqqjJsRtTC.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(81162), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(80882));
+					writeFailed = MultiLanguage.LangFileReader.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(81162), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(80882));
 				}
 				return writeFailed;
 			}
@@ -388,7 +388,7 @@ public static partial class MultiLanguage
 			{
 				if (master == null)
 				{
-					master = MultiLanguage.uuqqjJsRtTC.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(81162), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(81418));
+					master = MultiLanguage.LangFileReader.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(81162), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(81418));
 				}
 				return master;
 			}
@@ -403,7 +403,7 @@ public static partial class MultiLanguage
 			{
 				if (slave == null)
 				{
-					slave = MultiLanguage.uuqqjJsRtTC.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(81162), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(81434));
+					slave = MultiLanguage.LangFileReader.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(81162), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(81434));
 				}
 				return slave;
 			}
@@ -418,7 +418,7 @@ public static partial class MultiLanguage
 			{
 				if (fx2NSlave == null)
 				{
-					fx2NSlave = MultiLanguage.uuqqjJsRtTC.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(81162), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(81448));
+					fx2NSlave = MultiLanguage.LangFileReader.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(81162), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(81448));
 				}
 				return fx2NSlave;
 			}
@@ -433,7 +433,7 @@ public static partial class MultiLanguage
 			{
 				if (failConnectPLC == null)
 				{
-					failConnectPLC = MultiLanguage.uuqqjJsRtTC.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(81162), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(81470));
+					failConnectPLC = MultiLanguage.LangFileReader.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(81162), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(81470));
 				}
 				return failConnectPLC;
 			}
@@ -448,7 +448,7 @@ public static partial class MultiLanguage
 			{
 				if (readFail == null)
 				{
-					readFail = MultiLanguage.uuqqjJsRtTC.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(81162), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(81502));
+					readFail = MultiLanguage.LangFileReader.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(81162), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(81502));
 				}
 				return readFail;
 			}
@@ -473,7 +473,7 @@ public static partial class MultiLanguage
 				{
 					// The entry argument 77388 does not follow the 815xx run of the other password
 					// texts. The section argument is still 81522.
-					err = MultiLanguage.uuqqjJsRtTC.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(81522), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(77388));
+					err = MultiLanguage.LangFileReader.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(81522), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(77388));
 				}
 				return err;
 			}
@@ -488,7 +488,7 @@ public static partial class MultiLanguage
 			{
 				if (input2PswErr == null)
 				{
-					input2PswErr = MultiLanguage.uuqqjJsRtTC.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(81522), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(81552));
+					input2PswErr = MultiLanguage.LangFileReader.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(81522), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(81552));
 				}
 				return input2PswErr;
 			}
@@ -503,7 +503,7 @@ public static partial class MultiLanguage
 			{
 				if (pswLength == null)
 				{
-					pswLength = MultiLanguage.uuqqjJsRtTC.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(81522), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(81580));
+					pswLength = MultiLanguage.LangFileReader.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(81522), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(81580));
 				}
 				return pswLength;
 			}
@@ -529,7 +529,7 @@ public static partial class MultiLanguage
 				{
 					// The entry argument 80770 lies outside the 816xx–819xx run used by the other
 					// texts in this section.
-					readModuleErr = MultiLanguage.uuqqjJsRtTC.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(53278), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(80770));
+					readModuleErr = MultiLanguage.LangFileReader.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(53278), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(80770));
 				}
 				return readModuleErr;
 			}
@@ -544,7 +544,7 @@ public static partial class MultiLanguage
 			{
 				if (readIOErr == null)
 				{
-					readIOErr = MultiLanguage.uuqqjJsRtTC.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(53278), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(81602));
+					readIOErr = MultiLanguage.LangFileReader.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(53278), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(81602));
 				}
 				return readIOErr;
 			}
@@ -559,7 +559,7 @@ public static partial class MultiLanguage
 			{
 				if (readHoldMemErr == null)
 				{
-					readHoldMemErr = MultiLanguage.uuqqjJsRtTC.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(53278), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(81624));
+					readHoldMemErr = MultiLanguage.LangFileReader.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(53278), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(81624));
 				}
 				return readHoldMemErr;
 			}
@@ -574,7 +574,7 @@ public static partial class MultiLanguage
 			{
 				if (readCANErr == null)
 				{
-					readCANErr = MultiLanguage.uuqqjJsRtTC.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(53278), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(81656));
+					readCANErr = MultiLanguage.LangFileReader.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(53278), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(81656));
 				}
 				return readCANErr;
 			}
@@ -589,7 +589,7 @@ public static partial class MultiLanguage
 			{
 				if (readBDErr == null)
 				{
-					readBDErr = MultiLanguage.uuqqjJsRtTC.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(53278), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(81680));
+					readBDErr = MultiLanguage.LangFileReader.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(53278), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(81680));
 				}
 				return readBDErr;
 			}
@@ -604,7 +604,7 @@ public static partial class MultiLanguage
 			{
 				if (readComPortErr == null)
 				{
-					readComPortErr = MultiLanguage.uuqqjJsRtTC.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(53278), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(81702));
+					readComPortErr = MultiLanguage.LangFileReader.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(53278), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(81702));
 				}
 				return readComPortErr;
 			}
@@ -621,7 +621,7 @@ public static partial class MultiLanguage
 				{
 					// This is the read-side text for the offline case. Its write-side counterpart
 					// is OfflineCantWrite.
-					offlineCantRead = MultiLanguage.uuqqjJsRtTC.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(53278), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(81734));
+					offlineCantRead = MultiLanguage.LangFileReader.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(53278), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(81734));
 				}
 				return offlineCantRead;
 			}
@@ -638,7 +638,7 @@ public static partial class MultiLanguage
 				{
 					// The write-side texts follow the same order as the read-side texts above:
 					// module, IO, hold memory, CAN, BD, COM port, then offline.
-					writeModuleErr = MultiLanguage.uuqqjJsRtTC.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(53278), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(81768));
+					writeModuleErr = MultiLanguage.LangFileReader.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(53278), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(81768));
 				}
 				return writeModuleErr;
 			}
@@ -653,7 +653,7 @@ public static partial class MultiLanguage
 			{
 				if (writeIOErr == null)
 				{
-					writeIOErr = MultiLanguage.uuqqjJsRtTC.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(53278), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(81800));
+					writeIOErr = MultiLanguage.LangFileReader.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(53278), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(81800));
 				}
 				return writeIOErr;
 			}
@@ -668,7 +668,7 @@ public static partial class MultiLanguage
 			{
 				if (writeHoldMemErr == null)
 				{
-					writeHoldMemErr = MultiLanguage.uuqqjJsRtTC.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(53278), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(81824));
+					writeHoldMemErr = MultiLanguage.LangFileReader.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(53278), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(81824));
 				}
 				return writeHoldMemErr;
 			}
@@ -683,7 +683,7 @@ public static partial class MultiLanguage
 			{
 				if (writeCANErr == null)
 				{
-					writeCANErr = MultiLanguage.uuqqjJsRtTC.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(53278), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(81858));
+					writeCANErr = MultiLanguage.LangFileReader.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(53278), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(81858));
 				}
 				return writeCANErr;
 			}
@@ -698,7 +698,7 @@ public static partial class MultiLanguage
 			{
 				if (writeBDErr == null)
 				{
-					writeBDErr = MultiLanguage.uuqqjJsRtTC.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(53278), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(81884));
+					writeBDErr = MultiLanguage.LangFileReader.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(53278), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(81884));
 				}
 				return writeBDErr;
 			}
@@ -713,7 +713,7 @@ public static partial class MultiLanguage
 			{
 				if (writeComPortErr == null)
 				{
-					writeComPortErr = MultiLanguage.uuqqjJsRtTC.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(53278), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(81908));
+					writeComPortErr = MultiLanguage.LangFileReader.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(53278), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(81908));
 				}
 				return writeComPortErr;
 			}
@@ -730,7 +730,7 @@ public static partial class MultiLanguage
 				{
 					// This is the write-side counterpart of OfflineCantRead. It has its own
 					// backing field, so each text is looked up separately on first use.
-					offlineCantWrite = MultiLanguage.uuqqjJsRtTC.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(53278), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(81942));
+					offlineCantWrite = MultiLanguage.LangFileReader.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(53278), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(81942));
 				}
 				return offlineCantWrite;
 			}

@@ -26,7 +26,7 @@ namespace ELSAREL.LorsaTix.Common
                     // there is lost when the copy is discarded; reading through a variable or
                     // field keeps it.
                     if (fileNotExist == null)
-                        fileNotExist = uuqqjJsRtTC.ReadLangStrValue("\u004C\u0061\u006E\u0067\u0050\u004C\u0043\u0050\u0072\u006F\u006A\u0065\u0063\u0074", "\u0046\u0069\u006C\u0065\u004E\u006F\u0074\u0045\u0078\u0069\u0073\u0074");
+                        fileNotExist = LangFileReader.ReadLangStrValue("\u004C\u0061\u006E\u0067\u0050\u004C\u0043\u0050\u0072\u006F\u006A\u0065\u0063\u0074", "\u0046\u0069\u006C\u0065\u004E\u006F\u0074\u0045\u0078\u0069\u0073\u0074");
                     // The value returned is whatever the reader gave on the call that filled the
                     // field. It is not refreshed if the language file or the selected language
                     // changes later in the same instance.
@@ -44,7 +44,7 @@ namespace ELSAREL.LorsaTix.Common
                 get
                 {
                     if (hint == null)
-                        hint = uuqqjJsRtTC.ReadLangStrValue("\u004C\u0061\u006E\u0067\u0050\u004C\u0043\u0050\u0072\u006F\u006A\u0065\u0063\u0074", "\u0048\u0069\u006E\u0074");
+                        hint = LangFileReader.ReadLangStrValue("\u004C\u0061\u006E\u0067\u0050\u004C\u0043\u0050\u0072\u006F\u006A\u0065\u0063\u0074", "\u0048\u0069\u006E\u0074");
                     return hint;
                 }
             }
@@ -57,7 +57,7 @@ namespace ELSAREL.LorsaTix.Common
                     // reader. Each stores its own result, and the field ends up holding the one
                     // written last.
                     if (ask == null)
-                        ask = uuqqjJsRtTC.ReadLangStrValue("\u004C\u0061\u006E\u0067\u0050\u004C\u0043\u0050\u0072\u006F\u006A\u0065\u0063\u0074", "\u0041\u0073\u006B");
+                        ask = LangFileReader.ReadLangStrValue("\u004C\u0061\u006E\u0067\u0050\u004C\u0043\u0050\u0072\u006F\u006A\u0065\u0063\u0074", "\u0041\u0073\u006B");
                     return ask;
                 }
             }
@@ -69,7 +69,7 @@ namespace ELSAREL.LorsaTix.Common
                     // The section and entry names are written as escaped literals. They must match
                     // the language file exactly, because the reader looks them up by these names.
                     if (curAppSaveFileVer == null)
-                        curAppSaveFileVer = uuqqjJsRtTC.ReadLangStrValue("\u004C\u0061\u006E\u0067\u0050\u004C\u0043\u0050\u0072\u006F\u006A\u0065\u0063\u0074", "\u0043\u0075\u0072\u0041\u0070\u0070\u0053\u0061\u0076\u0065\u0046\u0069\u006C\u0065\u0056\u0065\u0072");
+                        curAppSaveFileVer = LangFileReader.ReadLangStrValue("\u004C\u0061\u006E\u0067\u0050\u004C\u0043\u0050\u0072\u006F\u006A\u0065\u0063\u0074", "\u0043\u0075\u0072\u0041\u0070\u0070\u0053\u0061\u0076\u0065\u0046\u0069\u006C\u0065\u0056\u0065\u0072");
                     return curAppSaveFileVer;
                 }
             }
@@ -79,7 +79,7 @@ namespace ELSAREL.LorsaTix.Common
                 get
                 {
                     if (openSaveFileVer == null)
-                        openSaveFileVer = uuqqjJsRtTC.ReadLangStrValue("\u004C\u0061\u006E\u0067\u0050\u004C\u0043\u0050\u0072\u006F\u006A\u0065\u0063\u0074", "\u004F\u0070\u0065\u006E\u0053\u0061\u0076\u0065\u0046\u0069\u006C\u0065\u0056\u0065\u0072");
+                        openSaveFileVer = LangFileReader.ReadLangStrValue("\u004C\u0061\u006E\u0067\u0050\u004C\u0043\u0050\u0072\u006F\u006A\u0065\u0063\u0074", "\u004F\u0070\u0065\u006E\u0053\u0061\u0076\u0065\u0046\u0069\u006C\u0065\u0056\u0065\u0072");
                     return openSaveFileVer;
                 }
             }
@@ -91,7 +91,7 @@ namespace ELSAREL.LorsaTix.Common
                     // The value is kept as read. Any placeholders or line breaks in the text are
                     // left for the caller to fill in or show.
                     if (askNeedSave == null)
-                        askNeedSave = uuqqjJsRtTC.ReadLangStrValue("\u004C\u0061\u006E\u0067\u0050\u004C\u0043\u0050\u0072\u006F\u006A\u0065\u0063\u0074", "\u0041\u0073\u006B\u004E\u0065\u0065\u0064\u0053\u0061\u0076\u0065");
+                        askNeedSave = LangFileReader.ReadLangStrValue("\u004C\u0061\u006E\u0067\u0050\u004C\u0043\u0050\u0072\u006F\u006A\u0065\u0063\u0074", "\u0041\u0073\u006B\u004E\u0065\u0065\u0064\u0053\u0061\u0076\u0065");
                     return askNeedSave;
                 }
             }
@@ -103,7 +103,7 @@ namespace ELSAREL.LorsaTix.Common
                     // This call is written over several lines. It passes the same section as the
                     // other getters in this struct.
                     if (saveError == null)
-                        saveError = uuqqjJsRtTC.ReadLangStrValue(
+                        saveError = LangFileReader.ReadLangStrValue(
                             "\u004C\u0061\u006E\u0067\u0050\u004C\u0043\u0050\u0072\u006F\u006A\u0065\u0063\u0074",
                             "\u0053\u0061\u0076\u0065\u0045\u0072\u0072\u006F\u0072"
                         );
@@ -116,7 +116,7 @@ namespace ELSAREL.LorsaTix.Common
                 get
                 {
                     if (savePrjFailure == null)
-                        savePrjFailure = uuqqjJsRtTC.ReadLangStrValue("\u004C\u0061\u006E\u0067\u0050\u004C\u0043\u0050\u0072\u006F\u006A\u0065\u0063\u0074", "\u0053\u0061\u0076\u0065\u0050\u0072\u006A\u0046\u0061\u0069\u006C\u0075\u0072\u0065");
+                        savePrjFailure = LangFileReader.ReadLangStrValue("\u004C\u0061\u006E\u0067\u0050\u004C\u0043\u0050\u0072\u006F\u006A\u0065\u0063\u0074", "\u0053\u0061\u0076\u0065\u0050\u0072\u006A\u0046\u0061\u0069\u006C\u0075\u0072\u0065");
                     return savePrjFailure;
                 }
             }
@@ -126,7 +126,7 @@ namespace ELSAREL.LorsaTix.Common
                 get
                 {
                     if (commModeChanged == null)
-                        commModeChanged = uuqqjJsRtTC.ReadLangStrValue("\u004C\u0061\u006E\u0067\u0050\u004C\u0043\u0050\u0072\u006F\u006A\u0065\u0063\u0074", "\u0043\u006F\u006D\u006D\u004D\u006F\u0064\u0065\u0043\u0068\u0061\u006E\u0067\u0065\u0064");
+                        commModeChanged = LangFileReader.ReadLangStrValue("\u004C\u0061\u006E\u0067\u0050\u004C\u0043\u0050\u0072\u006F\u006A\u0065\u0063\u0074", "\u0043\u006F\u006D\u006D\u004D\u006F\u0064\u0065\u0043\u0068\u0061\u006E\u0067\u0065\u0064");
                     return commModeChanged;
                 }
             }
@@ -136,7 +136,7 @@ namespace ELSAREL.LorsaTix.Common
                 get
                 {
                     if (iPDevLstChanged == null)
-                        iPDevLstChanged = uuqqjJsRtTC.ReadLangStrValue("\u004C\u0061\u006E\u0067\u0050\u004C\u0043\u0050\u0072\u006F\u006A\u0065\u0063\u0074", "\u0049\u0050\u0044\u0065\u0076\u004C\u0073\u0074\u0043\u0068\u0061\u006E\u0067\u0065\u0064");
+                        iPDevLstChanged = LangFileReader.ReadLangStrValue("\u004C\u0061\u006E\u0067\u0050\u004C\u0043\u0050\u0072\u006F\u006A\u0065\u0063\u0074", "\u0049\u0050\u0044\u0065\u0076\u004C\u0073\u0074\u0043\u0068\u0061\u006E\u0067\u0065\u0064");
                     return iPDevLstChanged;
                 }
             }
@@ -146,7 +146,7 @@ namespace ELSAREL.LorsaTix.Common
                 get
                 {
                     if (prjChanged == null)
-                        prjChanged = uuqqjJsRtTC.ReadLangStrValue("\u004C\u0061\u006E\u0067\u0050\u004C\u0043\u0050\u0072\u006F\u006A\u0065\u0063\u0074", "\u0050\u0072\u006A\u0043\u0068\u0061\u006E\u0067\u0065\u0064");
+                        prjChanged = LangFileReader.ReadLangStrValue("\u004C\u0061\u006E\u0067\u0050\u004C\u0043\u0050\u0072\u006F\u006A\u0065\u0063\u0074", "\u0050\u0072\u006A\u0043\u0068\u0061\u006E\u0067\u0065\u0064");
                     return prjChanged;
                 }
             }
@@ -156,7 +156,7 @@ namespace ELSAREL.LorsaTix.Common
                 get
                 {
                     if (pLCModelChanged == null)
-                        pLCModelChanged = uuqqjJsRtTC.ReadLangStrValue("\u004C\u0061\u006E\u0067\u0050\u004C\u0043\u0050\u0072\u006F\u006A\u0065\u0063\u0074", "\u0050\u004C\u0043\u004D\u006F\u0064\u0065\u006C\u0043\u0068\u0061\u006E\u0067\u0065\u0064");
+                        pLCModelChanged = LangFileReader.ReadLangStrValue("\u004C\u0061\u006E\u0067\u0050\u004C\u0043\u0050\u0072\u006F\u006A\u0065\u0063\u0074", "\u0050\u004C\u0043\u004D\u006F\u0064\u0065\u006C\u0043\u0068\u0061\u006E\u0067\u0065\u0064");
                     return pLCModelChanged;
                 }
             }
@@ -166,7 +166,7 @@ namespace ELSAREL.LorsaTix.Common
                 get
                 {
                     if (pLCConfigChanged == null)
-                        pLCConfigChanged = uuqqjJsRtTC.ReadLangStrValue("\u004C\u0061\u006E\u0067\u0050\u004C\u0043\u0050\u0072\u006F\u006A\u0065\u0063\u0074", "\u0050\u004C\u0043\u0043\u006F\u006E\u0066\u0069\u0067\u0043\u0068\u0061\u006E\u0067\u0065\u0064");
+                        pLCConfigChanged = LangFileReader.ReadLangStrValue("\u004C\u0061\u006E\u0067\u0050\u004C\u0043\u0050\u0072\u006F\u006A\u0065\u0063\u0074", "\u0050\u004C\u0043\u0043\u006F\u006E\u0066\u0069\u0067\u0043\u0068\u0061\u006E\u0067\u0065\u0064");
                     return pLCConfigChanged;
                 }
             }
@@ -176,7 +176,7 @@ namespace ELSAREL.LorsaTix.Common
                 get
                 {
                     if (freeMonitorChanged == null)
-                        freeMonitorChanged = uuqqjJsRtTC.ReadLangStrValue("\u004C\u0061\u006E\u0067\u0050\u004C\u0043\u0050\u0072\u006F\u006A\u0065\u0063\u0074", "\u0046\u0072\u0065\u0065\u004D\u006F\u006E\u0069\u0074\u006F\u0072\u0043\u0068\u0061\u006E\u0067\u0065\u0064");
+                        freeMonitorChanged = LangFileReader.ReadLangStrValue("\u004C\u0061\u006E\u0067\u0050\u004C\u0043\u0050\u0072\u006F\u006A\u0065\u0063\u0074", "\u0046\u0072\u0065\u0065\u004D\u006F\u006E\u0069\u0074\u006F\u0072\u0043\u0068\u0061\u006E\u0067\u0065\u0064");
                     return freeMonitorChanged;
                 }
             }
@@ -186,7 +186,7 @@ namespace ELSAREL.LorsaTix.Common
                 get
                 {
                     if (pLCRecordChanged == null)
-                        pLCRecordChanged = uuqqjJsRtTC.ReadLangStrValue("\u004C\u0061\u006E\u0067\u0050\u004C\u0043\u0050\u0072\u006F\u006A\u0065\u0063\u0074", "\u0050\u004C\u0043\u0052\u0065\u0063\u006F\u0072\u0064\u0043\u0068\u0061\u006E\u0067\u0065\u0064");
+                        pLCRecordChanged = LangFileReader.ReadLangStrValue("\u004C\u0061\u006E\u0067\u0050\u004C\u0043\u0050\u0072\u006F\u006A\u0065\u0063\u0074", "\u0050\u004C\u0043\u0052\u0065\u0063\u006F\u0072\u0064\u0043\u0068\u0061\u006E\u0067\u0065\u0064");
                     return pLCRecordChanged;
                 }
             }
@@ -196,7 +196,7 @@ namespace ELSAREL.LorsaTix.Common
                 get
                 {
                     if (regInitValueChanged == null)
-                        regInitValueChanged = uuqqjJsRtTC.ReadLangStrValue("\u004C\u0061\u006E\u0067\u0050\u004C\u0043\u0050\u0072\u006F\u006A\u0065\u0063\u0074", "\u0052\u0065\u0067\u0049\u006E\u0069\u0074\u0056\u0061\u006C\u0075\u0065\u0043\u0068\u0061\u006E\u0067\u0065\u0064");
+                        regInitValueChanged = LangFileReader.ReadLangStrValue("\u004C\u0061\u006E\u0067\u0050\u004C\u0043\u0050\u0072\u006F\u006A\u0065\u0063\u0074", "\u0052\u0065\u0067\u0049\u006E\u0069\u0074\u0056\u0061\u006C\u0075\u0065\u0043\u0068\u0061\u006E\u0067\u0065\u0064");
                     return regInitValueChanged;
                 }
             }
@@ -206,7 +206,7 @@ namespace ELSAREL.LorsaTix.Common
                 get
                 {
                     if (regCommentChanged == null)
-                        regCommentChanged = uuqqjJsRtTC.ReadLangStrValue("\u004C\u0061\u006E\u0067\u0050\u004C\u0043\u0050\u0072\u006F\u006A\u0065\u0063\u0074", "\u0052\u0065\u0067\u0043\u006F\u006D\u006D\u0065\u006E\u0074\u0043\u0068\u0061\u006E\u0067\u0065\u0064");
+                        regCommentChanged = LangFileReader.ReadLangStrValue("\u004C\u0061\u006E\u0067\u0050\u004C\u0043\u0050\u0072\u006F\u006A\u0065\u0063\u0074", "\u0052\u0065\u0067\u0043\u006F\u006D\u006D\u0065\u006E\u0074\u0043\u0068\u0061\u006E\u0067\u0065\u0064");
                     return regCommentChanged;
                 }
             }
@@ -216,7 +216,7 @@ namespace ELSAREL.LorsaTix.Common
                 get
                 {
                     if (codeChanged == null)
-                        codeChanged = uuqqjJsRtTC.ReadLangStrValue("\u004C\u0061\u006E\u0067\u0050\u004C\u0043\u0050\u0072\u006F\u006A\u0065\u0063\u0074", "\u0043\u006F\u0064\u0065\u0043\u0068\u0061\u006E\u0067\u0065\u0064");
+                        codeChanged = LangFileReader.ReadLangStrValue("\u004C\u0061\u006E\u0067\u0050\u004C\u0043\u0050\u0072\u006F\u006A\u0065\u0063\u0074", "\u0043\u006F\u0064\u0065\u0043\u0068\u0061\u006E\u0067\u0065\u0064");
                     return codeChanged;
                 }
             }
@@ -228,7 +228,7 @@ namespace ELSAREL.LorsaTix.Common
                     // The section argument here matches the one used by the other members of the
                     // same struct. Only the entry argument differs.
                     if (needRestore == null)
-                        needRestore = uuqqjJsRtTC.ReadLangStrValue(
+                        needRestore = LangFileReader.ReadLangStrValue(
                             "\u004C\u0061\u006E\u0067\u0050\u004C\u0043\u0050\u0072\u006F\u006A\u0065\u0063\u0074",
                             "\u004E\u0065\u0065\u0064\u0052\u0065\u0073\u0074\u006F\u0072\u0065"
                         );
@@ -241,7 +241,7 @@ namespace ELSAREL.LorsaTix.Common
                 get
                 {
                     if (save == null)
-                        save = uuqqjJsRtTC.ReadLangStrValue("\u004C\u0061\u006E\u0067\u0050\u004C\u0043\u0050\u0072\u006F\u006A\u0065\u0063\u0074", "\u0053\u0061\u0076\u0065");
+                        save = LangFileReader.ReadLangStrValue("\u004C\u0061\u006E\u0067\u0050\u004C\u0043\u0050\u0072\u006F\u006A\u0065\u0063\u0074", "\u0053\u0061\u0076\u0065");
                     return save;
                 }
             }
@@ -251,7 +251,7 @@ namespace ELSAREL.LorsaTix.Common
                 get
                 {
                     if (saving == null)
-                        saving = uuqqjJsRtTC.ReadLangStrValue("\u004C\u0061\u006E\u0067\u0050\u004C\u0043\u0050\u0072\u006F\u006A\u0065\u0063\u0074", "\u0053\u0061\u0076\u0069\u006E\u0067");
+                        saving = LangFileReader.ReadLangStrValue("\u004C\u0061\u006E\u0067\u0050\u004C\u0043\u0050\u0072\u006F\u006A\u0065\u0063\u0074", "\u0053\u0061\u0076\u0069\u006E\u0067");
                     return saving;
                 }
             }
@@ -261,7 +261,7 @@ namespace ELSAREL.LorsaTix.Common
                 get
                 {
                     if (saveFailed == null)
-                        saveFailed = uuqqjJsRtTC.ReadLangStrValue("\u004C\u0061\u006E\u0067\u0050\u004C\u0043\u0050\u0072\u006F\u006A\u0065\u0063\u0074", "\u0053\u0061\u0076\u0065\u0046\u0061\u0069\u006C\u0065\u0064");
+                        saveFailed = LangFileReader.ReadLangStrValue("\u004C\u0061\u006E\u0067\u0050\u004C\u0043\u0050\u0072\u006F\u006A\u0065\u0063\u0074", "\u0053\u0061\u0076\u0065\u0046\u0061\u0069\u006C\u0065\u0064");
                     return saveFailed;
                 }
             }
@@ -288,7 +288,7 @@ namespace ELSAREL.LorsaTix.Common
                     // the section used for the project texts, so entries with the same name in the
                     // two sections do not clash.
                     if (_canConfigErr == null)
-                        _canConfigErr = uuqqjJsRtTC.ReadLangStrValue("\u004C\u0061\u006E\u0067\u0043\u006F\u006E\u0066\u0069\u0067\u0043\u0041\u004E\u0046\u006F\u0072\u006D", "\u0043\u0041\u004E\u0043\u006F\u006E\u0066\u0069\u0067\u0045\u0072\u0072");
+                        _canConfigErr = LangFileReader.ReadLangStrValue("\u004C\u0061\u006E\u0067\u0043\u006F\u006E\u0066\u0069\u0067\u0043\u0041\u004E\u0046\u006F\u0072\u006D", "\u0043\u0041\u004E\u0043\u006F\u006E\u0066\u0069\u0067\u0045\u0072\u0072");
                     return _canConfigErr;
                 }
             }
@@ -300,7 +300,7 @@ namespace ELSAREL.LorsaTix.Common
                 get
                 {
                     if (_canInputErr == null)
-                        _canInputErr = uuqqjJsRtTC.ReadLangStrValue("\u004C\u0061\u006E\u0067\u0043\u006F\u006E\u0066\u0069\u0067\u0043\u0041\u004E\u0046\u006F\u0072\u006D", "\u0043\u0041\u004E\u0049\u006E\u0070\u0075\u0074\u0045\u0072\u0072");
+                        _canInputErr = LangFileReader.ReadLangStrValue("\u004C\u0061\u006E\u0067\u0043\u006F\u006E\u0066\u0069\u0067\u0043\u0041\u004E\u0046\u006F\u0072\u006D", "\u0043\u0041\u004E\u0049\u006E\u0070\u0075\u0074\u0045\u0072\u0072");
                     return _canInputErr;
                 }
             }
@@ -312,7 +312,7 @@ namespace ELSAREL.LorsaTix.Common
                 get
                 {
                     if (_nodeIDNum == null)
-                        _nodeIDNum = uuqqjJsRtTC.ReadLangStrValue("\u004C\u0061\u006E\u0067\u0043\u006F\u006E\u0066\u0069\u0067\u0043\u0041\u004E\u0046\u006F\u0072\u006D", "\u004E\u006F\u0064\u0065\u0049\u0044\u004E\u0075\u006D");
+                        _nodeIDNum = LangFileReader.ReadLangStrValue("\u004C\u0061\u006E\u0067\u0043\u006F\u006E\u0066\u0069\u0067\u0043\u0041\u004E\u0046\u006F\u0072\u006D", "\u004E\u006F\u0064\u0065\u0049\u0044\u004E\u0075\u006D");
                     return _nodeIDNum;
                 }
             }
@@ -327,7 +327,7 @@ namespace ELSAREL.LorsaTix.Common
                     // given by the second argument. Renaming the property does not change which
                     // text is read.
                     if (_needNum == null)
-                        _needNum = uuqqjJsRtTC.ReadLangStrValue("\u004C\u0061\u006E\u0067\u0043\u006F\u006E\u0066\u0069\u0067\u0043\u0041\u004E\u0046\u006F\u0072\u006D", "\u004E\u0065\u0065\u0064");
+                        _needNum = LangFileReader.ReadLangStrValue("\u004C\u0061\u006E\u0067\u0043\u006F\u006E\u0066\u0069\u0067\u0043\u0041\u004E\u0046\u006F\u0072\u006D", "\u004E\u0065\u0065\u0064");
                     return _needNum;
                 }
             }
@@ -339,7 +339,7 @@ namespace ELSAREL.LorsaTix.Common
                 get
                 {
                     if (_configed == null)
-                        _configed = uuqqjJsRtTC.ReadLangStrValue("\u004C\u0061\u006E\u0067\u0043\u006F\u006E\u0066\u0069\u0067\u0043\u0041\u004E\u0046\u006F\u0072\u006D", "\u0043\u006F\u006E\u0066\u0069\u0067\u0065\u0064");
+                        _configed = LangFileReader.ReadLangStrValue("\u004C\u0061\u006E\u0067\u0043\u006F\u006E\u0066\u0069\u0067\u0043\u0041\u004E\u0046\u006F\u0072\u006D", "\u0043\u006F\u006E\u0066\u0069\u0067\u0065\u0064");
                     return _configed;
                 }
             }
@@ -351,7 +351,7 @@ namespace ELSAREL.LorsaTix.Common
                 get
                 {
                     if (_notConfig == null)
-                        _notConfig = uuqqjJsRtTC.ReadLangStrValue("\u004C\u0061\u006E\u0067\u0043\u006F\u006E\u0066\u0069\u0067\u0043\u0041\u004E\u0046\u006F\u0072\u006D", "\u004E\u006F\u0074\u0043\u006F\u006E\u0066\u0069\u0067");
+                        _notConfig = LangFileReader.ReadLangStrValue("\u004C\u0061\u006E\u0067\u0043\u006F\u006E\u0066\u0069\u0067\u0043\u0041\u004E\u0046\u006F\u0072\u006D", "\u004E\u006F\u0074\u0043\u006F\u006E\u0066\u0069\u0067");
                     return _notConfig;
                 }
             }
@@ -363,7 +363,7 @@ namespace ELSAREL.LorsaTix.Common
                 get
                 {
                     if (_selTreeNode == null)
-                        _selTreeNode = uuqqjJsRtTC.ReadLangStrValue("\u004C\u0061\u006E\u0067\u0043\u006F\u006E\u0066\u0069\u0067\u0043\u0041\u004E\u0046\u006F\u0072\u006D", "\u0053\u0065\u006C\u0054\u0072\u0065\u0065\u004E\u006F\u0064\u0065");
+                        _selTreeNode = LangFileReader.ReadLangStrValue("\u004C\u0061\u006E\u0067\u0043\u006F\u006E\u0066\u0069\u0067\u0043\u0041\u004E\u0046\u006F\u0072\u006D", "\u0053\u0065\u006C\u0054\u0072\u0065\u0065\u004E\u006F\u0064\u0065");
                     return _selTreeNode;
                 }
             }
@@ -377,7 +377,7 @@ namespace ELSAREL.LorsaTix.Common
                     // The name TotolNum is used as it stands. The entry argument must keep
                     // matching the language file, whatever the property is called.
                     if (_totolNum == null)
-                        _totolNum = uuqqjJsRtTC.ReadLangStrValue("\u004C\u0061\u006E\u0067\u0043\u006F\u006E\u0066\u0069\u0067\u0043\u0041\u004E\u0046\u006F\u0072\u006D", "\u0054\u006F\u0074\u006F\u006C\u004E\u0075\u006D");
+                        _totolNum = LangFileReader.ReadLangStrValue("\u004C\u0061\u006E\u0067\u0043\u006F\u006E\u0066\u0069\u0067\u0043\u0041\u004E\u0046\u006F\u0072\u006D", "\u0054\u006F\u0074\u006F\u006C\u004E\u0075\u006D");
                     return _totolNum;
                 }
             }
@@ -389,7 +389,7 @@ namespace ELSAREL.LorsaTix.Common
                 get
                 {
                     if (_num == null)
-                        _num = uuqqjJsRtTC.ReadLangStrValue("\u004C\u0061\u006E\u0067\u0043\u006F\u006E\u0066\u0069\u0067\u0043\u0041\u004E\u0046\u006F\u0072\u006D", "\u004E\u0075\u006D");
+                        _num = LangFileReader.ReadLangStrValue("\u004C\u0061\u006E\u0067\u0043\u006F\u006E\u0066\u0069\u0067\u0043\u0041\u004E\u0046\u006F\u0072\u006D", "\u004E\u0075\u006D");
                     return _num;
                 }
             }
@@ -401,7 +401,7 @@ namespace ELSAREL.LorsaTix.Common
                 get
                 {
                     if (_localAddr == null)
-                        _localAddr = uuqqjJsRtTC.ReadLangStrValue("\u004C\u0061\u006E\u0067\u0043\u006F\u006E\u0066\u0069\u0067\u0043\u0041\u004E\u0046\u006F\u0072\u006D", "\u004C\u006F\u0063\u0061\u006C\u0041\u0064\u0064\u0072");
+                        _localAddr = LangFileReader.ReadLangStrValue("\u004C\u0061\u006E\u0067\u0043\u006F\u006E\u0066\u0069\u0067\u0043\u0041\u004E\u0046\u006F\u0072\u006D", "\u004C\u006F\u0063\u0061\u006C\u0041\u0064\u0064\u0072");
                     return _localAddr;
                 }
             }
@@ -413,7 +413,7 @@ namespace ELSAREL.LorsaTix.Common
                 get
                 {
                     if (_remoteAddr == null)
-                        _remoteAddr = uuqqjJsRtTC.ReadLangStrValue("\u004C\u0061\u006E\u0067\u0043\u006F\u006E\u0066\u0069\u0067\u0043\u0041\u004E\u0046\u006F\u0072\u006D", "\u0052\u0065\u006D\u006F\u0074\u0065\u0041\u0064\u0064\u0072");
+                        _remoteAddr = LangFileReader.ReadLangStrValue("\u004C\u0061\u006E\u0067\u0043\u006F\u006E\u0066\u0069\u0067\u0043\u0041\u004E\u0046\u006F\u0072\u006D", "\u0052\u0065\u006D\u006F\u0074\u0065\u0041\u0064\u0064\u0072");
                     return _remoteAddr;
                 }
             }
@@ -425,7 +425,7 @@ namespace ELSAREL.LorsaTix.Common
                 get
                 {
                     if (_remoteNodeID == null)
-                        _remoteNodeID = uuqqjJsRtTC.ReadLangStrValue("\u004C\u0061\u006E\u0067\u0043\u006F\u006E\u0066\u0069\u0067\u0043\u0041\u004E\u0046\u006F\u0072\u006D", "\u0052\u0065\u006D\u006F\u0074\u0065\u004E\u006F\u0064\u0065\u0049\u0044");
+                        _remoteNodeID = LangFileReader.ReadLangStrValue("\u004C\u0061\u006E\u0067\u0043\u006F\u006E\u0066\u0069\u0067\u0043\u0041\u004E\u0046\u006F\u0072\u006D", "\u0052\u0065\u006D\u006F\u0074\u0065\u004E\u006F\u0064\u0065\u0049\u0044");
                     return _remoteNodeID;
                 }
             }
@@ -437,7 +437,7 @@ namespace ELSAREL.LorsaTix.Common
                 get
                 {
                     if (_writeWordItemNum == null)
-                        _writeWordItemNum = uuqqjJsRtTC.ReadLangStrValue("\u004C\u0061\u006E\u0067\u0043\u006F\u006E\u0066\u0069\u0067\u0043\u0041\u004E\u0046\u006F\u0072\u006D", "\u0057\u0072\u0069\u0074\u0065\u0057\u006F\u0072\u0064\u0049\u0074\u0065\u006D\u004E\u0075\u006D");
+                        _writeWordItemNum = LangFileReader.ReadLangStrValue("\u004C\u0061\u006E\u0067\u0043\u006F\u006E\u0066\u0069\u0067\u0043\u0041\u004E\u0046\u006F\u0072\u006D", "\u0057\u0072\u0069\u0074\u0065\u0057\u006F\u0072\u0064\u0049\u0074\u0065\u006D\u004E\u0075\u006D");
                     return _writeWordItemNum;
                 }
             }
@@ -449,7 +449,7 @@ namespace ELSAREL.LorsaTix.Common
                 get
                 {
                     if (_writeBitItemNum == null)
-                        _writeBitItemNum = uuqqjJsRtTC.ReadLangStrValue("\u004C\u0061\u006E\u0067\u0043\u006F\u006E\u0066\u0069\u0067\u0043\u0041\u004E\u0046\u006F\u0072\u006D", "\u0057\u0072\u0069\u0074\u0065\u0042\u0069\u0074\u0049\u0074\u0065\u006D\u004E\u0075\u006D");
+                        _writeBitItemNum = LangFileReader.ReadLangStrValue("\u004C\u0061\u006E\u0067\u0043\u006F\u006E\u0066\u0069\u0067\u0043\u0041\u004E\u0046\u006F\u0072\u006D", "\u0057\u0072\u0069\u0074\u0065\u0042\u0069\u0074\u0049\u0074\u0065\u006D\u004E\u0075\u006D");
                     return _writeBitItemNum;
                 }
             }
@@ -461,7 +461,7 @@ namespace ELSAREL.LorsaTix.Common
                 get
                 {
                     if (_readWordItemNum == null)
-                        _readWordItemNum = uuqqjJsRtTC.ReadLangStrValue("\u004C\u0061\u006E\u0067\u0043\u006F\u006E\u0066\u0069\u0067\u0043\u0041\u004E\u0046\u006F\u0072\u006D", "\u0052\u0065\u0061\u0064\u0057\u006F\u0072\u0064\u0049\u0074\u0065\u006D\u004E\u0075\u006D");
+                        _readWordItemNum = LangFileReader.ReadLangStrValue("\u004C\u0061\u006E\u0067\u0043\u006F\u006E\u0066\u0069\u0067\u0043\u0041\u004E\u0046\u006F\u0072\u006D", "\u0052\u0065\u0061\u0064\u0057\u006F\u0072\u0064\u0049\u0074\u0065\u006D\u004E\u0075\u006D");
                     return _readWordItemNum;
                 }
             }
@@ -473,7 +473,7 @@ namespace ELSAREL.LorsaTix.Common
                 get
                 {
                     if (_readBitItemNum == null)
-                        _readBitItemNum = uuqqjJsRtTC.ReadLangStrValue("\u004C\u0061\u006E\u0067\u0043\u006F\u006E\u0066\u0069\u0067\u0043\u0041\u004E\u0046\u006F\u0072\u006D", "\u0052\u0065\u0061\u0064\u0042\u0069\u0074\u0049\u0074\u0065\u006D\u004E\u0075\u006D");
+                        _readBitItemNum = LangFileReader.ReadLangStrValue("\u004C\u0061\u006E\u0067\u0043\u006F\u006E\u0066\u0069\u0067\u0043\u0041\u004E\u0046\u006F\u0072\u006D", "\u0052\u0065\u0061\u0064\u0042\u0069\u0074\u0049\u0074\u0065\u006D\u004E\u0075\u006D");
                     return _readBitItemNum;
                 }
             }
@@ -494,7 +494,7 @@ namespace ELSAREL.LorsaTix.Common
                     // The section argument names this dialog's section. The entry argument is what
                     // selects the text within that section.
                     if (_holdMemErr == null)
-                        _holdMemErr = uuqqjJsRtTC.ReadLangStrValue(
+                        _holdMemErr = LangFileReader.ReadLangStrValue(
                             "\u004C\u0061\u006E\u0067\u0043\u006F\u006E\u0066\u0069\u0067\u0048\u006F\u006C\u0064\u004D\u0065\u006D\u0046\u006F\u0072\u006D",
                             "\u0043\u0041\u004E\u0043\u006F\u006E\u0066\u0069\u0067\u0045\u0072\u0072"
                         );
@@ -509,7 +509,7 @@ namespace ELSAREL.LorsaTix.Common
                 get
                 {
                     if (_warning == null)
-                        _warning = uuqqjJsRtTC.ReadLangStrValue(
+                        _warning = LangFileReader.ReadLangStrValue(
                             "\u004C\u0061\u006E\u0067\u0043\u006F\u006E\u0066\u0069\u0067\u0048\u006F\u006C\u0064\u004D\u0065\u006D\u0046\u006F\u0072\u006D",
                             "\u0057\u0061\u0072\u006E\u0069\u006E\u0067"
                         );
@@ -524,7 +524,7 @@ namespace ELSAREL.LorsaTix.Common
                 get
                 {
                     if (_inputNumOver == null)
-                        _inputNumOver = uuqqjJsRtTC.ReadLangStrValue(
+                        _inputNumOver = LangFileReader.ReadLangStrValue(
                             "\u004C\u0061\u006E\u0067\u0043\u006F\u006E\u0066\u0069\u0067\u0048\u006F\u006C\u0064\u004D\u0065\u006D\u0046\u006F\u0072\u006D",
                             "\u0049\u006E\u0070\u0075\u0074\u004E\u0075\u006D\u004F\u0076\u0065\u0072"
                         );
@@ -542,7 +542,7 @@ namespace ELSAREL.LorsaTix.Common
                     // text independently of NeedNum in the CAN struct, even when both look up the
                     // same entry name.
                     if (_needNum == null)
-                        _needNum = uuqqjJsRtTC.ReadLangStrValue("\u004C\u0061\u006E\u0067\u0043\u006F\u006E\u0066\u0069\u0067\u0048\u006F\u006C\u0064\u004D\u0065\u006D\u0046\u006F\u0072\u006D", "\u004E\u0065\u0065\u0064");
+                        _needNum = LangFileReader.ReadLangStrValue("\u004C\u0061\u006E\u0067\u0043\u006F\u006E\u0066\u0069\u0067\u0048\u006F\u006C\u0064\u004D\u0065\u006D\u0046\u006F\u0072\u006D", "\u004E\u0065\u0065\u0064");
                     return _needNum;
                 }
             }
@@ -579,7 +579,7 @@ namespace ELSAREL.LorsaTix.Common
                     // missing from that section is looked up again on each read, because the field
                     // stays null.
                     if (_readModuleErr == null)
-                        _readModuleErr = uuqqjJsRtTC.ReadLangStrValue("\u004C\u0061\u006E\u0067\u0043\u006F\u006E\u0066\u0069\u0067\u0050\u004C\u0043\u004D\u006F\u0064\u0075\u006C\u0065\u0046\u006F\u0072\u006D", "\u0052\u0065\u0061\u0064\u004D\u006F\u0064\u0075\u006C\u0065\u0045\u0072\u0072");
+                        _readModuleErr = LangFileReader.ReadLangStrValue("\u004C\u0061\u006E\u0067\u0043\u006F\u006E\u0066\u0069\u0067\u0050\u004C\u0043\u004D\u006F\u0064\u0075\u006C\u0065\u0046\u006F\u0072\u006D", "\u0052\u0065\u0061\u0064\u004D\u006F\u0064\u0075\u006C\u0065\u0045\u0072\u0072");
                     return _readModuleErr;
                 }
             }
@@ -589,7 +589,7 @@ namespace ELSAREL.LorsaTix.Common
                 get
                 {
                     if (_noModule == null)
-                        _noModule = uuqqjJsRtTC.ReadLangStrValue("\u004C\u0061\u006E\u0067\u0043\u006F\u006E\u0066\u0069\u0067\u0050\u004C\u0043\u004D\u006F\u0064\u0075\u006C\u0065\u0046\u006F\u0072\u006D", "\u004E\u006F\u004D\u006F\u0064\u0075\u006C\u0065");
+                        _noModule = LangFileReader.ReadLangStrValue("\u004C\u0061\u006E\u0067\u0043\u006F\u006E\u0066\u0069\u0067\u0050\u004C\u0043\u004D\u006F\u0064\u0075\u006C\u0065\u0046\u006F\u0072\u006D", "\u004E\u006F\u004D\u006F\u0064\u0075\u006C\u0065");
                     return _noModule;
                 }
             }
@@ -599,7 +599,7 @@ namespace ELSAREL.LorsaTix.Common
                 get
                 {
                     if (_configModuleErr == null)
-                        _configModuleErr = uuqqjJsRtTC.ReadLangStrValue("\u004C\u0061\u006E\u0067\u0043\u006F\u006E\u0066\u0069\u0067\u0050\u004C\u0043\u004D\u006F\u0064\u0075\u006C\u0065\u0046\u006F\u0072\u006D", "\u0043\u006F\u006E\u0066\u0069\u0067\u004D\u006F\u0064\u0075\u006C\u0065\u0045\u0072\u0072");
+                        _configModuleErr = LangFileReader.ReadLangStrValue("\u004C\u0061\u006E\u0067\u0043\u006F\u006E\u0066\u0069\u0067\u0050\u004C\u0043\u004D\u006F\u0064\u0075\u006C\u0065\u0046\u006F\u0072\u006D", "\u0043\u006F\u006E\u0066\u0069\u0067\u004D\u006F\u0064\u0075\u006C\u0065\u0045\u0072\u0072");
                     return _configModuleErr;
                 }
             }
@@ -611,7 +611,7 @@ namespace ELSAREL.LorsaTix.Common
                     // This call is split over several lines, but it passes the same section as the
                     // other getters in this struct.
                     if (_writeSuccess == null)
-                        _writeSuccess = uuqqjJsRtTC.ReadLangStrValue(
+                        _writeSuccess = LangFileReader.ReadLangStrValue(
                             "\u004C\u0061\u006E\u0067\u0043\u006F\u006E\u0066\u0069\u0067\u0050\u004C\u0043\u004D\u006F\u0064\u0075\u006C\u0065\u0046\u006F\u0072\u006D",
                             "\u0057\u0072\u0069\u0074\u0065\u0053\u0075\u0063\u0063\u0065\u0073\u0073"
                         );
@@ -619,121 +619,121 @@ namespace ELSAREL.LorsaTix.Common
                 }
             }
             private string _aI8Text;
-            public string AI8 { get { return _aI8Text ?? (_aI8Text = uuqqjJsRtTC.ReadLangStrValue("LangConfigPLCModuleForm", "AI8")); } }
+            public string AI8 { get { return _aI8Text ?? (_aI8Text = LangFileReader.ReadLangStrValue("LangConfigPLCModuleForm", "AI8")); } }
             private string _bCDErrText;
-            public string BCDErr { get { return _bCDErrText ?? (_bCDErrText = uuqqjJsRtTC.ReadLangStrValue("LangConfigPLCModuleForm", "BCDErr")); } }
+            public string BCDErr { get { return _bCDErrText ?? (_bCDErrText = LangFileReader.ReadLangStrValue("LangConfigPLCModuleForm", "BCDErr")); } }
             private string _busErrText;
-            public string BusErr { get { return _busErrText ?? (_busErrText = uuqqjJsRtTC.ReadLangStrValue("LangConfigPLCModuleForm", "BusErr")); } }
+            public string BusErr { get { return _busErrText ?? (_busErrText = LangFileReader.ReadLangStrValue("LangConfigPLCModuleForm", "BusErr")); } }
             private string _cANCfgCheckErrText;
-            public string CANCfgCheckErr { get { return _cANCfgCheckErrText ?? (_cANCfgCheckErrText = uuqqjJsRtTC.ReadLangStrValue("LangConfigPLCModuleForm", "CANCfgCheckErr")); } }
+            public string CANCfgCheckErr { get { return _cANCfgCheckErrText ?? (_cANCfgCheckErrText = LangFileReader.ReadLangStrValue("LangConfigPLCModuleForm", "CANCfgCheckErr")); } }
             private string _cANCheckSelfErrText;
-            public string CANCheckSelfErr { get { return _cANCheckSelfErrText ?? (_cANCheckSelfErrText = uuqqjJsRtTC.ReadLangStrValue("LangConfigPLCModuleForm", "CANCheckSelfErr")); } }
+            public string CANCheckSelfErr { get { return _cANCheckSelfErrText ?? (_cANCheckSelfErrText = LangFileReader.ReadLangStrValue("LangConfigPLCModuleForm", "CANCheckSelfErr")); } }
             private string _calcErrText;
-            public string CalcErr { get { return _calcErrText ?? (_calcErrText = uuqqjJsRtTC.ReadLangStrValue("LangConfigPLCModuleForm", "CalcErr")); } }
+            public string CalcErr { get { return _calcErrText ?? (_calcErrText = LangFileReader.ReadLangStrValue("LangConfigPLCModuleForm", "CalcErr")); } }
             private string _cfgItemNumErrText;
-            public string CfgItemNumErr { get { return _cfgItemNumErrText ?? (_cfgItemNumErrText = uuqqjJsRtTC.ReadLangStrValue("LangConfigPLCModuleForm", "CfgItemNumErr")); } }
+            public string CfgItemNumErr { get { return _cfgItemNumErrText ?? (_cfgItemNumErrText = LangFileReader.ReadLangStrValue("LangConfigPLCModuleForm", "CfgItemNumErr")); } }
             private string _dI32MINUSText;
-            public string DI32MINUS { get { return _dI32MINUSText ?? (_dI32MINUSText = uuqqjJsRtTC.ReadLangStrValue("LangConfigPLCModuleForm", "DI32MINUS")); } }
+            public string DI32MINUS { get { return _dI32MINUSText ?? (_dI32MINUSText = LangFileReader.ReadLangStrValue("LangConfigPLCModuleForm", "DI32MINUS")); } }
             private string _dI32PLUSText;
-            public string DI32PLUS { get { return _dI32PLUSText ?? (_dI32PLUSText = uuqqjJsRtTC.ReadLangStrValue("LangConfigPLCModuleForm", "DI32PLUS")); } }
+            public string DI32PLUS { get { return _dI32PLUSText ?? (_dI32PLUSText = LangFileReader.ReadLangStrValue("LangConfigPLCModuleForm", "DI32PLUS")); } }
             private string _dO16Text;
-            public string DO16 { get { return _dO16Text ?? (_dO16Text = uuqqjJsRtTC.ReadLangStrValue("LangConfigPLCModuleForm", "DO16")); } }
+            public string DO16 { get { return _dO16Text ?? (_dO16Text = LangFileReader.ReadLangStrValue("LangConfigPLCModuleForm", "DO16")); } }
             private string _dO162ROUTText;
-            public string DO162ROUT { get { return _dO162ROUTText ?? (_dO162ROUTText = uuqqjJsRtTC.ReadLangStrValue("LangConfigPLCModuleForm", "DO162ROUT")); } }
+            public string DO162ROUT { get { return _dO162ROUTText ?? (_dO162ROUTText = LangFileReader.ReadLangStrValue("LangConfigPLCModuleForm", "DO162ROUT")); } }
             private string _dO32Text;
-            public string DO32 { get { return _dO32Text ?? (_dO32Text = uuqqjJsRtTC.ReadLangStrValue("LangConfigPLCModuleForm", "DO32")); } }
+            public string DO32 { get { return _dO32Text ?? (_dO32Text = LangFileReader.ReadLangStrValue("LangConfigPLCModuleForm", "DO32")); } }
             private string _dO322ROUTText;
-            public string DO322ROUT { get { return _dO322ROUTText ?? (_dO322ROUTText = uuqqjJsRtTC.ReadLangStrValue("LangConfigPLCModuleForm", "DO322ROUT")); } }
+            public string DO322ROUT { get { return _dO322ROUTText ?? (_dO322ROUTText = LangFileReader.ReadLangStrValue("LangConfigPLCModuleForm", "DO322ROUT")); } }
             private string _dO8Text;
-            public string DO8 { get { return _dO8Text ?? (_dO8Text = uuqqjJsRtTC.ReadLangStrValue("LangConfigPLCModuleForm", "DO8")); } }
+            public string DO8 { get { return _dO8Text ?? (_dO8Text = LangFileReader.ReadLangStrValue("LangConfigPLCModuleForm", "DO8")); } }
             private string _dO82RELAYText;
-            public string DO82RELAY { get { return _dO82RELAYText ?? (_dO82RELAYText = uuqqjJsRtTC.ReadLangStrValue("LangConfigPLCModuleForm", "DO82RELAY")); } }
+            public string DO82RELAY { get { return _dO82RELAYText ?? (_dO82RELAYText = LangFileReader.ReadLangStrValue("LangConfigPLCModuleForm", "DO82RELAY")); } }
             private string _dO82RELAYEText;
-            public string DO82RELAYE { get { return _dO82RELAYEText ?? (_dO82RELAYEText = uuqqjJsRtTC.ReadLangStrValue("LangConfigPLCModuleForm", "DO82RELAYE")); } }
+            public string DO82RELAYE { get { return _dO82RELAYEText ?? (_dO82RELAYEText = LangFileReader.ReadLangStrValue("LangConfigPLCModuleForm", "DO82RELAYE")); } }
             private string _dataOverflowText;
-            public string DataOverflow { get { return _dataOverflowText ?? (_dataOverflowText = uuqqjJsRtTC.ReadLangStrValue("LangConfigPLCModuleForm", "DataOverflow")); } }
+            public string DataOverflow { get { return _dataOverflowText ?? (_dataOverflowText = LangFileReader.ReadLangStrValue("LangConfigPLCModuleForm", "DataOverflow")); } }
             private string _disconnectionText;
-            public string Disconnection { get { return _disconnectionText ?? (_disconnectionText = uuqqjJsRtTC.ReadLangStrValue("LangConfigPLCModuleForm", "Disconnection")); } }
+            public string Disconnection { get { return _disconnectionText ?? (_disconnectionText = LangFileReader.ReadLangStrValue("LangConfigPLCModuleForm", "Disconnection")); } }
             private string _div0ErrText;
-            public string Div0Err { get { return _div0ErrText ?? (_div0ErrText = uuqqjJsRtTC.ReadLangStrValue("LangConfigPLCModuleForm", "Div0Err")); } }
+            public string Div0Err { get { return _div0ErrText ?? (_div0ErrText = LangFileReader.ReadLangStrValue("LangConfigPLCModuleForm", "Div0Err")); } }
             private string _eDI16MINUSText;
-            public string EDI16MINUS { get { return _eDI16MINUSText ?? (_eDI16MINUSText = uuqqjJsRtTC.ReadLangStrValue("LangConfigPLCModuleForm", "EDI16MINUS")); } }
+            public string EDI16MINUS { get { return _eDI16MINUSText ?? (_eDI16MINUSText = LangFileReader.ReadLangStrValue("LangConfigPLCModuleForm", "EDI16MINUS")); } }
             private string _eDI8DO8MINUSText;
-            public string EDI8DO8MINUS { get { return _eDI8DO8MINUSText ?? (_eDI8DO8MINUSText = uuqqjJsRtTC.ReadLangStrValue("LangConfigPLCModuleForm", "EDI8DO8MINUS")); } }
+            public string EDI8DO8MINUS { get { return _eDI8DO8MINUSText ?? (_eDI8DO8MINUSText = LangFileReader.ReadLangStrValue("LangConfigPLCModuleForm", "EDI8DO8MINUS")); } }
             private string _eDI8DO8PLUSText;
-            public string EDI8DO8PLUS { get { return _eDI8DO8PLUSText ?? (_eDI8DO8PLUSText = uuqqjJsRtTC.ReadLangStrValue("LangConfigPLCModuleForm", "EDI8DO8PLUS")); } }
+            public string EDI8DO8PLUS { get { return _eDI8DO8PLUSText ?? (_eDI8DO8PLUSText = LangFileReader.ReadLangStrValue("LangConfigPLCModuleForm", "EDI8DO8PLUS")); } }
             private string _eDO16PLUSText;
-            public string EDO16PLUS { get { return _eDO16PLUSText ?? (_eDO16PLUSText = uuqqjJsRtTC.ReadLangStrValue("LangConfigPLCModuleForm", "EDO16PLUS")); } }
+            public string EDO16PLUS { get { return _eDO16PLUSText ?? (_eDO16PLUSText = LangFileReader.ReadLangStrValue("LangConfigPLCModuleForm", "EDO16PLUS")); } }
             private string _eN_DENumOverText;
-            public string EN_DENumOver { get { return _eN_DENumOverText ?? (_eN_DENumOverText = uuqqjJsRtTC.ReadLangStrValue("LangConfigPLCModuleForm", "EN_DENumOver")); } }
+            public string EN_DENumOver { get { return _eN_DENumOverText ?? (_eN_DENumOverText = LangFileReader.ReadLangStrValue("LangConfigPLCModuleForm", "EN_DENumOver")); } }
             private string _errAlarmText;
-            public string ErrAlarm { get { return _errAlarmText ?? (_errAlarmText = uuqqjJsRtTC.ReadLangStrValue("LangConfigPLCModuleForm", "ErrAlarm")); } }
+            public string ErrAlarm { get { return _errAlarmText ?? (_errAlarmText = LangFileReader.ReadLangStrValue("LangConfigPLCModuleForm", "ErrAlarm")); } }
             private string _exception1Text;
-            public string Exception1 { get { return _exception1Text ?? (_exception1Text = uuqqjJsRtTC.ReadLangStrValue("LangConfigPLCModuleForm", "Exception1")); } }
+            public string Exception1 { get { return _exception1Text ?? (_exception1Text = LangFileReader.ReadLangStrValue("LangConfigPLCModuleForm", "Exception1")); } }
             private string _execCode_CfgTblCheckErrText;
-            public string ExecCode_CfgTblCheckErr { get { return _execCode_CfgTblCheckErrText ?? (_execCode_CfgTblCheckErrText = uuqqjJsRtTC.ReadLangStrValue("LangConfigPLCModuleForm", "ExecCode_CfgTblCheckErr")); } }
+            public string ExecCode_CfgTblCheckErr { get { return _execCode_CfgTblCheckErrText ?? (_execCode_CfgTblCheckErrText = LangFileReader.ReadLangStrValue("LangConfigPLCModuleForm", "ExecCode_CfgTblCheckErr")); } }
             private string _for_NextOverflowText;
-            public string For_NextOverflow { get { return _for_NextOverflowText ?? (_for_NextOverflowText = uuqqjJsRtTC.ReadLangStrValue("LangConfigPLCModuleForm", "For_NextOverflow")); } }
+            public string For_NextOverflow { get { return _for_NextOverflowText ?? (_for_NextOverflowText = LangFileReader.ReadLangStrValue("LangConfigPLCModuleForm", "For_NextOverflow")); } }
             private string _hWDogText;
-            public string HWDog { get { return _hWDogText ?? (_hWDogText = uuqqjJsRtTC.ReadLangStrValue("LangConfigPLCModuleForm", "HWDog")); } }
+            public string HWDog { get { return _hWDogText ?? (_hWDogText = LangFileReader.ReadLangStrValue("LangConfigPLCModuleForm", "HWDog")); } }
             private string _initErrText;
-            public string InitErr { get { return _initErrText ?? (_initErrText = uuqqjJsRtTC.ReadLangStrValue("LangConfigPLCModuleForm", "InitErr")); } }
+            public string InitErr { get { return _initErrText ?? (_initErrText = LangFileReader.ReadLangStrValue("LangConfigPLCModuleForm", "InitErr")); } }
             private string _interCodeCheckErrText;
-            public string InterCodeCheckErr { get { return _interCodeCheckErrText ?? (_interCodeCheckErrText = uuqqjJsRtTC.ReadLangStrValue("LangConfigPLCModuleForm", "InterCodeCheckErr")); } }
+            public string InterCodeCheckErr { get { return _interCodeCheckErrText ?? (_interCodeCheckErrText = LangFileReader.ReadLangStrValue("LangConfigPLCModuleForm", "InterCodeCheckErr")); } }
             private string _mRST_MSETErrText;
-            public string MRST_MSETErr { get { return _mRST_MSETErrText ?? (_mRST_MSETErrText = uuqqjJsRtTC.ReadLangStrValue("LangConfigPLCModuleForm", "MRST_MSETErr")); } }
+            public string MRST_MSETErr { get { return _mRST_MSETErrText ?? (_mRST_MSETErrText = LangFileReader.ReadLangStrValue("LangConfigPLCModuleForm", "MRST_MSETErr")); } }
             private string _moduleCommsErrText;
-            public string ModuleCommsErr { get { return _moduleCommsErrText ?? (_moduleCommsErrText = uuqqjJsRtTC.ReadLangStrValue("LangConfigPLCModuleForm", "ModuleCommsErr")); } }
+            public string ModuleCommsErr { get { return _moduleCommsErrText ?? (_moduleCommsErrText = LangFileReader.ReadLangStrValue("LangConfigPLCModuleForm", "ModuleCommsErr")); } }
             private string _moduleNumText;
-            public string ModuleNum { get { return _moduleNumText ?? (_moduleNumText = uuqqjJsRtTC.ReadLangStrValue("LangConfigPLCModuleForm", "ModuleNum")); } }
+            public string ModuleNum { get { return _moduleNumText ?? (_moduleNumText = LangFileReader.ReadLangStrValue("LangConfigPLCModuleForm", "ModuleNum")); } }
             private string _noErrText;
-            public string NoErr { get { return _noErrText ?? (_noErrText = uuqqjJsRtTC.ReadLangStrValue("LangConfigPLCModuleForm", "NoErr")); } }
+            public string NoErr { get { return _noErrText ?? (_noErrText = LangFileReader.ReadLangStrValue("LangConfigPLCModuleForm", "NoErr")); } }
             private string _noUserCodeText;
-            public string NoUserCode { get { return _noUserCodeText ?? (_noUserCodeText = uuqqjJsRtTC.ReadLangStrValue("LangConfigPLCModuleForm", "NoUserCode")); } }
+            public string NoUserCode { get { return _noUserCodeText ?? (_noUserCodeText = LangFileReader.ReadLangStrValue("LangConfigPLCModuleForm", "NoUserCode")); } }
             private string _notSelectedText;
-            public string NotSelected { get { return _notSelectedText ?? (_notSelectedText = uuqqjJsRtTC.ReadLangStrValue("LangConfigPLCModuleForm", "NotSelected")); } }
+            public string NotSelected { get { return _notSelectedText ?? (_notSelectedText = LangFileReader.ReadLangStrValue("LangConfigPLCModuleForm", "NotSelected")); } }
             private string _offsetOverflowText;
-            public string OffsetOverflow { get { return _offsetOverflowText ?? (_offsetOverflowText = uuqqjJsRtTC.ReadLangStrValue("LangConfigPLCModuleForm", "OffsetOverflow")); } }
+            public string OffsetOverflow { get { return _offsetOverflowText ?? (_offsetOverflowText = LangFileReader.ReadLangStrValue("LangConfigPLCModuleForm", "OffsetOverflow")); } }
             private string _offsetOverflowBitText;
-            public string OffsetOverflowBit { get { return _offsetOverflowBitText ?? (_offsetOverflowBitText = uuqqjJsRtTC.ReadLangStrValue("LangConfigPLCModuleForm", "OffsetOverflowBit")); } }
+            public string OffsetOverflowBit { get { return _offsetOverflowBitText ?? (_offsetOverflowBitText = LangFileReader.ReadLangStrValue("LangConfigPLCModuleForm", "OffsetOverflowBit")); } }
             private string _positiveElectricText;
-            public string PositiveElectric { get { return _positiveElectricText ?? (_positiveElectricText = uuqqjJsRtTC.ReadLangStrValue("LangConfigPLCModuleForm", "PositiveElectric")); } }
+            public string PositiveElectric { get { return _positiveElectricText ?? (_positiveElectricText = LangFileReader.ReadLangStrValue("LangConfigPLCModuleForm", "PositiveElectric")); } }
             private string _positiveElectricOnlyText;
-            public string PositiveElectricOnly { get { return _positiveElectricOnlyText ?? (_positiveElectricOnlyText = uuqqjJsRtTC.ReadLangStrValue("LangConfigPLCModuleForm", "PositiveElectricOnly")); } }
+            public string PositiveElectricOnly { get { return _positiveElectricOnlyText ?? (_positiveElectricOnlyText = LangFileReader.ReadLangStrValue("LangConfigPLCModuleForm", "PositiveElectricOnly")); } }
             private string _positiveOnlyText;
-            public string PositiveOnly { get { return _positiveOnlyText ?? (_positiveOnlyText = uuqqjJsRtTC.ReadLangStrValue("LangConfigPLCModuleForm", "PositiveOnly")); } }
+            public string PositiveOnly { get { return _positiveOnlyText ?? (_positiveOnlyText = LangFileReader.ReadLangStrValue("LangConfigPLCModuleForm", "PositiveOnly")); } }
             private string _positiveVoltageText;
-            public string PositiveVoltage { get { return _positiveVoltageText ?? (_positiveVoltageText = uuqqjJsRtTC.ReadLangStrValue("LangConfigPLCModuleForm", "PositiveVoltage")); } }
+            public string PositiveVoltage { get { return _positiveVoltageText ?? (_positiveVoltageText = LangFileReader.ReadLangStrValue("LangConfigPLCModuleForm", "PositiveVoltage")); } }
             private string _positiveVoltageOnlyText;
-            public string PositiveVoltageOnly { get { return _positiveVoltageOnlyText ?? (_positiveVoltageOnlyText = uuqqjJsRtTC.ReadLangStrValue("LangConfigPLCModuleForm", "PositiveVoltageOnly")); } }
+            public string PositiveVoltageOnly { get { return _positiveVoltageOnlyText ?? (_positiveVoltageOnlyText = LangFileReader.ReadLangStrValue("LangConfigPLCModuleForm", "PositiveVoltageOnly")); } }
             private string _rN4Text;
-            public string RN4 { get { return _rN4Text ?? (_rN4Text = uuqqjJsRtTC.ReadLangStrValue("LangConfigPLCModuleForm", "RN4")); } }
+            public string RN4 { get { return _rN4Text ?? (_rN4Text = LangFileReader.ReadLangStrValue("LangConfigPLCModuleForm", "RN4")); } }
             private string _rN4PLUSText;
-            public string RN4PLUS { get { return _rN4PLUSText ?? (_rN4PLUSText = uuqqjJsRtTC.ReadLangStrValue("LangConfigPLCModuleForm", "RN4PLUS")); } }
+            public string RN4PLUS { get { return _rN4PLUSText ?? (_rN4PLUSText = LangFileReader.ReadLangStrValue("LangConfigPLCModuleForm", "RN4PLUS")); } }
             private string _ramErrText;
-            public string RamErr { get { return _ramErrText ?? (_ramErrText = uuqqjJsRtTC.ReadLangStrValue("LangConfigPLCModuleForm", "RamErr")); } }
+            public string RamErr { get { return _ramErrText ?? (_ramErrText = LangFileReader.ReadLangStrValue("LangConfigPLCModuleForm", "RamErr")); } }
             private string _regOffsetOverRangeText;
-            public string RegOffsetOverRange { get { return _regOffsetOverRangeText ?? (_regOffsetOverRangeText = uuqqjJsRtTC.ReadLangStrValue("LangConfigPLCModuleForm", "RegOffsetOverRange")); } }
+            public string RegOffsetOverRange { get { return _regOffsetOverRangeText ?? (_regOffsetOverRangeText = LangFileReader.ReadLangStrValue("LangConfigPLCModuleForm", "RegOffsetOverRange")); } }
             private string _regOffsetOverflowText;
-            public string RegOffsetOverflow { get { return _regOffsetOverflowText ?? (_regOffsetOverflowText = uuqqjJsRtTC.ReadLangStrValue("LangConfigPLCModuleForm", "RegOffsetOverflow")); } }
+            public string RegOffsetOverflow { get { return _regOffsetOverflowText ?? (_regOffsetOverflowText = LangFileReader.ReadLangStrValue("LangConfigPLCModuleForm", "RegOffsetOverflow")); } }
             private string _sSFDCheckErrText;
-            public string SSFDCheckErr { get { return _sSFDCheckErrText ?? (_sSFDCheckErrText = uuqqjJsRtTC.ReadLangStrValue("LangConfigPLCModuleForm", "SSFDCheckErr")); } }
+            public string SSFDCheckErr { get { return _sSFDCheckErrText ?? (_sSFDCheckErrText = LangFileReader.ReadLangStrValue("LangConfigPLCModuleForm", "SSFDCheckErr")); } }
             private string _scanOverTimeText;
-            public string ScanOverTime { get { return _scanOverTimeText ?? (_scanOverTimeText = uuqqjJsRtTC.ReadLangStrValue("LangConfigPLCModuleForm", "ScanOverTime")); } }
+            public string ScanOverTime { get { return _scanOverTimeText ?? (_scanOverTimeText = LangFileReader.ReadLangStrValue("LangConfigPLCModuleForm", "ScanOverTime")); } }
             private string _sqrtErrText;
-            public string SqrtErr { get { return _sqrtErrText ?? (_sqrtErrText = uuqqjJsRtTC.ReadLangStrValue("LangConfigPLCModuleForm", "SqrtErr")); } }
+            public string SqrtErr { get { return _sqrtErrText ?? (_sqrtErrText = LangFileReader.ReadLangStrValue("LangConfigPLCModuleForm", "SqrtErr")); } }
             private string _textGrpsText;
-            public string TextGrps { get { return _textGrpsText ?? (_textGrpsText = uuqqjJsRtTC.ReadLangStrValue("LangConfigPLCModuleForm", "TextGrps")); } }
+            public string TextGrps { get { return _textGrpsText ?? (_textGrpsText = LangFileReader.ReadLangStrValue("LangConfigPLCModuleForm", "TextGrps")); } }
             private string _uNText;
-            public string UN { get { return _uNText ?? (_uNText = uuqqjJsRtTC.ReadLangStrValue("LangConfigPLCModuleForm", "UN")); } }
+            public string UN { get { return _uNText ?? (_uNText = LangFileReader.ReadLangStrValue("LangConfigPLCModuleForm", "UN")); } }
             private string _userCodeErrText;
-            public string UserCodeErr { get { return _userCodeErrText ?? (_userCodeErrText = uuqqjJsRtTC.ReadLangStrValue("LangConfigPLCModuleForm", "UserCodeErr")); } }
+            public string UserCodeErr { get { return _userCodeErrText ?? (_userCodeErrText = LangFileReader.ReadLangStrValue("LangConfigPLCModuleForm", "UserCodeErr")); } }
             private string _write_ReadFlashErrText;
-            public string Write_ReadFlashErr { get { return _write_ReadFlashErrText ?? (_write_ReadFlashErrText = uuqqjJsRtTC.ReadLangStrValue("LangConfigPLCModuleForm", "Write_ReadFlashErr")); } }
+            public string Write_ReadFlashErr { get { return _write_ReadFlashErrText ?? (_write_ReadFlashErrText = LangFileReader.ReadLangStrValue("LangConfigPLCModuleForm", "Write_ReadFlashErr")); } }
             private string _modbusMEndText;
-            public string modbusMEnd { get { return _modbusMEndText ?? (_modbusMEndText = uuqqjJsRtTC.ReadLangStrValue("LangConfigPLCModuleForm", "modbusMEnd")); } }
+            public string modbusMEnd { get { return _modbusMEndText ?? (_modbusMEndText = LangFileReader.ReadLangStrValue("LangConfigPLCModuleForm", "modbusMEnd")); } }
             private string _modbusSText;
-            public string modbusS { get { return _modbusSText ?? (_modbusSText = uuqqjJsRtTC.ReadLangStrValue("LangConfigPLCModuleForm", "modbusS")); } }
+            public string modbusS { get { return _modbusSText ?? (_modbusSText = LangFileReader.ReadLangStrValue("LangConfigPLCModuleForm", "modbusS")); } }
         }
     }
 }

@@ -27,14 +27,14 @@ namespace ELSAREL.LorsaTix.Common
             /// Reading through a copy, such as a property or a readonly field, repeats the file
             /// lookup each time.
             /// </summary>
-            public string hint { get { return multiLanguageString ?? (multiLanguageString = uuqqjJsRtTC.ReadLangStrValue("Text", "hint")); } }
-            public string Ask { get { return askString ?? (askString = uuqqjJsRtTC.ReadLangStrValue("Text", "ask")); } }
-            public string Err { get { return errString ?? (errString = uuqqjJsRtTC.ReadLangStrValue("Text", "error")); } }
-            public string InputErr { get { return inputErrString ?? (inputErrString = uuqqjJsRtTC.ReadLangStrValue("Text", "inputError")); } }
-            public string Row { get { return rowString ?? (rowString = uuqqjJsRtTC.ReadLangStrValue("Text", "rowsName")); } }
-            public string Col { get { return colString ?? (colString = uuqqjJsRtTC.ReadLangStrValue("Text", "colsName")); } }
+            public string hint { get { return multiLanguageString ?? (multiLanguageString = LangFileReader.ReadLangStrValue("Text", "hint")); } }
+            public string Ask { get { return askString ?? (askString = LangFileReader.ReadLangStrValue("Text", "ask")); } }
+            public string Err { get { return errString ?? (errString = LangFileReader.ReadLangStrValue("Text", "error")); } }
+            public string InputErr { get { return inputErrString ?? (inputErrString = LangFileReader.ReadLangStrValue("Text", "inputError")); } }
+            public string Row { get { return rowString ?? (rowString = LangFileReader.ReadLangStrValue("Text", "rowsName")); } }
+            public string Col { get { return colString ?? (colString = LangFileReader.ReadLangStrValue("Text", "colsName")); } }
             private string _selectFMText;
-            public string SelectFM { get { return _selectFMText ?? (_selectFMText = uuqqjJsRtTC.ReadLangStrValue("Text", "SelectFM")); } }
+            public string SelectFM { get { return _selectFMText ?? (_selectFMText = LangFileReader.ReadLangStrValue("Text", "SelectFM")); } }
             /// <summary>
             /// The free-monitor texts, reached through this struct by FreeMonitorForm.
             /// </summary>
@@ -59,14 +59,14 @@ namespace ELSAREL.LorsaTix.Common
             /// Same lazy pattern against the "ModbusTBOX" section. The key names must match the
             /// language file exactly.
             /// </summary>
-            public string Transmit { get { return transmitString ?? (transmitString = uuqqjJsRtTC.ReadLangStrValue("ModbusTBOX", "transmit")); } }
-            public string Direct { get { return directString ?? (directString = uuqqjJsRtTC.ReadLangStrValue("ModbusTBOX", "direct")); } }
-            public string P2PSuccess { get { return p2PSuccessString ?? (p2PSuccessString = uuqqjJsRtTC.ReadLangStrValue("ModbusTBOX", "p2PSuccess")); } }
-            public string NoTBOXInfo  { get { return noTBOXInfoString ?? (noTBOXInfoString = uuqqjJsRtTC.ReadLangStrValue("ModbusTBOX", "noTBOXInfo")); } }
-            public string P2PThroughNow { get { return p2PThroughNowString ?? (p2PThroughNowString = uuqqjJsRtTC.ReadLangStrValue("ModbusTBOX", "p2PThroughNow")); } }
-            public string AskTBOXInfo { get { return askTBOXInfoString ?? (askTBOXInfoString = uuqqjJsRtTC.ReadLangStrValue("ModbusTBOX", "askTBOXInfo")); } }
-            public string LoginSuccess { get { return loginSuccessString ?? (loginSuccessString = uuqqjJsRtTC.ReadLangStrValue("ModbusTBOX", "loginSuccess")); } }
-            public string LoginNow { get { return loginNowString ?? (loginNowString = uuqqjJsRtTC.ReadLangStrValue("ModbusTBOX", "loginNow")); } }
+            public string Transmit { get { return transmitString ?? (transmitString = LangFileReader.ReadLangStrValue("ModbusTBOX", "transmit")); } }
+            public string Direct { get { return directString ?? (directString = LangFileReader.ReadLangStrValue("ModbusTBOX", "direct")); } }
+            public string P2PSuccess { get { return p2PSuccessString ?? (p2PSuccessString = LangFileReader.ReadLangStrValue("ModbusTBOX", "p2PSuccess")); } }
+            public string NoTBOXInfo  { get { return noTBOXInfoString ?? (noTBOXInfoString = LangFileReader.ReadLangStrValue("ModbusTBOX", "noTBOXInfo")); } }
+            public string P2PThroughNow { get { return p2PThroughNowString ?? (p2PThroughNowString = LangFileReader.ReadLangStrValue("ModbusTBOX", "p2PThroughNow")); } }
+            public string AskTBOXInfo { get { return askTBOXInfoString ?? (askTBOXInfoString = LangFileReader.ReadLangStrValue("ModbusTBOX", "askTBOXInfo")); } }
+            public string LoginSuccess { get { return loginSuccessString ?? (loginSuccessString = LangFileReader.ReadLangStrValue("ModbusTBOX", "loginSuccess")); } }
+            public string LoginNow { get { return loginNowString ?? (loginNowString = LangFileReader.ReadLangStrValue("ModbusTBOX", "loginNow")); } }
 
         }
         /// <summary>
@@ -112,28 +112,28 @@ namespace ELSAREL.LorsaTix.Common
             /// Same lazy pattern against the "PLCComms" section. Values cached here are not
             /// refreshed if the reader is later replaced by InitIniClass.
             /// </summary>
-            public string DownloadDataNow { get { return downloadDataNowString ?? (downloadDataNowString = uuqqjJsRtTC.ReadLangStrValue("PLCComms", "downloadDataNow")); } }
-            public string UploadDataNow { get { return uploadDataNowString ?? (uploadDataNowString = uuqqjJsRtTC.ReadLangStrValue("PLCComms", "uploadDataNow")); } }
-            public string DownloadNow { get { return downloadNowString ?? (downloadNowString = uuqqjJsRtTC.ReadLangStrValue("PLCComms", "downloadNow")); } }
-            public string UploadNow { get { return uploadNowString ?? (uploadNowString = uuqqjJsRtTC.ReadLangStrValue("PLCComms", "uploadNow")); } }
-            public string UploadSuccess { get { return uploadSuccessString ?? (uploadSuccessString = uuqqjJsRtTC.ReadLangStrValue("PLCComms", "uploadSuccess")); } }
+            public string DownloadDataNow { get { return downloadDataNowString ?? (downloadDataNowString = LangFileReader.ReadLangStrValue("PLCComms", "downloadDataNow")); } }
+            public string UploadDataNow { get { return uploadDataNowString ?? (uploadDataNowString = LangFileReader.ReadLangStrValue("PLCComms", "uploadDataNow")); } }
+            public string DownloadNow { get { return downloadNowString ?? (downloadNowString = LangFileReader.ReadLangStrValue("PLCComms", "downloadNow")); } }
+            public string UploadNow { get { return uploadNowString ?? (uploadNowString = LangFileReader.ReadLangStrValue("PLCComms", "uploadNow")); } }
+            public string UploadSuccess { get { return uploadSuccessString ?? (uploadSuccessString = LangFileReader.ReadLangStrValue("PLCComms", "uploadSuccess")); } }
 
-            public string ConvertToInstList { get { return convertToInstListString ?? (convertToInstListString = uuqqjJsRtTC.ReadLangStrValue("PLCComms", "convertToInstList")); } }
-            public string ConvertToLadder { get { return convertToLadderString ?? (convertToLadderString = uuqqjJsRtTC.ReadLangStrValue("PLCComms", "convertToLadder")); } }
-            public string ReadModelInfo { get { return readModelInfoString ?? (readModelInfoString = uuqqjJsRtTC.ReadLangStrValue("PLCComms", "readModelInfo")); } }
-            public string PrepareUpload { get { return prepareUploadString ?? (prepareUploadString = uuqqjJsRtTC.ReadLangStrValue("PLCComms", "prepareUpload")); } }
-            public string DownloadSuccess { get { return downloadSuccessString ?? (downloadSuccessString = uuqqjJsRtTC.ReadLangStrValue("PLCComms", "downloadSuccess")); } }
-            public string DownloadCode { get { return downloadCodeString ?? (downloadCodeString = uuqqjJsRtTC.ReadLangStrValue("PLCComms", "downloadCode")); } }
-            public string AskIsNeedSecretDownload { get { return askIsNeedSecretDownloadString ?? (askIsNeedSecretDownloadString = uuqqjJsRtTC.ReadLangStrValue("PLCComms", "askIsNeedSecretDownload")); } }
-            public string PrepareDownload { get { return prepareDownloadString ?? (prepareDownloadString = uuqqjJsRtTC.ReadLangStrValue("PLCComms", "prepareDownload")); } }
-            public string CompileNow { get { return compileNowString ?? (compileNowString = uuqqjJsRtTC.ReadLangStrValue("PLCComms", "compileNow")); } }
-            public string AskIsContinueWhenLock { get { return askIsContinueWhenLockString ?? (askIsContinueWhenLockString = uuqqjJsRtTC.ReadLangStrValue("PLCComms", "askIsContinueWhenLock")); } }
-            public string AskIsContinueWhenRun { get { return askIsContinueWhenRunString ?? (askIsContinueWhenRunString = uuqqjJsRtTC.ReadLangStrValue("PLCComms", "askIsContinueWhenRun")); } }
-            public string CheckModel_Serial_Version { get { return checkModel_Serial_VersionString ?? (checkModel_Serial_VersionString = uuqqjJsRtTC.ReadLangStrValue("PLCComms", "checkModel_Serial_Version")); } }
-            public string AutoSelectPLCVer { get { return autoSelectPLCVerString ?? (autoSelectPLCVerString = uuqqjJsRtTC.ReadLangStrValue("PLCComms", "autoSelectPLCVer")); } }
-            public string GenerateCfun { get { return generateCfunString ?? (generateCfunString = uuqqjJsRtTC.ReadLangStrValue("PLCComms", "generateCfun")); } }
-            public string GenerateExe { get { return generateExeString ?? (generateExeString = uuqqjJsRtTC.ReadLangStrValue("PLCComms", "generateExe")); } }
-            public string NotDownload { get { return notDownloadString ?? (notDownloadString = uuqqjJsRtTC.ReadLangStrValue("PLCComms", "notDownload")); } }
+            public string ConvertToInstList { get { return convertToInstListString ?? (convertToInstListString = LangFileReader.ReadLangStrValue("PLCComms", "convertToInstList")); } }
+            public string ConvertToLadder { get { return convertToLadderString ?? (convertToLadderString = LangFileReader.ReadLangStrValue("PLCComms", "convertToLadder")); } }
+            public string ReadModelInfo { get { return readModelInfoString ?? (readModelInfoString = LangFileReader.ReadLangStrValue("PLCComms", "readModelInfo")); } }
+            public string PrepareUpload { get { return prepareUploadString ?? (prepareUploadString = LangFileReader.ReadLangStrValue("PLCComms", "prepareUpload")); } }
+            public string DownloadSuccess { get { return downloadSuccessString ?? (downloadSuccessString = LangFileReader.ReadLangStrValue("PLCComms", "downloadSuccess")); } }
+            public string DownloadCode { get { return downloadCodeString ?? (downloadCodeString = LangFileReader.ReadLangStrValue("PLCComms", "downloadCode")); } }
+            public string AskIsNeedSecretDownload { get { return askIsNeedSecretDownloadString ?? (askIsNeedSecretDownloadString = LangFileReader.ReadLangStrValue("PLCComms", "askIsNeedSecretDownload")); } }
+            public string PrepareDownload { get { return prepareDownloadString ?? (prepareDownloadString = LangFileReader.ReadLangStrValue("PLCComms", "prepareDownload")); } }
+            public string CompileNow { get { return compileNowString ?? (compileNowString = LangFileReader.ReadLangStrValue("PLCComms", "compileNow")); } }
+            public string AskIsContinueWhenLock { get { return askIsContinueWhenLockString ?? (askIsContinueWhenLockString = LangFileReader.ReadLangStrValue("PLCComms", "askIsContinueWhenLock")); } }
+            public string AskIsContinueWhenRun { get { return askIsContinueWhenRunString ?? (askIsContinueWhenRunString = LangFileReader.ReadLangStrValue("PLCComms", "askIsContinueWhenRun")); } }
+            public string CheckModel_Serial_Version { get { return checkModel_Serial_VersionString ?? (checkModel_Serial_VersionString = LangFileReader.ReadLangStrValue("PLCComms", "checkModel_Serial_Version")); } }
+            public string AutoSelectPLCVer { get { return autoSelectPLCVerString ?? (autoSelectPLCVerString = LangFileReader.ReadLangStrValue("PLCComms", "autoSelectPLCVer")); } }
+            public string GenerateCfun { get { return generateCfunString ?? (generateCfunString = LangFileReader.ReadLangStrValue("PLCComms", "generateCfun")); } }
+            public string GenerateExe { get { return generateExeString ?? (generateExeString = LangFileReader.ReadLangStrValue("PLCComms", "generateExe")); } }
+            public string NotDownload { get { return notDownloadString ?? (notDownloadString = LangFileReader.ReadLangStrValue("PLCComms", "notDownload")); } }
         }
 
         /// <summary>
@@ -245,7 +245,7 @@ namespace ELSAREL.LorsaTix.Common
         private static bool InitIniClass()
         {
             // All lazy language getters read through this instance.
-            uuqqjJsRtTC = new IniClass(IniFilePath, IniClass.Coding);
+            LangFileReader = new IniClass(IniFilePath, IniClass.Coding);
             return true;
         }
     }

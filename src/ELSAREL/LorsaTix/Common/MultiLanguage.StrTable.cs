@@ -9,7 +9,7 @@ namespace ELSAREL.LorsaTix.Common
         {
             public static string GetString(StrID id)
             {
-                return uuqqjJsRtTC.ReadLangStrValue("StrTable", id.ToString());
+                return LangFileReader.ReadLangStrValue("StrTable", id.ToString());
             }
         }
     }

@@ -22,7 +22,7 @@ namespace ELSAREL.LorsaTix.Common
                     // match the language file. Only null counts as not loaded. If ReadLangStrValue
                     // returns null, the next get reads again, while any non-null text is kept for
                     // the life of this instance.
-                    if (remoteFile == null) remoteFile = MultiLanguage.uuqqjJsRtTC.ReadLangStrValue("strLangPrjTree", "strLang_RemoteFile");
+                    if (remoteFile == null) remoteFile = MultiLanguage.LangFileReader.ReadLangStrValue("strLangPrjTree", "strLang_RemoteFile");
                     // This getter never clears the field, so text already read stays as it is
                     // until a new instance of the struct is used.
                     return remoteFile;
@@ -34,7 +34,7 @@ namespace ELSAREL.LorsaTix.Common
                 {
                     // There is no lock here. Two threads that find the field null at the same
                     // moment may both call ReadLangStrValue, and the later store is the one kept.
-                    if (addDataMon == null) addDataMon = MultiLanguage.uuqqjJsRtTC.ReadLangStrValue("strLangPrjTree", "strLang_AddDataMon");
+                    if (addDataMon == null) addDataMon = MultiLanguage.LangFileReader.ReadLangStrValue("strLangPrjTree", "strLang_AddDataMon");
                     return addDataMon;
                 }
             }
@@ -43,7 +43,7 @@ namespace ELSAREL.LorsaTix.Common
             {
                 get
                 {
-                    if (dltDataMon == null) dltDataMon = MultiLanguage.uuqqjJsRtTC.ReadLangStrValue("strLangPrjTree", "strLang_DltDataMon");
+                    if (dltDataMon == null) dltDataMon = MultiLanguage.LangFileReader.ReadLangStrValue("strLangPrjTree", "strLang_DltDataMon");
                     return dltDataMon;
                 }
             }
@@ -51,7 +51,7 @@ namespace ELSAREL.LorsaTix.Common
             {
                 get
                 {
-                    if (connecRemotePLC == null) connecRemotePLC = MultiLanguage.uuqqjJsRtTC.ReadLangStrValue("strLangPrjTree", "strLang_ConnecRemotePLC");
+                    if (connecRemotePLC == null) connecRemotePLC = MultiLanguage.LangFileReader.ReadLangStrValue("strLangPrjTree", "strLang_ConnecRemotePLC");
                     return connecRemotePLC;
                 }
             }
@@ -59,7 +59,7 @@ namespace ELSAREL.LorsaTix.Common
             {
                 get
                 {
-                    if (dataQuery == null) dataQuery = MultiLanguage.uuqqjJsRtTC.ReadLangStrValue("strLangPrjTree", "strLang_DataQuery");
+                    if (dataQuery == null) dataQuery = MultiLanguage.LangFileReader.ReadLangStrValue("strLangPrjTree", "strLang_DataQuery");
                     return dataQuery;
                 }
             }
@@ -67,7 +67,7 @@ namespace ELSAREL.LorsaTix.Common
             {
                 get
                 {
-                    if (userRights == null) userRights = MultiLanguage.uuqqjJsRtTC.ReadLangStrValue("strLangPrjTree", "strLang_UserRights");
+                    if (userRights == null) userRights = MultiLanguage.LangFileReader.ReadLangStrValue("strLangPrjTree", "strLang_UserRights");
                     return userRights;
                 }
             }
@@ -75,7 +75,7 @@ namespace ELSAREL.LorsaTix.Common
             {
                 get
                 {
-                    if (modifyName == null) modifyName = MultiLanguage.uuqqjJsRtTC.ReadLangStrValue("strLangPrjTree", "strLang_ModifyName");
+                    if (modifyName == null) modifyName = MultiLanguage.LangFileReader.ReadLangStrValue("strLangPrjTree", "strLang_ModifyName");
                     return modifyName;
                 }
             }
@@ -83,7 +83,7 @@ namespace ELSAREL.LorsaTix.Common
             {
                 get
                 {
-                    if (open == null) open = MultiLanguage.uuqqjJsRtTC.ReadLangStrValue("strLangPrjTree", "strLang_Open");
+                    if (open == null) open = MultiLanguage.LangFileReader.ReadLangStrValue("strLangPrjTree", "strLang_Open");
                     return open;
                 }
             }
@@ -91,7 +91,7 @@ namespace ELSAREL.LorsaTix.Common
             {
                 get
                 {
-                    if (download == null) download = MultiLanguage.uuqqjJsRtTC.ReadLangStrValue("strLangPrjTree", "strLang_Download");
+                    if (download == null) download = MultiLanguage.LangFileReader.ReadLangStrValue("strLangPrjTree", "strLang_Download");
                     return download;
                 }
             }
@@ -99,7 +99,7 @@ namespace ELSAREL.LorsaTix.Common
             {
                 get
                 {
-                    if (delete == null) delete = MultiLanguage.uuqqjJsRtTC.ReadLangStrValue("strLangPrjTree", "strLang_Delete");
+                    if (delete == null) delete = MultiLanguage.LangFileReader.ReadLangStrValue("strLangPrjTree", "strLang_Delete");
                     return delete;
                 }
             }
@@ -107,7 +107,7 @@ namespace ELSAREL.LorsaTix.Common
             {
                 get
                 {
-                    if (filter == null) filter = MultiLanguage.uuqqjJsRtTC.ReadLangStrValue("strLangPrjTree", "strLang_Filter");
+                    if (filter == null) filter = MultiLanguage.LangFileReader.ReadLangStrValue("strLangPrjTree", "strLang_Filter");
                     return filter;
                 }
             }
@@ -115,7 +115,7 @@ namespace ELSAREL.LorsaTix.Common
             {
                 get
                 {
-                    if (add == null) add = MultiLanguage.uuqqjJsRtTC.ReadLangStrValue("strLangPrjTree", "strLang_Add");
+                    if (add == null) add = MultiLanguage.LangFileReader.ReadLangStrValue("strLangPrjTree", "strLang_Add");
                     return add;
                 }
             }
@@ -124,7 +124,7 @@ namespace ELSAREL.LorsaTix.Common
             {
                 get
                 {
-                    if (gCode == null) gCode = MultiLanguage.uuqqjJsRtTC.ReadLangStrValue("strLangPrjTree", "strLang_GCode");
+                    if (gCode == null) gCode = MultiLanguage.LangFileReader.ReadLangStrValue("strLangPrjTree", "strLang_GCode");
                     return gCode;
                 }
             }
@@ -133,7 +133,7 @@ namespace ELSAREL.LorsaTix.Common
             {
                 get
                 {
-                    if (dataMonitor2 == null) dataMonitor2 = MultiLanguage.uuqqjJsRtTC.ReadLangStrValue("strLangPrjTree", "strLang_DataMonitor2");
+                    if (dataMonitor2 == null) dataMonitor2 = MultiLanguage.LangFileReader.ReadLangStrValue("strLangPrjTree", "strLang_DataMonitor2");
                     return dataMonitor2;
                 }
             }
@@ -141,7 +141,7 @@ namespace ELSAREL.LorsaTix.Common
             {
                 get
                 {
-                    if (cFuncModule == null) cFuncModule = MultiLanguage.uuqqjJsRtTC.ReadLangStrValue("strLangPrjTree", "strLang_CFuncModule");
+                    if (cFuncModule == null) cFuncModule = MultiLanguage.LangFileReader.ReadLangStrValue("strLangPrjTree", "strLang_CFuncModule");
                     return cFuncModule;
                 }
             }
@@ -149,7 +149,7 @@ namespace ELSAREL.LorsaTix.Common
             {
                 get
                 {
-                    if (industryApplicationCase == null) industryApplicationCase = MultiLanguage.uuqqjJsRtTC.ReadLangStrValue("strLangPrjTree", "strLang_IndustryApplicationCase");
+                    if (industryApplicationCase == null) industryApplicationCase = MultiLanguage.LangFileReader.ReadLangStrValue("strLangPrjTree", "strLang_IndustryApplicationCase");
                     return industryApplicationCase;
                 }
             }
@@ -157,7 +157,7 @@ namespace ELSAREL.LorsaTix.Common
             {
                 get
                 {
-                    if (instructionSample == null) instructionSample = MultiLanguage.uuqqjJsRtTC.ReadLangStrValue("strLangPrjTree", "strLang_InstructionSample");
+                    if (instructionSample == null) instructionSample = MultiLanguage.LangFileReader.ReadLangStrValue("strLangPrjTree", "strLang_InstructionSample");
                     return instructionSample;
                 }
             }
@@ -165,7 +165,7 @@ namespace ELSAREL.LorsaTix.Common
             {
                 get
                 {
-                    if (noteDocument == null) noteDocument = MultiLanguage.uuqqjJsRtTC.ReadLangStrValue("strLangPrjTree", "strLang_NoteDocument");
+                    if (noteDocument == null) noteDocument = MultiLanguage.LangFileReader.ReadLangStrValue("strLangPrjTree", "strLang_NoteDocument");
                     return noteDocument;
                 }
             }
@@ -173,7 +173,7 @@ namespace ELSAREL.LorsaTix.Common
             {
                 get
                 {
-                    if (designExamples == null) designExamples = MultiLanguage.uuqqjJsRtTC.ReadLangStrValue("strLangPrjTree", "strLang_DesignExamples");
+                    if (designExamples == null) designExamples = MultiLanguage.LangFileReader.ReadLangStrValue("strLangPrjTree", "strLang_DesignExamples");
                     return designExamples;
                 }
             }
@@ -181,7 +181,7 @@ namespace ELSAREL.LorsaTix.Common
             {
                 get
                 {
-                    if (remotePLC == null) remotePLC = MultiLanguage.uuqqjJsRtTC.ReadLangStrValue("strLangPrjTree", "strLang_RemotePLC");
+                    if (remotePLC == null) remotePLC = MultiLanguage.LangFileReader.ReadLangStrValue("strLangPrjTree", "strLang_RemotePLC");
                     return remotePLC;
                 }
             }
@@ -189,7 +189,7 @@ namespace ELSAREL.LorsaTix.Common
             {
                 get
                 {
-                    if (online == null) online = MultiLanguage.uuqqjJsRtTC.ReadLangStrValue("strLangPrjTree", "strLang_Online");
+                    if (online == null) online = MultiLanguage.LangFileReader.ReadLangStrValue("strLangPrjTree", "strLang_Online");
                     return online;
                 }
             }
@@ -197,7 +197,7 @@ namespace ELSAREL.LorsaTix.Common
             {
                 get
                 {
-                    if (offline == null) offline = MultiLanguage.uuqqjJsRtTC.ReadLangStrValue("strLangPrjTree", "strLang_Offline");
+                    if (offline == null) offline = MultiLanguage.LangFileReader.ReadLangStrValue("strLangPrjTree", "strLang_Offline");
                     return offline;
                 }
             }
@@ -205,7 +205,7 @@ namespace ELSAREL.LorsaTix.Common
             {
                 get
                 {
-                    if (group == null) group = MultiLanguage.uuqqjJsRtTC.ReadLangStrValue("strLangPrjTree", "strLang_Group");
+                    if (group == null) group = MultiLanguage.LangFileReader.ReadLangStrValue("strLangPrjTree", "strLang_Group");
                     return group;
                 }
             }
@@ -213,7 +213,7 @@ namespace ELSAREL.LorsaTix.Common
             {
                 get
                 {
-                    if (unnamed == null) unnamed = MultiLanguage.uuqqjJsRtTC.ReadLangStrValue("strLangPrjTree", "strLang_Unnamed");
+                    if (unnamed == null) unnamed = MultiLanguage.LangFileReader.ReadLangStrValue("strLangPrjTree", "strLang_Unnamed");
                     return unnamed;
                 }
             }
@@ -221,7 +221,7 @@ namespace ELSAREL.LorsaTix.Common
             {
                 get
                 {
-                    if (succConnPLC == null) succConnPLC = MultiLanguage.uuqqjJsRtTC.ReadLangStrValue("strLangPrjTree", "strLang_SuccConnPLC");
+                    if (succConnPLC == null) succConnPLC = MultiLanguage.LangFileReader.ReadLangStrValue("strLangPrjTree", "strLang_SuccConnPLC");
                     return succConnPLC;
                 }
             }
@@ -229,7 +229,7 @@ namespace ELSAREL.LorsaTix.Common
             {
                 get
                 {
-                    if (failConnPLC == null) failConnPLC = MultiLanguage.uuqqjJsRtTC.ReadLangStrValue("strLangPrjTree", "strLang_FailConnPLC");
+                    if (failConnPLC == null) failConnPLC = MultiLanguage.LangFileReader.ReadLangStrValue("strLangPrjTree", "strLang_FailConnPLC");
                     return failConnPLC;
                 }
             }
@@ -237,7 +237,7 @@ namespace ELSAREL.LorsaTix.Common
             {
                 get
                 {
-                    if (connectionFail == null) connectionFail = MultiLanguage.uuqqjJsRtTC.ReadLangStrValue("strLangPrjTree", "strLang_ConnectionFail");
+                    if (connectionFail == null) connectionFail = MultiLanguage.LangFileReader.ReadLangStrValue("strLangPrjTree", "strLang_ConnectionFail");
                     return connectionFail;
                 }
             }
@@ -245,7 +245,7 @@ namespace ELSAREL.LorsaTix.Common
             {
                 get
                 {
-                    if (downloadCompleted == null) downloadCompleted = MultiLanguage.uuqqjJsRtTC.ReadLangStrValue("strLangPrjTree", "strLang_DownloadCompleted");
+                    if (downloadCompleted == null) downloadCompleted = MultiLanguage.LangFileReader.ReadLangStrValue("strLangPrjTree", "strLang_DownloadCompleted");
                     return downloadCompleted;
                 }
             }
@@ -253,7 +253,7 @@ namespace ELSAREL.LorsaTix.Common
             {
                 get
                 {
-                    if (downloadFail == null) downloadFail = MultiLanguage.uuqqjJsRtTC.ReadLangStrValue("strLangPrjTree", "strLang_DownloadFail");
+                    if (downloadFail == null) downloadFail = MultiLanguage.LangFileReader.ReadLangStrValue("strLangPrjTree", "strLang_DownloadFail");
                     return downloadFail;
                 }
             }
@@ -261,7 +261,7 @@ namespace ELSAREL.LorsaTix.Common
             {
                 get
                 {
-                    if (openFail == null) openFail = MultiLanguage.uuqqjJsRtTC.ReadLangStrValue("strLangPrjTree", "strLang_OpenFail");
+                    if (openFail == null) openFail = MultiLanguage.LangFileReader.ReadLangStrValue("strLangPrjTree", "strLang_OpenFail");
                     return openFail;
                 }
             }
@@ -270,7 +270,7 @@ namespace ELSAREL.LorsaTix.Common
             {
                 get
                 {
-                    if (noOpenPDF == null) noOpenPDF = MultiLanguage.uuqqjJsRtTC.ReadLangStrValue("strLangPrjTree", "strLang_NoOpenPDF");
+                    if (noOpenPDF == null) noOpenPDF = MultiLanguage.LangFileReader.ReadLangStrValue("strLangPrjTree", "strLang_NoOpenPDF");
                     return noOpenPDF;
                 }
             }
@@ -279,7 +279,7 @@ namespace ELSAREL.LorsaTix.Common
             {
                 get
                 {
-                    if (statementLine == null) statementLine = MultiLanguage.uuqqjJsRtTC.ReadLangStrValue("strLangPrjTree", "strLang_StatementLine");
+                    if (statementLine == null) statementLine = MultiLanguage.LangFileReader.ReadLangStrValue("strLangPrjTree", "strLang_StatementLine");
                     return statementLine;
                 }
             }
@@ -287,7 +287,7 @@ namespace ELSAREL.LorsaTix.Common
             {
                 get
                 {
-                    if (gCodeConfigure == null) gCodeConfigure = MultiLanguage.uuqqjJsRtTC.ReadLangStrValue("strLangPrjTree", "strLang_GCodeConfigure");
+                    if (gCodeConfigure == null) gCodeConfigure = MultiLanguage.LangFileReader.ReadLangStrValue("strLangPrjTree", "strLang_GCodeConfigure");
                     return gCodeConfigure;
                 }
             }
@@ -296,7 +296,7 @@ namespace ELSAREL.LorsaTix.Common
             {
                 get
                 {
-                    if (axisConfigure == null) axisConfigure = MultiLanguage.uuqqjJsRtTC.ReadLangStrValue("strLangPrjTree", "strLang_AxisConfigure");
+                    if (axisConfigure == null) axisConfigure = MultiLanguage.LangFileReader.ReadLangStrValue("strLangPrjTree", "strLang_AxisConfigure");
                     return axisConfigure;
                 }
             }
@@ -317,7 +317,7 @@ namespace ELSAREL.LorsaTix.Common
                     // This is the same key "strLang_Comment" that LangUsedRegFormStruct.Comment
                     // uses, but in a different section, so the two labels can be translated
                     // differently.
-                    if (comment == null) comment = MultiLanguage.uuqqjJsRtTC.ReadLangStrValue("strLangPlcCommentForm", "strLang_Comment");
+                    if (comment == null) comment = MultiLanguage.LangFileReader.ReadLangStrValue("strLangPlcCommentForm", "strLang_Comment");
                     return comment;
                 }
             }
@@ -327,7 +327,7 @@ namespace ELSAREL.LorsaTix.Common
             {
                 get
                 {
-                    if (regComment == null) regComment = MultiLanguage.uuqqjJsRtTC.ReadLangStrValue("strLangPlcCommentForm", "strLang_RegComment");
+                    if (regComment == null) regComment = MultiLanguage.LangFileReader.ReadLangStrValue("strLangPlcCommentForm", "strLang_RegComment");
                     return regComment;
                 }
             }
@@ -346,7 +346,7 @@ namespace ELSAREL.LorsaTix.Common
                 {
                     // Read only when the prompt is first shown, so a language file without this
                     // key costs nothing until that moment.
-                    if (cantRegMonitorWhenOffline == null) cantRegMonitorWhenOffline = MultiLanguage.uuqqjJsRtTC.ReadLangStrValue("strLangRegMonitorForm", "strLang_CantRegMonitorWhenOffline");
+                    if (cantRegMonitorWhenOffline == null) cantRegMonitorWhenOffline = MultiLanguage.LangFileReader.ReadLangStrValue("strLangRegMonitorForm", "strLang_CantRegMonitorWhenOffline");
                     return cantRegMonitorWhenOffline;
                 }
             }
@@ -356,7 +356,7 @@ namespace ELSAREL.LorsaTix.Common
             {
                 get
                 {
-                    if (regMonitorWhenStop == null) regMonitorWhenStop = MultiLanguage.uuqqjJsRtTC.ReadLangStrValue("strLangRegMonitorForm", "strLang_RegMonitorWhenStop");
+                    if (regMonitorWhenStop == null) regMonitorWhenStop = MultiLanguage.LangFileReader.ReadLangStrValue("strLangRegMonitorForm", "strLang_RegMonitorWhenStop");
                     return regMonitorWhenStop;
                 }
             }
@@ -366,7 +366,7 @@ namespace ELSAREL.LorsaTix.Common
             {
                 get
                 {
-                    if (inputValErr == null) inputValErr = MultiLanguage.uuqqjJsRtTC.ReadLangStrValue("strLangRegMonitorForm", "strLang_InputValErr");
+                    if (inputValErr == null) inputValErr = MultiLanguage.LangFileReader.ReadLangStrValue("strLangRegMonitorForm", "strLang_InputValErr");
                     return inputValErr;
                 }
             }
@@ -379,7 +379,7 @@ namespace ELSAREL.LorsaTix.Common
             {
                 get
                 {
-                    if (hintText == null) hintText = MultiLanguage.uuqqjJsRtTC.ReadLangStrValue("strLangRegMonitorForm", "strLang_hint");
+                    if (hintText == null) hintText = MultiLanguage.LangFileReader.ReadLangStrValue("strLangRegMonitorForm", "strLang_hint");
                     return hintText;
                 }
             }
@@ -388,7 +388,7 @@ namespace ELSAREL.LorsaTix.Common
             {
                 get
                 {
-                    if (regMonitor == null) regMonitor = MultiLanguage.uuqqjJsRtTC.ReadLangStrValue("strLangRegMonitorForm", "strLang_RegMonitor");
+                    if (regMonitor == null) regMonitor = MultiLanguage.LangFileReader.ReadLangStrValue("strLangRegMonitorForm", "strLang_RegMonitor");
                     return regMonitor;
                 }
             }
@@ -397,7 +397,7 @@ namespace ELSAREL.LorsaTix.Common
             {
                 get
                 {
-                    if (startAddress == null) startAddress = MultiLanguage.uuqqjJsRtTC.ReadLangStrValue("strLangRegMonitorForm", "strLang_StartAddress");
+                    if (startAddress == null) startAddress = MultiLanguage.LangFileReader.ReadLangStrValue("strLangRegMonitorForm", "strLang_StartAddress");
                     return startAddress;
                 }
             }
@@ -413,12 +413,12 @@ namespace ELSAREL.LorsaTix.Common
             {
                 get
                 {
-                    if (record == null) record = MultiLanguage.uuqqjJsRtTC.ReadLangStrValue("strLangSetPLCCommentForm", "strLang_Record");
+                    if (record == null) record = MultiLanguage.LangFileReader.ReadLangStrValue("strLangSetPLCCommentForm", "strLang_Record");
                     return record;
                 }
             }
             private string _commentText;
-            public string Comment { get { return _commentText ?? (_commentText = MultiLanguage.uuqqjJsRtTC.ReadLangStrValue("strLangSetPLCCommentForm", "strLang_Comment")); } }
+            public string Comment { get { return _commentText ?? (_commentText = MultiLanguage.LangFileReader.ReadLangStrValue("strLangSetPLCCommentForm", "strLang_Comment")); } }
         }
 
         /// <summary>
@@ -432,7 +432,7 @@ namespace ELSAREL.LorsaTix.Common
             {
                 get
                 {
-                    if (usedReg == null) usedReg = MultiLanguage.uuqqjJsRtTC.ReadLangStrValue("strLangUsedRegForm", "strLang_UsedReg");
+                    if (usedReg == null) usedReg = MultiLanguage.LangFileReader.ReadLangStrValue("strLangUsedRegForm", "strLang_UsedReg");
                     return usedReg;
                 }
             }
@@ -444,7 +444,7 @@ namespace ELSAREL.LorsaTix.Common
                     // This field is separate from the comment field of LangRegCommentFormStruct.
                     // Caching one does not fill the other, even though both read a key of the same
                     // name.
-                    if (comment == null) comment = MultiLanguage.uuqqjJsRtTC.ReadLangStrValue("strLangUsedRegForm", "strLang_Comment");
+                    if (comment == null) comment = MultiLanguage.LangFileReader.ReadLangStrValue("strLangUsedRegForm", "strLang_Comment");
                     return comment;
                 }
             }
@@ -453,7 +453,7 @@ namespace ELSAREL.LorsaTix.Common
             {
                 get
                 {
-                    if (usageCount == null) usageCount = MultiLanguage.uuqqjJsRtTC.ReadLangStrValue("strLangUsedRegForm", "strLang_UsageCount");
+                    if (usageCount == null) usageCount = MultiLanguage.LangFileReader.ReadLangStrValue("strLangUsedRegForm", "strLang_UsageCount");
                     return usageCount;
                 }
             }
@@ -468,7 +468,7 @@ namespace ELSAREL.LorsaTix.Common
                 {
                     // Only the label text comes from the language file, from section
                     // "strLangAboutForm". It is cached in this instance like the texts above.
-                    if (version == null) version = MultiLanguage.uuqqjJsRtTC.ReadLangStrValue("strLangAboutForm", "strLang_Version");
+                    if (version == null) version = MultiLanguage.LangFileReader.ReadLangStrValue("strLangAboutForm", "strLang_Version");
                     return version;
                 }
             }

@@ -27,7 +27,7 @@ namespace ELSAREL.LorsaTix.Common
                         // Every getter in this struct passes the same first argument and differs
                         // only in the second. Changing the second argument moves just this one
                         // text to another entry.
-                        this.Figure2_Channel_Content = MultiLanguage.uuqqjJsRtTC.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(91294), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(91458));
+                        this.Figure2_Channel_Content = MultiLanguage.LangFileReader.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(91294), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(91458));
                     }
                     // This is a value type, so the stored text belongs to the copy whose getter
                     // ran. A copy taken before the first access still holds null and does its own
@@ -45,7 +45,7 @@ namespace ELSAREL.LorsaTix.Common
                     {
                         // Same lookup pattern as Figure2_Channel: shared first argument, its own
                         // second argument and its own cache field.
-                        this.SinglePointMonitor_Content = MultiLanguage.uuqqjJsRtTC.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(91294), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(91492));
+                        this.SinglePointMonitor_Content = MultiLanguage.LangFileReader.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(91294), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(91492));
                     }
                     return this.SinglePointMonitor_Content;
                 }
@@ -60,7 +60,7 @@ namespace ELSAREL.LorsaTix.Common
                     {
                         // This text is cached apart from SinglePointMonitor. Reading one never
                         // fills the other.
-                        this.MultipoinDisplay_Content = MultiLanguage.uuqqjJsRtTC.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(91294), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(91532));
+                        this.MultipoinDisplay_Content = MultiLanguage.LangFileReader.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(91294), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(91532));
                     }
                     return this.MultipoinDisplay_Content;
                 }
@@ -73,7 +73,7 @@ namespace ELSAREL.LorsaTix.Common
                 {
                     if (this.BitShaping_Content == null)
                     {
-                        this.BitShaping_Content = MultiLanguage.uuqqjJsRtTC.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(91294), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(91568));
+                        this.BitShaping_Content = MultiLanguage.LangFileReader.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(91294), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(91568));
                     }
                     return this.BitShaping_Content;
                 }
@@ -86,7 +86,7 @@ namespace ELSAREL.LorsaTix.Common
                 {
                     if (this.BitFloat_Content == null)
                     {
-                        this.BitFloat_Content = MultiLanguage.uuqqjJsRtTC.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(91294), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(91592));
+                        this.BitFloat_Content = MultiLanguage.LangFileReader.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(91294), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(91592));
                     }
                     return this.BitFloat_Content;
                 }
@@ -99,7 +99,7 @@ namespace ELSAREL.LorsaTix.Common
                 {
                     if (this.OscilloscopeMonitor_Content == null)
                     {
-                        this.OscilloscopeMonitor_Content = MultiLanguage.uuqqjJsRtTC.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(91294), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(91612));
+                        this.OscilloscopeMonitor_Content = MultiLanguage.LangFileReader.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(91294), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(91612));
                     }
                     return this.OscilloscopeMonitor_Content;
                 }
@@ -168,7 +168,7 @@ namespace ELSAREL.LorsaTix.Common
                     {
                         // 91654 is the first argument for every text in this struct, so all
                         // self-update texts are looked up under one shared key.
-                        this.connSuccessText = MultiLanguage.uuqqjJsRtTC.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(91654), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(91692));
+                        this.connSuccessText = MultiLanguage.LangFileReader.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(91654), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(91692));
                     }
                     return this.connSuccessText;
                 }
@@ -184,7 +184,7 @@ namespace ELSAREL.LorsaTix.Common
                         // Success and failure texts are separate entries with separate fields.
                         // Reading ConnSuccess leaves this field null until ConnFailed itself is
                         // read.
-                        this.connFailedText = MultiLanguage.uuqqjJsRtTC.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(91654), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(91718));
+                        this.connFailedText = MultiLanguage.LangFileReader.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(91654), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(91718));
                     }
                     return this.connFailedText;
                 }
@@ -200,7 +200,7 @@ namespace ELSAREL.LorsaTix.Common
                         // The names of this property, its field and the ones that follow are used
                         // as they stand. Each pairs with its own second argument, so renaming one
                         // doesn't change which entry it reads.
-                        this.jrzgxqxzText = MultiLanguage.uuqqjJsRtTC.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(91654), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(91742));
+                        this.jrzgxqxzText = MultiLanguage.LangFileReader.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(91654), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(91742));
                     }
                     return this.jrzgxqxzText;
                 }
@@ -213,7 +213,7 @@ namespace ELSAREL.LorsaTix.Common
                 {
                     if (this.jrzgxsbText == null)
                     {
-                        this.jrzgxsbText = MultiLanguage.uuqqjJsRtTC.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(91654), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(91762));
+                        this.jrzgxsbText = MultiLanguage.LangFileReader.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(91654), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(91762));
                     }
                     return this.jrzgxsbText;
                 }
@@ -226,7 +226,7 @@ namespace ELSAREL.LorsaTix.Common
                 {
                     if (this.yhcxccwcText == null)
                     {
-                        this.yhcxccwcText = MultiLanguage.uuqqjJsRtTC.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(91654), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(91780));
+                        this.yhcxccwcText = MultiLanguage.LangFileReader.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(91654), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(91780));
                     }
                     return this.yhcxccwcText;
                 }
@@ -239,7 +239,7 @@ namespace ELSAREL.LorsaTix.Common
                 {
                     if (this.yhcxccsbText == null)
                     {
-                        this.yhcxccsbText = MultiLanguage.uuqqjJsRtTC.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(91654), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(91800));
+                        this.yhcxccsbText = MultiLanguage.LangFileReader.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(91654), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(91800));
                     }
                     return this.yhcxccsbText;
                 }
@@ -252,7 +252,7 @@ namespace ELSAREL.LorsaTix.Common
                 {
                     if (this.xtcxccwcText == null)
                     {
-                        this.xtcxccwcText = MultiLanguage.uuqqjJsRtTC.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(91654), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(91820));
+                        this.xtcxccwcText = MultiLanguage.LangFileReader.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(91654), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(91820));
                     }
                     return this.xtcxccwcText;
                 }
@@ -265,7 +265,7 @@ namespace ELSAREL.LorsaTix.Common
                 {
                     if (this.xtcxccsbText == null)
                     {
-                        this.xtcxccsbText = MultiLanguage.uuqqjJsRtTC.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(91654), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(91840));
+                        this.xtcxccsbText = MultiLanguage.LangFileReader.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(91654), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(91840));
                     }
                     return this.xtcxccsbText;
                 }
@@ -278,7 +278,7 @@ namespace ELSAREL.LorsaTix.Common
                 {
                     if (this.xtcxxzwcText == null)
                     {
-                        this.xtcxxzwcText = MultiLanguage.uuqqjJsRtTC.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(91654), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(91860));
+                        this.xtcxxzwcText = MultiLanguage.LangFileReader.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(91654), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(91860));
                     }
                     return this.xtcxxzwcText;
                 }
@@ -291,7 +291,7 @@ namespace ELSAREL.LorsaTix.Common
                 {
                     if (this.xtcxxzsbText == null)
                     {
-                        this.xtcxxzsbText = MultiLanguage.uuqqjJsRtTC.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(91654), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(91880));
+                        this.xtcxxzsbText = MultiLanguage.LangFileReader.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(91654), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(91880));
                     }
                     return this.xtcxxzsbText;
                 }
@@ -304,7 +304,7 @@ namespace ELSAREL.LorsaTix.Common
                 {
                     if (this.tczgxcgText == null)
                     {
-                        this.tczgxcgText = MultiLanguage.uuqqjJsRtTC.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(91654), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(91900));
+                        this.tczgxcgText = MultiLanguage.LangFileReader.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(91654), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(91900));
                     }
                     return this.tczgxcgText;
                 }
@@ -317,7 +317,7 @@ namespace ELSAREL.LorsaTix.Common
                 {
                     if (this.tczgxsbText == null)
                     {
-                        this.tczgxsbText = MultiLanguage.uuqqjJsRtTC.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(91654), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(91918));
+                        this.tczgxsbText = MultiLanguage.LangFileReader.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(91654), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(91918));
                     }
                     return this.tczgxsbText;
                 }
@@ -332,7 +332,7 @@ namespace ELSAREL.LorsaTix.Common
                     {
                         // The same text can be fetched on every connection attempt. After the
                         // first read it costs only a field check.
-                        this.connectingText = MultiLanguage.uuqqjJsRtTC.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(91654), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(91936));
+                        this.connectingText = MultiLanguage.LangFileReader.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(91654), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(91936));
                     }
                     return this.connectingText;
                 }
@@ -345,7 +345,7 @@ namespace ELSAREL.LorsaTix.Common
                 {
                     if (this.tcpNotSelfText == null)
                     {
-                        this.tcpNotSelfText = MultiLanguage.uuqqjJsRtTC.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(91654), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(91960));
+                        this.tcpNotSelfText = MultiLanguage.LangFileReader.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(91654), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(91960));
                     }
                     return this.tcpNotSelfText;
                 }
@@ -358,7 +358,7 @@ namespace ELSAREL.LorsaTix.Common
                 {
                     if (this.downloadProgramText == null)
                     {
-                        this.downloadProgramText = MultiLanguage.uuqqjJsRtTC.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(91654), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(91984));
+                        this.downloadProgramText = MultiLanguage.LangFileReader.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(91654), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(91984));
                     }
                     return this.downloadProgramText;
                 }
@@ -371,7 +371,7 @@ namespace ELSAREL.LorsaTix.Common
                 {
                     if (this.pathNotNullText == null)
                     {
-                        this.pathNotNullText = MultiLanguage.uuqqjJsRtTC.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(91654), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(92018));
+                        this.pathNotNullText = MultiLanguage.LangFileReader.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(91654), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(92018));
                     }
                     return this.pathNotNullText;
                 }
@@ -384,7 +384,7 @@ namespace ELSAREL.LorsaTix.Common
                 {
                     if (this.noFileText == null)
                     {
-                        this.noFileText = MultiLanguage.uuqqjJsRtTC.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(91654), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(92044));
+                        this.noFileText = MultiLanguage.LangFileReader.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(91654), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(92044));
                     }
                     return this.noFileText;
                 }
@@ -399,21 +399,21 @@ namespace ELSAREL.LorsaTix.Common
                     {
                         // Same first argument as the rest of this struct. The second argument
                         // alone picks this entry.
-                        this.notDownloadText = MultiLanguage.uuqqjJsRtTC.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(91654), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(78340));
+                        this.notDownloadText = MultiLanguage.LangFileReader.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(91654), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(78340));
                     }
                     return this.notDownloadText;
                 }
             }
             private string _checkPLCText;
-            public string CheckPLC { get { return _checkPLCText ?? (_checkPLCText = MultiLanguage.uuqqjJsRtTC.ReadLangStrValue("PLCSelfUpdataForm", "CheckPLC")); } }
+            public string CheckPLC { get { return _checkPLCText ?? (_checkPLCText = MultiLanguage.LangFileReader.ReadLangStrValue("PLCSelfUpdataForm", "CheckPLC")); } }
             private string _checkPLCendText;
-            public string CheckPLCend { get { return _checkPLCendText ?? (_checkPLCendText = MultiLanguage.uuqqjJsRtTC.ReadLangStrValue("PLCSelfUpdataForm", "CheckPLCend")); } }
+            public string CheckPLCend { get { return _checkPLCendText ?? (_checkPLCendText = MultiLanguage.LangFileReader.ReadLangStrValue("PLCSelfUpdataForm", "CheckPLCend")); } }
             private string _loadingText;
-            public string Loading { get { return _loadingText ?? (_loadingText = MultiLanguage.uuqqjJsRtTC.ReadLangStrValue("PLCSelfUpdataForm", "Loading")); } }
+            public string Loading { get { return _loadingText ?? (_loadingText = MultiLanguage.LangFileReader.ReadLangStrValue("PLCSelfUpdataForm", "Loading")); } }
             private string _onlLoadText;
-            public string OnlLoad { get { return _onlLoadText ?? (_onlLoadText = MultiLanguage.uuqqjJsRtTC.ReadLangStrValue("PLCSelfUpdataForm", "OnlLoad")); } }
+            public string OnlLoad { get { return _onlLoadText ?? (_onlLoadText = MultiLanguage.LangFileReader.ReadLangStrValue("PLCSelfUpdataForm", "OnlLoad")); } }
             private string _reDownloadProjectText;
-            public string ReDownloadProject { get { return _reDownloadProjectText ?? (_reDownloadProjectText = MultiLanguage.uuqqjJsRtTC.ReadLangStrValue("PLCSelfUpdataForm", "ReDownloadProject")); } }
+            public string ReDownloadProject { get { return _reDownloadProjectText ?? (_reDownloadProjectText = MultiLanguage.LangFileReader.ReadLangStrValue("PLCSelfUpdataForm", "ReDownloadProject")); } }
         }
 
         /// <summary>
@@ -439,7 +439,7 @@ namespace ELSAREL.LorsaTix.Common
                     {
                         // 41990 is the first argument shared by all four texts here. Only the
                         // second argument tells them apart.
-                        this.noDeviceText = MultiLanguage.uuqqjJsRtTC.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(41990), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(92060));
+                        this.noDeviceText = MultiLanguage.LangFileReader.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(41990), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(92060));
                     }
                     return this.noDeviceText;
                 }
@@ -452,7 +452,7 @@ namespace ELSAREL.LorsaTix.Common
                 {
                     if (this.disconnectText == null)
                     {
-                        this.disconnectText = MultiLanguage.uuqqjJsRtTC.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(41990), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(92080));
+                        this.disconnectText = MultiLanguage.LangFileReader.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(41990), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(92080));
                     }
                     return this.disconnectText;
                 }
@@ -465,7 +465,7 @@ namespace ELSAREL.LorsaTix.Common
                 {
                     if (this.selectDeviceText == null)
                     {
-                        this.selectDeviceText = MultiLanguage.uuqqjJsRtTC.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(41990), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(92104));
+                        this.selectDeviceText = MultiLanguage.LangFileReader.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(41990), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(92104));
                     }
                     return this.selectDeviceText;
                 }
@@ -480,13 +480,13 @@ namespace ELSAREL.LorsaTix.Common
                     {
                         // Cached like the others here. A null result from the reader is not kept,
                         // so a later access tries again.
-                        this.openFailText = MultiLanguage.uuqqjJsRtTC.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(41990), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(85558));
+                        this.openFailText = MultiLanguage.LangFileReader.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(41990), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(85558));
                     }
                     return this.openFailText;
                 }
             }
             private string _openSuccText;
-            public string OpenSucc { get { return _openSuccText ?? (_openSuccText = MultiLanguage.uuqqjJsRtTC.ReadLangStrValue("SetUSBHIDForm", "OpenSucc")); } }
+            public string OpenSucc { get { return _openSuccText ?? (_openSuccText = MultiLanguage.LangFileReader.ReadLangStrValue("SetUSBHIDForm", "OpenSucc")); } }
         }
 
         /// <summary>
@@ -516,7 +516,7 @@ namespace ELSAREL.LorsaTix.Common
                         // LangConfigWifiFormStruct.ReadFail, but the first argument differs. The
                         // two lookups and their caches are independent, so changing one pair
                         // doesn't affect the other text.
-                        this.readFailText = MultiLanguage.uuqqjJsRtTC.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(32422), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(81502));
+                        this.readFailText = MultiLanguage.LangFileReader.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(32422), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(81502));
                     }
                     return this.readFailText;
                 }
@@ -531,7 +531,7 @@ namespace ELSAREL.LorsaTix.Common
                     {
                         // Shares its second argument with LangConfigWifiFormStruct.WriteSucc under
                         // a different first argument. Each form caches its own copy.
-                        this.writeSuccText = MultiLanguage.uuqqjJsRtTC.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(32422), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(92132));
+                        this.writeSuccText = MultiLanguage.LangFileReader.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(32422), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(92132));
                     }
                     return this.writeSuccText;
                 }
@@ -544,7 +544,7 @@ namespace ELSAREL.LorsaTix.Common
                 {
                     if (this.writeFailText == null)
                     {
-                        this.writeFailText = MultiLanguage.uuqqjJsRtTC.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(32422), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(92154));
+                        this.writeFailText = MultiLanguage.LangFileReader.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(32422), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(92154));
                     }
                     return this.writeFailText;
                 }
@@ -559,7 +559,7 @@ namespace ELSAREL.LorsaTix.Common
                     {
                         // Fetched only when first asked for. Until then this field stays null and
                         // no file read happens for it.
-                        this.ipSetErrText = MultiLanguage.uuqqjJsRtTC.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(32422), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(92176));
+                        this.ipSetErrText = MultiLanguage.LangFileReader.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(32422), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(92176));
                     }
                     return this.ipSetErrText;
                 }
@@ -574,7 +574,7 @@ namespace ELSAREL.LorsaTix.Common
                     {
                         // ReadSucc and ReadFail have separate fields, so each is read on its own
                         // first use.
-                        this.readSuccText = MultiLanguage.uuqqjJsRtTC.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(32422), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(92196));
+                        this.readSuccText = MultiLanguage.LangFileReader.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(32422), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(92196));
                     }
                     return this.readSuccText;
                 }
@@ -606,7 +606,7 @@ namespace ELSAREL.LorsaTix.Common
                     {
                         // Same second argument as LangConfigTCPFormStruct.ReadFail. The differing
                         // first argument keeps the two texts separate.
-                        this.readFailText = MultiLanguage.uuqqjJsRtTC.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(48750), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(81502));
+                        this.readFailText = MultiLanguage.LangFileReader.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(48750), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(81502));
                     }
                     return this.readFailText;
                 }
@@ -621,7 +621,7 @@ namespace ELSAREL.LorsaTix.Common
                     {
                         // Fail, RebootFail and RebootSucc each have their own field. A failed
                         // reboot message being cached says nothing about the others.
-                        this.failText = MultiLanguage.uuqqjJsRtTC.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(48750), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(92216));
+                        this.failText = MultiLanguage.LangFileReader.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(48750), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(92216));
                     }
                     return this.failText;
                 }
@@ -634,7 +634,7 @@ namespace ELSAREL.LorsaTix.Common
                 {
                     if (this.rebootFailText == null)
                     {
-                        this.rebootFailText = MultiLanguage.uuqqjJsRtTC.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(48750), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(92228));
+                        this.rebootFailText = MultiLanguage.LangFileReader.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(48750), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(92228));
                     }
                     return this.rebootFailText;
                 }
@@ -649,7 +649,7 @@ namespace ELSAREL.LorsaTix.Common
                     {
                         // Read lazily like the rest. If the language file has no value and the
                         // reader returns null, every access repeats the read.
-                        this.rebootSuccText = MultiLanguage.uuqqjJsRtTC.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(48750), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(92252));
+                        this.rebootSuccText = MultiLanguage.LangFileReader.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(48750), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(92252));
                     }
                     return this.rebootSuccText;
                 }
@@ -664,7 +664,7 @@ namespace ELSAREL.LorsaTix.Common
                     {
                         // Same second argument as LangConfigTCPFormStruct.WriteSucc, looked up
                         // under this form's first argument.
-                        this.writeSuccText = MultiLanguage.uuqqjJsRtTC.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(48750), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(92132));
+                        this.writeSuccText = MultiLanguage.LangFileReader.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(48750), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(92132));
                     }
                     return this.writeSuccText;
                 }
@@ -714,7 +714,7 @@ namespace ELSAREL.LorsaTix.Common
                     {
                         // Because this is a struct, a copy made before this first read keeps its
                         // own null field and reads the file itself.
-                        this.simuLocationText = MultiLanguage.uuqqjJsRtTC.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(65534), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(92276));
+                        this.simuLocationText = MultiLanguage.LangFileReader.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(65534), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(92276));
                     }
                     return this.simuLocationText;
                 }
@@ -727,7 +727,7 @@ namespace ELSAREL.LorsaTix.Common
                 {
                     if (this.simuSpeedText == null)
                     {
-                        this.simuSpeedText = MultiLanguage.uuqqjJsRtTC.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(65534), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(92304));
+                        this.simuSpeedText = MultiLanguage.LangFileReader.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(65534), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(92304));
                     }
                     return this.simuSpeedText;
                 }
@@ -740,7 +740,7 @@ namespace ELSAREL.LorsaTix.Common
                 {
                     if (this.simuAccelerationText == null)
                     {
-                        this.simuAccelerationText = MultiLanguage.uuqqjJsRtTC.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(65534), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(92326));
+                        this.simuAccelerationText = MultiLanguage.LangFileReader.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(65534), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(92326));
                     }
                     return this.simuAccelerationText;
                 }
@@ -753,7 +753,7 @@ namespace ELSAREL.LorsaTix.Common
                 {
                     if (this.actualSpeedText == null)
                     {
-                        this.actualSpeedText = MultiLanguage.uuqqjJsRtTC.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(65534), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(92362));
+                        this.actualSpeedText = MultiLanguage.LangFileReader.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(65534), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(92362));
                     }
                     return this.actualSpeedText;
                 }
@@ -766,7 +766,7 @@ namespace ELSAREL.LorsaTix.Common
                 {
                     if (this.actualLocationText == null)
                     {
-                        this.actualLocationText = MultiLanguage.uuqqjJsRtTC.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(65534), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(92388));
+                        this.actualLocationText = MultiLanguage.LangFileReader.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(65534), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(92388));
                     }
                     return this.actualLocationText;
                 }
@@ -781,7 +781,7 @@ namespace ELSAREL.LorsaTix.Common
                     {
                         // Integer and Float are separate entries with separate fields. Showing one
                         // never loads the other.
-                        this.integerText = MultiLanguage.uuqqjJsRtTC.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(65534), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(92420));
+                        this.integerText = MultiLanguage.LangFileReader.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(65534), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(92420));
                     }
                     return this.integerText;
                 }
@@ -794,7 +794,7 @@ namespace ELSAREL.LorsaTix.Common
                 {
                     if (this.floatText == null)
                     {
-                        this.floatText = MultiLanguage.uuqqjJsRtTC.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(65534), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(83400));
+                        this.floatText = MultiLanguage.LangFileReader.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(65534), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(83400));
                     }
                     return this.floatText;
                 }
@@ -809,7 +809,7 @@ namespace ELSAREL.LorsaTix.Common
                     {
                         // Same pattern as the other cam texts. Nothing here clears this field, so
                         // the first text read stays for the life of this value.
-                        this.segmentText = MultiLanguage.uuqqjJsRtTC.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(65534), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(90276));
+                        this.segmentText = MultiLanguage.LangFileReader.ReadLangStrValue(JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(65534), JQ6NxbwBgbHIQ2dZ1sp.Mmo22Ew9HagHXIiwvLT.rYhqocU0PMg(90276));
                     }
                     return this.segmentText;
                 }

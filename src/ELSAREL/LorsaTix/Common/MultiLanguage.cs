@@ -68,32 +68,32 @@ namespace ELSAREL.LorsaTix.Common
         /// This is the shared reader behind the message strings, created without a file name. The
         /// getters call ReadLangStrValue on it rather than opening a file themselves.
         /// </summary>
-        static IniClass LangIni { get { return uuqqjJsRtTC; } }
+        static IniClass LangIni { get { return LangFileReader; } }
         /// <summary>
         /// The one reader over the selected language file (IniFilePath), opened on first use and
         /// dropped when Nation changes. The other reader names return it.
         /// </summary>
         static IniClass _langReader = null;
-        static IniClass uuqqjJsRtTC
+        static IniClass LangFileReader
         {
             get { if (_langReader == null) InitIniClass(); return _langReader; }
             set { _langReader = value; }
         }
-        static IniClass langReader { get { return uuqqjJsRtTC; } }
-        static IniClass LangReader { get { return uuqqjJsRtTC; } }
-        static IniClass LanguageReader { get { return uuqqjJsRtTC; } }
-        static IniClass HxLang { get { return uuqqjJsRtTC; } }
-        static IniClass DealWithLangFile { get { return uuqqjJsRtTC; } }
-        static IniClass langINI { get { return uuqqjJsRtTC; } }
-        static IniClass langIniFile { get { return uuqqjJsRtTC; } }
-        static IniClass UICultureInfo { get { return uuqqjJsRtTC; } }
-        static IniClass Instence { get { return uuqqjJsRtTC; } }
+        static IniClass langReader { get { return LangFileReader; } }
+        static IniClass LangReader { get { return LangFileReader; } }
+        static IniClass LanguageReader { get { return LangFileReader; } }
+        static IniClass HxLang { get { return LangFileReader; } }
+        static IniClass DealWithLangFile { get { return LangFileReader; } }
+        static IniClass langINI { get { return LangFileReader; } }
+        static IniClass langIniFile { get { return LangFileReader; } }
+        static IniClass UICultureInfo { get { return LangFileReader; } }
+        static IniClass Instence { get { return LangFileReader; } }
         /// <summary>
         /// A new Nation may select another language file: the reader is opened again on next use.
         /// </summary>
         static void OnNationChanged()
         {
-            uuqqjJsRtTC = null;
+            LangFileReader = null;
         }
         //-------------------------------------------------------------
         static string _errStrNotDefine = null;
