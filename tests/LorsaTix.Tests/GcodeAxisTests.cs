@@ -210,6 +210,12 @@ namespace LorsaTix.Tests
                         Ui.ClickPastMessage(Ui.Field<ToolStripItem>(f, "readTabItem").PerformClick);
                         Assert.Equal("0", grid[3, row].Value);
                         Assert.Equal("5000.5", grid[2, row].Value);
+
+                        // A count past the 8000-register ceiling is put back, in the list too.
+                        Ui.Field<NumericUpDown>(f, "numericUpDownAddr").Value = 7500;
+                        Ui.Field<NumericUpDown>(f, "NumericUpDown_").Value = 2;
+                        Assert.Equal(1, plc.Data.AxisConfigData.AxisNum);
+                        Assert.Single(Ui.Field<ListBox>(Ui.Field<AxisListPanel>(f, "axisList"), "listAxis").Items);
                     }
                     finally
                     {

@@ -445,7 +445,7 @@ namespace ELSAREL.LorsaTix.NewFolder1.CNC
             }
             else axisConfigData.SetAxisNum((int)NumericUpDown_.Value);
             //更新轴列表
-            axisList.ChangeAxisNum(AxisNum);
+            axisList.ChangeAxisNum(axisConfigData.AxisNum);
             UpdateAxisDataList();
             axisList.UpdateGroups(0);
         }
