@@ -142,7 +142,7 @@ namespace ELSAREL.LorsaTix.NewFolder1.CNC
         public CNCAxisConfForm()
         {
             this.components = null;
-            this.mPLC = null;
+            this.mPLC = PLCProject.ActivePLC;
             this.prevStr = "";
             this.myTabIndex = -1;
             this.InitializeComponent();
