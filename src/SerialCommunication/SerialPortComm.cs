@@ -365,7 +365,8 @@ namespace SerialCommunication
 				while (SerialPortComm.readWatch.ElapsedMilliseconds < SerialPortComm.serialPort.ReadTimeout)
 				{
 					// Waits for more than 3 bytes, then pauses 50 ms so the rest of the reply can
-					// arrive. It then replaces the array with everything buffered.
+					// arrive. It then replaces the array with everything buffered. A timeout before
+					// that returns false.
 					if (SerialPortComm.serialPort.BytesToRead > 3)
 					{
 						Thread.Sleep(50);
@@ -405,7 +406,7 @@ namespace SerialCommunication
 				return false;
 			}
 			SerialPortComm.readWatch.Stop();
-			return true;
+			return num > 0;
 		}
 
 
