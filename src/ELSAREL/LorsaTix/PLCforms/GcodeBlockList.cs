@@ -104,9 +104,8 @@ namespace ELSAREL.LorsaTix.PLCforms {
         }
 
         public int Compile_Link_GCode(int pLen) {
-            // Fixed 20 x 256 buffer; more than 20 blocks or a path over 256 chars would index out
-            // of range.
-            char[,] fileName=new char[20,256];
+            // One row of 256 chars per block; a path over 256 chars would index out of range.
+            char[,] fileName=new char[GList.Count,256];
             char[] fileNameChars;
             string fName;
             for (int i = 0; i < GList.Count; i++) {
@@ -140,7 +139,7 @@ namespace ELSAREL.LorsaTix.PLCforms {
         }
         public void GCodeListEdit()
         {
-            char[,] fileName = new char[20, 256];
+            char[,] fileName = new char[GList.Count, 256];
             char[] fileNameChars;
             string fName;
             for (int i = 0; i < GList.Count; i++)
