@@ -187,7 +187,8 @@ namespace LorsaTix.Tests
             }
         }
 
-        /// <summary>The clock page (PLC info > clock) shows the clock the controller was set to.</summary>
+        /// <summary>The clock page (PLC info > clock) shows the clock the controller was set to,
+        /// with the weekday's name.</summary>
         [Fact]
         public void ClockPageShowsControllerClock()
         {
@@ -212,6 +213,8 @@ namespace LorsaTix.Tests
                     t.Dispose();
                 });
                 Assert.StartsWith("2021年3月4日5:6:", shown);
+                // Weekday 4 by the language of the screen texts.
+                Assert.EndsWith(MultiLanguage.Nation == "zh-CN" ? "星期四" : "Thursday", shown);
             }
         }
 

@@ -101,7 +101,7 @@ namespace ELSAREL.LorsaTix.WinForms
                     // the weekday is out of range.
                     if (week < 0 || week > 6)
                         label1.Text = strDateTime + "        ";
-                    else if (MultiLanguage.Nation == "Chinese")
+                    else if (MultiLanguage.Nation != "zh-CN")
                         label1.Text = strDateTime + WeekNamesEn[week];
                     else
                         label1.Text = strDateTime + WeekNames[week];
