@@ -151,6 +151,28 @@ namespace LorsaTix.Tests
             });
         }
 
+        /// <summary>The module info page numbers a digital module's X/Y registers after those of the
+        /// modules before it, for the types 12-16 too.</summary>
+        [Fact]
+        public void ModuleInfoNumbersRegistersAfterEarlierModules()
+        {
+            string x = null, y = null;
+            Ui.Run(() =>
+            {
+                Ui.Start();
+                PLCModuleInfoForm f = PLCModuleInfoForm.GetInstance(PLCProject.ActivePLC);
+                PLCExpModStruct[] mods = Ui.Field<PLCExpModStruct[]>(f, "moduleInfo");
+                mods[0].InitStruct();
+                mods[0].ConfModMessB[1] = 1;
+                mods[1].InitStruct();
+                mods[1].ConfModMessB[1] = 12;
+                x = f.GetRegNum(1, 0);
+                y = f.GetRegNum(1, 1);
+            });
+            Assert.Equal("x=110~113", x);
+            Assert.Equal("y=110~113", y);
+        }
+
         [Fact]
         public void WriteAllSendsNothingWhenTheModulesDoNotMatchTheController()
         {

@@ -383,6 +383,7 @@ namespace ELSAREL.LorsaTix.WinForms
                             break;
                         }
                     case 1:
+                    case 12:
                         {
                             endY = yIndex + 3;
                             endX = xIndex + 3;
@@ -396,6 +397,7 @@ namespace ELSAREL.LorsaTix.WinForms
                             break;
                         }
                     case 2:
+                    case 13:
                         {
                             endY = yIndex + 7;
                             endX = xIndex + 7;
@@ -406,6 +408,7 @@ namespace ELSAREL.LorsaTix.WinForms
                             break;
                         }
                     case 3:
+                    case 14:
                         {
                             endY = yIndex + 17;
                             endX = xIndex + 17;
@@ -431,6 +434,7 @@ namespace ELSAREL.LorsaTix.WinForms
                             break;
                         }
                     case 7:
+                    case 15:
                         {
                             // Types 7 and 8 are output-only, so only the output counter moves.
                             endX = xIndex + 7;
@@ -439,6 +443,7 @@ namespace ELSAREL.LorsaTix.WinForms
                             break;
                         }
                     case 8:
+                    case 16:
                         {
                             endX = xIndex + 17;
                             m[1] = "y=" + (xIndex).ToString() + "~" + (endX).ToString();
