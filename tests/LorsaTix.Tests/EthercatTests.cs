@@ -1,9 +1,11 @@
 using System;
+using System.Data;
 using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Text;
 using System.Windows.Forms;
+using BrightIdeasSoftware;
 using ELSAREL.LorsaTix;
 using ELSAREL.LorsaTix.Common;
 using ELSAREL.LorsaTix.NewFolder1.ethercat;
@@ -222,6 +224,27 @@ namespace LorsaTix.Tests
                 t.Dispose();
                 Assert.Equal(1000, EthercatProClass.EthercatData.masterInfo.down);
                 Assert.Equal(1000, shown);
+            });
+        }
+
+        /// <summary>
+        /// The PDO entry dialog lists the objects the PDO can map; a structured object whose
+        /// type lists no subitems is left out.
+        /// </summary>
+        [Fact]
+        public void PdoDialogListsMappableObjects()
+        {
+            Ui.Run(() =>
+            {
+                Ui.Start();
+                PlcWithSampleSlave();
+                EthercatDataDeviceClass slave = EthercatProClass.EthercatData.devices[0];
+                ConfigEthercatForm.currDataDevice = slave;
+                ConfigPdoForm f = new ConfigPdoForm(true, true, -1, slave.GetDescriptionsDevice(), slave.rxPdos[0], null);
+                f.Show();
+                DataTable table = ((DataViewManager)Ui.Field<DataTreeListView>(f, "treeListView").DataSource).DataSet.Tables[0];
+                f.Close();
+                Assert.Equal(new[] { "#x7000", "#x7010" }, table.Rows.Cast<DataRow>().Select(r => (string)r[0]));
             });
         }
 

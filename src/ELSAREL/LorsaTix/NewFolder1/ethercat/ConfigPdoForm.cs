@@ -353,7 +353,7 @@ namespace ELSAREL.LorsaTix.NewFolder1.ethercat
                 {
                     //structlists
                     entryCount = 1; //Subitem Array is not included.
-                    subCount = axis._DataType.SubItem.Length;
+                    subCount = axis._DataType.SubItem?.Length ?? 1;
                     if (axis._DataType.SubItem != null && axis._DataType.SubItem.Length > 1)
                     {
                         // A second subitem typed as the type name plus "Array" marks an array
