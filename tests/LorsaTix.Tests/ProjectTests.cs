@@ -143,6 +143,29 @@ namespace LorsaTix.Tests
         }
 
         /// <summary>
+        /// A not-editable export that fails (its ladder does not compile) leaves the file it was
+        /// to replace as it was.
+        /// </summary>
+        [Fact]
+        public void FailedLockedExportKeepsTheEarlierFile()
+        {
+            Ui.Run(() =>
+            {
+                Ui.Start();
+                string file = Path.Combine(Path.GetTempPath(), "i14-locked.SGP");
+                Reset();
+                PLCProject.Save(file, SaveModeEnum.NotEditable, false, false);
+                byte[] earlier = File.ReadAllBytes(file);
+                TypeRung(PLCProject.ActivePLC);
+                PLCProject.ActivePLC.thisLadFrm.EditOneInst("MOV K1 D5", 1, 0);
+                Ui.ClickPastMessage(() => PLCProject.Save(file, SaveModeEnum.NotEditable, false, false));
+                Assert.Equal(earlier, File.ReadAllBytes(file));
+                File.Delete(file);
+                Reset();
+            });
+        }
+
+        /// <summary>
         /// Types the rung LD X0 ... OUT Y0 into the first row of the PLC's ladder.
         /// </summary>
         static void TypeRung(PLC plc)

@@ -383,8 +383,8 @@ namespace ELSAREL.LorsaTix
         }
 
         /// <summary>
-        /// Saves every PLC into the work folder and packs it into FilePath; IsBackup leaves the
-        /// project path, recent list and save state alone.
+        /// Saves every PLC into the work folder and packs it into FilePath, which a failed PLC save
+        /// leaves as it was; IsBackup leaves the project path, recent list and save state alone.
         /// </summary>
         public static void Save(string FilePath, SaveModeEnum SaveMode, bool IsBinXML, bool IsBackup)
         {
@@ -398,7 +398,7 @@ namespace ELSAREL.LorsaTix
             foreach (PLC plc in MultiPLC)
             {
                 prj.PLCNames.Add(plc.Info.Name);
-                plc.Save(SaveMode, IsBinXML);
+                if (plc.Save(SaveMode, IsBinXML) != ErrCodeEnum.OK) return;
             }
             string root = Path.GetFullPath(PlcPaths.PLCProPath);
             foreach (string file in Directory.GetFiles(root, "*", SearchOption.AllDirectories))

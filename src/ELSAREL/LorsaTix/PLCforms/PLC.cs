@@ -122,8 +122,8 @@ namespace ELSAREL.LorsaTix.PLCforms
             ErrCodeEnum returnErr = ErrCodeEnum.OK;
 
             // The whole project folder is deleted before any file is written. A failure later in
-            // the save leaves only the files written so far, and nothing from the previous save
-            // survives.
+            // the save leaves only the files written so far, and PLCProject.Save then keeps the
+            // project file as it was.
             if (Directory.Exists(PlcPaths.PLCProPath + Info.Name))
                 Directory.Delete(PlcPaths.PLCProPath + Info.Name, true);
 
