@@ -2245,7 +2245,8 @@ namespace ELSAREL.LorsaTix.WinForms
         /// <param name="e">触发事件参数</param>
         void TV_DoubleClick(object sender, EventArgs e)
         {
-            // Assumes a node is selected; TV_NodeMouseClick selects the clicked node first.
+            // TV_NodeMouseClick selects the clicked node first; a double-click on no node does nothing.
+            if (TV.SelectedNode == null) return;
             NodeInfoStruct tmpStroct = (NodeInfoStruct)TV.SelectedNode.Tag;
             if (tmpStroct.NodeType == TreeNodeEnum.LadExpand)
             {
