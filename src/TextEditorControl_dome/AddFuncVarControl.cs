@@ -1699,8 +1699,8 @@ namespace TextEditorControl_dome
                         continue;
                     }
 
-                    // Fields are not quoted, so a comma in a comment or value shifts the columns
-                    // when the file is read back.
+                    // Fields are not quoted; the comment comes last, so the import reads a comma
+                    // in it back as part of the comment.
                     csv += item.name + "," + item.GetDataType_DG() + "," + item.initialValue + "," + item.GetMapReg() + "," + item.comment + "\r\n";
                 }
                 File.WriteAllText(saveFileDialog1.FileName, csv, Encoding.Default);
@@ -1821,7 +1821,7 @@ namespace TextEditorControl_dome
 
                         }
 
-                        funcVarInfoIndex.comment = split_s[4].Trim();
+                        funcVarInfoIndex.comment = string.Join(",", split_s, 4, split_s.Length - 4).Trim();
 
                         funcVarInfos.Add(funcVarInfoIndex);
                     }

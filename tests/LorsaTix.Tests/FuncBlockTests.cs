@@ -166,7 +166,7 @@ namespace LorsaTix.Tests
     
         /// <summary>
         /// A table exported to CSV (arrays written as INT16(5)) reads back through the import
-        /// with every variable, type, initial value and register mapping.
+        /// with every variable, type, initial value, register mapping and comment (commas too).
         /// </summary>
         [Fact]
         public void VariableTableCsvRoundTrip()
@@ -185,7 +185,7 @@ namespace LorsaTix.Tests
                 v1.initialValue = "5";
                 v1.mapReg = InternalRegTypeEnum.D;
                 v1.regAddress = 100;
-                v1.comment = "speed";
+                v1.comment = "speed, rpm";
                 FuncVarInfoStruct arr = new FuncVarInfoStruct("arr");
                 arr.SetDataType(DataTypeEnum.Array, BaseDataTypeEnum.INT16, 5, "");
                 FuncVarInfoStruct s1 = new FuncVarInfoStruct("s1");
@@ -198,7 +198,7 @@ namespace LorsaTix.Tests
                     Assert.Null(RunWithDialogs(ctl, "importBtn_Click", "saveFileDialog1", csv));
                     Assert.Contains("arr,INT16(5),", File.ReadAllText(csv));
                     Assert.Null(RunWithDialogs(ctl, "exportBtn_Click", "openFileDialog1", csv));
-                    Assert.Equal(new[] { "v1|INT16|5|D100|speed", "arr|INT16(5)|||", "s1|ST1|||" },
+                    Assert.Equal(new[] { "v1|INT16|5|D100|speed, rpm", "arr|INT16(5)|||", "s1|ST1|||" },
                         table.funcVarInfos.Select(f => f.name + "|" + f.GetDataType_DG() + "|" + f.initialValue + "|" + f.GetMapReg() + "|" + f.comment).ToArray());
                 }
                 finally
