@@ -8,6 +8,8 @@ namespace PLC
         Ormon=0,
         Mitsubishi,
         Keyence,
-        Siemens
+        Siemens,
+        OmronFinsTCP,
+        OmronCipNet
     }
 }
