@@ -1735,7 +1735,8 @@ namespace TextEditorControl_dome
             for (int i = 1; i < s1.Length; i++)
             {
                 string _s = s1[i];
-                string[] split_s = _s.Split(new char[] { ',' });
+                // At most five fields: the comment, last, keeps its commas.
+                string[] split_s = _s.Split(new char[] { ',' }, 5);
                 // Lines with fewer than five fields, including the empty line after the final
                 // newline, are skipped.
                 if (split_s.Length <= 4)
@@ -1821,7 +1822,7 @@ namespace TextEditorControl_dome
 
                         }
 
-                        funcVarInfoIndex.comment = string.Join(",", split_s, 4, split_s.Length - 4).Trim();
+                        funcVarInfoIndex.comment = split_s[4].Trim();
 
                         funcVarInfos.Add(funcVarInfoIndex);
                     }
